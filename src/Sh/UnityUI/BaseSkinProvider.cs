@@ -1,0 +1,26 @@
+using Sh.Utils.Log;
+using UnityEngine;
+
+namespace Sh.UnityUI
+{
+    [ExecuteInEditMode]
+    public abstract class BaseSkinProvider<TSkin> : MonoBehaviour, ISkinProvider where TSkin : BaseSkin
+    {
+        private TSkin _skin;
+
+        protected virtual void Start()
+        {
+            // Falls back to the nearest parent skin, so one skin can serve a whole subtree.
+            _skin = GetComponent<TSkin>() ?? GetComponentInParent<TSkin>();
+            if (_skin == null)
+            {
+                Logger.Warning("Skin is null. Activate SkinProvider not available!");
+                return;
+            }
+
+            _skin.AddSkinProvider(this);
+        }
+
+        public abstract void Activate();
+    }
+}

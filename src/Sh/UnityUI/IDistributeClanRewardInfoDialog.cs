@@ -1,0 +1,11 @@
+namespace Sh.UnityUI
+{
+    /// <summary>
+    /// Dialog used to distribute clan rewards.
+    /// </summary>
+    public interface IDistributeClanRewardInfoDialog
+    {
+        DistributeClanRewardInfoContent CreateDistributeClanRewardContent();
+        void HideAfterDistribute();
+    }
+}

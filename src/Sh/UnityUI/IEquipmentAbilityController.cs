@@ -1,0 +1,10 @@
+using Sh.UI;
+using UnityEngine;
+
+namespace Sh.UnityUI
+{
+    public interface IEquipmentAbilityController
+    {
+        void InitView(IAbilityDescriptionFactory abilityDescriptionFactory, RectTransform container);
+    }
+}

@@ -1,0 +1,10 @@
+using Sh.Settings;
+using Sh.UnityUI;
+
+namespace Sh.UnityUI
+{
+    public interface IEquipmentViewChatMessage : ISimpleChatMessage
+    {
+        EquipmentView GetEquipmentView();
+    }
+}

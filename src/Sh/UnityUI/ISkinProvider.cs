@@ -1,0 +1,8 @@
+namespace Sh.UnityUI {
+    public interface ISkinProvider {
+        /// <summary>
+        /// Applies this skin.
+        /// </summary>
+        void Activate();
+    }
+}

@@ -1,0 +1,16 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace Sh.UnityUI.Portal
+{
+    /// <summary>
+    /// Tooltip for the event-currency description, shown from the dialog's resource area.
+    /// </summary>
+    public class DarkSoulsTooltip : BaseTooltip
+    {
+        public void Flip()
+        {
+            FlipHorizontal();
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using UnityEngine;
+
+namespace Sh.UnityUI.Portal
+{
+    /// <summary>
+    /// Tooltip shown by the main page's info button.
+    /// </summary>
+    public class PortalInfoTooltip : BaseTooltip
+    {
+        
+    }
+}

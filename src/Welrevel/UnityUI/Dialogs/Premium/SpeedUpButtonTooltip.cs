@@ -1,0 +1,9 @@
+namespace Welrevel.UnityUI.Dialogs.Premium
+{
+	/// <summary>
+	/// Tooltip for speedup buttons.
+	/// </summary>
+	public class SpeedUpButtonTooltip : BaseTooltip
+	{
+	}
+}

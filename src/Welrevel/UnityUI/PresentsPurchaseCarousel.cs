@@ -1,0 +1,24 @@
+using System;
+using UnityEngine;
+
+namespace Welrevel.UnityUI
+{
+	public class PresentsPurchaseCarousel : BaseCarousel<IPresentData, PresentPurchasePreview>
+	{
+		[SerializeField] private PresentsScroller _scroller;
+
+		public void SetSelectElementHandler(Action<IPresentData> onSelect)
+		{
+			_scroller.SetSelectElementHandler(onSelect);
+		}
+
+		/// <summary>
+		/// Restored items get a click handler that smoothly scrolls the carousel to that item.
+		/// </summary>
+		protected override void PrepareRestoredElement(CarouselItem<IPresentData> element)
+		{
+			var preview = (IPresentPurchasePreview)element;
+			preview.SetClickHandler(_scroller.GetOrCreateSmoothScrollToAction(preview));
+		}
+	}
+}
