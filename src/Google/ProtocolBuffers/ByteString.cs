@@ -1,0 +1,40 @@
+namespace Google.ProtocolBuffers
+{
+	/// <summary>
+	/// An immutable run of bytes, the value of a bytes field.
+	/// </summary>
+	public sealed class ByteString
+	{
+		private static readonly ByteString empty = new ByteString(new byte[0]);
+
+		private readonly byte[] bytes;
+
+		/// <summary>
+		/// Takes the array as it is; callers hand over an array nobody else writes to.
+		/// </summary>
+		internal ByteString(byte[] bytes)
+		{
+			this.bytes = bytes;
+		}
+
+		public static ByteString Empty
+		{
+			get { return empty; }
+		}
+
+		internal int Length
+		{
+			get { return bytes.Length; }
+		}
+
+		internal byte this[int index]
+		{
+			get { return bytes[index]; }
+		}
+
+		internal void CopyTo(byte[] target, int offset)
+		{
+			ByteArray.Copy(bytes, 0, target, offset, bytes.Length);
+		}
+	}
+}

@@ -1,0 +1,179 @@
+// Part of the engine stand-in: blank placeholder assets and prefabs whose empty serialized fields are filled as deserialization would.
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+
+namespace UnityEngine
+{
+    internal static class BlankAssets
+    {
+        internal const int TextureSize = 64;
+        private const int MaxDepth = 6;
+        private static readonly Dictionary<Type, Component> s_SharedPrefabs = new Dictionary<Type, Component>();
+
+        internal static GameObject CreatePrefab(string name)
+        {
+            return new GameObject(name, true, typeof(RectTransform));
+        }
+
+        internal static Component AddBlank(GameObject go, Type componentType)
+        {
+            return AddBlank(go, componentType, 0, new List<Type>());
+        }
+
+        private static Component AddBlank(GameObject go, Type componentType, int depth, List<Type> path)
+        {
+            Component component = go.GetComponent(componentType) ?? Engine.AddComponent(go, componentType);
+            if (!(component is null))
+            {
+                Fill(component, go, depth, path);
+            }
+            return component;
+        }
+
+        internal static Object CreateAsset(Type type, string name)
+        {
+            Object asset;
+            if (type == typeof(Sprite))
+            {
+                asset = new Sprite(BlankTexture(name), new Rect(0f, 0f, TextureSize, TextureSize));
+            }
+            else if (type == typeof(Texture) || type == typeof(Texture2D))
+            {
+                asset = BlankTexture(name);
+            }
+            else if (typeof(ScriptableObject).IsAssignableFrom(type) && !type.IsAbstract)
+            {
+                asset = (Object)Activator.CreateInstance(type, true);
+                Fill(asset, null, 0, new List<Type>());
+                Engine.Call(asset, "Awake");
+                Engine.Call(asset, "OnEnable");
+            }
+            else if (type.IsAbstract || typeof(Component).IsAssignableFrom(type) || type == typeof(GameObject))
+            {
+                return null;
+            }
+            else
+            {
+                asset = (Object)ObjectCloner.CreateInstance(type);
+            }
+            asset.name = name;
+            return asset;
+        }
+
+        private static Texture2D BlankTexture(string name)
+        {
+            return new Texture2D(TextureSize, TextureSize, Color.white) { name = name };
+        }
+
+        private static void Fill(object target, GameObject owner, int depth, List<Type> path)
+        {
+            Type type = target.GetType();
+            if (type.Assembly == typeof(Object).Assembly)
+            {
+                return;
+            }
+            path.Add(type);
+            foreach (FieldInfo field in SerializedFields.Of(type))
+            {
+                if (field.DeclaringType.Assembly == typeof(Object).Assembly || !(field.GetValue(target) is null))
+                {
+                    continue;
+                }
+                object value = Blank(field.FieldType, field.Name, owner, depth, path);
+                if (value != null)
+                {
+                    field.SetValue(target, value);
+                }
+            }
+            path.RemoveAt(path.Count - 1);
+        }
+
+        private static object Blank(Type type, string fieldName, GameObject owner, int depth, List<Type> path)
+        {
+            if (type == typeof(string))
+            {
+                return "";
+            }
+            if (type.IsArray)
+            {
+                return Array.CreateInstance(type.GetElementType(), 0);
+            }
+            if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>))
+            {
+                return Activator.CreateInstance(type);
+            }
+            if (type.IsValueType)
+            {
+                return null;
+            }
+            bool isPrefab = IsPrefabName(fieldName);
+            if (type == typeof(GameObject))
+            {
+                return isPrefab || owner is null ? CreatePrefab(fieldName) : Child(owner, fieldName);
+            }
+            if (typeof(Component).IsAssignableFrom(type))
+            {
+                if (type.IsAbstract || depth >= MaxDepth)
+                {
+                    return null;
+                }
+                if (isPrefab || owner is null)
+                {
+                    return SharedPrefab(type);
+                }
+                if (typeof(Transform).IsAssignableFrom(type))
+                {
+                    return Child(owner, fieldName).transform;
+                }
+                return path.Contains(type) ? null : AddBlank(Child(owner, fieldName), type, depth + 1, path);
+            }
+            if (typeof(Object).IsAssignableFrom(type))
+            {
+                return CreateAsset(type, fieldName);
+            }
+            if (depth >= MaxDepth || path.Contains(type) || type.IsAbstract)
+            {
+                return null;
+            }
+            object instance = ObjectCloner.CreateInstance(type);
+            Fill(instance, owner, depth + 1, path);
+            return instance;
+        }
+
+        private static bool IsPrefabName(string fieldName)
+        {
+            return fieldName.IndexOf("prefab", StringComparison.OrdinalIgnoreCase) >= 0
+                || fieldName.IndexOf("template", StringComparison.OrdinalIgnoreCase) >= 0;
+        }
+
+        private static GameObject Child(GameObject owner, string fieldName)
+        {
+            string name = fieldName.StartsWith("m_", StringComparison.Ordinal) ? fieldName.Substring(2) : fieldName.TrimStart('_');
+            GameObject child = new GameObject(name, owner.m_IsAsset, typeof(RectTransform));
+            Engine.Reparent(child.transform, owner.transform);
+            return child;
+        }
+
+        private static Component SharedPrefab(Type type)
+        {
+            if (s_SharedPrefabs.TryGetValue(type, out Component cached) && Object.IsAlive(cached))
+            {
+                return cached;
+            }
+            GameObject go = CreatePrefab(type.Name);
+            Component component = Engine.AddComponent(go, type);
+            s_SharedPrefabs[type] = component;
+            if (!(component is null))
+            {
+                Fill(component, go, 0, new List<Type>());
+            }
+            return component;
+        }
+
+        internal static void Reset()
+        {
+            s_SharedPrefabs.Clear();
+        }
+    }
+}

@@ -1,0 +1,7 @@
+// Part of the engine stand-in: the callbacks UnityEvents call.
+namespace UnityEngine.Events
+{
+    public delegate void UnityAction();
+
+    public delegate void UnityAction<T0>(T0 arg0);
+}

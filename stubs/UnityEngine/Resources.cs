@@ -1,0 +1,91 @@
+// Part of the engine stand-in: loads assets by path; with no asset files, every path gives a blank placeholder.
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public static class Resources
+    {
+        private static readonly Dictionary<string, GameObject> s_Prefabs = new Dictionary<string, GameObject>();
+        private static readonly Dictionary<(string, Type), Object> s_Assets = new Dictionary<(string, Type), Object>();
+
+        public static T Load<T>(string path) where T : Object
+        {
+            return (T)Load(path, typeof(T));
+        }
+
+        public static Object Load(string path)
+        {
+            return Load(path, typeof(Object));
+        }
+
+        public static Object Load(string path, Type systemTypeInstance)
+        {
+            Type type = systemTypeInstance;
+            if (type == typeof(Object) || type == typeof(GameObject))
+            {
+                return Prefab(path);
+            }
+            if (typeof(Component).IsAssignableFrom(type))
+            {
+                GameObject go = Prefab(path);
+                return go.GetComponent(type) ?? (type.IsAbstract ? null : BlankAssets.AddBlank(go, type));
+            }
+            if (!s_Assets.TryGetValue((path, type), out Object asset) || !Object.IsAlive(asset))
+            {
+                asset = BlankAssets.CreateAsset(type, FileName(path));
+                s_Assets[(path, type)] = asset;
+            }
+            return asset;
+        }
+
+        public static ResourceRequest LoadAsync<T>(string path) where T : Object
+        {
+            return new ResourceRequest(Load(path, typeof(T)));
+        }
+
+        public static void UnloadAsset(Object assetToUnload)
+        {
+            if (assetToUnload is GameObject || assetToUnload is Component)
+            {
+                Debug.LogError("UnloadAsset may only be used on individual assets and can not be used on GameObject's / Components.");
+                return;
+            }
+            foreach (KeyValuePair<(string, Type), Object> pair in new List<KeyValuePair<(string, Type), Object>>(s_Assets))
+            {
+                if (ReferenceEquals(pair.Value, assetToUnload))
+                {
+                    s_Assets.Remove(pair.Key);
+                }
+            }
+        }
+
+        public static AsyncOperation UnloadUnusedAssets()
+        {
+            return new AsyncOperation(1, null);
+        }
+
+        private static GameObject Prefab(string path)
+        {
+            if (!s_Prefabs.TryGetValue(path, out GameObject go) || !Object.IsAlive(go))
+            {
+                go = BlankAssets.CreatePrefab(FileName(path));
+                s_Prefabs[path] = go;
+            }
+            return go;
+        }
+
+        private static string FileName(string path)
+        {
+            int slash = path.LastIndexOf('/');
+            return slash >= 0 ? path.Substring(slash + 1) : path;
+        }
+
+        internal static void Reset()
+        {
+            s_Prefabs.Clear();
+            s_Assets.Clear();
+            BlankAssets.Reset();
+        }
+    }
+}
