@@ -2,6 +2,31 @@ using pb = global::Google.ProtocolBuffers;
 
 namespace Sh.ServerInteraction {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public static class LocationRequests {
+    #region Extension registration
+    public static void RegisterAllExtensions(pb::ExtensionRegistry registry) {
+      registry.Add(global::Sh.ServerInteraction.SwitchEquipmentRequest.Cmd);
+      registry.Add(global::Sh.ServerInteraction.SendCaravanRequest.Cmd);
+      registry.Add(global::Sh.ServerInteraction.ForceUpgradeCaravanRequest.Cmd);
+      registry.Add(global::Sh.ServerInteraction.InstantUpgradeCaravanRequest.Cmd);
+      registry.Add(global::Sh.ServerInteraction.GenerateNewZoneCaravanRewardsRequest.Cmd);
+    }
+    #endregion
+    #region Static variables
+    internal static readonly object Descriptor;
+
+    static LocationRequests() {
+      Descriptor = null;
+      global::Sh.ServerInteraction.SwitchEquipmentRequest.Cmd = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseRequest, global::Sh.ServerInteraction.SwitchEquipmentRequest>("sh.serverinteraction.switchequipmentrequest.cmd", global::Sh.ServerInteraction.BaseRequest.DefaultInstance, null, global::Sh.ServerInteraction.SwitchEquipmentRequest.DefaultInstance, null, 213, global::Google.ProtocolBuffers.Descriptors.FieldType.Message);
+      global::Sh.ServerInteraction.SendCaravanRequest.Cmd = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseRequest, global::Sh.ServerInteraction.SendCaravanRequest>("sh.serverinteraction.sendcaravanrequest.cmd", global::Sh.ServerInteraction.BaseRequest.DefaultInstance, null, global::Sh.ServerInteraction.SendCaravanRequest.DefaultInstance, null, 235, global::Google.ProtocolBuffers.Descriptors.FieldType.Message);
+      global::Sh.ServerInteraction.ForceUpgradeCaravanRequest.Cmd = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseRequest, global::Sh.ServerInteraction.ForceUpgradeCaravanRequest>("sh.serverinteraction.forceupgradecaravanrequest.cmd", global::Sh.ServerInteraction.BaseRequest.DefaultInstance, null, global::Sh.ServerInteraction.ForceUpgradeCaravanRequest.DefaultInstance, null, 236, global::Google.ProtocolBuffers.Descriptors.FieldType.Message);
+      global::Sh.ServerInteraction.InstantUpgradeCaravanRequest.Cmd = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseRequest, global::Sh.ServerInteraction.InstantUpgradeCaravanRequest>("sh.serverinteraction.instantupgradecaravanrequest.cmd", global::Sh.ServerInteraction.BaseRequest.DefaultInstance, null, global::Sh.ServerInteraction.InstantUpgradeCaravanRequest.DefaultInstance, null, 237, global::Google.ProtocolBuffers.Descriptors.FieldType.Message);
+      global::Sh.ServerInteraction.GenerateNewZoneCaravanRewardsRequest.Cmd = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseRequest, global::Sh.ServerInteraction.GenerateNewZoneCaravanRewardsRequest>("sh.serverinteraction.generatenewzonecaravanrewardsrequest.cmd", global::Sh.ServerInteraction.BaseRequest.DefaultInstance, null, global::Sh.ServerInteraction.GenerateNewZoneCaravanRewardsRequest.DefaultInstance, null, 243, global::Google.ProtocolBuffers.Descriptors.FieldType.Message);
+    }
+    #endregion
+  }
+
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class ForceUpgradeCaravanRequest : pb::GeneratedMessageLite<ForceUpgradeCaravanRequest> {
     private static readonly ForceUpgradeCaravanRequest defaultInstance = new ForceUpgradeCaravanRequest();
     

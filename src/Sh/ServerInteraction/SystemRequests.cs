@@ -2,6 +2,35 @@ using pb = global::Google.ProtocolBuffers;
 using sco = global::System.Collections.ObjectModel;
 using scg = global::System.Collections.Generic;
 namespace Sh.ServerInteraction {
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public static class SystemRequests {
+    #region Extension registration
+    public static void RegisterAllExtensions(pb::ExtensionRegistry registry) {
+      registry.Add(global::Sh.ServerInteraction.CommandsPackRequest.Cmd);
+      registry.Add(global::Sh.ServerInteraction.AuthorizationRequest.Cmd);
+      registry.Add(global::Sh.ServerInteraction.CheckAccountRequest.Cmd);
+      registry.Add(global::Sh.ServerInteraction.SetAccountDataRequest.Cmd);
+      registry.Add(global::Sh.ServerInteraction.LinkGameRequest.Cmd);
+      registry.Add(global::Sh.ServerInteraction.ApplyNotificationRequest.Cmd);
+      registry.Add(global::Sh.ServerInteraction.PlayerRequest.Cmd);
+    }
+    #endregion
+    #region Static variables
+    internal static readonly object Descriptor;
+
+    static SystemRequests() {
+      Descriptor = null;
+      global::Sh.ServerInteraction.CommandsPackRequest.Cmd = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseRequest, global::Sh.ServerInteraction.CommandsPackRequest>("sh.serverinteraction.commandspackrequest.cmd", global::Sh.ServerInteraction.BaseRequest.DefaultInstance, null, global::Sh.ServerInteraction.CommandsPackRequest.DefaultInstance, null, 101, global::Google.ProtocolBuffers.Descriptors.FieldType.Message);
+      global::Sh.ServerInteraction.AuthorizationRequest.Cmd = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseRequest, global::Sh.ServerInteraction.AuthorizationRequest>("sh.serverinteraction.authorizationrequest.cmd", global::Sh.ServerInteraction.BaseRequest.DefaultInstance, null, global::Sh.ServerInteraction.AuthorizationRequest.DefaultInstance, null, 102, global::Google.ProtocolBuffers.Descriptors.FieldType.Message);
+      global::Sh.ServerInteraction.CheckAccountRequest.Cmd = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseRequest, global::Sh.ServerInteraction.CheckAccountRequest>("sh.serverinteraction.checkaccountrequest.cmd", global::Sh.ServerInteraction.BaseRequest.DefaultInstance, null, global::Sh.ServerInteraction.CheckAccountRequest.DefaultInstance, null, 103, global::Google.ProtocolBuffers.Descriptors.FieldType.Message);
+      global::Sh.ServerInteraction.SetAccountDataRequest.Cmd = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseRequest, global::Sh.ServerInteraction.SetAccountDataRequest>("sh.serverinteraction.setaccountdatarequest.cmd", global::Sh.ServerInteraction.BaseRequest.DefaultInstance, null, global::Sh.ServerInteraction.SetAccountDataRequest.DefaultInstance, null, 104, global::Google.ProtocolBuffers.Descriptors.FieldType.Message);
+      global::Sh.ServerInteraction.LinkGameRequest.Cmd = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseRequest, global::Sh.ServerInteraction.LinkGameRequest>("sh.serverinteraction.linkgamerequest.cmd", global::Sh.ServerInteraction.BaseRequest.DefaultInstance, null, global::Sh.ServerInteraction.LinkGameRequest.DefaultInstance, null, 105, global::Google.ProtocolBuffers.Descriptors.FieldType.Message);
+      global::Sh.ServerInteraction.ApplyNotificationRequest.Cmd = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseRequest, global::Sh.ServerInteraction.ApplyNotificationRequest>("sh.serverinteraction.applynotificationrequest.cmd", global::Sh.ServerInteraction.BaseRequest.DefaultInstance, null, global::Sh.ServerInteraction.ApplyNotificationRequest.DefaultInstance, null, 106, global::Google.ProtocolBuffers.Descriptors.FieldType.Message);
+      global::Sh.ServerInteraction.PlayerRequest.Cmd = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseRequest, global::Sh.ServerInteraction.PlayerRequest>("sh.serverinteraction.playerrequest.cmd", global::Sh.ServerInteraction.BaseRequest.DefaultInstance, null, global::Sh.ServerInteraction.PlayerRequest.DefaultInstance, null, 107, global::Google.ProtocolBuffers.Descriptors.FieldType.Message);
+    }
+    #endregion
+  }
+
   #region Messages
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class CommandsPackRequest : pb::GeneratedMessageLite<CommandsPackRequest> {

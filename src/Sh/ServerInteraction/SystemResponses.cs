@@ -1,0 +1,26 @@
+#pragma warning disable 1591, 0612, 3021
+#region Designer generated code
+
+using pb = global::Google.ProtocolBuffers;
+using pbd = global::Google.ProtocolBuffers.Descriptors;
+namespace Sh.ServerInteraction {
+
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public static class SystemResponses {
+    #region Extension registration
+    public static void RegisterAllExtensions(pb::ExtensionRegistry registry) {
+      registry.Add(global::Sh.ServerInteraction.SendPresentResultResponse.Cmd);
+    }
+    #endregion
+    #region Static variables
+    internal static readonly object Descriptor;
+
+    static SystemResponses() {
+      Descriptor = null;
+      global::Sh.ServerInteraction.SendPresentResultResponse.Cmd = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseResponse, global::Sh.ServerInteraction.SendPresentResultResponse>("sh.serverinteraction.sendpresentresultresponse.cmd", global::Sh.ServerInteraction.BaseResponse.DefaultInstance, null, global::Sh.ServerInteraction.SendPresentResultResponse.DefaultInstance, null, 124, pbd::FieldType.Message);
+    }
+    #endregion
+  }
+}
+
+#endregion Designer generated code

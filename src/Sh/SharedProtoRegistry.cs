@@ -1,0 +1,29 @@
+using Google.ProtocolBuffers;
+
+namespace Sh
+{
+	/// <summary>
+	/// The one extension registry that server responses and the settings package are parsed
+	/// against. The protocol and reward extensions are registered here; the other settings extensions are added by
+	/// DataHelper's static constructor.
+	/// </summary>
+	public static class SharedProtoRegistry
+	{
+		public static readonly ExtensionRegistry instance;
+
+		static SharedProtoRegistry()
+		{
+			instance = ExtensionRegistry.CreateInstance();
+			Sh.ServerInteraction.SystemRequests.RegisterAllExtensions(instance);
+			Sh.ServerInteraction.SystemResponses.RegisterAllExtensions(instance);
+			Sh.ServerInteraction.LocationRequests.RegisterAllExtensions(instance);
+			Sh.ServerInteraction.LocationResponses.RegisterAllExtensions(instance);
+			Sh.ServerInteraction.TourneyResponses.RegisterAllExtensions(instance);
+			Sh.ServerInteraction.Notifications.RegisterAllExtensions(instance);
+			Sh.ServerInteraction.Chat.RegisterAllExtensions(instance);
+			Sh.ServerInteraction.Quest.RegisterAllExtensions(instance);
+			Sh.ServerInteraction.Achievement.RegisterAllExtensions(instance);
+			Sh.Settings.RewardTypes.RegisterAllExtensions(instance);
+		}
+	}
+}
