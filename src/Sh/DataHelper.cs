@@ -8,6 +8,8 @@ using Sh.Data;
 using Sh.Portal;
 using Sh.Settings;
 using Sh.Utils.Log;
+using ReusableRewardPack = Welrevel.Settings.ReusableRewardPack;
+using Welrevel;
 
 namespace Sh
 {
@@ -32,7 +34,7 @@ namespace Sh
 		public static readonly DataHelperStat StatData;
 		public static readonly Sh.Spells.DataHelperSpells Spells;
 		public static readonly DataHelperClans Clans;
-		public static readonly Sh.Data.DataHelperClanWars ClanWars;
+		public static readonly Welrevel.Data.DataHelperClanWars ClanWars;
 		public static readonly DataHelperLocales Locales;
 		public static readonly Sh.Portal.DataHelperPortal Portal;
 		public static readonly DataHelperOffers Offers;
@@ -57,7 +59,7 @@ namespace Sh
 		public static readonly DataHelperPresent Presents;
 		public static readonly DataHelperVoting Voting;
 		public static readonly DataHelperRunes Runes;
-		public static readonly Sh.Data.DataHelperCollections Collections;
+		public static readonly Welrevel.Data.DataHelperCollections Collections;
 
 		/// <summary>
 		/// Extensions are registered before any parse because Settings is read against
@@ -91,7 +93,7 @@ namespace Sh
 			StatData = new DataHelperStat();
 			Portal = new Sh.Portal.DataHelperPortal();
 			Clans = new DataHelperClans();
-			ClanWars = new Sh.Data.DataHelperClanWars();
+			ClanWars = new Welrevel.Data.DataHelperClanWars();
 			Locales = new DataHelperLocales();
 			Offers = new DataHelperOffers();
 			Shop = new DataHelperShop();
@@ -115,7 +117,7 @@ namespace Sh
 			Presents = new DataHelperPresent ();
 			Voting = new DataHelperVoting();
 			Runes = new DataHelperRunes();
-			Collections = new Sh.Data.DataHelperCollections();
+			Collections = new Welrevel.Data.DataHelperCollections();
 		}
 
 		/// <summary>
@@ -711,12 +713,12 @@ namespace Sh
 			       && !(_allSettings.GlobalSettings.BuildTimeRestForFreeForce < buildState.SecondsLeft());
 		}
 
-		public static Tutorial GetTutorial(int id)
+		public static Settings.Tutorial GetTutorial(int id)
 		{
 			return _allSettings.TutorialsList.First(tutorial => tutorial.Id == id);
 		}
 
-		public static IList<Tutorial> GetAllTutorials()
+		public static IList<Settings.Tutorial> GetAllTutorials()
 		{
 			return _allSettings.TutorialsList;
 		}
@@ -1266,7 +1268,7 @@ namespace Sh
 			return _allSettings.FestivalSettingsList.FirstOrDefault(item => item.Id == id);
 		}
 
-		public static Lottery GetLottery(int id)
+		public static Settings.Lottery GetLottery(int id)
 		{
 			return _allSettings.LotterySettingsList.FirstOrDefault(item => item.Id == id);
 		}
@@ -1419,9 +1421,9 @@ namespace Sh
 
 		public static class DataHelperFestivalShops
 		{
-			public static FestivalShop GetShopById(int id)
+			public static Settings.FestivalShop GetShopById(int id)
 			{
-				ReadOnlyCollection<FestivalShop> shops = _allSettings.FestivalShopsList;
+				ReadOnlyCollection<Settings.FestivalShop> shops = _allSettings.FestivalShopsList;
 				foreach (var shop in shops)
 				{
 					if (shop.Id == id)

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Sh.ServerInteraction;
 using Sh.Settings;
+using BattleType = Sh.Settings.BattleType;
 
 namespace Sh {
     public class DataHelperBattle {

@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Sh.Location.Equipment;
-using Sh.Location.Equipment.StatContainers;
-using Sh.Model;
 using Sh.Settings;
 using Sh.Storage;
 
@@ -29,10 +26,10 @@ namespace Sh
 			if ( GetDefaultAttackAbilityEntry( equipment.Entry.ParametersList ) != null ) {
 				IList<ParameterEntry> fullParametersWithGems = DataHelperEquipment.GetFullEquipmentParameters(
 					equipment.Entry, DataHelper.Gemstones );
-				return GetMainStat( fullParametersWithGems, equipment.Description.Type );
+				return GetMainStat( fullParametersWithGems, (EquipmentType) equipment.Description.Type );
 			}
 
-			return GetMainStat( equipment.Entry.ParametersList, equipment.Description.Type );
+			return GetMainStat( equipment.Entry.ParametersList, (EquipmentType) equipment.Description.Type );
 		}
 
 		/// <summary>
@@ -142,7 +139,7 @@ namespace Sh
 							abilityParameterEntry.AbilityEntry.AbilityId );
 						// Only attack abilities add damage; the ability id must resolve or ability
 						// is null.
-						if ( ability.Type == AbilityType.ATTACK ) {
+						if ( ability.Type == Ability.Types.Type.ATTACK ) {
 							DefaultAttackAbilityEntry abilityEntry =
 								abilityParameterEntry.AbilityEntry.GetExtension(
 								                                                DefaultAttackAbilityEntry

@@ -3,6 +3,7 @@ namespace Sh
 	using System.Collections.Generic;
 	using System.Linq;
 	using Sh.Settings;
+	using Welrevel.Settings;
 	using Sh.Utils.Log;
 
 	public class DataHelperQuests

@@ -11,7 +11,7 @@ namespace Sh {
     /// others as single entities.
     /// </summary>
     public class DataHelperShop {
-        private Shop _data;
+        private Settings.Shop _data;
 
         private List<IShopGoodEntity> _goods;
         private List<IShopGoodGroup> _groups;
@@ -22,7 +22,7 @@ namespace Sh {
         /// Rebuilds both lists from scratch, so an earlier call leaves nothing behind. Groups must
         /// be built first because the goods pass below looks each good up in them.
         /// </summary>
-        public void SetData(Shop value, IList<ShopGoodView> goodGroups) {
+        public void SetData(Settings.Shop value, IList<ShopGoodView> goodGroups) {
             _data = value;
 
             _goods = new List<IShopGoodEntity>();

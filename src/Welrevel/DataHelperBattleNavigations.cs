@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using Welrevel.Settings;
-using Welrevel.Tutorial;
+using Sh;
+using Sh.Settings;
+using Sh.Tutorial;
 
 namespace Welrevel
 {

@@ -1,7 +1,9 @@
 using System.Collections.Generic;
 using System.Linq;
 
-using Welrevel.Clans;
+using Sh;
+using Sh.Clans;
+using ClanResource = Sh.Clans.ClanResource;
 using Welrevel.Settings;
 using Welrevel.Utils.Log;
 

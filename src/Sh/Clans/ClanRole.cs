@@ -1,7 +1,7 @@
-using Sh.Resources;
+using ClanMemberRole = Welrevel.ServerInteraction.ClanMemberRole;
 using Sh.ServerInteraction;
 using Sh.Settings;
-using Sh.Settings.GlobalClanSettings.Types;
+using ClanRoleDefinition = Welrevel.Settings.GlobalClanSettings.Types.ClanRoleDefinition;
 
 namespace Sh.Clans
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using Sh.Location.Towers;
 using Sh.Settings;
 using Sh.Shop;
 using Sh.Utils.Log;

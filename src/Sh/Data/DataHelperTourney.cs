@@ -5,7 +5,6 @@ using System.Collections.ObjectModel;
 using Sh.ClientCore.Scripts.Data;
 using Sh.Settings;
 using Sh.ServerInteraction;
-using Sh.Settings.Extensions;
 using Sh.Shop;
 using Sh.Utils.Log;
 
@@ -84,7 +83,7 @@ namespace Sh.Data
             return null;
         }
 
-        private static ShopGood CreateGeneratedEquipmentGood(TourneyShop.Types.GeneratedEquipmentGoodData data)
+        private static ShopGood CreateGeneratedEquipmentGood(Settings.TourneyShop.Types.GeneratedEquipmentGoodData data)
         {
             ShopGood good = new ShopGood(data.Id,
                                          ShopGood.Types.Type.GENERATED_EQUIPMENT_GOOD,
@@ -102,9 +101,9 @@ namespace Sh.Data
         private List<TourneyCategoryWrapper> ExtractCategoriesFromReplaceableGoods()
         {
             List<TourneyCategoryWrapper> categories = new List<TourneyCategoryWrapper>();
-            foreach (TourneyShop.Types.ReplaceableGoods goods in _data.Shop.ReplaceableGoodsList)
+            foreach (Settings.TourneyShop.Types.ReplaceableGoods goods in _data.Shop.ReplaceableGoodsList)
             {
-                foreach (TourneyShop.Types.ReplaceableGoodsCategory category in goods.CategoriesList)
+                foreach (Settings.TourneyShop.Types.ReplaceableGoodsCategory category in goods.CategoriesList)
                 {
                     IEnumerable<ShopGood> shopGoods = category.ShopGoodsList.Select(CreateGeneratedEquipmentGood);
                     TourneyCategoryWrapper categoryData = categories.FirstOrDefault(c => c.Name == category.CategoryName);
@@ -145,7 +144,7 @@ namespace Sh.Data
             List<TourneyCategoryWrapper> categories = new List<TourneyCategoryWrapper>();
             categories.AddRange(replaceableCategories);
 
-            foreach (TourneyShop.Types.TourneyShopGoodCategory categoryData in _data.Shop.CategoriesList)
+            foreach (Settings.TourneyShop.Types.TourneyShopGoodCategory categoryData in _data.Shop.CategoriesList)
             {
                 TourneyCategoryWrapper shopCategory = categories.FirstOrDefault(element => element.Name == categoryData.CategoryName);
                 if (shopCategory != null)
@@ -240,14 +239,14 @@ namespace Sh.Data
 
         public int GetRefreshReplaceableGoodsPriceForThroneGrade(int throneGrade)
         {
-            TourneyShop.Types.ReplaceableGoods replaceableGoods = _data.Shop.ReplaceableGoodsList.FirstOrDefault(r => r.ThroneRoomGrade == throneGrade);
+            Settings.TourneyShop.Types.ReplaceableGoods replaceableGoods = _data.Shop.ReplaceableGoodsList.FirstOrDefault(r => r.ThroneRoomGrade == throneGrade);
             // An unknown grade gives 0, the same as a configured price of zero.
             return replaceableGoods != null ? replaceableGoods.RefreshGoodsPrice : 0;
         }
 
         public int GetRefreshLockSecondsForThroneGrade(int throneGrade)
         {
-            TourneyShop.Types.ReplaceableGoods replaceableGoods = _data.Shop.ReplaceableGoodsList.FirstOrDefault(r => r.ThroneRoomGrade == throneGrade);
+            Settings.TourneyShop.Types.ReplaceableGoods replaceableGoods = _data.Shop.ReplaceableGoodsList.FirstOrDefault(r => r.ThroneRoomGrade == throneGrade);
             return replaceableGoods != null ? replaceableGoods.RefreshLockSeconds : 0;
         }
 

@@ -13,7 +13,7 @@ namespace Sh.Portal
 	/// </summary>
 	public class DataHelperPortal
 	{
-		private Portal _portal;
+		private Sh.Settings.Portal _portal;
 		private AdditionalShopWrapper _shop;
 
 		private readonly List<PortalSpell> _spellsList = new List<PortalSpell>();
@@ -22,7 +22,7 @@ namespace Sh.Portal
 		{
 		}
 
-		public void SetData(Portal portal, IEnumerable<PortalSpell> spellsList)
+		public void SetData(Sh.Settings.Portal portal, IEnumerable<PortalSpell> spellsList)
 		{
 			_portal = portal;
 

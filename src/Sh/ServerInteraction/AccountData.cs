@@ -43,18 +43,9 @@ namespace Sh.ServerInteraction {
             ParseUnknownField(input, extensionRegistry, tag);
             break;
           }
-          case 10: {
-            input.ReadString(out account_);
-            break;
-          }
-          case 16: {
-            input.ReadEnum(ref type_);
-            break;
-          }
-          case 26: {
-            input.ReadString(out nick_);
-            break;
-          }
+          case 10: { input.ReadString(out account_); break; }
+          case 16: { input.ReadEnum(ref type_); break; }
+          case 26: { input.ReadString(out nick_); break; }
         }
       }
     }
@@ -63,59 +54,34 @@ namespace Sh.ServerInteraction {
       return new AccountData(input, extensionRegistry);
     }
 
-    public static AccountData DefaultInstance {
-      get { return defaultInstance; }
-    }
+    public static AccountData DefaultInstance { get { return defaultInstance; } }
+    public override AccountData DefaultInstanceForType { get { return DefaultInstance; } }
 
-    public override AccountData DefaultInstanceForType {
-      get { return DefaultInstance; }
-    }
-
-    public string Account {
-      get { return account_; }
-    }
-    public global::Sh.ServerInteraction.AccountType Type {
-      get { return type_; }
-    }
-    public string Nick {
-      get { return nick_; }
-    }
+    public string Account { get { return account_; } }
+    public global::Sh.ServerInteraction.AccountType Type { get { return type_; } }
+    public string Nick { get { return nick_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
-      if (account_ != null) {
-        output.WriteString(1, account_);
-      }
+      if (account_ != null) { output.WriteString(1, account_); }
       output.WriteEnum(2, (int) type_, type_);
-      if (nick_ != null) {
-        output.WriteString(3, nick_);
-      }
+      if (nick_ != null) { output.WriteString(3, nick_); }
     }
 
-    public override int SerializedSize {
-      get { return CalcSerializedSize(); }
-    }
+    public override int SerializedSize { get { return CalcSerializedSize(); } }
 
     private int CalcSerializedSize() {
       int size = 0;
-      if (account_ != null) {
-        size += pb::CodedOutputStream.ComputeStringSize(1, account_);
-      }
+      if (account_ != null) { size += pb::CodedOutputStream.ComputeStringSize(1, account_); }
       size += pb::CodedOutputStream.ComputeEnumSize(2, (int) type_);
-      if (nick_ != null) {
-        size += pb::CodedOutputStream.ComputeStringSize(3, nick_);
-      }
+      if (nick_ != null) { size += pb::CodedOutputStream.ComputeStringSize(3, nick_); }
       return size;
     }
 
-    public override int GetHashCode() {
-      return 0;
-    }
+    public override int GetHashCode() { return 0; }
 
     public override bool Equals(object obj) {
       AccountData other = obj as AccountData;
-      if (other == null) {
-        return false;
-      }
+      if (other == null) return false;
       if (!object.Equals(account_, other.account_)) return false;
       if (!type_.Equals(other.type_)) return false;
       if (!object.Equals(nick_, other.nick_)) return false;

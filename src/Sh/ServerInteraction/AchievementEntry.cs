@@ -43,18 +43,9 @@ namespace Sh.ServerInteraction {
             ParseUnknownField(input, extensionRegistry, tag);
             break;
           }
-          case 8: {
-            input.ReadInt32(out id_);
-            break;
-          }
-          case 16: {
-            input.ReadInt32(out level_);
-            break;
-          }
-          case 24: {
-            input.ReadInt32(out progress_);
-            break;
-          }
+          case 8: { input.ReadInt32(out id_); break; }
+          case 16: { input.ReadInt32(out level_); break; }
+          case 24: { input.ReadInt32(out progress_); break; }
         }
       }
     }
@@ -63,23 +54,12 @@ namespace Sh.ServerInteraction {
       return new AchievementEntry(input, extensionRegistry);
     }
 
-    public static AchievementEntry DefaultInstance {
-      get { return defaultInstance; }
-    }
+    public static AchievementEntry DefaultInstance { get { return defaultInstance; } }
+    public override AchievementEntry DefaultInstanceForType { get { return DefaultInstance; } }
 
-    public override AchievementEntry DefaultInstanceForType {
-      get { return DefaultInstance; }
-    }
-
-    public int Id {
-      get { return id_; }
-    }
-    public int Level {
-      get { return level_; }
-    }
-    public int Progress {
-      get { return progress_; }
-    }
+    public int Id { get { return id_; } }
+    public int Level { get { return level_; } }
+    public int Progress { get { return progress_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       output.WriteInt32(1, id_);
@@ -87,9 +67,7 @@ namespace Sh.ServerInteraction {
       output.WriteInt32(3, progress_);
     }
 
-    public override int SerializedSize {
-      get { return CalcSerializedSize(); }
-    }
+    public override int SerializedSize { get { return CalcSerializedSize(); } }
 
     private int CalcSerializedSize() {
       int size = 0;
@@ -99,15 +77,11 @@ namespace Sh.ServerInteraction {
       return size;
     }
 
-    public override int GetHashCode() {
-      return 0;
-    }
+    public override int GetHashCode() { return 0; }
 
     public override bool Equals(object obj) {
       AchievementEntry other = obj as AchievementEntry;
-      if (other == null) {
-        return false;
-      }
+      if (other == null) return false;
       if (!id_.Equals(other.id_)) return false;
       if (!level_.Equals(other.level_)) return false;
       if (!progress_.Equals(other.progress_)) return false;

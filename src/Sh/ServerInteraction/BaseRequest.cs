@@ -49,26 +49,11 @@ namespace Sh.ServerInteraction {
             ParseUnknownField(input, extensionRegistry, tag);
             break;
           }
-          case 8: {
-            input.ReadEnum(ref type_);
-            break;
-          }
-          case 16: {
-            input.ReadInt32(out number_);
-            break;
-          }
-          case 26: {
-            input.ReadString(out sessionId_);
-            break;
-          }
-          case 32: {
-            input.ReadInt32(out resendCount_);
-            break;
-          }
-          case 40: {
-            input.ReadInt32(out operationTime_);
-            break;
-          }
+          case 8: { input.ReadEnum(ref type_); break; }
+          case 16: { input.ReadInt32(out number_); break; }
+          case 26: { input.ReadString(out sessionId_); break; }
+          case 32: { input.ReadInt32(out resendCount_); break; }
+          case 40: { input.ReadInt32(out operationTime_); break; }
         }
       }
     }
@@ -77,13 +62,8 @@ namespace Sh.ServerInteraction {
       return new BaseRequest(input, extensionRegistry);
     }
 
-    public static BaseRequest DefaultInstance {
-      get { return defaultInstance; }
-    }
-
-    public override BaseRequest DefaultInstanceForType {
-      get { return DefaultInstance; }
-    }
+    public static BaseRequest DefaultInstance { get { return defaultInstance; } }
+    public override BaseRequest DefaultInstanceForType { get { return DefaultInstance; } }
 
     #region Nested types
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -131,60 +111,40 @@ namespace Sh.ServerInteraction {
     }
     #endregion
 
-    public global::Sh.ServerInteraction.BaseRequest.Types.Type Type {
-      get { return type_; }
-    }
-    public int Number {
-      get { return number_; }
-    }
-    public string SessionId {
-      get { return sessionId_; }
-    }
-    public int ResendCount {
-      get { return resendCount_; }
-    }
-    public int OperationTime {
-      get { return operationTime_; }
-    }
+    public global::Sh.ServerInteraction.BaseRequest.Types.Type Type { get { return type_; } }
+    public int Number { get { return number_; } }
+    public string SessionId { get { return sessionId_; } }
+    public int ResendCount { get { return resendCount_; } }
+    public int OperationTime { get { return operationTime_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       pb::ExtendableMessageLite<BaseRequest>.ExtensionWriter extensionWriter = CreateExtensionWriter(this);
       output.WriteEnum(1, (int) type_, type_);
       output.WriteInt32(2, number_);
-      if (sessionId_ != null) {
-        output.WriteString(3, sessionId_);
-      }
+      if (sessionId_ != null) { output.WriteString(3, sessionId_); }
       output.WriteInt32(4, resendCount_);
       output.WriteInt32(5, operationTime_);
       extensionWriter.WriteUntil(536870912, output);
     }
 
-    public override int SerializedSize {
-      get { return CalcSerializedSize(); }
-    }
+    public override int SerializedSize { get { return CalcSerializedSize(); } }
 
     private int CalcSerializedSize() {
       int size = 0;
       size += pb::CodedOutputStream.ComputeEnumSize(1, (int) type_);
       size += pb::CodedOutputStream.ComputeInt32Size(2, number_);
-      if (sessionId_ != null) {
-        size += pb::CodedOutputStream.ComputeStringSize(3, sessionId_);
-      }
+      if (sessionId_ != null) { size += pb::CodedOutputStream.ComputeStringSize(3, sessionId_); }
       size += pb::CodedOutputStream.ComputeInt32Size(4, resendCount_);
       size += pb::CodedOutputStream.ComputeInt32Size(5, operationTime_);
       size += ExtensionsSerializedSize;
       return size;
     }
 
-    public override int GetHashCode() {
-      return 0;
-    }
+    public override int GetHashCode() { return 0; }
 
     public override bool Equals(object obj) {
       BaseRequest other = obj as BaseRequest;
-      if (other == null) {
-        return false;
-      }
+      if (other == null) return false;
       if (!type_.Equals(other.type_)) return false;
       if (!number_.Equals(other.number_)) return false;
       if (!object.Equals(sessionId_, other.sessionId_)) return false;

@@ -43,18 +43,9 @@ namespace Sh.ServerInteraction {
             ParseUnknownField(input, extensionRegistry, tag);
             break;
           }
-          case 8: {
-            input.ReadEnum(ref type_);
-            break;
-          }
-          case 16: {
-            input.ReadInt32(out number_);
-            break;
-          }
-          case 24: {
-            input.ReadInt32(out serverTime_);
-            break;
-          }
+          case 8: { input.ReadEnum(ref type_); break; }
+          case 16: { input.ReadInt32(out number_); break; }
+          case 24: { input.ReadInt32(out serverTime_); break; }
         }
       }
     }
@@ -63,13 +54,8 @@ namespace Sh.ServerInteraction {
       return new BaseResponse(input, extensionRegistry);
     }
 
-    public static BaseResponse DefaultInstance {
-      get { return defaultInstance; }
-    }
-
-    public override BaseResponse DefaultInstanceForType {
-      get { return DefaultInstance; }
-    }
+    public static BaseResponse DefaultInstance { get { return defaultInstance; } }
+    public override BaseResponse DefaultInstanceForType { get { return DefaultInstance; } }
 
     #region Nested types
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -83,15 +69,9 @@ namespace Sh.ServerInteraction {
     }
     #endregion
 
-    public global::Sh.ServerInteraction.BaseResponse.Types.Type Type {
-      get { return type_; }
-    }
-    public int Number {
-      get { return number_; }
-    }
-    public int ServerTime {
-      get { return serverTime_; }
-    }
+    public global::Sh.ServerInteraction.BaseResponse.Types.Type Type { get { return type_; } }
+    public int Number { get { return number_; } }
+    public int ServerTime { get { return serverTime_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       pb::ExtendableMessageLite<BaseResponse>.ExtensionWriter extensionWriter = CreateExtensionWriter(this);
@@ -101,9 +81,7 @@ namespace Sh.ServerInteraction {
       extensionWriter.WriteUntil(536870912, output);
     }
 
-    public override int SerializedSize {
-      get { return CalcSerializedSize(); }
-    }
+    public override int SerializedSize { get { return CalcSerializedSize(); } }
 
     private int CalcSerializedSize() {
       int size = 0;
@@ -114,15 +92,11 @@ namespace Sh.ServerInteraction {
       return size;
     }
 
-    public override int GetHashCode() {
-      return 0;
-    }
+    public override int GetHashCode() { return 0; }
 
     public override bool Equals(object obj) {
       BaseResponse other = obj as BaseResponse;
-      if (other == null) {
-        return false;
-      }
+      if (other == null) return false;
       if (!type_.Equals(other.type_)) return false;
       if (!number_.Equals(other.number_)) return false;
       if (!serverTime_.Equals(other.serverTime_)) return false;

@@ -17,7 +17,7 @@ namespace Sh.ServerInteraction {
 
     static Chat() {
       Descriptor = null;
-      global::Sh.ServerInteraction.ReplayMsgCooldownStatus.Ext = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.ChatStatus, global::Sh.ServerInteraction.ReplayMsgCooldownStatus>("sh.serverinteraction.replaymsgcooldownstatus.ext", global::Sh.ServerInteraction.ChatStatus.DefaultInstance, null, global::Sh.ServerInteraction.ReplayMsgCooldownStatus.DefaultInstance, null, 102, pbd::FieldType.Message);
+      global::Sh.ServerInteraction.ReplayMsgCooldownStatus.Ext = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.ChatStatus, global::Sh.ServerInteraction.ReplayMsgCooldownStatus>("Sh.ServerInteraction.ReplayMsgCooldownStatus.ext", global::Sh.ServerInteraction.ChatStatus.DefaultInstance, null, global::Sh.ServerInteraction.ReplayMsgCooldownStatus.DefaultInstance, null, 102, pbd::FieldType.Message);
     }
     #endregion
   }

@@ -39,13 +39,8 @@ namespace Sh.ServerInteraction {
       return new ChatStatus(input, extensionRegistry);
     }
 
-    public static ChatStatus DefaultInstance {
-      get { return defaultInstance; }
-    }
-
-    public override ChatStatus DefaultInstanceForType {
-      get { return DefaultInstance; }
-    }
+    public static ChatStatus DefaultInstance { get { return defaultInstance; } }
+    public override ChatStatus DefaultInstanceForType { get { return DefaultInstance; } }
 
 
     public override void WriteTo(pb::ICodedOutputStream output) {
@@ -53,9 +48,7 @@ namespace Sh.ServerInteraction {
       extensionWriter.WriteUntil(536870912, output);
     }
 
-    public override int SerializedSize {
-      get { return CalcSerializedSize(); }
-    }
+    public override int SerializedSize { get { return CalcSerializedSize(); } }
 
     private int CalcSerializedSize() {
       int size = 0;
@@ -63,15 +56,11 @@ namespace Sh.ServerInteraction {
       return size;
     }
 
-    public override int GetHashCode() {
-      return 0;
-    }
+    public override int GetHashCode() { return 0; }
 
     public override bool Equals(object obj) {
       ChatStatus other = obj as ChatStatus;
-      if (other == null) {
-        return false;
-      }
+      if (other == null) return false;
       return base.Equals(other);
     }
 

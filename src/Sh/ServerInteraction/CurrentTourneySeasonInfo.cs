@@ -39,36 +39,25 @@ namespace Sh.ServerInteraction {
       return new CurrentTourneySeasonInfo(input, extensionRegistry);
     }
 
-    public static CurrentTourneySeasonInfo DefaultInstance {
-      get { return defaultInstance; }
-    }
-
-    public override CurrentTourneySeasonInfo DefaultInstanceForType {
-      get { return DefaultInstance; }
-    }
+    public static CurrentTourneySeasonInfo DefaultInstance { get { return defaultInstance; } }
+    public override CurrentTourneySeasonInfo DefaultInstanceForType { get { return DefaultInstance; } }
 
 
     public override void WriteTo(pb::ICodedOutputStream output) {
     }
 
-    public override int SerializedSize {
-      get { return CalcSerializedSize(); }
-    }
+    public override int SerializedSize { get { return CalcSerializedSize(); } }
 
     private int CalcSerializedSize() {
       int size = 0;
       return size;
     }
 
-    public override int GetHashCode() {
-      return 0;
-    }
+    public override int GetHashCode() { return 0; }
 
     public override bool Equals(object obj) {
       CurrentTourneySeasonInfo other = obj as CurrentTourneySeasonInfo;
-      if (other == null) {
-        return false;
-      }
+      if (other == null) return false;
       return true;
     }
 

@@ -18,8 +18,8 @@ namespace Sh.ServerInteraction {
 
     static LocationResponses() {
       Descriptor = null;
-      global::Sh.ServerInteraction.CaravanStateResponse.Cmd = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseResponse, global::Sh.ServerInteraction.CaravanStateResponse>("sh.serverinteraction.caravanstateresponse.cmd", global::Sh.ServerInteraction.BaseResponse.DefaultInstance, null, global::Sh.ServerInteraction.CaravanStateResponse.DefaultInstance, null, 216, pbd::FieldType.Message);
-      global::Sh.ServerInteraction.DisenchantResponse.Cmd = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseResponse, global::Sh.ServerInteraction.DisenchantResponse>("sh.serverinteraction.disenchantresponse.cmd", global::Sh.ServerInteraction.BaseResponse.DefaultInstance, null, global::Sh.ServerInteraction.DisenchantResponse.DefaultInstance, null, 231, pbd::FieldType.Message);
+      global::Sh.ServerInteraction.CaravanStateResponse.Cmd = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseResponse, global::Sh.ServerInteraction.CaravanStateResponse>("Sh.ServerInteraction.CaravanStateResponse.cmd", global::Sh.ServerInteraction.BaseResponse.DefaultInstance, null, global::Sh.ServerInteraction.CaravanStateResponse.DefaultInstance, null, 216, pbd::FieldType.Message);
+      global::Sh.ServerInteraction.DisenchantResponse.Cmd = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseResponse, global::Sh.ServerInteraction.DisenchantResponse>("Sh.ServerInteraction.DisenchantResponse.cmd", global::Sh.ServerInteraction.BaseResponse.DefaultInstance, null, global::Sh.ServerInteraction.DisenchantResponse.DefaultInstance, null, 231, pbd::FieldType.Message);
     }
     #endregion
   }

@@ -40,14 +40,8 @@ namespace Sh.ServerInteraction {
             ParseUnknownField(input, extensionRegistry, tag);
             break;
           }
-          case 8: {
-            input.ReadInt32(out id_);
-            break;
-          }
-          case 16: {
-            input.ReadInt32(out operationTime_);
-            break;
-          }
+          case 8: { input.ReadInt32(out id_); break; }
+          case 16: { input.ReadInt32(out operationTime_); break; }
         }
       }
     }
@@ -56,20 +50,11 @@ namespace Sh.ServerInteraction {
       return new Notification(input, extensionRegistry);
     }
 
-    public static Notification DefaultInstance {
-      get { return defaultInstance; }
-    }
+    public static Notification DefaultInstance { get { return defaultInstance; } }
+    public override Notification DefaultInstanceForType { get { return DefaultInstance; } }
 
-    public override Notification DefaultInstanceForType {
-      get { return DefaultInstance; }
-    }
-
-    public int Id {
-      get { return id_; }
-    }
-    public int OperationTime {
-      get { return operationTime_; }
-    }
+    public int Id { get { return id_; } }
+    public int OperationTime { get { return operationTime_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       pb::ExtendableMessageLite<Notification>.ExtensionWriter extensionWriter = CreateExtensionWriter(this);
@@ -78,9 +63,7 @@ namespace Sh.ServerInteraction {
       extensionWriter.WriteUntil(536870912, output);
     }
 
-    public override int SerializedSize {
-      get { return CalcSerializedSize(); }
-    }
+    public override int SerializedSize { get { return CalcSerializedSize(); } }
 
     private int CalcSerializedSize() {
       int size = 0;
@@ -90,15 +73,11 @@ namespace Sh.ServerInteraction {
       return size;
     }
 
-    public override int GetHashCode() {
-      return 0;
-    }
+    public override int GetHashCode() { return 0; }
 
     public override bool Equals(object obj) {
       Notification other = obj as Notification;
-      if (other == null) {
-        return false;
-      }
+      if (other == null) return false;
       if (!id_.Equals(other.id_)) return false;
       if (!operationTime_.Equals(other.operationTime_)) return false;
       return base.Equals(other);

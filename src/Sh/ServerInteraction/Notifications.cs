@@ -17,7 +17,7 @@ namespace Sh.ServerInteraction {
 
     static Notifications() {
       Descriptor = null;
-      global::Sh.ServerInteraction.PortalTopAwardNotification.Ext = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.Notification, global::Sh.ServerInteraction.PortalTopAwardNotification>("sh.serverinteraction.portaltopawardnotification.ext", global::Sh.ServerInteraction.Notification.DefaultInstance, null, global::Sh.ServerInteraction.PortalTopAwardNotification.DefaultInstance, null, 16, pbd::FieldType.Message);
+      global::Sh.ServerInteraction.PortalTopAwardNotification.Ext = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.Notification, global::Sh.ServerInteraction.PortalTopAwardNotification>("Sh.ServerInteraction.PortalTopAwardNotification.ext", global::Sh.ServerInteraction.Notification.DefaultInstance, null, global::Sh.ServerInteraction.PortalTopAwardNotification.DefaultInstance, null, 16, pbd::FieldType.Message);
     }
     #endregion
   }

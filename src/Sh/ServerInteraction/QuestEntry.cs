@@ -37,10 +37,7 @@ namespace Sh.ServerInteraction {
             ParseUnknownField(input, extensionRegistry, tag);
             break;
           }
-          case 8: {
-            input.ReadInt32(out id_);
-            break;
-          }
+          case 8: { input.ReadInt32(out id_); break; }
         }
       }
     }
@@ -49,25 +46,16 @@ namespace Sh.ServerInteraction {
       return new QuestEntry(input, extensionRegistry);
     }
 
-    public static QuestEntry DefaultInstance {
-      get { return defaultInstance; }
-    }
+    public static QuestEntry DefaultInstance { get { return defaultInstance; } }
+    public override QuestEntry DefaultInstanceForType { get { return DefaultInstance; } }
 
-    public override QuestEntry DefaultInstanceForType {
-      get { return DefaultInstance; }
-    }
-
-    public int Id {
-      get { return id_; }
-    }
+    public int Id { get { return id_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       output.WriteInt32(1, id_);
     }
 
-    public override int SerializedSize {
-      get { return CalcSerializedSize(); }
-    }
+    public override int SerializedSize { get { return CalcSerializedSize(); } }
 
     private int CalcSerializedSize() {
       int size = 0;
@@ -75,15 +63,11 @@ namespace Sh.ServerInteraction {
       return size;
     }
 
-    public override int GetHashCode() {
-      return 0;
-    }
+    public override int GetHashCode() { return 0; }
 
     public override bool Equals(object obj) {
       QuestEntry other = obj as QuestEntry;
-      if (other == null) {
-        return false;
-      }
+      if (other == null) return false;
       if (!id_.Equals(other.id_)) return false;
       return true;
     }

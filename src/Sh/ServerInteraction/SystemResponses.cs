@@ -17,7 +17,7 @@ namespace Sh.ServerInteraction {
 
     static SystemResponses() {
       Descriptor = null;
-      global::Sh.ServerInteraction.SendPresentResultResponse.Cmd = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseResponse, global::Sh.ServerInteraction.SendPresentResultResponse>("sh.serverinteraction.sendpresentresultresponse.cmd", global::Sh.ServerInteraction.BaseResponse.DefaultInstance, null, global::Sh.ServerInteraction.SendPresentResultResponse.DefaultInstance, null, 124, pbd::FieldType.Message);
+      global::Sh.ServerInteraction.SendPresentResultResponse.Cmd = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseResponse, global::Sh.ServerInteraction.SendPresentResultResponse>("Sh.ServerInteraction.SendPresentResultResponse.cmd", global::Sh.ServerInteraction.BaseResponse.DefaultInstance, null, global::Sh.ServerInteraction.SendPresentResultResponse.DefaultInstance, null, 124, pbd::FieldType.Message);
     }
     #endregion
   }

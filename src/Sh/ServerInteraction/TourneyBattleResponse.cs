@@ -41,36 +41,25 @@ namespace Sh.ServerInteraction {
       return new TourneyBattleResponse(input, extensionRegistry);
     }
 
-    public static TourneyBattleResponse DefaultInstance {
-      get { return defaultInstance; }
-    }
-
-    public override TourneyBattleResponse DefaultInstanceForType {
-      get { return DefaultInstance; }
-    }
+    public static TourneyBattleResponse DefaultInstance { get { return defaultInstance; } }
+    public override TourneyBattleResponse DefaultInstanceForType { get { return DefaultInstance; } }
 
 
     public override void WriteTo(pb::ICodedOutputStream output) {
     }
 
-    public override int SerializedSize {
-      get { return CalcSerializedSize(); }
-    }
+    public override int SerializedSize { get { return CalcSerializedSize(); } }
 
     private int CalcSerializedSize() {
       int size = 0;
       return size;
     }
 
-    public override int GetHashCode() {
-      return 0;
-    }
+    public override int GetHashCode() { return 0; }
 
     public override bool Equals(object obj) {
       TourneyBattleResponse other = obj as TourneyBattleResponse;
-      if (other == null) {
-        return false;
-      }
+      if (other == null) return false;
       return true;
     }
 

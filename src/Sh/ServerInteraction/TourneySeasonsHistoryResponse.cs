@@ -41,36 +41,25 @@ namespace Sh.ServerInteraction {
       return new TourneySeasonsHistoryResponse(input, extensionRegistry);
     }
 
-    public static TourneySeasonsHistoryResponse DefaultInstance {
-      get { return defaultInstance; }
-    }
-
-    public override TourneySeasonsHistoryResponse DefaultInstanceForType {
-      get { return DefaultInstance; }
-    }
+    public static TourneySeasonsHistoryResponse DefaultInstance { get { return defaultInstance; } }
+    public override TourneySeasonsHistoryResponse DefaultInstanceForType { get { return DefaultInstance; } }
 
 
     public override void WriteTo(pb::ICodedOutputStream output) {
     }
 
-    public override int SerializedSize {
-      get { return CalcSerializedSize(); }
-    }
+    public override int SerializedSize { get { return CalcSerializedSize(); } }
 
     private int CalcSerializedSize() {
       int size = 0;
       return size;
     }
 
-    public override int GetHashCode() {
-      return 0;
-    }
+    public override int GetHashCode() { return 0; }
 
     public override bool Equals(object obj) {
       TourneySeasonsHistoryResponse other = obj as TourneySeasonsHistoryResponse;
-      if (other == null) {
-        return false;
-      }
+      if (other == null) return false;
       return true;
     }
 

@@ -39,10 +39,7 @@ namespace Sh.ServerInteraction {
             ParseUnknownField(input, extensionRegistry, tag);
             break;
           }
-          case 10: {
-            shopEntry_ = input.ReadMessage(global::Sh.ServerInteraction.TourneyShopEntry.DefaultInstance, extensionRegistry);
-            break;
-          }
+          case 10: { shopEntry_ = input.ReadMessage(global::Sh.ServerInteraction.TourneyShopEntry.DefaultInstance, extensionRegistry); break; }
         }
       }
     }
@@ -51,45 +48,28 @@ namespace Sh.ServerInteraction {
       return new TourneyShopResponse(input, extensionRegistry);
     }
 
-    public static TourneyShopResponse DefaultInstance {
-      get { return defaultInstance; }
-    }
+    public static TourneyShopResponse DefaultInstance { get { return defaultInstance; } }
+    public override TourneyShopResponse DefaultInstanceForType { get { return DefaultInstance; } }
 
-    public override TourneyShopResponse DefaultInstanceForType {
-      get { return DefaultInstance; }
-    }
-
-    public global::Sh.ServerInteraction.TourneyShopEntry ShopEntry {
-      get { return shopEntry_; }
-    }
+    public global::Sh.ServerInteraction.TourneyShopEntry ShopEntry { get { return shopEntry_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
-      if (shopEntry_ != null) {
-        output.WriteMessage(1, shopEntry_);
-      }
+      if (shopEntry_ != null) { output.WriteMessage(1, shopEntry_); }
     }
 
-    public override int SerializedSize {
-      get { return CalcSerializedSize(); }
-    }
+    public override int SerializedSize { get { return CalcSerializedSize(); } }
 
     private int CalcSerializedSize() {
       int size = 0;
-      if (shopEntry_ != null) {
-        size += pb::CodedOutputStream.ComputeMessageSize(1, shopEntry_);
-      }
+      if (shopEntry_ != null) { size += pb::CodedOutputStream.ComputeMessageSize(1, shopEntry_); }
       return size;
     }
 
-    public override int GetHashCode() {
-      return 0;
-    }
+    public override int GetHashCode() { return 0; }
 
     public override bool Equals(object obj) {
       TourneyShopResponse other = obj as TourneyShopResponse;
-      if (other == null) {
-        return false;
-      }
+      if (other == null) return false;
       if (!object.Equals(shopEntry_, other.shopEntry_)) return false;
       return true;
     }

@@ -39,36 +39,25 @@ namespace Sh.ServerInteraction {
       return new TourneyState(input, extensionRegistry);
     }
 
-    public static TourneyState DefaultInstance {
-      get { return defaultInstance; }
-    }
-
-    public override TourneyState DefaultInstanceForType {
-      get { return DefaultInstance; }
-    }
+    public static TourneyState DefaultInstance { get { return defaultInstance; } }
+    public override TourneyState DefaultInstanceForType { get { return DefaultInstance; } }
 
 
     public override void WriteTo(pb::ICodedOutputStream output) {
     }
 
-    public override int SerializedSize {
-      get { return CalcSerializedSize(); }
-    }
+    public override int SerializedSize { get { return CalcSerializedSize(); } }
 
     private int CalcSerializedSize() {
       int size = 0;
       return size;
     }
 
-    public override int GetHashCode() {
-      return 0;
-    }
+    public override int GetHashCode() { return 0; }
 
     public override bool Equals(object obj) {
       TourneyState other = obj as TourneyState;
-      if (other == null) {
-        return false;
-      }
+      if (other == null) return false;
       return true;
     }
 

@@ -9,6 +9,7 @@ namespace Sh.Settings {
   public static class BattleModifiers {
     #region Extension registration
     public static void RegisterAllExtensions(pb::ExtensionRegistry registry) {
+      registry.Add(global::Sh.Settings.OverrideBattleTimeModifier.Ext);
     }
     #endregion
     #region Static variables
@@ -16,6 +17,7 @@ namespace Sh.Settings {
 
     static BattleModifiers() {
       Descriptor = null;
+      global::Sh.Settings.OverrideBattleTimeModifier.Ext = new pb::GeneratedExtensionLite<global::Sh.Settings.BattleModifier, global::Sh.Settings.OverrideBattleTimeModifier>("Sh.Settings.OverrideBattleTimeModifier.ext", global::Sh.Settings.BattleModifier.DefaultInstance, null, global::Sh.Settings.OverrideBattleTimeModifier.DefaultInstance, null, 101, pbd::FieldType.Message);
     }
     #endregion
   }

@@ -39,36 +39,25 @@ namespace Sh.Settings {
       return new ChestDescriptionResource(input, extensionRegistry);
     }
 
-    public static ChestDescriptionResource DefaultInstance {
-      get { return defaultInstance; }
-    }
-
-    public override ChestDescriptionResource DefaultInstanceForType {
-      get { return DefaultInstance; }
-    }
+    public static ChestDescriptionResource DefaultInstance { get { return defaultInstance; } }
+    public override ChestDescriptionResource DefaultInstanceForType { get { return DefaultInstance; } }
 
 
     public override void WriteTo(pb::ICodedOutputStream output) {
     }
 
-    public override int SerializedSize {
-      get { return CalcSerializedSize(); }
-    }
+    public override int SerializedSize { get { return CalcSerializedSize(); } }
 
     private int CalcSerializedSize() {
       int size = 0;
       return size;
     }
 
-    public override int GetHashCode() {
-      return 0;
-    }
+    public override int GetHashCode() { return 0; }
 
     public override bool Equals(object obj) {
       ChestDescriptionResource other = obj as ChestDescriptionResource;
-      if (other == null) {
-        return false;
-      }
+      if (other == null) return false;
       return true;
     }
 

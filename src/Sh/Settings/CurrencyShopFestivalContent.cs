@@ -39,10 +39,7 @@ namespace Sh.Settings {
             ParseUnknownField(input, extensionRegistry, tag);
             break;
           }
-          case 8: {
-            input.ReadEnum(ref guiType_);
-            break;
-          }
+          case 8: { input.ReadEnum(ref guiType_); break; }
         }
       }
     }
@@ -51,13 +48,8 @@ namespace Sh.Settings {
       return new CurrencyShopFestivalContent(input, extensionRegistry);
     }
 
-    public static CurrencyShopFestivalContent DefaultInstance {
-      get { return defaultInstance; }
-    }
-
-    public override CurrencyShopFestivalContent DefaultInstanceForType {
-      get { return DefaultInstance; }
-    }
+    public static CurrencyShopFestivalContent DefaultInstance { get { return defaultInstance; } }
+    public override CurrencyShopFestivalContent DefaultInstanceForType { get { return DefaultInstance; } }
 
     #region Nested types
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -69,17 +61,13 @@ namespace Sh.Settings {
     }
     #endregion
 
-    public global::Sh.Settings.CurrencyShopFestivalContent.Types.GuiType GuiType {
-      get { return guiType_; }
-    }
+    public global::Sh.Settings.CurrencyShopFestivalContent.Types.GuiType GuiType { get { return guiType_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       output.WriteEnum(1, (int) guiType_, guiType_);
     }
 
-    public override int SerializedSize {
-      get { return CalcSerializedSize(); }
-    }
+    public override int SerializedSize { get { return CalcSerializedSize(); } }
 
     private int CalcSerializedSize() {
       int size = 0;
@@ -87,15 +75,11 @@ namespace Sh.Settings {
       return size;
     }
 
-    public override int GetHashCode() {
-      return 0;
-    }
+    public override int GetHashCode() { return 0; }
 
     public override bool Equals(object obj) {
       CurrencyShopFestivalContent other = obj as CurrencyShopFestivalContent;
-      if (other == null) {
-        return false;
-      }
+      if (other == null) return false;
       if (!guiType_.Equals(other.guiType_)) return false;
       return true;
     }

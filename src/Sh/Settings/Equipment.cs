@@ -22,6 +22,7 @@ namespace Sh.Settings {
     private bool hasViewId;
     private int gemstoneSlotGenerationRuleId_;
     private bool hasGemstoneSlotGenerationRuleId;
+    private global::Sh.Settings.EquipmentParameters parameters_;
 
     private Equipment() {
       restrictions_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.Restriction>();
@@ -34,7 +35,8 @@ namespace Sh.Settings {
         global::Sh.Settings.Rarity rarity = global::Sh.Settings.Rarity.COMMON,
         scg::IList<global::Sh.Settings.Restriction> restrictions = null,
         int? viewId = null,
-        int? gemstoneSlotGenerationRuleId = null) {
+        int? gemstoneSlotGenerationRuleId = null,
+        global::Sh.Settings.EquipmentParameters parameters = null) {
       this.id_ = id;
       this.type_ = type;
       this.tierTag_ = tierTag;
@@ -48,6 +50,7 @@ namespace Sh.Settings {
         this.gemstoneSlotGenerationRuleId_ = gemstoneSlotGenerationRuleId.Value;
         this.hasGemstoneSlotGenerationRuleId = true;
       }
+      this.parameters_ = parameters;
     }
 
     public Equipment(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -64,34 +67,14 @@ namespace Sh.Settings {
             ParseUnknownField(input, extensionRegistry, tag);
             break;
           }
-          case 8: {
-            input.ReadInt32(out id_);
-            break;
-          }
-          case 16: {
-            input.ReadEnum(ref type_);
-            break;
-          }
-          case 26: {
-            input.ReadString(out tierTag_);
-            break;
-          }
-          case 32: {
-            input.ReadEnum(ref rarity_);
-            break;
-          }
-          case 42: {
-            restrictions_ = input.ReadMessageArray<global::Sh.Settings.Restriction>(tag, global::Sh.Settings.Restriction.DefaultInstance, extensionRegistry);
-            break;
-          }
-          case 48: {
-            hasViewId = input.ReadInt32(out viewId_);
-            break;
-          }
-          case 56: {
-            hasGemstoneSlotGenerationRuleId = input.ReadInt32(out gemstoneSlotGenerationRuleId_);
-            break;
-          }
+          case 8: { input.ReadInt32(out id_); break; }
+          case 16: { input.ReadEnum(ref type_); break; }
+          case 26: { input.ReadString(out tierTag_); break; }
+          case 32: { input.ReadEnum(ref rarity_); break; }
+          case 42: { restrictions_ = input.ReadMessageArray<global::Sh.Settings.Restriction>(tag, global::Sh.Settings.Restriction.DefaultInstance, extensionRegistry); break; }
+          case 48: { hasViewId = input.ReadInt32(out viewId_); break; }
+          case 56: { hasGemstoneSlotGenerationRuleId = input.ReadInt32(out gemstoneSlotGenerationRuleId_); break; }
+          case 66: { parameters_ = input.ReadMessage(global::Sh.Settings.EquipmentParameters.DefaultInstance, extensionRegistry); break; }
         }
       }
       if (restrictions_ == null) {
@@ -103,13 +86,8 @@ namespace Sh.Settings {
       return new Equipment(input, extensionRegistry);
     }
 
-    public static Equipment DefaultInstance {
-      get { return defaultInstance; }
-    }
-
-    public override Equipment DefaultInstanceForType {
-      get { return DefaultInstance; }
-    }
+    public static Equipment DefaultInstance { get { return defaultInstance; } }
+    public override Equipment DefaultInstanceForType { get { return DefaultInstance; } }
 
     #region Nested types
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -126,98 +104,59 @@ namespace Sh.Settings {
     }
     #endregion
 
-    public int Id {
-      get { return id_; }
-    }
-    public global::Sh.Settings.Equipment.Types.EquipmentType Type {
-      get { return type_; }
-    }
-    public string TierTag {
-      get { return tierTag_; }
-    }
-    public global::Sh.Settings.Rarity Rarity {
-      get { return rarity_; }
-    }
-    public bool RestrictionsNullOrEmpty {
-      get { return restrictions_.Count == 0; }
-    }
-    public sco::ReadOnlyCollection<global::Sh.Settings.Restriction> RestrictionsList {
-      get { return restrictions_; }
-    }
-    public bool HasViewId {
-      get { return hasViewId; }
-    }
-    public int ViewId {
-      get { return viewId_; }
-    }
-    public bool HasGemstoneSlotGenerationRuleId {
-      get { return hasGemstoneSlotGenerationRuleId; }
-    }
-    public int GemstoneSlotGenerationRuleId {
-      get { return gemstoneSlotGenerationRuleId_; }
-    }
+    public int Id { get { return id_; } }
+    public global::Sh.Settings.Equipment.Types.EquipmentType Type { get { return type_; } }
+    public string TierTag { get { return tierTag_; } }
+    public global::Sh.Settings.Rarity Rarity { get { return rarity_; } }
+    public bool RestrictionsNullOrEmpty { get { return restrictions_.Count == 0; } }
+    public sco::ReadOnlyCollection<global::Sh.Settings.Restriction> RestrictionsList { get { return restrictions_; } }
+    public bool HasViewId { get { return hasViewId; } }
+    public int ViewId { get { return viewId_; } }
+    public bool HasGemstoneSlotGenerationRuleId { get { return hasGemstoneSlotGenerationRuleId; } }
+    public int GemstoneSlotGenerationRuleId { get { return gemstoneSlotGenerationRuleId_; } }
+    public bool HasParameters { get { return parameters_ != null; } }
+    public global::Sh.Settings.EquipmentParameters Parameters { get { return parameters_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       output.WriteInt32(1, id_);
       output.WriteEnum(2, (int) type_, type_);
-      if (tierTag_ != null) {
-        output.WriteString(3, tierTag_);
-      }
+      if (tierTag_ != null) { output.WriteString(3, tierTag_); }
       output.WriteEnum(4, (int) rarity_, rarity_);
-      if (restrictions_.Count > 0) {
-        output.WriteMessageArray(5, restrictions_);
-      }
-      if (hasViewId) {
-        output.WriteInt32(6, viewId_);
-      }
-      if (hasGemstoneSlotGenerationRuleId) {
-        output.WriteInt32(7, gemstoneSlotGenerationRuleId_);
-      }
+      if (restrictions_.Count > 0) { output.WriteMessageArray(5, restrictions_); }
+      if (hasViewId) { output.WriteInt32(6, viewId_); }
+      if (hasGemstoneSlotGenerationRuleId) { output.WriteInt32(7, gemstoneSlotGenerationRuleId_); }
+      if (parameters_ != null) { output.WriteMessage(8, parameters_); }
     }
 
-    public override int SerializedSize {
-      get { return CalcSerializedSize(); }
-    }
+    public override int SerializedSize { get { return CalcSerializedSize(); } }
 
     private int CalcSerializedSize() {
       int size = 0;
       size += pb::CodedOutputStream.ComputeInt32Size(1, id_);
       size += pb::CodedOutputStream.ComputeEnumSize(2, (int) type_);
-      if (tierTag_ != null) {
-        size += pb::CodedOutputStream.ComputeStringSize(3, tierTag_);
-      }
+      if (tierTag_ != null) { size += pb::CodedOutputStream.ComputeStringSize(3, tierTag_); }
       size += pb::CodedOutputStream.ComputeEnumSize(4, (int) rarity_);
-      foreach (global::Sh.Settings.Restriction element in restrictions_) {
-        size += pb::CodedOutputStream.ComputeMessageSize(5, element);
-      }
-      if (hasViewId) {
-        size += pb::CodedOutputStream.ComputeInt32Size(6, viewId_);
-      }
-      if (hasGemstoneSlotGenerationRuleId) {
-        size += pb::CodedOutputStream.ComputeInt32Size(7, gemstoneSlotGenerationRuleId_);
-      }
+      foreach (global::Sh.Settings.Restriction element in restrictions_) { size += pb::CodedOutputStream.ComputeMessageSize(5, element); }
+      if (hasViewId) { size += pb::CodedOutputStream.ComputeInt32Size(6, viewId_); }
+      if (hasGemstoneSlotGenerationRuleId) { size += pb::CodedOutputStream.ComputeInt32Size(7, gemstoneSlotGenerationRuleId_); }
+      if (parameters_ != null) { size += pb::CodedOutputStream.ComputeMessageSize(8, parameters_); }
       return size;
     }
 
-    public override int GetHashCode() {
-      return 0;
-    }
+    public override int GetHashCode() { return 0; }
 
     public override bool Equals(object obj) {
       Equipment other = obj as Equipment;
-      if (other == null) {
-        return false;
-      }
+      if (other == null) return false;
       if (!id_.Equals(other.id_)) return false;
       if (!type_.Equals(other.type_)) return false;
       if (!object.Equals(tierTag_, other.tierTag_)) return false;
       if (!rarity_.Equals(other.rarity_)) return false;
       if (restrictions_.Count != other.restrictions_.Count) return false;
-      for (int ix = 0; ix < restrictions_.Count; ix++) {
-        if (!object.Equals(restrictions_[ix], other.restrictions_[ix])) return false;
-      }
+      for (int ix = 0; ix < restrictions_.Count; ix++) { if (!object.Equals(restrictions_[ix], other.restrictions_[ix])) return false; }
       if (hasViewId != other.hasViewId || hasViewId && !viewId_.Equals(other.viewId_)) return false;
       if (hasGemstoneSlotGenerationRuleId != other.hasGemstoneSlotGenerationRuleId || hasGemstoneSlotGenerationRuleId && !gemstoneSlotGenerationRuleId_.Equals(other.gemstoneSlotGenerationRuleId_)) return false;
+      if (!object.Equals(parameters_, other.parameters_)) return false;
       return true;
     }
 
@@ -229,6 +168,7 @@ namespace Sh.Settings {
       PrintField("restrictions", restrictions_, writer);
       PrintField("view_id", hasViewId, viewId_, writer);
       PrintField("gemstone_slot_generation_rule_id", hasGemstoneSlotGenerationRuleId, gemstoneSlotGenerationRuleId_, writer);
+      PrintField("parameters", parameters_ != null, parameters_, writer);
     }
   }
 }

@@ -47,18 +47,9 @@ namespace Sh.Settings {
             ParseUnknownField(input, extensionRegistry, tag);
             break;
           }
-          case 8: {
-            input.ReadEnum(ref type_);
-            break;
-          }
-          case 16: {
-            input.ReadBool(out displayOnRestrictedFestival_);
-            break;
-          }
-          case 24: {
-            hasSwitchOffSecondsFromEnd = input.ReadInt32(out switchOffSecondsFromEnd_);
-            break;
-          }
+          case 8: { input.ReadEnum(ref type_); break; }
+          case 16: { input.ReadBool(out displayOnRestrictedFestival_); break; }
+          case 24: { hasSwitchOffSecondsFromEnd = input.ReadInt32(out switchOffSecondsFromEnd_); break; }
         }
       }
     }
@@ -67,61 +58,38 @@ namespace Sh.Settings {
       return new FestivalContent(input, extensionRegistry);
     }
 
-    public static FestivalContent DefaultInstance {
-      get { return defaultInstance; }
-    }
+    public static FestivalContent DefaultInstance { get { return defaultInstance; } }
+    public override FestivalContent DefaultInstanceForType { get { return DefaultInstance; } }
 
-    public override FestivalContent DefaultInstanceForType {
-      get { return DefaultInstance; }
-    }
-
-    public global::Sh.Settings.FestivalContentType Type {
-      get { return type_; }
-    }
-    public bool DisplayOnRestrictedFestival {
-      get { return displayOnRestrictedFestival_; }
-    }
-    public bool HasSwitchOffSecondsFromEnd {
-      get { return hasSwitchOffSecondsFromEnd; }
-    }
-    public int SwitchOffSecondsFromEnd {
-      get { return switchOffSecondsFromEnd_; }
-    }
+    public global::Sh.Settings.FestivalContentType Type { get { return type_; } }
+    public bool DisplayOnRestrictedFestival { get { return displayOnRestrictedFestival_; } }
+    public bool HasSwitchOffSecondsFromEnd { get { return hasSwitchOffSecondsFromEnd; } }
+    public int SwitchOffSecondsFromEnd { get { return switchOffSecondsFromEnd_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       pb::ExtendableMessageLite<FestivalContent>.ExtensionWriter extensionWriter = CreateExtensionWriter(this);
       output.WriteEnum(1, (int) type_, type_);
       output.WriteBool(2, displayOnRestrictedFestival_);
-      if (hasSwitchOffSecondsFromEnd) {
-        output.WriteInt32(3, switchOffSecondsFromEnd_);
-      }
+      if (hasSwitchOffSecondsFromEnd) { output.WriteInt32(3, switchOffSecondsFromEnd_); }
       extensionWriter.WriteUntil(536870912, output);
     }
 
-    public override int SerializedSize {
-      get { return CalcSerializedSize(); }
-    }
+    public override int SerializedSize { get { return CalcSerializedSize(); } }
 
     private int CalcSerializedSize() {
       int size = 0;
       size += pb::CodedOutputStream.ComputeEnumSize(1, (int) type_);
       size += pb::CodedOutputStream.ComputeBoolSize(2, displayOnRestrictedFestival_);
-      if (hasSwitchOffSecondsFromEnd) {
-        size += pb::CodedOutputStream.ComputeInt32Size(3, switchOffSecondsFromEnd_);
-      }
+      if (hasSwitchOffSecondsFromEnd) { size += pb::CodedOutputStream.ComputeInt32Size(3, switchOffSecondsFromEnd_); }
       size += ExtensionsSerializedSize;
       return size;
     }
 
-    public override int GetHashCode() {
-      return 0;
-    }
+    public override int GetHashCode() { return 0; }
 
     public override bool Equals(object obj) {
       FestivalContent other = obj as FestivalContent;
-      if (other == null) {
-        return false;
-      }
+      if (other == null) return false;
       if (!type_.Equals(other.type_)) return false;
       if (!displayOnRestrictedFestival_.Equals(other.displayOnRestrictedFestival_)) return false;
       if (hasSwitchOffSecondsFromEnd != other.hasSwitchOffSecondsFromEnd || hasSwitchOffSecondsFromEnd && !switchOffSecondsFromEnd_.Equals(other.switchOffSecondsFromEnd_)) return false;

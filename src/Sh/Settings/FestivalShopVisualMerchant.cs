@@ -42,14 +42,8 @@ namespace Sh.Settings {
             ParseUnknownField(input, extensionRegistry, tag);
             break;
           }
-          case 10: {
-            input.ReadString(out titleLid_);
-            break;
-          }
-          case 18: {
-            input.ReadString(out dialogAnimationPrefab_);
-            break;
-          }
+          case 10: { input.ReadString(out titleLid_); break; }
+          case 18: { input.ReadString(out dialogAnimationPrefab_); break; }
         }
       }
     }
@@ -58,54 +52,31 @@ namespace Sh.Settings {
       return new FestivalShopVisualMerchant(input, extensionRegistry);
     }
 
-    public static FestivalShopVisualMerchant DefaultInstance {
-      get { return defaultInstance; }
-    }
+    public static FestivalShopVisualMerchant DefaultInstance { get { return defaultInstance; } }
+    public override FestivalShopVisualMerchant DefaultInstanceForType { get { return DefaultInstance; } }
 
-    public override FestivalShopVisualMerchant DefaultInstanceForType {
-      get { return DefaultInstance; }
-    }
-
-    public string TitleLid {
-      get { return titleLid_; }
-    }
-    public string DialogAnimationPrefab {
-      get { return dialogAnimationPrefab_; }
-    }
+    public string TitleLid { get { return titleLid_; } }
+    public string DialogAnimationPrefab { get { return dialogAnimationPrefab_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
-      if (titleLid_ != null) {
-        output.WriteString(1, titleLid_);
-      }
-      if (dialogAnimationPrefab_ != null) {
-        output.WriteString(2, dialogAnimationPrefab_);
-      }
+      if (titleLid_ != null) { output.WriteString(1, titleLid_); }
+      if (dialogAnimationPrefab_ != null) { output.WriteString(2, dialogAnimationPrefab_); }
     }
 
-    public override int SerializedSize {
-      get { return CalcSerializedSize(); }
-    }
+    public override int SerializedSize { get { return CalcSerializedSize(); } }
 
     private int CalcSerializedSize() {
       int size = 0;
-      if (titleLid_ != null) {
-        size += pb::CodedOutputStream.ComputeStringSize(1, titleLid_);
-      }
-      if (dialogAnimationPrefab_ != null) {
-        size += pb::CodedOutputStream.ComputeStringSize(2, dialogAnimationPrefab_);
-      }
+      if (titleLid_ != null) { size += pb::CodedOutputStream.ComputeStringSize(1, titleLid_); }
+      if (dialogAnimationPrefab_ != null) { size += pb::CodedOutputStream.ComputeStringSize(2, dialogAnimationPrefab_); }
       return size;
     }
 
-    public override int GetHashCode() {
-      return 0;
-    }
+    public override int GetHashCode() { return 0; }
 
     public override bool Equals(object obj) {
       FestivalShopVisualMerchant other = obj as FestivalShopVisualMerchant;
-      if (other == null) {
-        return false;
-      }
+      if (other == null) return false;
       if (!object.Equals(titleLid_, other.titleLid_)) return false;
       if (!object.Equals(dialogAnimationPrefab_, other.dialogAnimationPrefab_)) return false;
       return true;

@@ -37,10 +37,7 @@ namespace Sh.Settings {
             ParseUnknownField(input, extensionRegistry, tag);
             break;
           }
-          case 10: {
-            valueRange_ = input.ReadMessage(global::Sh.Settings.FloatRange.DefaultInstance, extensionRegistry);
-            break;
-          }
+          case 10: { valueRange_ = input.ReadMessage(global::Sh.Settings.FloatRange.DefaultInstance, extensionRegistry); break; }
         }
       }
     }
@@ -49,45 +46,28 @@ namespace Sh.Settings {
       return new FloatRandom(input, extensionRegistry);
     }
 
-    public static FloatRandom DefaultInstance {
-      get { return defaultInstance; }
-    }
+    public static FloatRandom DefaultInstance { get { return defaultInstance; } }
+    public override FloatRandom DefaultInstanceForType { get { return DefaultInstance; } }
 
-    public override FloatRandom DefaultInstanceForType {
-      get { return DefaultInstance; }
-    }
-
-    public global::Sh.Settings.FloatRange ValueRange {
-      get { return valueRange_; }
-    }
+    public global::Sh.Settings.FloatRange ValueRange { get { return valueRange_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
-      if (valueRange_ != null) {
-        output.WriteMessage(1, valueRange_);
-      }
+      if (valueRange_ != null) { output.WriteMessage(1, valueRange_); }
     }
 
-    public override int SerializedSize {
-      get { return CalcSerializedSize(); }
-    }
+    public override int SerializedSize { get { return CalcSerializedSize(); } }
 
     private int CalcSerializedSize() {
       int size = 0;
-      if (valueRange_ != null) {
-        size += pb::CodedOutputStream.ComputeMessageSize(1, valueRange_);
-      }
+      if (valueRange_ != null) { size += pb::CodedOutputStream.ComputeMessageSize(1, valueRange_); }
       return size;
     }
 
-    public override int GetHashCode() {
-      return 0;
-    }
+    public override int GetHashCode() { return 0; }
 
     public override bool Equals(object obj) {
       FloatRandom other = obj as FloatRandom;
-      if (other == null) {
-        return false;
-      }
+      if (other == null) return false;
       if (!object.Equals(valueRange_, other.valueRange_)) return false;
       return true;
     }

@@ -40,14 +40,8 @@ namespace Sh.Settings {
             ParseUnknownField(input, extensionRegistry, tag);
             break;
           }
-          case 13: {
-            input.ReadFloat(out min_);
-            break;
-          }
-          case 21: {
-            input.ReadFloat(out max_);
-            break;
-          }
+          case 13: { input.ReadFloat(out min_); break; }
+          case 21: { input.ReadFloat(out max_); break; }
         }
       }
     }
@@ -56,29 +50,18 @@ namespace Sh.Settings {
       return new FloatRange(input, extensionRegistry);
     }
 
-    public static FloatRange DefaultInstance {
-      get { return defaultInstance; }
-    }
+    public static FloatRange DefaultInstance { get { return defaultInstance; } }
+    public override FloatRange DefaultInstanceForType { get { return DefaultInstance; } }
 
-    public override FloatRange DefaultInstanceForType {
-      get { return DefaultInstance; }
-    }
-
-    public float Min {
-      get { return min_; }
-    }
-    public float Max {
-      get { return max_; }
-    }
+    public float Min { get { return min_; } }
+    public float Max { get { return max_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       output.WriteFloat(1, min_);
       output.WriteFloat(2, max_);
     }
 
-    public override int SerializedSize {
-      get { return CalcSerializedSize(); }
-    }
+    public override int SerializedSize { get { return CalcSerializedSize(); } }
 
     private int CalcSerializedSize() {
       int size = 0;
@@ -87,15 +70,11 @@ namespace Sh.Settings {
       return size;
     }
 
-    public override int GetHashCode() {
-      return 0;
-    }
+    public override int GetHashCode() { return 0; }
 
     public override bool Equals(object obj) {
       FloatRange other = obj as FloatRange;
-      if (other == null) {
-        return false;
-      }
+      if (other == null) return false;
       if (!min_.Equals(other.min_)) return false;
       if (!max_.Equals(other.max_)) return false;
       return true;

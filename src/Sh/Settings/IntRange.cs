@@ -37,14 +37,8 @@ namespace Sh.Settings {
             ParseUnknownField(input, extensionRegistry, tag);
             break;
           }
-          case 8: {
-            input.ReadInt32(out min_);
-            break;
-          }
-          case 16: {
-            input.ReadInt32(out max_);
-            break;
-          }
+          case 8: { input.ReadInt32(out min_); break; }
+          case 16: { input.ReadInt32(out max_); break; }
         }
       }
     }
@@ -53,29 +47,18 @@ namespace Sh.Settings {
       return new IntRange(input, extensionRegistry);
     }
 
-    public static IntRange DefaultInstance {
-      get { return defaultInstance; }
-    }
+    public static IntRange DefaultInstance { get { return defaultInstance; } }
+    public override IntRange DefaultInstanceForType { get { return DefaultInstance; } }
 
-    public override IntRange DefaultInstanceForType {
-      get { return DefaultInstance; }
-    }
-
-    public int Min {
-      get { return min_; }
-    }
-    public int Max {
-      get { return max_; }
-    }
+    public int Min { get { return min_; } }
+    public int Max { get { return max_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       output.WriteInt32(1, min_);
       output.WriteInt32(2, max_);
     }
 
-    public override int SerializedSize {
-      get { return CalcSerializedSize(); }
-    }
+    public override int SerializedSize { get { return CalcSerializedSize(); } }
 
     private int CalcSerializedSize() {
       int size = 0;
@@ -84,15 +67,11 @@ namespace Sh.Settings {
       return size;
     }
 
-    public override int GetHashCode() {
-      return 0;
-    }
+    public override int GetHashCode() { return 0; }
 
     public override bool Equals(object obj) {
       IntRange other = obj as IntRange;
-      if (other == null) {
-        return false;
-      }
+      if (other == null) return false;
       if (!min_.Equals(other.min_)) return false;
       if (!max_.Equals(other.max_)) return false;
       return true;

@@ -17,7 +17,7 @@ namespace Sh.Settings {
 
     static Item() {
       Descriptor = null;
-      global::Sh.Settings.ChangeUnitStatsAction.Ext = new pb::GeneratedExtensionLite<global::Sh.Settings.UseAction, global::Sh.Settings.ChangeUnitStatsAction>("sh.settings.changeunitstatsaction.ext", global::Sh.Settings.UseAction.DefaultInstance, null, global::Sh.Settings.ChangeUnitStatsAction.DefaultInstance, null, 100, pbd::FieldType.Message);
+      global::Sh.Settings.ChangeUnitStatsAction.Ext = new pb::GeneratedExtensionLite<global::Sh.Settings.UseAction, global::Sh.Settings.ChangeUnitStatsAction>("Sh.Settings.ChangeUnitStatsAction.ext", global::Sh.Settings.UseAction.DefaultInstance, null, global::Sh.Settings.ChangeUnitStatsAction.DefaultInstance, null, 100, pbd::FieldType.Message);
     }
     #endregion
   }

@@ -43,18 +43,9 @@ namespace Sh.Settings {
             ParseUnknownField(input, extensionRegistry, tag);
             break;
           }
-          case 10: {
-            input.ReadString(out title_);
-            break;
-          }
-          case 18: {
-            input.ReadString(out description_);
-            break;
-          }
-          case 26: {
-            input.ReadString(out image_);
-            break;
-          }
+          case 10: { input.ReadString(out title_); break; }
+          case 18: { input.ReadString(out description_); break; }
+          case 26: { input.ReadString(out image_); break; }
         }
       }
     }
@@ -63,63 +54,34 @@ namespace Sh.Settings {
       return new NewsMessage(input, extensionRegistry);
     }
 
-    public static NewsMessage DefaultInstance {
-      get { return defaultInstance; }
-    }
+    public static NewsMessage DefaultInstance { get { return defaultInstance; } }
+    public override NewsMessage DefaultInstanceForType { get { return DefaultInstance; } }
 
-    public override NewsMessage DefaultInstanceForType {
-      get { return DefaultInstance; }
-    }
-
-    public string Title {
-      get { return title_; }
-    }
-    public string Description {
-      get { return description_; }
-    }
-    public string Image {
-      get { return image_; }
-    }
+    public string Title { get { return title_; } }
+    public string Description { get { return description_; } }
+    public string Image { get { return image_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
-      if (title_ != null) {
-        output.WriteString(1, title_);
-      }
-      if (description_ != null) {
-        output.WriteString(2, description_);
-      }
-      if (image_ != null) {
-        output.WriteString(3, image_);
-      }
+      if (title_ != null) { output.WriteString(1, title_); }
+      if (description_ != null) { output.WriteString(2, description_); }
+      if (image_ != null) { output.WriteString(3, image_); }
     }
 
-    public override int SerializedSize {
-      get { return CalcSerializedSize(); }
-    }
+    public override int SerializedSize { get { return CalcSerializedSize(); } }
 
     private int CalcSerializedSize() {
       int size = 0;
-      if (title_ != null) {
-        size += pb::CodedOutputStream.ComputeStringSize(1, title_);
-      }
-      if (description_ != null) {
-        size += pb::CodedOutputStream.ComputeStringSize(2, description_);
-      }
-      if (image_ != null) {
-        size += pb::CodedOutputStream.ComputeStringSize(3, image_);
-      }
+      if (title_ != null) { size += pb::CodedOutputStream.ComputeStringSize(1, title_); }
+      if (description_ != null) { size += pb::CodedOutputStream.ComputeStringSize(2, description_); }
+      if (image_ != null) { size += pb::CodedOutputStream.ComputeStringSize(3, image_); }
       return size;
     }
 
-    public override int GetHashCode() {
-      return 0;
-    }
+    public override int GetHashCode() { return 0; }
 
     public override bool Equals(object obj) {
       NewsMessage other = obj as NewsMessage;
-      if (other == null) {
-        return false;
-      }
+      if (other == null) return false;
       if (!object.Equals(title_, other.title_)) return false;
       if (!object.Equals(description_, other.description_)) return false;
       if (!object.Equals(image_, other.image_)) return false;

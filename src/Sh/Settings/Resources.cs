@@ -35,10 +35,7 @@ namespace Sh.Settings {
             ParseUnknownField(input, extensionRegistry, tag);
             break;
           }
-          case 10: {
-            values_ = input.ReadMessageArray<global::Sh.Settings.Resources.Types.ResourceValue>(tag, global::Sh.Settings.Resources.Types.ResourceValue.DefaultInstance, extensionRegistry);
-            break;
-          }
+          case 10: { values_ = input.ReadMessageArray<global::Sh.Settings.Resources.Types.ResourceValue>(tag, global::Sh.Settings.Resources.Types.ResourceValue.DefaultInstance, extensionRegistry); break; }
         }
       }
       if (values_ == null) {
@@ -50,13 +47,8 @@ namespace Sh.Settings {
       return new Resources(input, extensionRegistry);
     }
 
-    public static Resources DefaultInstance {
-      get { return defaultInstance; }
-    }
-
-    public override Resources DefaultInstanceForType {
-      get { return DefaultInstance; }
-    }
+    public static Resources DefaultInstance { get { return defaultInstance; } }
+    public override Resources DefaultInstanceForType { get { return DefaultInstance; } }
 
     #region Nested types
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -92,14 +84,8 @@ namespace Sh.Settings {
                 ParseUnknownField(input, extensionRegistry, tag);
                 break;
               }
-              case 8: {
-                input.ReadEnum(ref type_);
-                break;
-              }
-              case 16: {
-                input.ReadInt32(out value_);
-                break;
-              }
+              case 8: { input.ReadEnum(ref type_); break; }
+              case 16: { input.ReadInt32(out value_); break; }
             }
           }
         }
@@ -108,29 +94,18 @@ namespace Sh.Settings {
           return new ResourceValue(input, extensionRegistry);
         }
 
-        public static ResourceValue DefaultInstance {
-          get { return defaultInstance; }
-        }
+        public static ResourceValue DefaultInstance { get { return defaultInstance; } }
+        public override ResourceValue DefaultInstanceForType { get { return DefaultInstance; } }
 
-        public override ResourceValue DefaultInstanceForType {
-          get { return DefaultInstance; }
-        }
-
-        public global::Sh.Settings.ResourceType Type {
-          get { return type_; }
-        }
-        public int Value {
-          get { return value_; }
-        }
+        public global::Sh.Settings.ResourceType Type { get { return type_; } }
+        public int Value { get { return value_; } }
 
         public override void WriteTo(pb::ICodedOutputStream output) {
           output.WriteEnum(1, (int) type_, type_);
           output.WriteInt32(2, value_);
         }
 
-        public override int SerializedSize {
-          get { return CalcSerializedSize(); }
-        }
+        public override int SerializedSize { get { return CalcSerializedSize(); } }
 
         private int CalcSerializedSize() {
           int size = 0;
@@ -139,15 +114,11 @@ namespace Sh.Settings {
           return size;
         }
 
-        public override int GetHashCode() {
-          return 0;
-        }
+        public override int GetHashCode() { return 0; }
 
         public override bool Equals(object obj) {
           ResourceValue other = obj as ResourceValue;
-          if (other == null) {
-            return false;
-          }
+          if (other == null) return false;
           if (!type_.Equals(other.type_)) return false;
           if (!value_.Equals(other.value_)) return false;
           return true;
@@ -162,44 +133,28 @@ namespace Sh.Settings {
     }
     #endregion
 
-    public bool ValuesNullOrEmpty {
-      get { return values_.Count == 0; }
-    }
-    public sco::ReadOnlyCollection<global::Sh.Settings.Resources.Types.ResourceValue> ValuesList {
-      get { return values_; }
-    }
+    public bool ValuesNullOrEmpty { get { return values_.Count == 0; } }
+    public sco::ReadOnlyCollection<global::Sh.Settings.Resources.Types.ResourceValue> ValuesList { get { return values_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
-      if (values_.Count > 0) {
-        output.WriteMessageArray(1, values_);
-      }
+      if (values_.Count > 0) { output.WriteMessageArray(1, values_); }
     }
 
-    public override int SerializedSize {
-      get { return CalcSerializedSize(); }
-    }
+    public override int SerializedSize { get { return CalcSerializedSize(); } }
 
     private int CalcSerializedSize() {
       int size = 0;
-      foreach (global::Sh.Settings.Resources.Types.ResourceValue element in values_) {
-        size += pb::CodedOutputStream.ComputeMessageSize(1, element);
-      }
+      foreach (global::Sh.Settings.Resources.Types.ResourceValue element in values_) { size += pb::CodedOutputStream.ComputeMessageSize(1, element); }
       return size;
     }
 
-    public override int GetHashCode() {
-      return 0;
-    }
+    public override int GetHashCode() { return 0; }
 
     public override bool Equals(object obj) {
       Resources other = obj as Resources;
-      if (other == null) {
-        return false;
-      }
+      if (other == null) return false;
       if (values_.Count != other.values_.Count) return false;
-      for (int ix = 0; ix < values_.Count; ix++) {
-        if (!object.Equals(values_[ix], other.values_[ix])) return false;
-      }
+      for (int ix = 0; ix < values_.Count; ix++) { if (!object.Equals(values_[ix], other.values_[ix])) return false; }
       return true;
     }
 

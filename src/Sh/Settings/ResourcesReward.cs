@@ -39,10 +39,7 @@ namespace Sh.Settings {
             ParseUnknownField(input, extensionRegistry, tag);
             break;
           }
-          case 10: {
-            resources_ = input.ReadMessage(global::Sh.Settings.Resources.DefaultInstance, extensionRegistry);
-            break;
-          }
+          case 10: { resources_ = input.ReadMessage(global::Sh.Settings.Resources.DefaultInstance, extensionRegistry); break; }
         }
       }
     }
@@ -51,45 +48,28 @@ namespace Sh.Settings {
       return new ResourcesReward(input, extensionRegistry);
     }
 
-    public static ResourcesReward DefaultInstance {
-      get { return defaultInstance; }
-    }
+    public static ResourcesReward DefaultInstance { get { return defaultInstance; } }
+    public override ResourcesReward DefaultInstanceForType { get { return DefaultInstance; } }
 
-    public override ResourcesReward DefaultInstanceForType {
-      get { return DefaultInstance; }
-    }
-
-    public global::Sh.Settings.Resources Resources {
-      get { return resources_; }
-    }
+    public global::Sh.Settings.Resources Resources { get { return resources_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
-      if (resources_ != null) {
-        output.WriteMessage(1, resources_);
-      }
+      if (resources_ != null) { output.WriteMessage(1, resources_); }
     }
 
-    public override int SerializedSize {
-      get { return CalcSerializedSize(); }
-    }
+    public override int SerializedSize { get { return CalcSerializedSize(); } }
 
     private int CalcSerializedSize() {
       int size = 0;
-      if (resources_ != null) {
-        size += pb::CodedOutputStream.ComputeMessageSize(1, resources_);
-      }
+      if (resources_ != null) { size += pb::CodedOutputStream.ComputeMessageSize(1, resources_); }
       return size;
     }
 
-    public override int GetHashCode() {
-      return 0;
-    }
+    public override int GetHashCode() { return 0; }
 
     public override bool Equals(object obj) {
       ResourcesReward other = obj as ResourcesReward;
-      if (other == null) {
-        return false;
-      }
+      if (other == null) return false;
       if (!object.Equals(resources_, other.resources_)) return false;
       return true;
     }

@@ -50,22 +50,10 @@ namespace Sh.Settings {
             ParseUnknownField(input, extensionRegistry, tag);
             break;
           }
-          case 8: {
-            input.ReadEnum(ref type_);
-            break;
-          }
-          case 16: {
-            hasNegate = input.ReadBool(out negate_);
-            break;
-          }
-          case 26: {
-            input.ReadString(out shortDescription_);
-            break;
-          }
-          case 34: {
-            input.ReadString(out description_);
-            break;
-          }
+          case 8: { input.ReadEnum(ref type_); break; }
+          case 16: { hasNegate = input.ReadBool(out negate_); break; }
+          case 26: { input.ReadString(out shortDescription_); break; }
+          case 34: { input.ReadString(out description_); break; }
         }
       }
     }
@@ -74,13 +62,8 @@ namespace Sh.Settings {
       return new Restriction(input, extensionRegistry);
     }
 
-    public static Restriction DefaultInstance {
-      get { return defaultInstance; }
-    }
-
-    public override Restriction DefaultInstanceForType {
-      get { return DefaultInstance; }
-    }
+    public static Restriction DefaultInstance { get { return defaultInstance; } }
+    public override Restriction DefaultInstanceForType { get { return DefaultInstance; } }
 
     #region Nested types
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -92,66 +75,38 @@ namespace Sh.Settings {
     }
     #endregion
 
-    public global::Sh.Settings.Restriction.Types.Type Type {
-      get { return type_; }
-    }
-    public bool HasNegate {
-      get { return hasNegate; }
-    }
-    public bool Negate {
-      get { return negate_; }
-    }
-    public string ShortDescription {
-      get { return shortDescription_; }
-    }
-    public string Description {
-      get { return description_; }
-    }
+    public global::Sh.Settings.Restriction.Types.Type Type { get { return type_; } }
+    public bool HasNegate { get { return hasNegate; } }
+    public bool Negate { get { return negate_; } }
+    public string ShortDescription { get { return shortDescription_; } }
+    public string Description { get { return description_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       pb::ExtendableMessageLite<Restriction>.ExtensionWriter extensionWriter = CreateExtensionWriter(this);
       output.WriteEnum(1, (int) type_, type_);
-      if (hasNegate) {
-        output.WriteBool(2, negate_);
-      }
-      if (shortDescription_ != null) {
-        output.WriteString(3, shortDescription_);
-      }
-      if (description_ != null) {
-        output.WriteString(4, description_);
-      }
+      if (hasNegate) { output.WriteBool(2, negate_); }
+      if (shortDescription_ != null) { output.WriteString(3, shortDescription_); }
+      if (description_ != null) { output.WriteString(4, description_); }
       extensionWriter.WriteUntil(536870912, output);
     }
 
-    public override int SerializedSize {
-      get { return CalcSerializedSize(); }
-    }
+    public override int SerializedSize { get { return CalcSerializedSize(); } }
 
     private int CalcSerializedSize() {
       int size = 0;
       size += pb::CodedOutputStream.ComputeEnumSize(1, (int) type_);
-      if (hasNegate) {
-        size += pb::CodedOutputStream.ComputeBoolSize(2, negate_);
-      }
-      if (shortDescription_ != null) {
-        size += pb::CodedOutputStream.ComputeStringSize(3, shortDescription_);
-      }
-      if (description_ != null) {
-        size += pb::CodedOutputStream.ComputeStringSize(4, description_);
-      }
+      if (hasNegate) { size += pb::CodedOutputStream.ComputeBoolSize(2, negate_); }
+      if (shortDescription_ != null) { size += pb::CodedOutputStream.ComputeStringSize(3, shortDescription_); }
+      if (description_ != null) { size += pb::CodedOutputStream.ComputeStringSize(4, description_); }
       size += ExtensionsSerializedSize;
       return size;
     }
 
-    public override int GetHashCode() {
-      return 0;
-    }
+    public override int GetHashCode() { return 0; }
 
     public override bool Equals(object obj) {
       Restriction other = obj as Restriction;
-      if (other == null) {
-        return false;
-      }
+      if (other == null) return false;
       if (!type_.Equals(other.type_)) return false;
       if (hasNegate != other.hasNegate || hasNegate && !negate_.Equals(other.negate_)) return false;
       if (!object.Equals(shortDescription_, other.shortDescription_)) return false;

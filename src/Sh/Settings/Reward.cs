@@ -37,10 +37,7 @@ namespace Sh.Settings {
             ParseUnknownField(input, extensionRegistry, tag);
             break;
           }
-          case 8: {
-            input.ReadEnum(ref type_);
-            break;
-          }
+          case 8: { input.ReadEnum(ref type_); break; }
         }
       }
     }
@@ -49,13 +46,8 @@ namespace Sh.Settings {
       return new Reward(input, extensionRegistry);
     }
 
-    public static Reward DefaultInstance {
-      get { return defaultInstance; }
-    }
-
-    public override Reward DefaultInstanceForType {
-      get { return DefaultInstance; }
-    }
+    public static Reward DefaultInstance { get { return defaultInstance; } }
+    public override Reward DefaultInstanceForType { get { return DefaultInstance; } }
 
     #region Nested types
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -91,9 +83,7 @@ namespace Sh.Settings {
     }
     #endregion
 
-    public global::Sh.Settings.Reward.Types.Type Type {
-      get { return type_; }
-    }
+    public global::Sh.Settings.Reward.Types.Type Type { get { return type_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       pb::ExtendableMessageLite<Reward>.ExtensionWriter extensionWriter = CreateExtensionWriter(this);
@@ -101,9 +91,7 @@ namespace Sh.Settings {
       extensionWriter.WriteUntil(536870912, output);
     }
 
-    public override int SerializedSize {
-      get { return CalcSerializedSize(); }
-    }
+    public override int SerializedSize { get { return CalcSerializedSize(); } }
 
     private int CalcSerializedSize() {
       int size = 0;
@@ -112,15 +100,11 @@ namespace Sh.Settings {
       return size;
     }
 
-    public override int GetHashCode() {
-      return 0;
-    }
+    public override int GetHashCode() { return 0; }
 
     public override bool Equals(object obj) {
       Reward other = obj as Reward;
-      if (other == null) {
-        return false;
-      }
+      if (other == null) return false;
       if (!type_.Equals(other.type_)) return false;
       return base.Equals(other);
     }

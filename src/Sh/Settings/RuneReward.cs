@@ -39,10 +39,7 @@ namespace Sh.Settings {
             ParseUnknownField(input, extensionRegistry, tag);
             break;
           }
-          case 8: {
-            input.ReadInt32(out runeId_);
-            break;
-          }
+          case 8: { input.ReadInt32(out runeId_); break; }
         }
       }
     }
@@ -51,25 +48,16 @@ namespace Sh.Settings {
       return new RuneReward(input, extensionRegistry);
     }
 
-    public static RuneReward DefaultInstance {
-      get { return defaultInstance; }
-    }
+    public static RuneReward DefaultInstance { get { return defaultInstance; } }
+    public override RuneReward DefaultInstanceForType { get { return DefaultInstance; } }
 
-    public override RuneReward DefaultInstanceForType {
-      get { return DefaultInstance; }
-    }
-
-    public int RuneId {
-      get { return runeId_; }
-    }
+    public int RuneId { get { return runeId_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       output.WriteInt32(1, runeId_);
     }
 
-    public override int SerializedSize {
-      get { return CalcSerializedSize(); }
-    }
+    public override int SerializedSize { get { return CalcSerializedSize(); } }
 
     private int CalcSerializedSize() {
       int size = 0;
@@ -77,15 +65,11 @@ namespace Sh.Settings {
       return size;
     }
 
-    public override int GetHashCode() {
-      return 0;
-    }
+    public override int GetHashCode() { return 0; }
 
     public override bool Equals(object obj) {
       RuneReward other = obj as RuneReward;
-      if (other == null) {
-        return false;
-      }
+      if (other == null) return false;
       if (!runeId_.Equals(other.runeId_)) return false;
       return true;
     }

@@ -39,10 +39,7 @@ namespace Sh.Settings {
             ParseUnknownField(input, extensionRegistry, tag);
             break;
           }
-          case 8: {
-            input.ReadInt32(out spellId_);
-            break;
-          }
+          case 8: { input.ReadInt32(out spellId_); break; }
         }
       }
     }
@@ -51,25 +48,16 @@ namespace Sh.Settings {
       return new SpellReward(input, extensionRegistry);
     }
 
-    public static SpellReward DefaultInstance {
-      get { return defaultInstance; }
-    }
+    public static SpellReward DefaultInstance { get { return defaultInstance; } }
+    public override SpellReward DefaultInstanceForType { get { return DefaultInstance; } }
 
-    public override SpellReward DefaultInstanceForType {
-      get { return DefaultInstance; }
-    }
-
-    public int SpellId {
-      get { return spellId_; }
-    }
+    public int SpellId { get { return spellId_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       output.WriteInt32(1, spellId_);
     }
 
-    public override int SerializedSize {
-      get { return CalcSerializedSize(); }
-    }
+    public override int SerializedSize { get { return CalcSerializedSize(); } }
 
     private int CalcSerializedSize() {
       int size = 0;
@@ -77,15 +65,11 @@ namespace Sh.Settings {
       return size;
     }
 
-    public override int GetHashCode() {
-      return 0;
-    }
+    public override int GetHashCode() { return 0; }
 
     public override bool Equals(object obj) {
       SpellReward other = obj as SpellReward;
-      if (other == null) {
-        return false;
-      }
+      if (other == null) return false;
       if (!spellId_.Equals(other.spellId_)) return false;
       return true;
     }

@@ -40,14 +40,8 @@ namespace Sh.Settings {
             ParseUnknownField(input, extensionRegistry, tag);
             break;
           }
-          case 8: {
-            input.ReadEnum(ref type_);
-            break;
-          }
-          case 18: {
-            statModifier_ = input.ReadMessage(global::Sh.Settings.ValueModifier.DefaultInstance, extensionRegistry);
-            break;
-          }
+          case 8: { input.ReadEnum(ref type_); break; }
+          case 18: { statModifier_ = input.ReadMessage(global::Sh.Settings.ValueModifier.DefaultInstance, extensionRegistry); break; }
         }
       }
     }
@@ -56,50 +50,31 @@ namespace Sh.Settings {
       return new StatValueModifier(input, extensionRegistry);
     }
 
-    public static StatValueModifier DefaultInstance {
-      get { return defaultInstance; }
-    }
+    public static StatValueModifier DefaultInstance { get { return defaultInstance; } }
+    public override StatValueModifier DefaultInstanceForType { get { return DefaultInstance; } }
 
-    public override StatValueModifier DefaultInstanceForType {
-      get { return DefaultInstance; }
-    }
-
-    public global::Sh.Settings.UnitStat Type {
-      get { return type_; }
-    }
-    public global::Sh.Settings.ValueModifier StatModifier {
-      get { return statModifier_; }
-    }
+    public global::Sh.Settings.UnitStat Type { get { return type_; } }
+    public global::Sh.Settings.ValueModifier StatModifier { get { return statModifier_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       output.WriteEnum(1, (int) type_, type_);
-      if (statModifier_ != null) {
-        output.WriteMessage(2, statModifier_);
-      }
+      if (statModifier_ != null) { output.WriteMessage(2, statModifier_); }
     }
 
-    public override int SerializedSize {
-      get { return CalcSerializedSize(); }
-    }
+    public override int SerializedSize { get { return CalcSerializedSize(); } }
 
     private int CalcSerializedSize() {
       int size = 0;
       size += pb::CodedOutputStream.ComputeEnumSize(1, (int) type_);
-      if (statModifier_ != null) {
-        size += pb::CodedOutputStream.ComputeMessageSize(2, statModifier_);
-      }
+      if (statModifier_ != null) { size += pb::CodedOutputStream.ComputeMessageSize(2, statModifier_); }
       return size;
     }
 
-    public override int GetHashCode() {
-      return 0;
-    }
+    public override int GetHashCode() { return 0; }
 
     public override bool Equals(object obj) {
       StatValueModifier other = obj as StatValueModifier;
-      if (other == null) {
-        return false;
-      }
+      if (other == null) return false;
       if (!type_.Equals(other.type_)) return false;
       if (!object.Equals(statModifier_, other.statModifier_)) return false;
       return true;

@@ -41,14 +41,8 @@ namespace Sh.Settings {
             ParseUnknownField(input, extensionRegistry, tag);
             break;
           }
-          case 8: {
-            input.ReadInt32(out place_);
-            break;
-          }
-          case 18: {
-            rewards_ = input.ReadMessageArray<global::Sh.Settings.Reward>(tag, global::Sh.Settings.Reward.DefaultInstance, extensionRegistry);
-            break;
-          }
+          case 8: { input.ReadInt32(out place_); break; }
+          case 18: { rewards_ = input.ReadMessageArray<global::Sh.Settings.Reward>(tag, global::Sh.Settings.Reward.DefaultInstance, extensionRegistry); break; }
         }
       }
       if (rewards_ == null) {
@@ -60,58 +54,35 @@ namespace Sh.Settings {
       return new TopPlaceReward(input, extensionRegistry);
     }
 
-    public static TopPlaceReward DefaultInstance {
-      get { return defaultInstance; }
-    }
+    public static TopPlaceReward DefaultInstance { get { return defaultInstance; } }
+    public override TopPlaceReward DefaultInstanceForType { get { return DefaultInstance; } }
 
-    public override TopPlaceReward DefaultInstanceForType {
-      get { return DefaultInstance; }
-    }
-
-    public int Place {
-      get { return place_; }
-    }
-    public bool RewardsNullOrEmpty {
-      get { return rewards_.Count == 0; }
-    }
-    public sco::ReadOnlyCollection<global::Sh.Settings.Reward> RewardsList {
-      get { return rewards_; }
-    }
+    public int Place { get { return place_; } }
+    public bool RewardsNullOrEmpty { get { return rewards_.Count == 0; } }
+    public sco::ReadOnlyCollection<global::Sh.Settings.Reward> RewardsList { get { return rewards_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       output.WriteInt32(1, place_);
-      if (rewards_.Count > 0) {
-        output.WriteMessageArray(2, rewards_);
-      }
+      if (rewards_.Count > 0) { output.WriteMessageArray(2, rewards_); }
     }
 
-    public override int SerializedSize {
-      get { return CalcSerializedSize(); }
-    }
+    public override int SerializedSize { get { return CalcSerializedSize(); } }
 
     private int CalcSerializedSize() {
       int size = 0;
       size += pb::CodedOutputStream.ComputeInt32Size(1, place_);
-      foreach (global::Sh.Settings.Reward element in rewards_) {
-        size += pb::CodedOutputStream.ComputeMessageSize(2, element);
-      }
+      foreach (global::Sh.Settings.Reward element in rewards_) { size += pb::CodedOutputStream.ComputeMessageSize(2, element); }
       return size;
     }
 
-    public override int GetHashCode() {
-      return 0;
-    }
+    public override int GetHashCode() { return 0; }
 
     public override bool Equals(object obj) {
       TopPlaceReward other = obj as TopPlaceReward;
-      if (other == null) {
-        return false;
-      }
+      if (other == null) return false;
       if (!place_.Equals(other.place_)) return false;
       if (rewards_.Count != other.rewards_.Count) return false;
-      for (int ix = 0; ix < rewards_.Count; ix++) {
-        if (!object.Equals(rewards_[ix], other.rewards_[ix])) return false;
-      }
+      for (int ix = 0; ix < rewards_.Count; ix++) { if (!object.Equals(rewards_[ix], other.rewards_[ix])) return false; }
       return true;
     }
 

@@ -52,22 +52,10 @@ namespace Sh.Settings {
             ParseUnknownField(input, extensionRegistry, tag);
             break;
           }
-          case 8: {
-            input.ReadEnum(ref stat_);
-            break;
-          }
-          case 16: {
-            input.ReadInt32(out requiredValue_);
-            break;
-          }
-          case 26: {
-            requiredValueRandom_ = input.ReadMessage(global::Sh.Settings.IntRange.DefaultInstance, extensionRegistry);
-            break;
-          }
-          case 32: {
-            hasWithModifiers = input.ReadBool(out withModifiers_);
-            break;
-          }
+          case 8: { input.ReadEnum(ref stat_); break; }
+          case 16: { input.ReadInt32(out requiredValue_); break; }
+          case 26: { requiredValueRandom_ = input.ReadMessage(global::Sh.Settings.IntRange.DefaultInstance, extensionRegistry); break; }
+          case 32: { hasWithModifiers = input.ReadBool(out withModifiers_); break; }
         }
       }
     }
@@ -76,67 +64,38 @@ namespace Sh.Settings {
       return new UnitStatRestriction(input, extensionRegistry);
     }
 
-    public static UnitStatRestriction DefaultInstance {
-      get { return defaultInstance; }
-    }
+    public static UnitStatRestriction DefaultInstance { get { return defaultInstance; } }
+    public override UnitStatRestriction DefaultInstanceForType { get { return DefaultInstance; } }
 
-    public override UnitStatRestriction DefaultInstanceForType {
-      get { return DefaultInstance; }
-    }
-
-    public global::Sh.Settings.UnitStat Stat {
-      get { return stat_; }
-    }
-    public int RequiredValue {
-      get { return requiredValue_; }
-    }
-    public global::Sh.Settings.IntRange RequiredValueRandom {
-      get { return requiredValueRandom_; }
-    }
-    public bool HasWithModifiers {
-      get { return hasWithModifiers; }
-    }
-    public bool WithModifiers {
-      get { return withModifiers_; }
-    }
+    public global::Sh.Settings.UnitStat Stat { get { return stat_; } }
+    public int RequiredValue { get { return requiredValue_; } }
+    public global::Sh.Settings.IntRange RequiredValueRandom { get { return requiredValueRandom_; } }
+    public bool HasWithModifiers { get { return hasWithModifiers; } }
+    public bool WithModifiers { get { return withModifiers_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       output.WriteEnum(1, (int) stat_, stat_);
       output.WriteInt32(2, requiredValue_);
-      if (requiredValueRandom_ != null) {
-        output.WriteMessage(3, requiredValueRandom_);
-      }
-      if (hasWithModifiers) {
-        output.WriteBool(4, withModifiers_);
-      }
+      if (requiredValueRandom_ != null) { output.WriteMessage(3, requiredValueRandom_); }
+      if (hasWithModifiers) { output.WriteBool(4, withModifiers_); }
     }
 
-    public override int SerializedSize {
-      get { return CalcSerializedSize(); }
-    }
+    public override int SerializedSize { get { return CalcSerializedSize(); } }
 
     private int CalcSerializedSize() {
       int size = 0;
       size += pb::CodedOutputStream.ComputeEnumSize(1, (int) stat_);
       size += pb::CodedOutputStream.ComputeInt32Size(2, requiredValue_);
-      if (requiredValueRandom_ != null) {
-        size += pb::CodedOutputStream.ComputeMessageSize(3, requiredValueRandom_);
-      }
-      if (hasWithModifiers) {
-        size += pb::CodedOutputStream.ComputeBoolSize(4, withModifiers_);
-      }
+      if (requiredValueRandom_ != null) { size += pb::CodedOutputStream.ComputeMessageSize(3, requiredValueRandom_); }
+      if (hasWithModifiers) { size += pb::CodedOutputStream.ComputeBoolSize(4, withModifiers_); }
       return size;
     }
 
-    public override int GetHashCode() {
-      return 0;
-    }
+    public override int GetHashCode() { return 0; }
 
     public override bool Equals(object obj) {
       UnitStatRestriction other = obj as UnitStatRestriction;
-      if (other == null) {
-        return false;
-      }
+      if (other == null) return false;
       if (!stat_.Equals(other.stat_)) return false;
       if (!requiredValue_.Equals(other.requiredValue_)) return false;
       if (!object.Equals(requiredValueRandom_, other.requiredValueRandom_)) return false;

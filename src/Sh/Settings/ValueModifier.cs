@@ -61,26 +61,11 @@ namespace Sh.Settings {
             ParseUnknownField(input, extensionRegistry, tag);
             break;
           }
-          case 8: {
-            hasAbsolute = input.ReadInt32(out absolute_);
-            break;
-          }
-          case 21: {
-            hasRelative = input.ReadFloat(out relative_);
-            break;
-          }
-          case 26: {
-            absoluteRandom_ = input.ReadMessage(global::Sh.Settings.IntRange.DefaultInstance, extensionRegistry);
-            break;
-          }
-          case 32: {
-            hasDepended = input.ReadBool(out depended_);
-            break;
-          }
-          case 42: {
-            relativeRandom_ = input.ReadMessage(global::Sh.Settings.FloatRandom.DefaultInstance, extensionRegistry);
-            break;
-          }
+          case 8: { hasAbsolute = input.ReadInt32(out absolute_); break; }
+          case 21: { hasRelative = input.ReadFloat(out relative_); break; }
+          case 26: { absoluteRandom_ = input.ReadMessage(global::Sh.Settings.IntRange.DefaultInstance, extensionRegistry); break; }
+          case 32: { hasDepended = input.ReadBool(out depended_); break; }
+          case 42: { relativeRandom_ = input.ReadMessage(global::Sh.Settings.FloatRandom.DefaultInstance, extensionRegistry); break; }
         }
       }
     }
@@ -89,96 +74,45 @@ namespace Sh.Settings {
       return new ValueModifier(input, extensionRegistry);
     }
 
-    public static ValueModifier DefaultInstance {
-      get { return defaultInstance; }
-    }
+    public static ValueModifier DefaultInstance { get { return defaultInstance; } }
+    public override ValueModifier DefaultInstanceForType { get { return DefaultInstance; } }
 
-    public override ValueModifier DefaultInstanceForType {
-      get { return DefaultInstance; }
-    }
-
-    public bool HasAbsolute {
-      get { return hasAbsolute; }
-    }
-    public int Absolute {
-      get { return absolute_; }
-    }
-    public bool HasRelative {
-      get { return hasRelative; }
-    }
-    public float Relative {
-      get { return relative_; }
-    }
-    public bool HasAbsoluteRandom {
-      get { return absoluteRandom_ != null; }
-    }
-    public global::Sh.Settings.IntRange AbsoluteRandom {
-      get { return absoluteRandom_; }
-    }
-    public bool HasDepended {
-      get { return hasDepended; }
-    }
-    public bool Depended {
-      get { return depended_; }
-    }
-    public bool HasRelativeRandom {
-      get { return relativeRandom_ != null; }
-    }
-    public global::Sh.Settings.FloatRandom RelativeRandom {
-      get { return relativeRandom_; }
-    }
+    public bool HasAbsolute { get { return hasAbsolute; } }
+    public int Absolute { get { return absolute_; } }
+    public bool HasRelative { get { return hasRelative; } }
+    public float Relative { get { return relative_; } }
+    public bool HasAbsoluteRandom { get { return absoluteRandom_ != null; } }
+    public global::Sh.Settings.IntRange AbsoluteRandom { get { return absoluteRandom_; } }
+    public bool HasDepended { get { return hasDepended; } }
+    public bool Depended { get { return depended_; } }
+    public bool HasRelativeRandom { get { return relativeRandom_ != null; } }
+    public global::Sh.Settings.FloatRandom RelativeRandom { get { return relativeRandom_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
-      if (hasAbsolute) {
-        output.WriteInt32(1, absolute_);
-      }
-      if (hasRelative) {
-        output.WriteFloat(2, relative_);
-      }
-      if (absoluteRandom_ != null) {
-        output.WriteMessage(3, absoluteRandom_);
-      }
-      if (hasDepended) {
-        output.WriteBool(4, depended_);
-      }
-      if (relativeRandom_ != null) {
-        output.WriteMessage(5, relativeRandom_);
-      }
+      if (hasAbsolute) { output.WriteInt32(1, absolute_); }
+      if (hasRelative) { output.WriteFloat(2, relative_); }
+      if (absoluteRandom_ != null) { output.WriteMessage(3, absoluteRandom_); }
+      if (hasDepended) { output.WriteBool(4, depended_); }
+      if (relativeRandom_ != null) { output.WriteMessage(5, relativeRandom_); }
     }
 
-    public override int SerializedSize {
-      get { return CalcSerializedSize(); }
-    }
+    public override int SerializedSize { get { return CalcSerializedSize(); } }
 
     private int CalcSerializedSize() {
       int size = 0;
-      if (hasAbsolute) {
-        size += pb::CodedOutputStream.ComputeInt32Size(1, absolute_);
-      }
-      if (hasRelative) {
-        size += pb::CodedOutputStream.ComputeFloatSize(2, relative_);
-      }
-      if (absoluteRandom_ != null) {
-        size += pb::CodedOutputStream.ComputeMessageSize(3, absoluteRandom_);
-      }
-      if (hasDepended) {
-        size += pb::CodedOutputStream.ComputeBoolSize(4, depended_);
-      }
-      if (relativeRandom_ != null) {
-        size += pb::CodedOutputStream.ComputeMessageSize(5, relativeRandom_);
-      }
+      if (hasAbsolute) { size += pb::CodedOutputStream.ComputeInt32Size(1, absolute_); }
+      if (hasRelative) { size += pb::CodedOutputStream.ComputeFloatSize(2, relative_); }
+      if (absoluteRandom_ != null) { size += pb::CodedOutputStream.ComputeMessageSize(3, absoluteRandom_); }
+      if (hasDepended) { size += pb::CodedOutputStream.ComputeBoolSize(4, depended_); }
+      if (relativeRandom_ != null) { size += pb::CodedOutputStream.ComputeMessageSize(5, relativeRandom_); }
       return size;
     }
 
-    public override int GetHashCode() {
-      return 0;
-    }
+    public override int GetHashCode() { return 0; }
 
     public override bool Equals(object obj) {
       ValueModifier other = obj as ValueModifier;
-      if (other == null) {
-        return false;
-      }
+      if (other == null) return false;
       if (hasAbsolute != other.hasAbsolute || hasAbsolute && !absolute_.Equals(other.absolute_)) return false;
       if (hasRelative != other.hasRelative || hasRelative && !relative_.Equals(other.relative_)) return false;
       if (!object.Equals(absoluteRandom_, other.absoluteRandom_)) return false;

@@ -3,7 +3,7 @@ using System.Linq;
 
 using Welrevel.Settings;
 using Welrevel.Utils.Log;
-using Welrevel.Clans;
+using Sh.Clans;
 
 namespace Welrevel.Data
 {

@@ -44,18 +44,9 @@ namespace Welrevel.Settings {
             ParseUnknownField(input, extensionRegistry, tag);
             break;
           }
-          case 8: {
-            input.ReadInt32(out maxDonatePiecesCountPerDay_);
-            break;
-          }
-          case 16: {
-            input.ReadInt32(out maxDonatePiecesCountPerBid_);
-            break;
-          }
-          case 26: {
-            settingsPerGrade_ = input.ReadMessageArray<global::Welrevel.Settings.ClanDonateSettings.Types.GradeSetting>(tag, global::Welrevel.Settings.ClanDonateSettings.Types.GradeSetting.DefaultInstance, extensionRegistry);
-            break;
-          }
+          case 8: { input.ReadInt32(out maxDonatePiecesCountPerDay_); break; }
+          case 16: { input.ReadInt32(out maxDonatePiecesCountPerBid_); break; }
+          case 26: { settingsPerGrade_ = input.ReadMessageArray<global::Welrevel.Settings.ClanDonateSettings.Types.GradeSetting>(tag, global::Welrevel.Settings.ClanDonateSettings.Types.GradeSetting.DefaultInstance, extensionRegistry); break; }
         }
       }
       if (settingsPerGrade_ == null) {
@@ -67,13 +58,8 @@ namespace Welrevel.Settings {
       return new ClanDonateSettings(input, extensionRegistry);
     }
 
-    public static ClanDonateSettings DefaultInstance {
-      get { return defaultInstance; }
-    }
-
-    public override ClanDonateSettings DefaultInstanceForType {
-      get { return DefaultInstance; }
-    }
+    public static ClanDonateSettings DefaultInstance { get { return defaultInstance; } }
+    public override ClanDonateSettings DefaultInstanceForType { get { return DefaultInstance; } }
 
     #region Nested types
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -116,18 +102,9 @@ namespace Welrevel.Settings {
                 ParseUnknownField(input, extensionRegistry, tag);
                 break;
               }
-              case 8: {
-                input.ReadInt32(out grade_);
-                break;
-              }
-              case 18: {
-                resourceDonateSetting_ = input.ReadMessageArray<global::Welrevel.Settings.ClanDonateSettings.Types.ResourceDonateSetting>(tag, global::Welrevel.Settings.ClanDonateSettings.Types.ResourceDonateSetting.DefaultInstance, extensionRegistry);
-                break;
-              }
-              case 24: {
-                input.ReadInt32(out donateBidCdSec_);
-                break;
-              }
+              case 8: { input.ReadInt32(out grade_); break; }
+              case 18: { resourceDonateSetting_ = input.ReadMessageArray<global::Welrevel.Settings.ClanDonateSettings.Types.ResourceDonateSetting>(tag, global::Welrevel.Settings.ClanDonateSettings.Types.ResourceDonateSetting.DefaultInstance, extensionRegistry); break; }
+              case 24: { input.ReadInt32(out donateBidCdSec_); break; }
             }
           }
           if (resourceDonateSetting_ == null) {
@@ -139,63 +116,38 @@ namespace Welrevel.Settings {
           return new GradeSetting(input, extensionRegistry);
         }
 
-        public static GradeSetting DefaultInstance {
-          get { return defaultInstance; }
-        }
+        public static GradeSetting DefaultInstance { get { return defaultInstance; } }
+        public override GradeSetting DefaultInstanceForType { get { return DefaultInstance; } }
 
-        public override GradeSetting DefaultInstanceForType {
-          get { return DefaultInstance; }
-        }
-
-        public int Grade {
-          get { return grade_; }
-        }
-        public bool ResourceDonateSettingNullOrEmpty {
-          get { return resourceDonateSetting_.Count == 0; }
-        }
-        public sco::ReadOnlyCollection<global::Welrevel.Settings.ClanDonateSettings.Types.ResourceDonateSetting> ResourceDonateSettingList {
-          get { return resourceDonateSetting_; }
-        }
-        public int DonateBidCdSec {
-          get { return donateBidCdSec_; }
-        }
+        public int Grade { get { return grade_; } }
+        public bool ResourceDonateSettingNullOrEmpty { get { return resourceDonateSetting_.Count == 0; } }
+        public sco::ReadOnlyCollection<global::Welrevel.Settings.ClanDonateSettings.Types.ResourceDonateSetting> ResourceDonateSettingList { get { return resourceDonateSetting_; } }
+        public int DonateBidCdSec { get { return donateBidCdSec_; } }
 
         public override void WriteTo(pb::ICodedOutputStream output) {
           output.WriteInt32(1, grade_);
-          if (resourceDonateSetting_.Count > 0) {
-            output.WriteMessageArray(2, resourceDonateSetting_);
-          }
+          if (resourceDonateSetting_.Count > 0) { output.WriteMessageArray(2, resourceDonateSetting_); }
           output.WriteInt32(3, donateBidCdSec_);
         }
 
-        public override int SerializedSize {
-          get { return CalcSerializedSize(); }
-        }
+        public override int SerializedSize { get { return CalcSerializedSize(); } }
 
         private int CalcSerializedSize() {
           int size = 0;
           size += pb::CodedOutputStream.ComputeInt32Size(1, grade_);
-          foreach (global::Welrevel.Settings.ClanDonateSettings.Types.ResourceDonateSetting element in resourceDonateSetting_) {
-            size += pb::CodedOutputStream.ComputeMessageSize(2, element);
-          }
+          foreach (global::Welrevel.Settings.ClanDonateSettings.Types.ResourceDonateSetting element in resourceDonateSetting_) { size += pb::CodedOutputStream.ComputeMessageSize(2, element); }
           size += pb::CodedOutputStream.ComputeInt32Size(3, donateBidCdSec_);
           return size;
         }
 
-        public override int GetHashCode() {
-          return 0;
-        }
+        public override int GetHashCode() { return 0; }
 
         public override bool Equals(object obj) {
           GradeSetting other = obj as GradeSetting;
-          if (other == null) {
-            return false;
-          }
+          if (other == null) return false;
           if (!grade_.Equals(other.grade_)) return false;
           if (resourceDonateSetting_.Count != other.resourceDonateSetting_.Count) return false;
-          for (int ix = 0; ix < resourceDonateSetting_.Count; ix++) {
-            if (!object.Equals(resourceDonateSetting_[ix], other.resourceDonateSetting_[ix])) return false;
-          }
+          for (int ix = 0; ix < resourceDonateSetting_.Count; ix++) { if (!object.Equals(resourceDonateSetting_[ix], other.resourceDonateSetting_[ix])) return false; }
           if (!donateBidCdSec_.Equals(other.donateBidCdSec_)) return false;
           return true;
         }
@@ -244,18 +196,9 @@ namespace Welrevel.Settings {
                 ParseUnknownField(input, extensionRegistry, tag);
                 break;
               }
-              case 8: {
-                input.ReadEnum(ref resourceType_);
-                break;
-              }
-              case 16: {
-                input.ReadInt32(out donatePiecesCount_);
-                break;
-              }
-              case 24: {
-                input.ReadInt32(out donatePieceSize_);
-                break;
-              }
+              case 8: { input.ReadEnum(ref resourceType_); break; }
+              case 16: { input.ReadInt32(out donatePiecesCount_); break; }
+              case 24: { input.ReadInt32(out donatePieceSize_); break; }
             }
           }
         }
@@ -264,23 +207,12 @@ namespace Welrevel.Settings {
           return new ResourceDonateSetting(input, extensionRegistry);
         }
 
-        public static ResourceDonateSetting DefaultInstance {
-          get { return defaultInstance; }
-        }
+        public static ResourceDonateSetting DefaultInstance { get { return defaultInstance; } }
+        public override ResourceDonateSetting DefaultInstanceForType { get { return DefaultInstance; } }
 
-        public override ResourceDonateSetting DefaultInstanceForType {
-          get { return DefaultInstance; }
-        }
-
-        public global::Welrevel.Settings.ResourceType ResourceType {
-          get { return resourceType_; }
-        }
-        public int DonatePiecesCount {
-          get { return donatePiecesCount_; }
-        }
-        public int DonatePieceSize {
-          get { return donatePieceSize_; }
-        }
+        public global::Welrevel.Settings.ResourceType ResourceType { get { return resourceType_; } }
+        public int DonatePiecesCount { get { return donatePiecesCount_; } }
+        public int DonatePieceSize { get { return donatePieceSize_; } }
 
         public override void WriteTo(pb::ICodedOutputStream output) {
           output.WriteEnum(1, (int) resourceType_, resourceType_);
@@ -288,9 +220,7 @@ namespace Welrevel.Settings {
           output.WriteInt32(3, donatePieceSize_);
         }
 
-        public override int SerializedSize {
-          get { return CalcSerializedSize(); }
-        }
+        public override int SerializedSize { get { return CalcSerializedSize(); } }
 
         private int CalcSerializedSize() {
           int size = 0;
@@ -300,15 +230,11 @@ namespace Welrevel.Settings {
           return size;
         }
 
-        public override int GetHashCode() {
-          return 0;
-        }
+        public override int GetHashCode() { return 0; }
 
         public override bool Equals(object obj) {
           ResourceDonateSetting other = obj as ResourceDonateSetting;
-          if (other == null) {
-            return false;
-          }
+          if (other == null) return false;
           if (!resourceType_.Equals(other.resourceType_)) return false;
           if (!donatePiecesCount_.Equals(other.donatePiecesCount_)) return false;
           if (!donatePieceSize_.Equals(other.donatePieceSize_)) return false;
@@ -325,56 +251,36 @@ namespace Welrevel.Settings {
     }
     #endregion
 
-    public int MaxDonatePiecesCountPerDay {
-      get { return maxDonatePiecesCountPerDay_; }
-    }
-    public int MaxDonatePiecesCountPerBid {
-      get { return maxDonatePiecesCountPerBid_; }
-    }
-    public bool SettingsPerGradeNullOrEmpty {
-      get { return settingsPerGrade_.Count == 0; }
-    }
-    public sco::ReadOnlyCollection<global::Welrevel.Settings.ClanDonateSettings.Types.GradeSetting> SettingsPerGradeList {
-      get { return settingsPerGrade_; }
-    }
+    public int MaxDonatePiecesCountPerDay { get { return maxDonatePiecesCountPerDay_; } }
+    public int MaxDonatePiecesCountPerBid { get { return maxDonatePiecesCountPerBid_; } }
+    public bool SettingsPerGradeNullOrEmpty { get { return settingsPerGrade_.Count == 0; } }
+    public sco::ReadOnlyCollection<global::Welrevel.Settings.ClanDonateSettings.Types.GradeSetting> SettingsPerGradeList { get { return settingsPerGrade_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       output.WriteInt32(1, maxDonatePiecesCountPerDay_);
       output.WriteInt32(2, maxDonatePiecesCountPerBid_);
-      if (settingsPerGrade_.Count > 0) {
-        output.WriteMessageArray(3, settingsPerGrade_);
-      }
+      if (settingsPerGrade_.Count > 0) { output.WriteMessageArray(3, settingsPerGrade_); }
     }
 
-    public override int SerializedSize {
-      get { return CalcSerializedSize(); }
-    }
+    public override int SerializedSize { get { return CalcSerializedSize(); } }
 
     private int CalcSerializedSize() {
       int size = 0;
       size += pb::CodedOutputStream.ComputeInt32Size(1, maxDonatePiecesCountPerDay_);
       size += pb::CodedOutputStream.ComputeInt32Size(2, maxDonatePiecesCountPerBid_);
-      foreach (global::Welrevel.Settings.ClanDonateSettings.Types.GradeSetting element in settingsPerGrade_) {
-        size += pb::CodedOutputStream.ComputeMessageSize(3, element);
-      }
+      foreach (global::Welrevel.Settings.ClanDonateSettings.Types.GradeSetting element in settingsPerGrade_) { size += pb::CodedOutputStream.ComputeMessageSize(3, element); }
       return size;
     }
 
-    public override int GetHashCode() {
-      return 0;
-    }
+    public override int GetHashCode() { return 0; }
 
     public override bool Equals(object obj) {
       ClanDonateSettings other = obj as ClanDonateSettings;
-      if (other == null) {
-        return false;
-      }
+      if (other == null) return false;
       if (!maxDonatePiecesCountPerDay_.Equals(other.maxDonatePiecesCountPerDay_)) return false;
       if (!maxDonatePiecesCountPerBid_.Equals(other.maxDonatePiecesCountPerBid_)) return false;
       if (settingsPerGrade_.Count != other.settingsPerGrade_.Count) return false;
-      for (int ix = 0; ix < settingsPerGrade_.Count; ix++) {
-        if (!object.Equals(settingsPerGrade_[ix], other.settingsPerGrade_[ix])) return false;
-      }
+      for (int ix = 0; ix < settingsPerGrade_.Count; ix++) { if (!object.Equals(settingsPerGrade_[ix], other.settingsPerGrade_[ix])) return false; }
       return true;
     }
 

@@ -37,10 +37,7 @@ namespace Welrevel.Settings {
             ParseUnknownField(input, extensionRegistry, tag);
             break;
           }
-          case 8: {
-            input.ReadInt32(out bidLifetime_);
-            break;
-          }
+          case 8: { input.ReadInt32(out bidLifetime_); break; }
         }
       }
     }
@@ -49,25 +46,16 @@ namespace Welrevel.Settings {
       return new ClanDuelSettings(input, extensionRegistry);
     }
 
-    public static ClanDuelSettings DefaultInstance {
-      get { return defaultInstance; }
-    }
+    public static ClanDuelSettings DefaultInstance { get { return defaultInstance; } }
+    public override ClanDuelSettings DefaultInstanceForType { get { return DefaultInstance; } }
 
-    public override ClanDuelSettings DefaultInstanceForType {
-      get { return DefaultInstance; }
-    }
-
-    public int BidLifetime {
-      get { return bidLifetime_; }
-    }
+    public int BidLifetime { get { return bidLifetime_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       output.WriteInt32(1, bidLifetime_);
     }
 
-    public override int SerializedSize {
-      get { return CalcSerializedSize(); }
-    }
+    public override int SerializedSize { get { return CalcSerializedSize(); } }
 
     private int CalcSerializedSize() {
       int size = 0;
@@ -75,15 +63,11 @@ namespace Welrevel.Settings {
       return size;
     }
 
-    public override int GetHashCode() {
-      return 0;
-    }
+    public override int GetHashCode() { return 0; }
 
     public override bool Equals(object obj) {
       ClanDuelSettings other = obj as ClanDuelSettings;
-      if (other == null) {
-        return false;
-      }
+      if (other == null) return false;
       if (!bidLifetime_.Equals(other.bidLifetime_)) return false;
       return true;
     }

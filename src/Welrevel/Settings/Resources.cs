@@ -10,8 +10,15 @@ namespace Welrevel.Settings {
   public sealed class Resources : pb::GeneratedMessageLite<Resources> {
     private static readonly Resources defaultInstance = new Resources();
 
+    private sco::ReadOnlyCollection<global::Welrevel.Settings.Resources.Types.ResourceValue> values_;
 
-    public Resources() {
+    private Resources() {
+      values_ = pb::ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.Resources.Types.ResourceValue>();
+    }
+
+    public Resources(
+        scg::IList<global::Welrevel.Settings.Resources.Types.ResourceValue> values = null) {
+      this.values_ = values == null ? pb::ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.Resources.Types.ResourceValue>() : new sco::ReadOnlyCollection<global::Welrevel.Settings.Resources.Types.ResourceValue>(values);
     }
 
     public Resources(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -28,7 +35,11 @@ namespace Welrevel.Settings {
             ParseUnknownField(input, extensionRegistry, tag);
             break;
           }
+          case 10: { values_ = input.ReadMessageArray<global::Welrevel.Settings.Resources.Types.ResourceValue>(tag, global::Welrevel.Settings.Resources.Types.ResourceValue.DefaultInstance, extensionRegistry); break; }
         }
+      }
+      if (values_ == null) {
+        values_ = pb::ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.Resources.Types.ResourceValue>();
       }
     }
 
@@ -36,40 +47,119 @@ namespace Welrevel.Settings {
       return new Resources(input, extensionRegistry);
     }
 
-    public static Resources DefaultInstance {
-      get { return defaultInstance; }
-    }
+    public static Resources DefaultInstance { get { return defaultInstance; } }
+    public override Resources DefaultInstanceForType { get { return DefaultInstance; } }
 
-    public override Resources DefaultInstanceForType {
-      get { return DefaultInstance; }
-    }
+    #region Nested types
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public static class Types {
+      [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+      public sealed class ResourceValue : pb::GeneratedMessageLite<ResourceValue> {
+        private static readonly ResourceValue defaultInstance = new ResourceValue();
 
+        private global::Welrevel.Settings.ResourceType type_ = global::Welrevel.Settings.ResourceType.MANA;
+        private int value_;
+
+        private ResourceValue() {
+        }
+
+        public ResourceValue(
+            global::Welrevel.Settings.ResourceType type = global::Welrevel.Settings.ResourceType.MANA,
+            int value = 0) {
+          this.type_ = type;
+          this.value_ = value;
+        }
+
+        public ResourceValue(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+          uint tag;
+          while (input.ReadTag(out tag)) {
+            switch (tag) {
+              case 0: {
+                throw pb::InvalidProtocolBufferException.InvalidTag();
+              }
+              default: {
+                if (pb::WireFormat.IsEndGroupTag(tag)) {
+                  return;
+                }
+                ParseUnknownField(input, extensionRegistry, tag);
+                break;
+              }
+              case 8: { input.ReadEnum(ref type_); break; }
+              case 16: { input.ReadInt32(out value_); break; }
+            }
+          }
+        }
+
+        public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+          return new ResourceValue(input, extensionRegistry);
+        }
+
+        public static ResourceValue DefaultInstance { get { return defaultInstance; } }
+        public override ResourceValue DefaultInstanceForType { get { return DefaultInstance; } }
+
+        public global::Welrevel.Settings.ResourceType Type { get { return type_; } }
+        public int Value { get { return value_; } }
+
+        public override void WriteTo(pb::ICodedOutputStream output) {
+          output.WriteEnum(1, (int) type_, type_);
+          output.WriteInt32(2, value_);
+        }
+
+        public override int SerializedSize { get { return CalcSerializedSize(); } }
+
+        private int CalcSerializedSize() {
+          int size = 0;
+          size += pb::CodedOutputStream.ComputeEnumSize(1, (int) type_);
+          size += pb::CodedOutputStream.ComputeInt32Size(2, value_);
+          return size;
+        }
+
+        public override int GetHashCode() { return 0; }
+
+        public override bool Equals(object obj) {
+          ResourceValue other = obj as ResourceValue;
+          if (other == null) return false;
+          if (!type_.Equals(other.type_)) return false;
+          if (!value_.Equals(other.value_)) return false;
+          return true;
+        }
+
+        public override void PrintTo(global::System.IO.TextWriter writer) {
+          PrintField("type", true, type_, writer);
+          PrintField("value", true, value_, writer);
+        }
+      }
+
+    }
+    #endregion
+
+    public bool ValuesNullOrEmpty { get { return values_.Count == 0; } }
+    public sco::ReadOnlyCollection<global::Welrevel.Settings.Resources.Types.ResourceValue> ValuesList { get { return values_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
+      if (values_.Count > 0) { output.WriteMessageArray(1, values_); }
     }
 
-    public override int SerializedSize {
-      get { return CalcSerializedSize(); }
-    }
+    public override int SerializedSize { get { return CalcSerializedSize(); } }
 
     private int CalcSerializedSize() {
       int size = 0;
+      foreach (global::Welrevel.Settings.Resources.Types.ResourceValue element in values_) { size += pb::CodedOutputStream.ComputeMessageSize(1, element); }
       return size;
     }
 
-    public override int GetHashCode() {
-      return 0;
-    }
+    public override int GetHashCode() { return 0; }
 
     public override bool Equals(object obj) {
       Resources other = obj as Resources;
-      if (other == null) {
-        return false;
-      }
+      if (other == null) return false;
+      if (values_.Count != other.values_.Count) return false;
+      for (int ix = 0; ix < values_.Count; ix++) { if (!object.Equals(values_[ix], other.values_[ix])) return false; }
       return true;
     }
 
     public override void PrintTo(global::System.IO.TextWriter writer) {
+      PrintField("values", values_, writer);
     }
   }
 }

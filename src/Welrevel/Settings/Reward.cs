@@ -39,13 +39,8 @@ namespace Welrevel.Settings {
       return new Reward(input, extensionRegistry);
     }
 
-    public static Reward DefaultInstance {
-      get { return defaultInstance; }
-    }
-
-    public override Reward DefaultInstanceForType {
-      get { return DefaultInstance; }
-    }
+    public static Reward DefaultInstance { get { return defaultInstance; } }
+    public override Reward DefaultInstanceForType { get { return DefaultInstance; } }
 
 
     public override void WriteTo(pb::ICodedOutputStream output) {
@@ -53,9 +48,7 @@ namespace Welrevel.Settings {
       extensionWriter.WriteUntil(536870912, output);
     }
 
-    public override int SerializedSize {
-      get { return CalcSerializedSize(); }
-    }
+    public override int SerializedSize { get { return CalcSerializedSize(); } }
 
     private int CalcSerializedSize() {
       int size = 0;
@@ -63,15 +56,11 @@ namespace Welrevel.Settings {
       return size;
     }
 
-    public override int GetHashCode() {
-      return 0;
-    }
+    public override int GetHashCode() { return 0; }
 
     public override bool Equals(object obj) {
       Reward other = obj as Reward;
-      if (other == null) {
-        return false;
-      }
+      if (other == null) return false;
       return base.Equals(other);
     }
 

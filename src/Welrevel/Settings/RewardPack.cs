@@ -39,36 +39,25 @@ namespace Welrevel.Settings {
       return new RewardPack(input, extensionRegistry);
     }
 
-    public static RewardPack DefaultInstance {
-      get { return defaultInstance; }
-    }
-
-    public override RewardPack DefaultInstanceForType {
-      get { return DefaultInstance; }
-    }
+    public static RewardPack DefaultInstance { get { return defaultInstance; } }
+    public override RewardPack DefaultInstanceForType { get { return DefaultInstance; } }
 
 
     public override void WriteTo(pb::ICodedOutputStream output) {
     }
 
-    public override int SerializedSize {
-      get { return CalcSerializedSize(); }
-    }
+    public override int SerializedSize { get { return CalcSerializedSize(); } }
 
     private int CalcSerializedSize() {
       int size = 0;
       return size;
     }
 
-    public override int GetHashCode() {
-      return 0;
-    }
+    public override int GetHashCode() { return 0; }
 
     public override bool Equals(object obj) {
       RewardPack other = obj as RewardPack;
-      if (other == null) {
-        return false;
-      }
+      if (other == null) return false;
       return true;
     }
 

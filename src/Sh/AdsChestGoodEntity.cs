@@ -1,0 +1,29 @@
+using Sh.ServerInteraction;
+using Sh.Settings;
+
+namespace Sh
+{
+    /// <summary>
+    /// Shop good that gives a chest for watching an ad; the server's entry for the good arrives
+    /// with the shop state and replaces the one kept before.
+    /// </summary>
+    public class AdsChestGoodEntity : BaseShopGoodEntity<AdsChestGood, AdsChestGoodEntity>
+    {
+        private AdsChestGoodEntry _entry;
+
+        protected override AdsChestGood GetExtension(ShopGood shopGood)
+        {
+            return shopGood.GetExtension(AdsChestGood.Ext);
+        }
+
+        public override ShopGoodContentType GetShopGoodType()
+        {
+            return ShopGoodContentType.AdsChest;
+        }
+
+        public void SetEntry(AdsChestGoodEntry entry)
+        {
+            _entry = entry;
+        }
+    }
+}

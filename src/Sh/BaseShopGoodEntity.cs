@@ -1,0 +1,48 @@
+using Sh.Settings;
+
+namespace Sh
+{
+    /// <summary>
+    /// A shop good entity built on one ShopGood of the settings and the extension of its type
+    /// (TExtension), which the concrete entity reads through ShopGoodExtension.
+    /// </summary>
+    public abstract class BaseShopGoodEntity<TExtension, TEntity> : IShopGoodEntity
+        where TExtension : class
+        where TEntity : BaseShopGoodEntity<TExtension, TEntity>, new()
+    {
+        protected ShopGood ShopGood { get; private set; }
+
+        protected TExtension ShopGoodExtension { get; private set; }
+
+        /// <summary>
+        /// Makes the entity of the good and reads the good's extension once.
+        /// </summary>
+        public static TEntity Create(ShopGood data)
+        {
+            var entity = new TEntity();
+            entity.ShopGood = data;
+            entity.ShopGoodExtension = entity.GetExtension(data);
+            return entity;
+        }
+
+        protected abstract TExtension GetExtension(ShopGood shopGood);
+
+        public abstract ShopGoodContentType GetShopGoodType();
+
+        public ShopGoodId GetId()
+        {
+            return new ShopGoodId(ShopGood.Id);
+        }
+
+        public CategoryType GetCategory()
+        {
+            return ShopGood.Category;
+        }
+
+        public bool IsInCategory(CategoryType category)
+        {
+            var ownCategory = GetCategory();
+            return ownCategory == category || ownCategory == CategoryType.ALL_CATEGORIES;
+        }
+    }
+}

@@ -1,0 +1,44 @@
+using System;
+using Sh.Settings;
+
+namespace Sh
+{
+    /// <summary>
+    /// A price in real money: the store SKUs of the good. Two purchases are equal when their SKUs
+    /// are, so a list of them can be made distinct.
+    /// </summary>
+    public class RealPurchase : IEquatable<RealPurchase>
+    {
+        private readonly SkusInfo _skus;
+
+        public RealPurchase(SkusInfo skus)
+        {
+            _skus = skus;
+        }
+
+        public bool Equals(RealPurchase other)
+        {
+            if (ReferenceEquals(other, null))
+            {
+                return false;
+            }
+
+            return Equals(_skus, other._skus);
+        }
+
+        public override bool Equals(object obj)
+        {
+            return Equals(obj as RealPurchase);
+        }
+
+        public override int GetHashCode()
+        {
+            if (_skus == null)
+            {
+                return 0;
+            }
+
+            return ((_skus.AndroidSku ?? string.Empty).GetHashCode() * 397) ^ (_skus.IosSku ?? string.Empty).GetHashCode();
+        }
+    }
+}

@@ -1,0 +1,74 @@
+using System.Collections;
+using System.Collections.Generic;
+using Sh.Settings;
+
+namespace Sh
+{
+	/// <summary>
+	/// Amounts of game resources keyed by resource type, such as a price. Each type appears once;
+	/// enumeration gives the types in the order they were first added.
+	/// </summary>
+	public class ResourcesCollection : IEnumerable<KeyValuePair<ResourceType, int>>
+	{
+		private readonly Dictionary<ResourceType, int> _values = new Dictionary<ResourceType, int>();
+
+		/// <summary>
+		/// A type given more than once is summed.
+		/// </summary>
+		public ResourcesCollection(IEnumerable<KeyValuePair<ResourceType, int>> values)
+		{
+			foreach (KeyValuePair<ResourceType, int> value in values)
+			{
+				Add(value.Key, value.Value);
+			}
+		}
+
+		/// <summary>
+		/// Reads a price from the Welrevel settings (GlobalClanSettings.CreateClanPrice). Its resource
+		/// types keep the numbers of ResourceType, so GOLD stays GOLD. A missing price is empty.
+		/// </summary>
+		public static ResourcesCollection CreateFromData(Welrevel.Settings.Resources data)
+		{
+			ResourcesCollection result = new ResourcesCollection(new KeyValuePair<ResourceType, int>[0]);
+			if (data == null)
+				return result;
+			foreach (Welrevel.Settings.Resources.Types.ResourceValue value in data.ValuesList)
+			{
+				result.Add((ResourceType) value.Type, value.Value);
+			}
+			return result;
+		}
+
+		/// <summary>
+		/// The amount of a type, 0 if it is not in the collection; setting replaces it (for
+		/// DataHelperTourney).
+		/// </summary>
+		public int this[ResourceType type]
+		{
+			get
+			{
+				int value;
+				_values.TryGetValue(type, out value);
+				return value;
+			}
+			set { _values[type] = value; }
+		}
+
+		private void Add(ResourceType type, int value)
+		{
+			int current;
+			_values.TryGetValue(type, out current);
+			_values[type] = current + value;
+		}
+
+		public IEnumerator<KeyValuePair<ResourceType, int>> GetEnumerator()
+		{
+			return _values.GetEnumerator();
+		}
+
+		IEnumerator IEnumerable.GetEnumerator()
+		{
+			return GetEnumerator();
+		}
+	}
+}

@@ -1,0 +1,78 @@
+#pragma warning disable 1591, 0612, 3021
+#region Designer generated code
+
+using pb = global::Google.ProtocolBuffers;
+using scg = global::System.Collections.Generic;
+using sco = global::System.Collections.ObjectModel;
+namespace Sh.ServerInteraction {
+
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed class AdsChestGoodEntry : pb::GeneratedMessageLite<AdsChestGoodEntry> {
+    private static readonly AdsChestGoodEntry defaultInstance = new AdsChestGoodEntry();
+
+    private int shopGoodId_;
+
+    private AdsChestGoodEntry() {
+    }
+
+    public AdsChestGoodEntry(
+        int shopGoodId = 0) {
+      this.shopGoodId_ = shopGoodId;
+    }
+
+    public AdsChestGoodEntry(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      uint tag;
+      while (input.ReadTag(out tag)) {
+        switch (tag) {
+          case 0: {
+            throw pb::InvalidProtocolBufferException.InvalidTag();
+          }
+          default: {
+            if (pb::WireFormat.IsEndGroupTag(tag)) {
+              return;
+            }
+            ParseUnknownField(input, extensionRegistry, tag);
+            break;
+          }
+          case 8: { input.ReadInt32(out shopGoodId_); break; }
+        }
+      }
+    }
+
+    public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      return new AdsChestGoodEntry(input, extensionRegistry);
+    }
+
+    public static AdsChestGoodEntry DefaultInstance { get { return defaultInstance; } }
+    public override AdsChestGoodEntry DefaultInstanceForType { get { return DefaultInstance; } }
+
+    public int ShopGoodId { get { return shopGoodId_; } }
+
+    public override void WriteTo(pb::ICodedOutputStream output) {
+      output.WriteInt32(1, shopGoodId_);
+    }
+
+    public override int SerializedSize { get { return CalcSerializedSize(); } }
+
+    private int CalcSerializedSize() {
+      int size = 0;
+      size += pb::CodedOutputStream.ComputeInt32Size(1, shopGoodId_);
+      return size;
+    }
+
+    public override int GetHashCode() { return 0; }
+
+    public override bool Equals(object obj) {
+      AdsChestGoodEntry other = obj as AdsChestGoodEntry;
+      if (other == null) return false;
+      if (!shopGoodId_.Equals(other.shopGoodId_)) return false;
+      return true;
+    }
+
+    public override void PrintTo(global::System.IO.TextWriter writer) {
+      PrintField("shop_good_id", true, shopGoodId_, writer);
+    }
+  }
+}
+
+#endregion Designer generated code

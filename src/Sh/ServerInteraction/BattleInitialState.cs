@@ -1,0 +1,108 @@
+#pragma warning disable 1591, 0612, 3021
+#region Designer generated code
+
+using pb = global::Google.ProtocolBuffers;
+using scg = global::System.Collections.Generic;
+using sco = global::System.Collections.ObjectModel;
+namespace Sh.ServerInteraction {
+
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed class BattleInitialState : pb::GeneratedMessageLite<BattleInitialState> {
+    private static readonly BattleInitialState defaultInstance = new BattleInitialState();
+
+    private global::Sh.Settings.BattleType battleType_ = global::Sh.Settings.BattleType.UNKNOWN_BATTLE_TYPE;
+    private sco::ReadOnlyCollection<global::Sh.ServerInteraction.BattleObject> objects_;
+    private sco::ReadOnlyCollection<global::Sh.Settings.BattleModifier> modifiers_;
+
+    private BattleInitialState() {
+      objects_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.BattleObject>();
+      modifiers_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.BattleModifier>();
+    }
+
+    public BattleInitialState(
+        global::Sh.Settings.BattleType battleType = global::Sh.Settings.BattleType.UNKNOWN_BATTLE_TYPE,
+        scg::IList<global::Sh.ServerInteraction.BattleObject> objects = null,
+        scg::IList<global::Sh.Settings.BattleModifier> modifiers = null) {
+      this.battleType_ = battleType;
+      this.objects_ = objects == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.BattleObject>() : new sco::ReadOnlyCollection<global::Sh.ServerInteraction.BattleObject>(objects);
+      this.modifiers_ = modifiers == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.BattleModifier>() : new sco::ReadOnlyCollection<global::Sh.Settings.BattleModifier>(modifiers);
+    }
+
+    public BattleInitialState(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      uint tag;
+      while (input.ReadTag(out tag)) {
+        switch (tag) {
+          case 0: {
+            throw pb::InvalidProtocolBufferException.InvalidTag();
+          }
+          default: {
+            if (pb::WireFormat.IsEndGroupTag(tag)) {
+              return;
+            }
+            ParseUnknownField(input, extensionRegistry, tag);
+            break;
+          }
+          case 8: { input.ReadEnum(ref battleType_); break; }
+          case 18: { objects_ = input.ReadMessageArray<global::Sh.ServerInteraction.BattleObject>(tag, global::Sh.ServerInteraction.BattleObject.DefaultInstance, extensionRegistry); break; }
+          case 26: { modifiers_ = input.ReadMessageArray<global::Sh.Settings.BattleModifier>(tag, global::Sh.Settings.BattleModifier.DefaultInstance, extensionRegistry); break; }
+        }
+      }
+      if (objects_ == null) {
+        objects_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.BattleObject>();
+      }
+      if (modifiers_ == null) {
+        modifiers_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.BattleModifier>();
+      }
+    }
+
+    public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      return new BattleInitialState(input, extensionRegistry);
+    }
+
+    public static BattleInitialState DefaultInstance { get { return defaultInstance; } }
+    public override BattleInitialState DefaultInstanceForType { get { return DefaultInstance; } }
+
+    public global::Sh.Settings.BattleType BattleType { get { return battleType_; } }
+    public bool ObjectsNullOrEmpty { get { return objects_.Count == 0; } }
+    public sco::ReadOnlyCollection<global::Sh.ServerInteraction.BattleObject> ObjectsList { get { return objects_; } }
+    public bool ModifiersNullOrEmpty { get { return modifiers_.Count == 0; } }
+    public sco::ReadOnlyCollection<global::Sh.Settings.BattleModifier> ModifiersList { get { return modifiers_; } }
+
+    public override void WriteTo(pb::ICodedOutputStream output) {
+      output.WriteEnum(1, (int) battleType_, battleType_);
+      if (objects_.Count > 0) { output.WriteMessageArray(2, objects_); }
+      if (modifiers_.Count > 0) { output.WriteMessageArray(3, modifiers_); }
+    }
+
+    public override int SerializedSize { get { return CalcSerializedSize(); } }
+
+    private int CalcSerializedSize() {
+      int size = 0;
+      size += pb::CodedOutputStream.ComputeEnumSize(1, (int) battleType_);
+      foreach (global::Sh.ServerInteraction.BattleObject element in objects_) { size += pb::CodedOutputStream.ComputeMessageSize(2, element); }
+      foreach (global::Sh.Settings.BattleModifier element in modifiers_) { size += pb::CodedOutputStream.ComputeMessageSize(3, element); }
+      return size;
+    }
+
+    public override int GetHashCode() { return 0; }
+
+    public override bool Equals(object obj) {
+      BattleInitialState other = obj as BattleInitialState;
+      if (other == null) return false;
+      if (!battleType_.Equals(other.battleType_)) return false;
+      if (objects_.Count != other.objects_.Count) return false;
+      for (int ix = 0; ix < objects_.Count; ix++) { if (!object.Equals(objects_[ix], other.objects_[ix])) return false; }
+      if (modifiers_.Count != other.modifiers_.Count) return false;
+      for (int ix = 0; ix < modifiers_.Count; ix++) { if (!object.Equals(modifiers_[ix], other.modifiers_[ix])) return false; }
+      return true;
+    }
+
+    public override void PrintTo(global::System.IO.TextWriter writer) {
+      PrintField("battle_type", true, battleType_, writer);
+      PrintField("objects", objects_, writer);
+      PrintField("modifiers", modifiers_, writer);
+    }
+  }
+}
+
+#endregion Designer generated code

@@ -1,0 +1,188 @@
+#pragma warning disable 1591, 0612, 3021
+#region Designer generated code
+
+using pb = global::Google.ProtocolBuffers;
+using scg = global::System.Collections.Generic;
+using sco = global::System.Collections.ObjectModel;
+namespace Sh.ServerInteraction {
+
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed class UnitEntry : pb::GeneratedMessageLite<UnitEntry> {
+    private static readonly UnitEntry defaultInstance = new UnitEntry();
+
+    private sco::ReadOnlyCollection<global::Sh.Settings.UnitStatValue> stats_;
+    private sco::ReadOnlyCollection<global::Sh.Settings.EquipmentEntry> baseEquipments_;
+    private sco::ReadOnlyCollection<global::Sh.ServerInteraction.UnitEntry.Types.Slot> slots_;
+
+    private UnitEntry() {
+      stats_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.UnitStatValue>();
+      baseEquipments_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.EquipmentEntry>();
+      slots_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.UnitEntry.Types.Slot>();
+    }
+
+    public UnitEntry(
+        scg::IList<global::Sh.Settings.UnitStatValue> stats = null,
+        scg::IList<global::Sh.Settings.EquipmentEntry> baseEquipments = null,
+        scg::IList<global::Sh.ServerInteraction.UnitEntry.Types.Slot> slots = null) {
+      this.stats_ = stats == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.UnitStatValue>() : new sco::ReadOnlyCollection<global::Sh.Settings.UnitStatValue>(stats);
+      this.baseEquipments_ = baseEquipments == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.EquipmentEntry>() : new sco::ReadOnlyCollection<global::Sh.Settings.EquipmentEntry>(baseEquipments);
+      this.slots_ = slots == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.UnitEntry.Types.Slot>() : new sco::ReadOnlyCollection<global::Sh.ServerInteraction.UnitEntry.Types.Slot>(slots);
+    }
+
+    public UnitEntry(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      uint tag;
+      while (input.ReadTag(out tag)) {
+        switch (tag) {
+          case 0: {
+            throw pb::InvalidProtocolBufferException.InvalidTag();
+          }
+          default: {
+            if (pb::WireFormat.IsEndGroupTag(tag)) {
+              return;
+            }
+            ParseUnknownField(input, extensionRegistry, tag);
+            break;
+          }
+          case 10: { stats_ = input.ReadMessageArray<global::Sh.Settings.UnitStatValue>(tag, global::Sh.Settings.UnitStatValue.DefaultInstance, extensionRegistry); break; }
+          case 18: { baseEquipments_ = input.ReadMessageArray<global::Sh.Settings.EquipmentEntry>(tag, global::Sh.Settings.EquipmentEntry.DefaultInstance, extensionRegistry); break; }
+          case 26: { slots_ = input.ReadMessageArray<global::Sh.ServerInteraction.UnitEntry.Types.Slot>(tag, global::Sh.ServerInteraction.UnitEntry.Types.Slot.DefaultInstance, extensionRegistry); break; }
+        }
+      }
+      if (stats_ == null) {
+        stats_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.UnitStatValue>();
+      }
+      if (baseEquipments_ == null) {
+        baseEquipments_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.EquipmentEntry>();
+      }
+      if (slots_ == null) {
+        slots_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.UnitEntry.Types.Slot>();
+      }
+    }
+
+    public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      return new UnitEntry(input, extensionRegistry);
+    }
+
+    public static UnitEntry DefaultInstance { get { return defaultInstance; } }
+    public override UnitEntry DefaultInstanceForType { get { return DefaultInstance; } }
+
+    #region Nested types
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public static class Types {
+      [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+      public sealed class Slot : pb::GeneratedMessageLite<Slot> {
+        private static readonly Slot defaultInstance = new Slot();
+
+        private global::Sh.Settings.EquipmentEntry equipment_;
+
+        private Slot() {
+        }
+
+        public Slot(
+            global::Sh.Settings.EquipmentEntry equipment = null) {
+          this.equipment_ = equipment;
+        }
+
+        public Slot(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+          uint tag;
+          while (input.ReadTag(out tag)) {
+            switch (tag) {
+              case 0: {
+                throw pb::InvalidProtocolBufferException.InvalidTag();
+              }
+              default: {
+                if (pb::WireFormat.IsEndGroupTag(tag)) {
+                  return;
+                }
+                ParseUnknownField(input, extensionRegistry, tag);
+                break;
+              }
+              case 10: { equipment_ = input.ReadMessage(global::Sh.Settings.EquipmentEntry.DefaultInstance, extensionRegistry); break; }
+            }
+          }
+        }
+
+        public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+          return new Slot(input, extensionRegistry);
+        }
+
+        public static Slot DefaultInstance { get { return defaultInstance; } }
+        public override Slot DefaultInstanceForType { get { return DefaultInstance; } }
+
+        public global::Sh.Settings.EquipmentEntry Equipment { get { return equipment_; } }
+
+        public override void WriteTo(pb::ICodedOutputStream output) {
+          if (equipment_ != null) { output.WriteMessage(1, equipment_); }
+        }
+
+        public override int SerializedSize { get { return CalcSerializedSize(); } }
+
+        private int CalcSerializedSize() {
+          int size = 0;
+          if (equipment_ != null) { size += pb::CodedOutputStream.ComputeMessageSize(1, equipment_); }
+          return size;
+        }
+
+        public override int GetHashCode() { return 0; }
+
+        public override bool Equals(object obj) {
+          Slot other = obj as Slot;
+          if (other == null) return false;
+          if (!object.Equals(equipment_, other.equipment_)) return false;
+          return true;
+        }
+
+        public override void PrintTo(global::System.IO.TextWriter writer) {
+          PrintField("equipment", equipment_ != null, equipment_, writer);
+        }
+      }
+
+    }
+    #endregion
+
+    public bool StatsNullOrEmpty { get { return stats_.Count == 0; } }
+    public sco::ReadOnlyCollection<global::Sh.Settings.UnitStatValue> StatsList { get { return stats_; } }
+    public bool BaseEquipmentsNullOrEmpty { get { return baseEquipments_.Count == 0; } }
+    public sco::ReadOnlyCollection<global::Sh.Settings.EquipmentEntry> BaseEquipmentsList { get { return baseEquipments_; } }
+    public bool SlotsNullOrEmpty { get { return slots_.Count == 0; } }
+    public sco::ReadOnlyCollection<global::Sh.ServerInteraction.UnitEntry.Types.Slot> SlotsList { get { return slots_; } }
+
+    public override void WriteTo(pb::ICodedOutputStream output) {
+      if (stats_.Count > 0) { output.WriteMessageArray(1, stats_); }
+      if (baseEquipments_.Count > 0) { output.WriteMessageArray(2, baseEquipments_); }
+      if (slots_.Count > 0) { output.WriteMessageArray(3, slots_); }
+    }
+
+    public override int SerializedSize { get { return CalcSerializedSize(); } }
+
+    private int CalcSerializedSize() {
+      int size = 0;
+      foreach (global::Sh.Settings.UnitStatValue element in stats_) { size += pb::CodedOutputStream.ComputeMessageSize(1, element); }
+      foreach (global::Sh.Settings.EquipmentEntry element in baseEquipments_) { size += pb::CodedOutputStream.ComputeMessageSize(2, element); }
+      foreach (global::Sh.ServerInteraction.UnitEntry.Types.Slot element in slots_) { size += pb::CodedOutputStream.ComputeMessageSize(3, element); }
+      return size;
+    }
+
+    public override int GetHashCode() { return 0; }
+
+    public override bool Equals(object obj) {
+      UnitEntry other = obj as UnitEntry;
+      if (other == null) return false;
+      if (stats_.Count != other.stats_.Count) return false;
+      for (int ix = 0; ix < stats_.Count; ix++) { if (!object.Equals(stats_[ix], other.stats_[ix])) return false; }
+      if (baseEquipments_.Count != other.baseEquipments_.Count) return false;
+      for (int ix = 0; ix < baseEquipments_.Count; ix++) { if (!object.Equals(baseEquipments_[ix], other.baseEquipments_[ix])) return false; }
+      if (slots_.Count != other.slots_.Count) return false;
+      for (int ix = 0; ix < slots_.Count; ix++) { if (!object.Equals(slots_[ix], other.slots_[ix])) return false; }
+      return true;
+    }
+
+    public override void PrintTo(global::System.IO.TextWriter writer) {
+      PrintField("stats", stats_, writer);
+      PrintField("base_equipments", baseEquipments_, writer);
+      PrintField("slots", slots_, writer);
+    }
+  }
+}
+
+#endregion Designer generated code

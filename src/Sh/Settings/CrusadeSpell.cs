@@ -1,0 +1,87 @@
+#pragma warning disable 1591, 0612, 3021
+#region Designer generated code
+
+using pb = global::Google.ProtocolBuffers;
+using scg = global::System.Collections.Generic;
+using sco = global::System.Collections.ObjectModel;
+namespace Sh.Settings {
+
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed class CrusadeSpell : pb::GeneratedMessageLite<CrusadeSpell> {
+    private static readonly CrusadeSpell defaultInstance = new CrusadeSpell();
+
+    private int id_;
+    private int abilityId_;
+
+    private CrusadeSpell() {
+    }
+
+    public CrusadeSpell(
+        int id = 0,
+        int abilityId = 0) {
+      this.id_ = id;
+      this.abilityId_ = abilityId;
+    }
+
+    public CrusadeSpell(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      uint tag;
+      while (input.ReadTag(out tag)) {
+        switch (tag) {
+          case 0: {
+            throw pb::InvalidProtocolBufferException.InvalidTag();
+          }
+          default: {
+            if (pb::WireFormat.IsEndGroupTag(tag)) {
+              return;
+            }
+            ParseUnknownField(input, extensionRegistry, tag);
+            break;
+          }
+          case 8: { input.ReadInt32(out id_); break; }
+          case 16: { input.ReadInt32(out abilityId_); break; }
+        }
+      }
+    }
+
+    public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      return new CrusadeSpell(input, extensionRegistry);
+    }
+
+    public static CrusadeSpell DefaultInstance { get { return defaultInstance; } }
+    public override CrusadeSpell DefaultInstanceForType { get { return DefaultInstance; } }
+
+    public int Id { get { return id_; } }
+    public int AbilityId { get { return abilityId_; } }
+
+    public override void WriteTo(pb::ICodedOutputStream output) {
+      output.WriteInt32(1, id_);
+      output.WriteInt32(2, abilityId_);
+    }
+
+    public override int SerializedSize { get { return CalcSerializedSize(); } }
+
+    private int CalcSerializedSize() {
+      int size = 0;
+      size += pb::CodedOutputStream.ComputeInt32Size(1, id_);
+      size += pb::CodedOutputStream.ComputeInt32Size(2, abilityId_);
+      return size;
+    }
+
+    public override int GetHashCode() { return 0; }
+
+    public override bool Equals(object obj) {
+      CrusadeSpell other = obj as CrusadeSpell;
+      if (other == null) return false;
+      if (!id_.Equals(other.id_)) return false;
+      if (!abilityId_.Equals(other.abilityId_)) return false;
+      return true;
+    }
+
+    public override void PrintTo(global::System.IO.TextWriter writer) {
+      PrintField("id", true, id_, writer);
+      PrintField("ability_id", true, abilityId_, writer);
+    }
+  }
+}
+
+#endregion Designer generated code

@@ -1,0 +1,25 @@
+namespace Sh
+{
+    /// <summary>
+    /// What a shop good entity sells; one value for each ShopGood.Types.Type that has an entity.
+    /// </summary>
+    public enum ShopGoodContentType
+    {
+        Room,
+        Chest,
+        Diamond,
+        CraftPiece,
+        Equipment,
+        RandomReward,
+        PortalSpell,
+        SoulModifier,
+        PeriodicChest,
+        RelativeResource,
+        Animal,
+        Premium,
+        AutoClicker,
+        GeneratedEquipment,
+        AdsChest,
+        RewardsList
+    }
+}

@@ -1,0 +1,32 @@
+using Sh.Settings;
+
+namespace Sh.Storage
+{
+    /// <summary>
+    /// An equipment item the player holds: its entry and the settings description it was made
+    /// from.
+    /// </summary>
+    public class StoredEquipment
+    {
+        private readonly EquipmentEntry _entry;
+
+        public StoredEquipment(EquipmentEntry entry)
+        {
+            _entry = entry;
+        }
+
+        public EquipmentEntry Entry
+        {
+            get { return _entry; }
+        }
+
+        /// <summary>
+        /// Looked up on each read, so it follows a settings reload; an unknown id gives the
+        /// default instance (DataHelperEquipment logs it).
+        /// </summary>
+        public Equipment Description
+        {
+            get { return DataHelper.EquipmentData.GetEquipment(_entry.EquipmentId); }
+        }
+    }
+}

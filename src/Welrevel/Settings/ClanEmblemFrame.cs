@@ -1,0 +1,66 @@
+#pragma warning disable 1591, 0612, 3021
+#region Designer generated code
+
+using pb = global::Google.ProtocolBuffers;
+using scg = global::System.Collections.Generic;
+using sco = global::System.Collections.ObjectModel;
+namespace Welrevel.Settings {
+
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed class ClanEmblemFrame : pb::GeneratedMessageLite<ClanEmblemFrame> {
+    private static readonly ClanEmblemFrame defaultInstance = new ClanEmblemFrame();
+
+
+    public ClanEmblemFrame() {
+    }
+
+    public ClanEmblemFrame(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      uint tag;
+      while (input.ReadTag(out tag)) {
+        switch (tag) {
+          case 0: {
+            throw pb::InvalidProtocolBufferException.InvalidTag();
+          }
+          default: {
+            if (pb::WireFormat.IsEndGroupTag(tag)) {
+              return;
+            }
+            ParseUnknownField(input, extensionRegistry, tag);
+            break;
+          }
+        }
+      }
+    }
+
+    public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      return new ClanEmblemFrame(input, extensionRegistry);
+    }
+
+    public static ClanEmblemFrame DefaultInstance { get { return defaultInstance; } }
+    public override ClanEmblemFrame DefaultInstanceForType { get { return DefaultInstance; } }
+
+
+    public override void WriteTo(pb::ICodedOutputStream output) {
+    }
+
+    public override int SerializedSize { get { return CalcSerializedSize(); } }
+
+    private int CalcSerializedSize() {
+      int size = 0;
+      return size;
+    }
+
+    public override int GetHashCode() { return 0; }
+
+    public override bool Equals(object obj) {
+      ClanEmblemFrame other = obj as ClanEmblemFrame;
+      if (other == null) return false;
+      return true;
+    }
+
+    public override void PrintTo(global::System.IO.TextWriter writer) {
+    }
+  }
+}
+
+#endregion Designer generated code
