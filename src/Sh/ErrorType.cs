@@ -1,5 +1,3 @@
-using Sh.ErrorHandling;
-
 namespace Sh
 {
     /// <summary>

@@ -19,6 +19,8 @@ namespace Sh
 			Sh.ServerInteraction.LocationRequests.RegisterAllExtensions(instance);
 			Sh.ServerInteraction.LocationResponses.RegisterAllExtensions(instance);
 			Sh.ServerInteraction.TourneyResponses.RegisterAllExtensions(instance);
+			Sh.ServerInteraction.CommandRequests.RegisterAllExtensions(instance);
+			Sh.ServerInteraction.CommandResponses.RegisterAllExtensions(instance);
 			Sh.ServerInteraction.Notifications.RegisterAllExtensions(instance);
 			Sh.ServerInteraction.Chat.RegisterAllExtensions(instance);
 			Sh.ServerInteraction.Quest.RegisterAllExtensions(instance);

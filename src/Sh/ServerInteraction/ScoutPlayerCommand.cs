@@ -1,6 +1,6 @@
 using Sh.Location;
 using Sh.Rooms;
-using Sh.Settings.Room;
+using static Sh.Settings.Room;
 using Sh.Utils.Log;
 using System.Linq;
 using Types = Sh.Settings.Room.Types.Type;

@@ -5,6 +5,7 @@ using Google.ProtocolBuffers;
 using Ionic.Zlib;
 using Sh.UnityUI;
 using Sh.Utils;
+using Log = Sh.Utils.Log;
 using UnityEngine;
 
 namespace Sh.ServerInteraction

@@ -19,11 +19,15 @@ namespace Sh.Settings {
     private sco::ReadOnlyCollection<global::Sh.Settings.EquipmentEntry.Types.GemstoneSlot> gemstones_;
     private int runeId_;
     private bool hasRuneId;
+    private sco::ReadOnlyCollection<global::Sh.Settings.EquipmentEntry.Types.GemstoneSlot> gemstoneSlots_;
+    private sco::ReadOnlyCollection<int> applyRuneResults_;
 
     private EquipmentEntry() {
       restrictions_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.Restriction>();
       parameters_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.ParameterEntry>();
       gemstones_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.EquipmentEntry.Types.GemstoneSlot>();
+      gemstoneSlots_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.EquipmentEntry.Types.GemstoneSlot>();
+      applyRuneResults_ = pb::ReadOnlyCollectionsCache.Get<int>();
     }
 
     public EquipmentEntry(
@@ -33,7 +37,9 @@ namespace Sh.Settings {
         scg::IList<global::Sh.Settings.ParameterEntry> parameters = null,
         int? viewId = null,
         scg::IList<global::Sh.Settings.EquipmentEntry.Types.GemstoneSlot> gemstones = null,
-        int? runeId = null) {
+        int? runeId = null,
+        scg::IList<global::Sh.Settings.EquipmentEntry.Types.GemstoneSlot> gemstoneSlots = null,
+        scg::IList<int> applyRuneResults = null) {
       this.equipmentId_ = equipmentId;
       this.tierId_ = tierId;
       this.restrictions_ = restrictions == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.Restriction>() : new sco::ReadOnlyCollection<global::Sh.Settings.Restriction>(restrictions);
@@ -47,6 +53,8 @@ namespace Sh.Settings {
         this.runeId_ = runeId.Value;
         this.hasRuneId = true;
       }
+      this.gemstoneSlots_ = gemstoneSlots == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.EquipmentEntry.Types.GemstoneSlot>() : new sco::ReadOnlyCollection<global::Sh.Settings.EquipmentEntry.Types.GemstoneSlot>(gemstoneSlots);
+      this.applyRuneResults_ = applyRuneResults == null ? pb::ReadOnlyCollectionsCache.Get<int>() : new sco::ReadOnlyCollection<int>(applyRuneResults);
     }
 
     public EquipmentEntry(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -70,6 +78,9 @@ namespace Sh.Settings {
           case 40: { hasViewId = input.ReadInt32(out viewId_); break; }
           case 50: { gemstones_ = input.ReadMessageArray<global::Sh.Settings.EquipmentEntry.Types.GemstoneSlot>(tag, global::Sh.Settings.EquipmentEntry.Types.GemstoneSlot.DefaultInstance, extensionRegistry); break; }
           case 56: { hasRuneId = input.ReadInt32(out runeId_); break; }
+          case 66: { gemstoneSlots_ = input.ReadMessageArray<global::Sh.Settings.EquipmentEntry.Types.GemstoneSlot>(tag, global::Sh.Settings.EquipmentEntry.Types.GemstoneSlot.DefaultInstance, extensionRegistry); break; }
+          case 72:
+          case 74: { applyRuneResults_ = input.ReadInt32Array(tag); break; }
         }
       }
       if (restrictions_ == null) {
@@ -80,6 +91,12 @@ namespace Sh.Settings {
       }
       if (gemstones_ == null) {
         gemstones_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.EquipmentEntry.Types.GemstoneSlot>();
+      }
+      if (gemstoneSlots_ == null) {
+        gemstoneSlots_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.EquipmentEntry.Types.GemstoneSlot>();
+      }
+      if (applyRuneResults_ == null) {
+        applyRuneResults_ = pb::ReadOnlyCollectionsCache.Get<int>();
       }
     }
 
@@ -176,6 +193,10 @@ namespace Sh.Settings {
     public sco::ReadOnlyCollection<global::Sh.Settings.EquipmentEntry.Types.GemstoneSlot> GemstonesList { get { return gemstones_; } }
     public bool HasRuneId { get { return hasRuneId; } }
     public int RuneId { get { return runeId_; } }
+    public bool GemstoneSlotsNullOrEmpty { get { return gemstoneSlots_.Count == 0; } }
+    public sco::ReadOnlyCollection<global::Sh.Settings.EquipmentEntry.Types.GemstoneSlot> GemstoneSlotsList { get { return gemstoneSlots_; } }
+    public bool ApplyRuneResultsNullOrEmpty { get { return applyRuneResults_.Count == 0; } }
+    public sco::ReadOnlyCollection<int> ApplyRuneResultsList { get { return applyRuneResults_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       output.WriteInt32(1, equipmentId_);
@@ -185,6 +206,8 @@ namespace Sh.Settings {
       if (hasViewId) { output.WriteInt32(5, viewId_); }
       if (gemstones_.Count > 0) { output.WriteMessageArray(6, gemstones_); }
       if (hasRuneId) { output.WriteInt32(7, runeId_); }
+      if (gemstoneSlots_.Count > 0) { output.WriteMessageArray(8, gemstoneSlots_); }
+      if (applyRuneResults_.Count > 0) { output.WriteInt32Array(9, applyRuneResults_); }
     }
 
     public override int SerializedSize { get { return CalcSerializedSize(); } }
@@ -198,6 +221,8 @@ namespace Sh.Settings {
       if (hasViewId) { size += pb::CodedOutputStream.ComputeInt32Size(5, viewId_); }
       foreach (global::Sh.Settings.EquipmentEntry.Types.GemstoneSlot element in gemstones_) { size += pb::CodedOutputStream.ComputeMessageSize(6, element); }
       if (hasRuneId) { size += pb::CodedOutputStream.ComputeInt32Size(7, runeId_); }
+      foreach (global::Sh.Settings.EquipmentEntry.Types.GemstoneSlot element in gemstoneSlots_) { size += pb::CodedOutputStream.ComputeMessageSize(8, element); }
+      foreach (int element in applyRuneResults_) { size += pb::CodedOutputStream.ComputeInt32Size(9, element); }
       return size;
     }
 
@@ -216,6 +241,10 @@ namespace Sh.Settings {
       if (gemstones_.Count != other.gemstones_.Count) return false;
       for (int ix = 0; ix < gemstones_.Count; ix++) { if (!object.Equals(gemstones_[ix], other.gemstones_[ix])) return false; }
       if (hasRuneId != other.hasRuneId || hasRuneId && !runeId_.Equals(other.runeId_)) return false;
+      if (gemstoneSlots_.Count != other.gemstoneSlots_.Count) return false;
+      for (int ix = 0; ix < gemstoneSlots_.Count; ix++) { if (!object.Equals(gemstoneSlots_[ix], other.gemstoneSlots_[ix])) return false; }
+      if (applyRuneResults_.Count != other.applyRuneResults_.Count) return false;
+      for (int ix = 0; ix < applyRuneResults_.Count; ix++) { if (!object.Equals(applyRuneResults_[ix], other.applyRuneResults_[ix])) return false; }
       return true;
     }
 
@@ -227,6 +256,8 @@ namespace Sh.Settings {
       PrintField("view_id", hasViewId, viewId_, writer);
       PrintField("gemstones", gemstones_, writer);
       PrintField("rune_id", hasRuneId, runeId_, writer);
+      PrintField("gemstone_slots", gemstoneSlots_, writer);
+      PrintField("apply_rune_results", applyRuneResults_, writer);
     }
   }
 }

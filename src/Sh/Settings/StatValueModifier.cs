@@ -21,9 +21,9 @@ namespace Sh.Settings {
 
     public StatValueModifier(
         global::Sh.Settings.UnitStat type = global::Sh.Settings.UnitStat.UNKNOWN_UNIT_STAT,
-        global::Sh.Settings.ValueModifier statModifier = null) {
+        global::Sh.Settings.ValueModifier valueModifier = null) {
       this.type_ = type;
-      this.statModifier_ = statModifier;
+      this.statModifier_ = valueModifier;
     }
 
     public StatValueModifier(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {

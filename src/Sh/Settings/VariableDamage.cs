@@ -15,15 +15,18 @@ namespace Sh.Settings {
 
     private global::Sh.Settings.DamageType type_ = global::Sh.Settings.DamageType.UNKNOWN_DAMAGE;
     private global::Sh.Settings.IntRange valueRange_;
+    private global::Sh.Settings.IntRangeRandom valueRangeRandom_;
 
     private VariableDamage() {
     }
 
     public VariableDamage(
         global::Sh.Settings.DamageType type = global::Sh.Settings.DamageType.UNKNOWN_DAMAGE,
-        global::Sh.Settings.IntRange valueRange = null) {
+        global::Sh.Settings.IntRange valueRange = null,
+        global::Sh.Settings.IntRangeRandom valueRangeRandom = null) {
       this.type_ = type;
       this.valueRange_ = valueRange;
+      this.valueRangeRandom_ = valueRangeRandom;
     }
 
     public VariableDamage(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -42,6 +45,7 @@ namespace Sh.Settings {
           }
           case 8: { input.ReadEnum(ref type_); break; }
           case 18: { valueRange_ = input.ReadMessage(global::Sh.Settings.IntRange.DefaultInstance, extensionRegistry); break; }
+          case 26: { valueRangeRandom_ = input.ReadMessage(global::Sh.Settings.IntRangeRandom.DefaultInstance, extensionRegistry); break; }
         }
       }
     }
@@ -55,10 +59,13 @@ namespace Sh.Settings {
 
     public global::Sh.Settings.DamageType Type { get { return type_; } }
     public global::Sh.Settings.IntRange ValueRange { get { return valueRange_; } }
+    public bool HasValueRangeRandom { get { return valueRangeRandom_ != null; } }
+    public global::Sh.Settings.IntRangeRandom ValueRangeRandom { get { return valueRangeRandom_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       output.WriteEnum(1, (int) type_, type_);
       if (valueRange_ != null) { output.WriteMessage(2, valueRange_); }
+      if (valueRangeRandom_ != null) { output.WriteMessage(3, valueRangeRandom_); }
     }
 
     public override int SerializedSize { get { return CalcSerializedSize(); } }
@@ -67,6 +74,7 @@ namespace Sh.Settings {
       int size = 0;
       size += pb::CodedOutputStream.ComputeEnumSize(1, (int) type_);
       if (valueRange_ != null) { size += pb::CodedOutputStream.ComputeMessageSize(2, valueRange_); }
+      if (valueRangeRandom_ != null) { size += pb::CodedOutputStream.ComputeMessageSize(3, valueRangeRandom_); }
       return size;
     }
 
@@ -77,12 +85,14 @@ namespace Sh.Settings {
       if (other == null) return false;
       if (!type_.Equals(other.type_)) return false;
       if (!object.Equals(valueRange_, other.valueRange_)) return false;
+      if (!object.Equals(valueRangeRandom_, other.valueRangeRandom_)) return false;
       return true;
     }
 
     public override void PrintTo(global::System.IO.TextWriter writer) {
       PrintField("type", true, type_, writer);
       PrintField("value_range", valueRange_ != null, valueRange_, writer);
+      PrintField("value_range_random", valueRangeRandom_ != null, valueRangeRandom_, writer);
     }
   }
 }

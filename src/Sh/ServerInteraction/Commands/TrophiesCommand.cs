@@ -1,4 +1,4 @@
-using Sh.Settings.Room;
+using static Sh.Settings.Room;
 using Types = Sh.Settings.Room.Types.Type;
 
 namespace Sh.ServerInteraction.Commands

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using Sh.Settings;
-using Sh.Settings.Gemstone.Types;
+using static Sh.Settings.Gemstone.Types;
 using Sh.Utils.Log;
 using UnityEngine;
 using Logger = Sh.Utils.Log.Logger;

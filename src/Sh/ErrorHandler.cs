@@ -1,0 +1,59 @@
+using System;
+using Sh.Utils.Log;
+using UnityEngine;
+
+namespace Sh
+{
+	/// <summary>
+	/// Reports errors: exceptions to the log, and critical errors (after which the game cannot go on
+	/// without a reload) to the log and to whatever screen subscribed to CriticalErrorOccurred.
+	/// </summary>
+	public static class ErrorHandler
+	{
+		private static NetworkReachability? _lastReachability;
+
+		/// <summary>
+		/// The type and text of every critical error, for the screen that offers the reload.
+		/// </summary>
+		public static event Action<ErrorType, string> CriticalErrorOccurred;
+
+		public static ErrorType LastCriticalError
+		{
+			get;
+			private set;
+		}
+
+		public static void CriticalError(ErrorType errorType, string message)
+		{
+			Logger.Error("CriticalError " + errorType.GetUniqueId() + ": " + message);
+			ErrorHandler.LastCriticalError = errorType;
+			Action<ErrorType, string> handler = ErrorHandler.CriticalErrorOccurred;
+			if (handler != null)
+			{
+				handler(errorType, message);
+			}
+		}
+
+		public static void ReportException(string message, Exception exception)
+		{
+			Logger.Error(message + "\n" + exception);
+		}
+
+		/// <summary>
+		/// True (with a warning) when the device has no network, or its kind of network changed
+		/// since the last check, so a failed request is not the server's fault.
+		/// </summary>
+		public static bool CheckAndReportBadNetworkState()
+		{
+			NetworkReachability reachability = Application.internetReachability;
+			bool changed = ErrorHandler._lastReachability.HasValue && ErrorHandler._lastReachability.Value != reachability;
+			ErrorHandler._lastReachability = reachability;
+			if (reachability == NetworkReachability.NotReachable || changed)
+			{
+				Logger.Warning("ErrorHandler: bad network state " + reachability);
+				return true;
+			}
+			return false;
+		}
+	}
+}

@@ -1,0 +1,66 @@
+namespace Sh
+{
+	/// <summary>
+	/// The client's fixed connection settings; the server's address comes from GameUrls.
+	/// </summary>
+	public static class GameSettings
+	{
+		static GameSettings()
+		{
+			GameSettings.GameUrls = new GameUrls();
+			GameSettings.HttpAttemptsCount = 3;
+			GameSettings.HttpReconnectDelay = 2f;
+			GameSettings.ServerSessionLengthSeconds = 300;
+			GameSettings.AcceptGzippedResponses = true;
+			GameSettings.ChanceToSendPingStatistics = 0.1f;
+		}
+
+		public static GameUrls GameUrls
+		{
+			get;
+			set;
+		}
+
+		/// <summary>
+		/// How many times a GET is tried before it fails.
+		/// </summary>
+		public static int HttpAttemptsCount
+		{
+			get;
+			set;
+		}
+
+		/// <summary>
+		/// Seconds between a failed POST and its resend.
+		/// </summary>
+		public static float HttpReconnectDelay
+		{
+			get;
+			set;
+		}
+
+		/// <summary>
+		/// A session with no reply for this many seconds counts as lost.
+		/// </summary>
+		public static int ServerSessionLengthSeconds
+		{
+			get;
+			set;
+		}
+
+		public static bool AcceptGzippedResponses
+		{
+			get;
+			set;
+		}
+
+		/// <summary>
+		/// The share (0..1) of responses whose round-trip time is reported.
+		/// </summary>
+		public static float ChanceToSendPingStatistics
+		{
+			get;
+			set;
+		}
+	}
+}

@@ -1,0 +1,83 @@
+#pragma warning disable 1591, 0612, 3021
+#region Designer generated code
+
+using pb = global::Google.ProtocolBuffers;
+using scg = global::System.Collections.Generic;
+using sco = global::System.Collections.ObjectModel;
+namespace Sh.ServerInteraction {
+
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed class ScoutPlayerResponse : pb::GeneratedMessageLite<ScoutPlayerResponse> {
+    private static readonly ScoutPlayerResponse defaultInstance = new ScoutPlayerResponse();
+    public const int CmdFieldNumber = 411;
+    public static pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseResponse, global::Sh.ServerInteraction.ScoutPlayerResponse> Cmd;
+    static ScoutPlayerResponse() {
+      object.ReferenceEquals(global::Sh.ServerInteraction.CommandResponses.Descriptor, null);
+    }
+
+    private int currentTime_;
+
+    private ScoutPlayerResponse() {
+    }
+
+    public ScoutPlayerResponse(
+        int currentTime = 0) {
+      this.currentTime_ = currentTime;
+    }
+
+    public ScoutPlayerResponse(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      uint tag;
+      while (input.ReadTag(out tag)) {
+        switch (tag) {
+          case 0: {
+            throw pb::InvalidProtocolBufferException.InvalidTag();
+          }
+          default: {
+            if (pb::WireFormat.IsEndGroupTag(tag)) {
+              return;
+            }
+            ParseUnknownField(input, extensionRegistry, tag);
+            break;
+          }
+          case 8: { input.ReadInt32(out currentTime_); break; }
+        }
+      }
+    }
+
+    public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      return new ScoutPlayerResponse(input, extensionRegistry);
+    }
+
+    public static ScoutPlayerResponse DefaultInstance { get { return defaultInstance; } }
+    public override ScoutPlayerResponse DefaultInstanceForType { get { return DefaultInstance; } }
+
+    public int CurrentTime { get { return currentTime_; } }
+
+    public override void WriteTo(pb::ICodedOutputStream output) {
+      output.WriteInt32(1, currentTime_);
+    }
+
+    public override int SerializedSize { get { return CalcSerializedSize(); } }
+
+    private int CalcSerializedSize() {
+      int size = 0;
+      size += pb::CodedOutputStream.ComputeInt32Size(1, currentTime_);
+      return size;
+    }
+
+    public override int GetHashCode() { return 0; }
+
+    public override bool Equals(object obj) {
+      ScoutPlayerResponse other = obj as ScoutPlayerResponse;
+      if (other == null) return false;
+      if (!currentTime_.Equals(other.currentTime_)) return false;
+      return true;
+    }
+
+    public override void PrintTo(global::System.IO.TextWriter writer) {
+      PrintField("current_time", true, currentTime_, writer);
+    }
+  }
+}
+
+#endregion Designer generated code
