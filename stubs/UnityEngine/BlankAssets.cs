@@ -69,14 +69,11 @@ namespace UnityEngine
         private static void Fill(object target, GameObject owner, int depth, List<Type> path)
         {
             Type type = target.GetType();
-            if (type.Assembly == typeof(Object).Assembly)
-            {
-                return;
-            }
             path.Add(type);
             foreach (FieldInfo field in SerializedFields.Of(type))
             {
-                if (field.DeclaringType.Assembly == typeof(Object).Assembly || !(field.GetValue(target) is null))
+                bool engineField = field.DeclaringType.Assembly == typeof(Object).Assembly;
+                if ((engineField && !field.IsDefined(typeof(FilledWhenBlank), false)) || !(field.GetValue(target) is null))
                 {
                     continue;
                 }

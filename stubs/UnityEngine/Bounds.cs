@@ -73,6 +73,26 @@ namespace UnityEngine
                 && min.z <= bounds.max.z && max.z >= bounds.min.z;
         }
 
+        public static bool operator ==(Bounds lhs, Bounds rhs)
+        {
+            return lhs.m_Center == rhs.m_Center && lhs.m_Extents == rhs.m_Extents;
+        }
+
+        public static bool operator !=(Bounds lhs, Bounds rhs)
+        {
+            return !(lhs == rhs);
+        }
+
+        public override bool Equals(object other)
+        {
+            return other is Bounds b && m_Center.Equals(b.m_Center) && m_Extents.Equals(b.m_Extents);
+        }
+
+        public override int GetHashCode()
+        {
+            return m_Center.GetHashCode() ^ (m_Extents.GetHashCode() << 2);
+        }
+
         public override string ToString()
         {
             return string.Format(CultureInfo.InvariantCulture, "Center: {0}, Extents: {1}", m_Center, m_Extents);

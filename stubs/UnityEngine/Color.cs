@@ -44,6 +44,11 @@ namespace UnityEngine
             get { return 0.299f * r + 0.587f * g + 0.114f * b; }
         }
 
+        public static Color operator *(Color c, float f)
+        {
+            return new Color(c.r * f, c.g * f, c.b * f, c.a * f);
+        }
+
         public static bool operator ==(Color lhs, Color rhs)
         {
             float dr = lhs.r - rhs.r;

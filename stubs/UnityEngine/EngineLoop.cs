@@ -20,7 +20,7 @@ namespace UnityEngine
         /// <summary>True once Application.Quit has been called; Run stops then.</summary>
         public static bool QuitRequested { get; internal set; }
 
-        /// <summary>One frame: Time, async operations, Start, Update, coroutines, LateUpdate, destroys, end-of-frame coroutines.</summary>
+        /// <summary>One frame: Time, async operations, Start, Update, coroutines, LateUpdate, UI layout, destroys, end-of-frame coroutines.</summary>
         public static void RunFrame(float deltaTime)
         {
             if (s_InFrame)
@@ -39,6 +39,7 @@ namespace UnityEngine
                 Engine.RunCallbacks("Update");
                 CoroutineRunner.RunPhase(false);
                 Engine.RunCallbacks("LateUpdate");
+                UI.CanvasUpdateRegistry.PerformUpdate();
                 Engine.ProcessDestroys();
                 CoroutineRunner.RunPhase(true);
                 Engine.ProcessDestroys();
@@ -120,6 +121,8 @@ namespace UnityEngine
             Input.Reset();
             Screen.Reset();
             PlayerPrefs.Reset();
+            UI.CanvasUpdateRegistry.Reset();
+            EventSystems.BaseRaycaster.s_Raycasters.Clear();
             s_OpenedUrls.Clear();
             QuitRequested = false;
             Application.targetFrameRate = -1;

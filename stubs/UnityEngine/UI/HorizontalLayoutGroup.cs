@@ -1,0 +1,27 @@
+// Part of the engine stand-in: a layout group that places its children in a row, left to right.
+namespace UnityEngine.UI
+{
+    public class HorizontalLayoutGroup : HorizontalOrVerticalLayoutGroup
+    {
+        public override void CalculateLayoutInputHorizontal()
+        {
+            base.CalculateLayoutInputHorizontal();
+            CalcAlongAxis(0, false);
+        }
+
+        public override void CalculateLayoutInputVertical()
+        {
+            CalcAlongAxis(1, false);
+        }
+
+        public override void SetLayoutHorizontal()
+        {
+            SetChildrenAlongAxis(0, false);
+        }
+
+        public override void SetLayoutVertical()
+        {
+            SetChildrenAlongAxis(1, false);
+        }
+    }
+}
