@@ -1,5 +1,7 @@
 // The example that does Unity's part: it builds the root objects of the Location scene in code
 // and runs the engine stand-in's frame loop until the process is stopped.
+using System;
+using ServerStandIn;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
@@ -9,9 +11,32 @@ namespace Host
     {
         public static void Main()
         {
-            SceneManager.LoadScene("Location");
-            new GameObject("Main");
-            EngineLoop.Run(() => true);
+            using (GameServer server = StartServerStandIn())
+            {
+                SceneManager.LoadScene("Location");
+                new GameObject("Main");
+                EngineLoop.Run(() => true);
+            }
+        }
+
+        /// <summary>
+        /// Unless GAME_SERVER_URL already points the client somewhere, the game server stand-in is
+        /// started on 127.0.0.1 at GAME_SERVER_PORT (8080 by default) and the client is pointed at it.
+        /// </summary>
+        private static GameServer StartServerStandIn()
+        {
+            if (!string.IsNullOrEmpty(Environment.GetEnvironmentVariable("GAME_SERVER_URL")))
+            {
+                return null;
+            }
+            int port;
+            if (!int.TryParse(Environment.GetEnvironmentVariable("GAME_SERVER_PORT"), out port))
+            {
+                port = 8080;
+            }
+            GameServer server = GameServer.Start(port);
+            Environment.SetEnvironmentVariable("GAME_SERVER_URL", server.Url);
+            return server;
         }
     }
 }

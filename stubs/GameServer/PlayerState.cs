@@ -1,0 +1,87 @@
+// The game server stand-in: the in-memory state of its one player, changed by the requests it answers.
+using System;
+using System.Collections.Generic;
+
+namespace ServerStandIn
+{
+    public class PlayerState
+    {
+        public const string Diamonds = "diamonds";
+        public const string Gold = "gold";
+
+        private int _nextOpponent = 1;
+
+        public PlayerState()
+        {
+            Resources = new Dictionary<string, int> { { Gold, 1000 }, { Diamonds, 50 } };
+            Units = new Dictionary<int, Unit> { { 1, new Unit("Unit 1") }, { 2, new Unit("Unit 2") } };
+            PvePoints = new List<int> { 1, 2, 3 };
+            PvpOpponents = new Dictionary<int, int> { { 101, NextOpponent() }, { 102, NextOpponent() } };
+            TutorialSteps = new Dictionary<int, int>();
+            TutorialAssistants = new List<int>();
+        }
+
+        public string SessionId { get; set; }
+
+        public string CharacterName { get; set; }
+
+        /// <summary>Amount by resource name.</summary>
+        public Dictionary<string, int> Resources { get; private set; }
+
+        public Dictionary<int, Unit> Units { get; private set; }
+
+        /// <summary>The travel map's PvE points.</summary>
+        public List<int> PvePoints { get; private set; }
+
+        /// <summary>The travel map's PvP points: point id to the id of the opponent placed there.</summary>
+        public Dictionary<int, int> PvpOpponents { get; private set; }
+
+        /// <summary>The last step reached, by tutorial id.</summary>
+        public Dictionary<int, int> TutorialSteps { get; private set; }
+
+        public List<int> TutorialAssistants { get; private set; }
+
+        /// <summary>Places a new opponent on a PvP point; false when there is no such point.</summary>
+        public bool ChangeOpponent(int pointId)
+        {
+            if (!PvpOpponents.ContainsKey(pointId))
+            {
+                return false;
+            }
+            PvpOpponents[pointId] = NextOpponent();
+            return true;
+        }
+
+        /// <summary>Takes the amount when the player has it.</summary>
+        public bool TrySpend(string resource, int amount)
+        {
+            int have;
+            Resources.TryGetValue(resource, out have);
+            if (amount < 0 || have < amount)
+            {
+                return false;
+            }
+            Resources[resource] = have - amount;
+            return true;
+        }
+
+        private int NextOpponent()
+        {
+            return _nextOpponent++;
+        }
+
+        public class Unit
+        {
+            public Unit(string name)
+            {
+                Name = name;
+                Stats = new Dictionary<int, int>();
+            }
+
+            public string Name { get; set; }
+
+            /// <summary>Trained value by stat (Sh.Settings.UnitStat as int).</summary>
+            public Dictionary<int, int> Stats { get; private set; }
+        }
+    }
+}
