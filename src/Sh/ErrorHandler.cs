@@ -8,8 +8,45 @@ namespace Sh
 	/// Reports errors: exceptions to the log, and critical errors (after which the game cannot go on
 	/// without a reload) to the log and to whatever screen subscribed to CriticalErrorOccurred.
 	/// </summary>
-	public static class ErrorHandler
+	public class ErrorHandler
 	{
+		private static readonly ErrorHandler instance = new ErrorHandler();
+
+		private readonly ErrorHandlerState _state = new ErrorHandlerState();
+
+		/// <summary>
+		/// The game's one error handler, for what it tracks of the running game: the subsession
+		/// and the state of the loadings, written to error reports.
+		/// </summary>
+		public static ErrorHandler Instance
+		{
+			get { return instance; }
+		}
+
+		/// <summary>
+		/// Counts the reloads of this run; each starts a new subsession.
+		/// </summary>
+		public int Subsession
+		{
+			get;
+			private set;
+		}
+
+		private ErrorHandler()
+		{
+		}
+
+		public void StartSubsession()
+		{
+			this.Subsession++;
+			Logger.Log("ErrorHandler.StartSubsession " + this.Subsession);
+		}
+
+		public ErrorHandlerState GetState()
+		{
+			return this._state;
+		}
+
 		private static NetworkReachability? _lastReachability;
 
 		/// <summary>

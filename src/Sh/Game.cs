@@ -13,10 +13,44 @@ namespace Sh
 
 		public LocationController Location { get; private set; }
 
+		public LocationData LocationData { get; private set; }
+
+		public CustomizeCastleManager CustomizeCastles { get; private set; }
+
+		public CameraNavigator CameraNavigator { get; private set; }
+
+		public LocationTouchHandler TouchHandler { get; private set; }
+
 		private void Awake()
 		{
 			Instance = this;
 			Location = new LocationController();
+			CameraNavigator = gameObject.AddComponent<CameraNavigator>();
+			TouchHandler = gameObject.AddComponent<LocationTouchHandler>();
+		}
+
+		/// <summary>
+		/// Called by Main.InitGameInstance once the location's scene has loaded, with the data the
+		/// location is built from.
+		/// </summary>
+		public void Init(ILocationFactory factory, LocationData locationData, CustomizeCastleManager customizeCastles)
+		{
+			LocationData = locationData;
+			CustomizeCastles = customizeCastles;
+		}
+
+		/// <summary>
+		/// Called before the loading scene replaces the location: touches that end meanwhile no
+		/// longer reach the location's state.
+		/// </summary>
+		public void OnBeforeDestruction()
+		{
+			TouchHandler.OnBeforeDestruction();
+		}
+
+		private void Update()
+		{
+			Location.Update();
 		}
 
 		private void OnDestroy()

@@ -13,7 +13,8 @@ using Sh.UI;
 using Sh.UnityUI.GuiSystem;
 using Sh.Units.Photo;
 using Sh.Utils.Log;
-using Sh.VisualEffects.Factory;
+using Log = Sh.Utils.Log;
+using EffectsFactory = Sh.VisualEffects.EffectFactory;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 

@@ -19,7 +19,6 @@ using Sh.ServerInteraction;
 using Sh.SuperEvents;
 using Sh.Tourney;
 using Sh.Tutorial;
-using Sh.Tutorial.TutorialPresentingFlow.ShopPresenters;
 using Sh.UnityUI;
 using Sh.UnityUI.Dialogs.News;
 using Sh.UnityUI.GuiSystem;

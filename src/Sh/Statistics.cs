@@ -1,5 +1,6 @@
 using System;
 using Sh.Utils.Log;
+using UnityEngine;
 
 namespace Sh
 {
@@ -59,6 +60,21 @@ namespace Sh
 		/// Metric, value, level and object id of every metric sent.
 		/// </summary>
 		public static event Action<Statistics.Metric, int, int, int> MetricSent;
+
+		/// <summary>
+		/// The real time at which the game last started or reloaded.
+		/// </summary>
+		public static float GameStartTime
+		{
+			get;
+			private set;
+		}
+
+		public static void GameStarted()
+		{
+			Statistics.GameStartTime = Time.realtimeSinceStartup;
+			Logger.Log("Statistics.GameStarted");
+		}
 
 		public static void SendMetric(Statistics.Metric metric, int value, int level = 0, int objectId = 0)
 		{

@@ -32,6 +32,19 @@ namespace Google.ProtocolBuffers
 			get { return bytes[index]; }
 		}
 
+		/// <summary>
+		/// Copies the array, so later writes to it do not change the value.
+		/// </summary>
+		public static ByteString CopyFrom(byte[] bytes)
+		{
+			return new ByteString((byte[])bytes.Clone());
+		}
+
+		public byte[] ToByteArray()
+		{
+			return (byte[])bytes.Clone();
+		}
+
 		internal void CopyTo(byte[] target, int offset)
 		{
 			ByteArray.Copy(bytes, 0, target, offset, bytes.Length);

@@ -10,6 +10,7 @@ namespace Sh.ServerInteraction {
     #region Extension registration
     public static void RegisterAllExtensions(pb::ExtensionRegistry registry) {
       registry.Add(global::Sh.ServerInteraction.CommandsPackResponse.Cmd);
+      registry.Add(global::Sh.ServerInteraction.AuthorizationResponse.Cmd);
       registry.Add(global::Sh.ServerInteraction.SendPresentResultResponse.Cmd);
     }
     #endregion
@@ -19,6 +20,7 @@ namespace Sh.ServerInteraction {
     static SystemResponses() {
       Descriptor = null;
       global::Sh.ServerInteraction.CommandsPackResponse.Cmd = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseResponse, global::Sh.ServerInteraction.CommandsPackResponse>("Sh.ServerInteraction.CommandsPackResponse.cmd", global::Sh.ServerInteraction.BaseResponse.DefaultInstance, null, global::Sh.ServerInteraction.CommandsPackResponse.DefaultInstance, null, 100, pbd::FieldType.Message);
+      global::Sh.ServerInteraction.AuthorizationResponse.Cmd = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseResponse, global::Sh.ServerInteraction.AuthorizationResponse>("Sh.ServerInteraction.AuthorizationResponse.cmd", global::Sh.ServerInteraction.BaseResponse.DefaultInstance, null, global::Sh.ServerInteraction.AuthorizationResponse.DefaultInstance, null, 101, pbd::FieldType.Message);
       global::Sh.ServerInteraction.SendPresentResultResponse.Cmd = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseResponse, global::Sh.ServerInteraction.SendPresentResultResponse>("Sh.ServerInteraction.SendPresentResultResponse.cmd", global::Sh.ServerInteraction.BaseResponse.DefaultInstance, null, global::Sh.ServerInteraction.SendPresentResultResponse.DefaultInstance, null, 124, pbd::FieldType.Message);
     }
     #endregion

@@ -1,0 +1,15 @@
+namespace Sh.Battle
+{
+	/// <summary>
+	/// The battle being played, if any, read as Main.Instance.BattleState; a reload clears it.
+	/// </summary>
+	public class BattleState
+	{
+		public BattleData CurrentBattle { get; private set; }
+
+		public void ClearBattle()
+		{
+			CurrentBattle = null;
+		}
+	}
+}

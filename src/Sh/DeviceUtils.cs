@@ -1,0 +1,26 @@
+using System;
+
+namespace Sh
+{
+	/// <summary>
+	/// Facts about the device the game runs on.
+	/// </summary>
+	public static class DeviceUtils
+	{
+		/// <summary>
+		/// The platform's name as platform-specific file names carry it, e.g. "android".
+		/// </summary>
+		public static string Platform()
+		{
+			if (OperatingSystem.IsAndroid())
+			{
+				return "android";
+			}
+			if (OperatingSystem.IsIOS())
+			{
+				return "ios";
+			}
+			return "windows";
+		}
+	}
+}

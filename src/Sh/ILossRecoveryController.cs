@@ -1,0 +1,10 @@
+namespace Sh
+{
+	/// <summary>
+	/// Recovery of a lost battle for a rewarded ad.
+	/// </summary>
+	public interface ILossRecoveryController
+	{
+		void Dispose();
+	}
+}

@@ -1,0 +1,54 @@
+using System.Collections;
+using Sh.Battle.LoadingTasks;
+using Sh.Location;
+using Sh.LocationState;
+using Sh.ServerInteraction;
+using Sh.Utils.Log;
+
+namespace Sh.Loading.Tasks
+{
+    /// <summary>
+    /// Opens the session of the authorized player, loads the location scene, builds the location
+    /// from the authorization answer and enters the default state, which shows the main screen.
+    /// </summary>
+    public class LoadLocationTask : LoadingBaseTask
+    {
+        private readonly AuthorizeTask _authorization;
+        private readonly SceneController.ReloadReason _reason;
+
+        public LoadLocationTask(AuthorizeTask authorization, SceneController.ReloadReason reason)
+        {
+            _authorization = authorization;
+            _reason = reason;
+        }
+
+        protected override void OnStart()
+        {
+            StartRoutine(Load());
+        }
+
+        private IEnumerator Load()
+        {
+            Main.Instance.InitSession(_authorization.Response);
+            SetProgress(0.2f);
+
+            yield return Main.Instance.SceneController.SwitchScene(SceneController.LocationSceneName);
+            SetProgress(0.8f);
+
+            // The location has no factory of its own yet: it is built from its data alone.
+            Main.Instance.InitGameInstance(null, new LocationData(_authorization.FullResponse), new CustomizeCastleManager());
+            Game.Instance.Location.SetState(MainStateDefault.Instance);
+            Logger.LogFormat("LoadLocationTask: location loaded after reload {0}", _reason);
+            if (_reason == SceneController.ReloadReason.GameStart)
+            {
+                Statistics.SendMetric(Statistics.Metric.LoadingStep, 2);
+            }
+            ClientHappinessStateCommand.EnableSend();
+            AfterLocationLoadedCommands.Instance.OnLocationLoaded();
+
+            Main.Instance.SceneController.HideLoadingScreen();
+            Main.Instance.SceneController.GameInitComplete();
+            Complete();
+        }
+    }
+}

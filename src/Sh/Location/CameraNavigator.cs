@@ -1,0 +1,101 @@
+using UnityEngine;
+
+namespace Sh.Location
+{
+    /// <summary>
+    /// Pans and zooms the location camera from the touch handler's drags and pinches.
+    /// </summary>
+    public class CameraNavigator : MonoBehaviour
+    {
+        private const float MinOrthographicSize = 2f;
+        private const float MaxOrthographicSize = 12f;
+
+        /// <summary>
+        /// The share of the glide speed kept per second after the finger is lifted.
+        /// </summary>
+        private const float InertiaDamping = 0.05f;
+        private const float InertiaStopSpeed = 0.01f;
+
+        [SerializeField] private Camera _camera;
+
+        private bool _isMoving;
+        private Vector3 _lastMoveDelta;
+        private Vector3 _inertiaVelocity;
+
+        private Camera LocationCamera
+        {
+            get
+            {
+                if (_camera == null)
+                {
+                    _camera = Camera.main;
+                }
+                return _camera;
+            }
+        }
+
+        /// <summary>
+        /// The camera follows the finger: it moves by the world distance the touch moved, the
+        /// other way round.
+        /// </summary>
+        public void ProcessLocationMove(Vector3 lastWorldPosition, Vector3 currentWorldPosition)
+        {
+            var locationCamera = LocationCamera;
+            if (locationCamera == null)
+            {
+                return;
+            }
+            _isMoving = true;
+            _inertiaVelocity = Vector3.zero;
+            var delta = lastWorldPosition - currentWorldPosition;
+            _lastMoveDelta = new Vector3(delta.x, delta.y, 0f);
+            locationCamera.transform.position += _lastMoveDelta;
+        }
+
+        /// <summary>
+        /// Zooms by how far the moving finger went from the still one: spreading the fingers
+        /// zooms in, pinching zooms out.
+        /// </summary>
+        public void ProcessLocationZoom(Vector2 movingLastScreenPosition, Vector2 movingScreenPosition, Vector2 stillScreenPosition)
+        {
+            var locationCamera = LocationCamera;
+            if (locationCamera == null)
+            {
+                return;
+            }
+            float lastDistance = Vector2.Distance(movingLastScreenPosition, stillScreenPosition);
+            float distance = Vector2.Distance(movingScreenPosition, stillScreenPosition);
+            if (lastDistance <= 0f || distance <= 0f)
+            {
+                return;
+            }
+            _isMoving = true;
+            locationCamera.orthographicSize = Mathf.Clamp(locationCamera.orthographicSize * lastDistance / distance, MinOrthographicSize, MaxOrthographicSize);
+        }
+
+        /// <summary>
+        /// Called when a touch on the location ends: a pan keeps gliding with the speed of its last
+        /// move and slows down.
+        /// </summary>
+        public void ProcessMoveDone()
+        {
+            if (_isMoving && Time.deltaTime > 0f)
+            {
+                _inertiaVelocity = _lastMoveDelta / Time.deltaTime;
+            }
+            _isMoving = false;
+            _lastMoveDelta = Vector3.zero;
+        }
+
+        private void Update()
+        {
+            var locationCamera = LocationCamera;
+            if (_isMoving || locationCamera == null || _inertiaVelocity.magnitude < InertiaStopSpeed)
+            {
+                return;
+            }
+            locationCamera.transform.position += _inertiaVelocity * Time.deltaTime;
+            _inertiaVelocity *= Mathf.Pow(InertiaDamping, Time.deltaTime);
+        }
+    }
+}

@@ -1,0 +1,235 @@
+using System;
+using Scripts.UI.Helpers;
+using Sh.Audio;
+using Sh.Battle;
+using Sh.BattleMap;
+using Sh.Location;
+using Sh.ResourceLoading;
+using Sh.ServerInteraction;
+using Sh.UI;
+using Sh.UnityUI;
+using Sh.UnityUI.GuiSystem;
+using UnityEngine;
+
+namespace Sh
+{
+	/// <summary>
+	/// The game's start, read as Main.Instance: Awake makes the managers that live for the whole
+	/// run, Start reloads the game, and Update steps game time and the user inactivity timer.
+	/// </summary>
+	public class Main : MonoBehaviour
+	{
+		/// <summary>
+		/// Seconds without any touch or click, while the timer runs, after which the game reloads.
+		/// </summary>
+		private const float UserInactivityTimeout = 15f * 60f;
+
+		/// <summary>
+		/// Where a GUI element's template is loaded from until GuiFactory feeds the GUI system.
+		/// </summary>
+		private const string GuiTemplatesPath = "Gui/";
+
+		[SerializeField] private MaterialsCollection _materialsCollection;
+		[SerializeField] private SpriteStoragesCollection _spriteStorages;
+		[SerializeField] private StandaloneInputModuleImpl _inputModuleImpl;
+
+		private GuiManager _guiManager;
+		private TimeUpdater _timeUpdater;
+
+		private bool _inputTimerActive;
+		private float _lastInputTime;
+
+		public static Main Instance { get; private set; }
+
+		public IGuiManager GuiManager { get { return _guiManager; } }
+		public IMutableScreenManager ScreenManager { get { return _guiManager.ScreenManager; } }
+		public SceneController SceneController { get; private set; }
+		public ResourcesManager ResourcesManager { get; private set; }
+		public ITimeUpdater TimeUpdater { get { return _timeUpdater; } }
+		public AudioManager Audio { get; private set; }
+		public TravelMapManager TravelMap { get; private set; }
+		public BattleState BattleState { get; private set; }
+		public MaterialsManager MaterialsManager { get; private set; }
+		public ChestResourcesManager ChestResourcesManager { get; private set; }
+		public ResourcesVersions ResourcesVersions { get; private set; }
+
+		/// <summary>
+		/// Null until the reload task has authorized the player and called InitSession.
+		/// </summary>
+		public Session Session { get; private set; }
+
+		public MaterialsCollection MaterialsCollection { get { return _materialsCollection; } }
+		public SpriteStoragesCollection SpriteStorages { get { return _spriteStorages; } }
+		public StandaloneInputModuleImpl InputModuleImpl { get { return _inputModuleImpl; } }
+
+		public bool IsApplicationQuiting { get; private set; }
+
+		private void Awake()
+		{
+			if (Instance != null && Instance != this)
+			{
+				Utils.Log.Logger.Error("Main is a singleton, the second one is destroyed");
+				Destroy(gameObject);
+				return;
+			}
+			Instance = this;
+			// Main outlives the scene switches between the loading scene, the location and battles.
+			DontDestroyOnLoad(gameObject);
+
+			_materialsCollection = GetOrAddComponent(_materialsCollection);
+			_spriteStorages = GetOrAddComponent(_spriteStorages);
+			_inputModuleImpl = GetOrAddComponent(_inputModuleImpl);
+
+			gameObject.AddComponent<ServerConnector>();
+			ResourcesManager = new ResourcesManagerImpl();
+			ResourcesVersions = new ResourcesVersions();
+			_timeUpdater = new TimeUpdater();
+			Audio = gameObject.AddComponent<AudioManager>();
+
+			var guiObject = new GameObject("GUI", typeof(RectTransform));
+			guiObject.transform.SetParent(transform, false);
+			_guiManager = guiObject.AddComponent<GuiManager>();
+			_guiManager.Init(CreateGui);
+
+			SceneController = new SceneController(_guiManager.ScreenManager);
+			TravelMap = new TravelMapManager();
+			BattleState = new BattleState();
+			MaterialsManager = new MaterialsManager();
+			ChestResourcesManager = new ChestResourcesManager();
+		}
+
+		private void Start()
+		{
+			// A second Main destroyed in its Awake starts nothing.
+			if (Instance != this)
+			{
+				return;
+			}
+			SceneController.Reload(SceneController.ReloadReason.GameStart);
+		}
+
+		private void Update()
+		{
+			if (Instance != this)
+			{
+				return;
+			}
+			// A paused game (time scale 0) steps no game time until a reload resumes it.
+			if (Time.timeScale > 0f)
+			{
+				_timeUpdater.Update();
+			}
+			UpdateUserInactivity();
+		}
+
+		private void OnApplicationQuit()
+		{
+			IsApplicationQuiting = true;
+		}
+
+		private void OnDestroy()
+		{
+			if (Instance == this)
+			{
+				Instance = null;
+			}
+		}
+
+		/// <summary>
+		/// The session of the authorized player replaces the previous one, which is disposed, and
+		/// is stepped by Main's time updater.
+		/// </summary>
+		public void InitSession(AuthorizationResponse authorizationResponse)
+		{
+			if (Session != null)
+			{
+				Session.Dispose();
+			}
+			Session = new Session(_guiManager.ScreenManager, authorizationResponse);
+			Session.SetTimer(_timeUpdater);
+		}
+
+		/// <summary>
+		/// Makes the location's Game object once the location scene has loaded, or reuses the one
+		/// the scene holds, and builds the location from the server's data.
+		/// </summary>
+		public Game InitGameInstance(ILocationFactory factory, LocationData locationData, CustomizeCastleManager customizeCastles)
+		{
+			var game = Game.Instance;
+			if (game == null)
+			{
+				game = new GameObject("Game").AddComponent<Game>();
+			}
+			game.Init(factory, locationData, customizeCastles);
+			return game;
+		}
+
+		/// <summary>
+		/// Stops the game where it stands: no game time passes and no inactivity reload happens,
+		/// e.g. while a blocking dialog waits for the player. A reload resumes it.
+		/// </summary>
+		public void PauseAllActivity()
+		{
+			Time.timeScale = 0f;
+			StopInputTimer();
+		}
+
+		public void StopInputTimer()
+		{
+			_inputTimerActive = false;
+		}
+
+		/// <summary>
+		/// Starts the inactivity timer again from now.
+		/// </summary>
+		public void UpdateInputTimer()
+		{
+			_inputTimerActive = true;
+			_lastInputTime = Time.realtimeSinceStartup;
+		}
+
+		private void UpdateUserInactivity()
+		{
+			if (!_inputTimerActive)
+			{
+				return;
+			}
+			if (Input.touchCount > 0 || Input.GetMouseButton(0))
+			{
+				UpdateInputTimer();
+				return;
+			}
+			if (Time.realtimeSinceStartup - _lastInputTime >= UserInactivityTimeout)
+			{
+				StopInputTimer();
+				SceneController.Reload(SceneController.ReloadReason.FromUserInactivity);
+			}
+		}
+
+		/// <summary>
+		/// Until GuiFactory feeds the GUI system, each element is cloned from the template loaded
+		/// under its type's name.
+		/// </summary>
+		private static GuiBase CreateGui(Type type)
+		{
+			var template = Resources.Load(GuiTemplatesPath + type.Name, type) as GuiBase;
+			if (template == null)
+			{
+				throw new Exception(string.Format("Can not load GuiBase object {0}", type));
+			}
+			return Instantiate(template);
+		}
+
+		/// <summary>
+		/// A component the scene left unassigned is added to Main's own object.
+		/// </summary>
+		private T GetOrAddComponent<T>(T assigned) where T : Component
+		{
+			if (assigned != null)
+			{
+				return assigned;
+			}
+			return GetComponent<T>() ?? gameObject.AddComponent<T>();
+		}
+	}
+}

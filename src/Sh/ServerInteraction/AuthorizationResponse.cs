@@ -1,0 +1,111 @@
+#pragma warning disable 1591, 0612, 3021
+#region Designer generated code
+
+using pb = global::Google.ProtocolBuffers;
+using scg = global::System.Collections.Generic;
+using sco = global::System.Collections.ObjectModel;
+namespace Sh.ServerInteraction {
+
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed class AuthorizationResponse : pb::GeneratedMessageLite<AuthorizationResponse> {
+    private static readonly AuthorizationResponse defaultInstance = new AuthorizationResponse();
+    public const int CmdFieldNumber = 101;
+    public static pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseResponse, global::Sh.ServerInteraction.AuthorizationResponse> Cmd;
+    static AuthorizationResponse() {
+      object.ReferenceEquals(global::Sh.ServerInteraction.SystemResponses.Descriptor, null);
+    }
+
+    private int characterId_;
+    private string name_;
+    private string sessionId_;
+    private pb::ByteString settings_;
+
+    private AuthorizationResponse() {
+    }
+
+    public AuthorizationResponse(
+        int characterId = 0,
+        string name = null,
+        string sessionId = null,
+        pb::ByteString settings = null) {
+      this.characterId_ = characterId;
+      this.name_ = name;
+      this.sessionId_ = sessionId;
+      this.settings_ = settings;
+    }
+
+    public AuthorizationResponse(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      uint tag;
+      while (input.ReadTag(out tag)) {
+        switch (tag) {
+          case 0: {
+            throw pb::InvalidProtocolBufferException.InvalidTag();
+          }
+          default: {
+            if (pb::WireFormat.IsEndGroupTag(tag)) {
+              return;
+            }
+            ParseUnknownField(input, extensionRegistry, tag);
+            break;
+          }
+          case 8: { input.ReadInt32(out characterId_); break; }
+          case 18: { input.ReadString(out name_); break; }
+          case 26: { input.ReadString(out sessionId_); break; }
+          case 34: { input.ReadBytes(out settings_); break; }
+        }
+      }
+    }
+
+    public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      return new AuthorizationResponse(input, extensionRegistry);
+    }
+
+    public static AuthorizationResponse DefaultInstance { get { return defaultInstance; } }
+    public override AuthorizationResponse DefaultInstanceForType { get { return DefaultInstance; } }
+
+    public int CharacterId { get { return characterId_; } }
+    public string Name { get { return name_; } }
+    public string SessionId { get { return sessionId_; } }
+    public bool HasSettings { get { return settings_ != null; } }
+    public pb::ByteString Settings { get { return settings_; } }
+
+    public override void WriteTo(pb::ICodedOutputStream output) {
+      output.WriteInt32(1, characterId_);
+      if (name_ != null) { output.WriteString(2, name_); }
+      if (sessionId_ != null) { output.WriteString(3, sessionId_); }
+      if (settings_ != null) { output.WriteBytes(4, settings_); }
+    }
+
+    public override int SerializedSize { get { return CalcSerializedSize(); } }
+
+    private int CalcSerializedSize() {
+      int size = 0;
+      size += pb::CodedOutputStream.ComputeInt32Size(1, characterId_);
+      if (name_ != null) { size += pb::CodedOutputStream.ComputeStringSize(2, name_); }
+      if (sessionId_ != null) { size += pb::CodedOutputStream.ComputeStringSize(3, sessionId_); }
+      if (settings_ != null) { size += pb::CodedOutputStream.ComputeBytesSize(4, settings_); }
+      return size;
+    }
+
+    public override int GetHashCode() { return 0; }
+
+    public override bool Equals(object obj) {
+      AuthorizationResponse other = obj as AuthorizationResponse;
+      if (other == null) return false;
+      if (!characterId_.Equals(other.characterId_)) return false;
+      if (!object.Equals(name_, other.name_)) return false;
+      if (!object.Equals(sessionId_, other.sessionId_)) return false;
+      if (!object.Equals(settings_, other.settings_)) return false;
+      return true;
+    }
+
+    public override void PrintTo(global::System.IO.TextWriter writer) {
+      PrintField("character_id", true, characterId_, writer);
+      PrintField("name", name_ != null, name_, writer);
+      PrintField("session_id", sessionId_ != null, sessionId_, writer);
+      PrintField("settings", settings_ != null, settings_, writer);
+    }
+  }
+}
+
+#endregion Designer generated code

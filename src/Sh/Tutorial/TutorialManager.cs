@@ -1,0 +1,47 @@
+using Sh.UnityUI.GuiSystem;
+
+namespace Sh.Tutorial
+{
+	/// <summary>
+	/// The player's tutorials: the main one, played from the start of the game, and the
+	/// subtutorials that open with features later.
+	/// </summary>
+	public class TutorialManager
+	{
+		private readonly IMutableScreenManager _screenManager;
+
+		private bool _isMainTutorialActive;
+
+		private bool _isSubtutorialActive;
+
+		public TutorialManager(IMutableScreenManager screenManager)
+		{
+			this._screenManager = screenManager;
+		}
+
+		public bool IsUnderMainTutorial()
+		{
+			return this._isMainTutorialActive;
+		}
+
+		public bool IsUnderAnyTutorial()
+		{
+			return this._isMainTutorialActive || this._isSubtutorialActive;
+		}
+
+		/// <summary>
+		/// A reload drops the running subtutorial; the main tutorial goes on from the state the
+		/// server sends after the reload.
+		/// </summary>
+		public void StartReloading()
+		{
+			this._isSubtutorialActive = false;
+		}
+
+		public void Dispose()
+		{
+			this._isMainTutorialActive = false;
+			this._isSubtutorialActive = false;
+		}
+	}
+}

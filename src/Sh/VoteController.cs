@@ -1,0 +1,12 @@
+namespace Sh
+{
+	/// <summary>
+	/// The voting the server offers the player.
+	/// </summary>
+	public class VoteController
+	{
+		public void Dispose()
+		{
+		}
+	}
+}
