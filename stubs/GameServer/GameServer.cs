@@ -1,7 +1,6 @@
 // The game server stand-in: HTTP on 127.0.0.1 that reads the client's BaseRequest and answers a BaseResponse.
 using System;
 using System.IO;
-using System.IO.Compression;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading.Tasks;
@@ -118,7 +117,7 @@ namespace ServerStandIn
                 string accept = context.Request.Headers["Accept-Encoding"];
                 if (body.Length > 0 && accept != null && accept.IndexOf("gzip", StringComparison.OrdinalIgnoreCase) >= 0)
                 {
-                    body = Gzip(body, CompressionMode.Compress);
+                    body = Ionic.Zlib.GZipStream.CompressBuffer(body);
                     context.Response.AddHeader("Content-Encoding", "gzip");
                 }
                 context.Response.ContentType = "application/octet-stream";
@@ -164,32 +163,10 @@ namespace ServerStandIn
             string encoding = request.Headers["Content-Encoding"];
             if (encoding != null && encoding.IndexOf("gzip", StringComparison.OrdinalIgnoreCase) >= 0)
             {
-                bytes = Gzip(bytes, CompressionMode.Decompress);
+                bytes = Ionic.Zlib.GZipStream.UncompressBuffer(bytes);
             }
             BaseRequest baseRequest = new BaseRequest(CodedInputStream.CreateInstance(bytes), SharedProtoRegistry.instance);
             return _responder.Answer(baseRequest);
-        }
-
-        private static byte[] Gzip(byte[] bytes, CompressionMode mode)
-        {
-            using (MemoryStream output = new MemoryStream())
-            {
-                if (mode == CompressionMode.Compress)
-                {
-                    using (GZipStream gzip = new GZipStream(output, CompressionMode.Compress, true))
-                    {
-                        gzip.Write(bytes, 0, bytes.Length);
-                    }
-                }
-                else
-                {
-                    using (GZipStream gzip = new GZipStream(new MemoryStream(bytes), CompressionMode.Decompress))
-                    {
-                        gzip.CopyTo(output);
-                    }
-                }
-                return output.ToArray();
-            }
         }
     }
 }
