@@ -3,6 +3,9 @@ using System.Linq;
 using Sh.Settings;
 using Sh.Shop;
 using Sh.Utils.Log;
+using RewardElement = Welrevel.Settings.RewardElement;
+using RewardPack = Welrevel.Settings.RewardPack;
+using RewardPackRef = Welrevel.Settings.RewardPackRef;
 
 namespace Sh.Data
 {

@@ -13,8 +13,15 @@ namespace Welrevel.Settings {
       object.ReferenceEquals(global::Welrevel.Settings.Proto.Reward.Descriptor, null);
     }
 
+    private sco::ReadOnlyCollection<global::Welrevel.Settings.RewardElement> elements_;
 
-    public RewardPack() {
+    private RewardPack() {
+      elements_ = pb::ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.RewardElement>();
+    }
+
+    public RewardPack(
+        scg::IList<global::Welrevel.Settings.RewardElement> elements = null) {
+      this.elements_ = elements == null ? pb::ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.RewardElement>() : new sco::ReadOnlyCollection<global::Welrevel.Settings.RewardElement>(elements);
     }
 
     public RewardPack(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -31,7 +38,11 @@ namespace Welrevel.Settings {
             ParseUnknownField(input, extensionRegistry, tag);
             break;
           }
+          case 10: { elements_ = input.ReadMessageArray<global::Welrevel.Settings.RewardElement>(tag, global::Welrevel.Settings.RewardElement.DefaultInstance, extensionRegistry); break; }
         }
+      }
+      if (elements_ == null) {
+        elements_ = pb::ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.RewardElement>();
       }
     }
 
@@ -42,14 +53,18 @@ namespace Welrevel.Settings {
     public static RewardPack DefaultInstance { get { return defaultInstance; } }
     public override RewardPack DefaultInstanceForType { get { return DefaultInstance; } }
 
+    public bool ElementsNullOrEmpty { get { return elements_.Count == 0; } }
+    public sco::ReadOnlyCollection<global::Welrevel.Settings.RewardElement> ElementsList { get { return elements_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
+      if (elements_.Count > 0) { output.WriteMessageArray(1, elements_); }
     }
 
     public override int SerializedSize { get { return CalcSerializedSize(); } }
 
     private int CalcSerializedSize() {
       int size = 0;
+      foreach (global::Welrevel.Settings.RewardElement element in elements_) { size += pb::CodedOutputStream.ComputeMessageSize(1, element); }
       return size;
     }
 
@@ -58,10 +73,13 @@ namespace Welrevel.Settings {
     public override bool Equals(object obj) {
       RewardPack other = obj as RewardPack;
       if (other == null) return false;
+      if (elements_.Count != other.elements_.Count) return false;
+      for (int ix = 0; ix < elements_.Count; ix++) { if (!object.Equals(elements_[ix], other.elements_[ix])) return false; }
       return true;
     }
 
     public override void PrintTo(global::System.IO.TextWriter writer) {
+      PrintField("elements", elements_, writer);
     }
   }
 }
