@@ -19,7 +19,7 @@ namespace Sh.UnityUI.Dialogs.Chests
         /// Creates the text block from the shared prefab and hands it to the dialog as its bottom
         /// content.
         /// </summary>
-        public static void Decorate(ChestContentInfoDialog dialog, string text)
+        public static void Decorate(IDialogWithBottomContent dialog, string text)
         {
             var content = Instantiate(Main.Instance.SpriteStorages.ChestBottomContentWithTextPrefab);
             content.Init(text);

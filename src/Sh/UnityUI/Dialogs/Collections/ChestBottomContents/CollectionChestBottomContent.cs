@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace Sh.UnityUI.Dialogs.Collections.ChestBottomContents
+{
+    /// <summary>
+    /// Bottom content of a collection chest dialog, made from the shared prefab in Main.Instance.SpriteStorages.
+    /// </summary>
+    public class CollectionChestBottomContent : MonoBehaviour
+    {
+    }
+}
