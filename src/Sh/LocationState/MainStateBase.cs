@@ -1,11 +1,9 @@
 using Sh.Rooms;
 using Sh.BattleMap;
 using Sh.ServerInteraction;
-using Sh.ServerInteraction.BattleMap;
-using Sh.ServerInteraction.BattleMap.Incursions;
 using Sh.ServerInteraction.Commands;
 using Sh.Settings;
-using Sh.Settings.SeasonEvents.Types;
+using static Sh.Settings.SeasonEvents.Types;
 using Sh.Tutorial;
 using Sh.UI;
 using Sh.Units;

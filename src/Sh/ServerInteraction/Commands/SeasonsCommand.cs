@@ -94,9 +94,9 @@ public static class ServerPlannedStopCommand
 
 		// The main screen's buttons are refreshed only while a game is running, since battle
 		// availability may have changed.
-		if (Game.Instance != null && Main.Instance.ScreenManager.HasScreen<Sh.UnityUI.Screens.MainScreen>())
+		if (Game.Instance != null && Main.Instance.ScreenManager.HasScreen<Sh.UnityUI.MainScreen>())
 		{
-			Sh.UnityUI.Screens.MainScreen screen = Main.Instance.ScreenManager.GetScreen<Sh.UnityUI.Screens.MainScreen>();
+			Sh.UnityUI.MainScreen screen = Main.Instance.ScreenManager.GetScreen<Sh.UnityUI.MainScreen>();
 			if (screen != null)
 			{
 				screen.TryRefreshMainButtons();

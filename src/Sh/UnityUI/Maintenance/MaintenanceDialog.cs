@@ -3,6 +3,7 @@ using Sh.ResourceLoading.Requests;
 using Sh.UI;
 using Sh.UnityUI.Dialogs;
 using Sh.UnityUI.Dialogs.Maintenance;
+using Sh.UnityUI.GuiSystem;
 using Sh.Utils.Log;
 using SimpleJSON;
 using UnityEngine;

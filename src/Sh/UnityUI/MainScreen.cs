@@ -1,0 +1,97 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Sh.UnityUI.GuiSystem;
+using Sh.UnityUI.Screens.MainScreen;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace Sh.UnityUI
+{
+    /// <summary>
+    /// The home-base screen. Its buttons are enabled by the location's states with the actions
+    /// they run; a disabled button is hidden, and ClearContextButtons drops the hidden ones from
+    /// the button panel.
+    /// </summary>
+    public class MainScreen : BaseScreen
+    {
+        [SerializeField]
+        private Button _buttonTemplate;
+
+        [SerializeField]
+        private RectTransform _buttonsPanel;
+
+        [SerializeField]
+        private GameObject _unitOnLocationInfo;
+
+        private readonly Dictionary<ButtonType, Button> _buttons = new Dictionary<ButtonType, Button>();
+
+        /// <summary>
+        /// Shows the button of this type, made from the template on first use, and makes its
+        /// click run the actions in order; actions of an earlier enabling are dropped.
+        /// </summary>
+        public void EnableButton(ButtonType type, List<Action> actions)
+        {
+            Button button;
+            if (!_buttons.TryGetValue(type, out button) || button == null)
+            {
+                button = Instantiate(_buttonTemplate, _buttonsPanel, false);
+                button.name = type.ToString();
+                _buttons[type] = button;
+            }
+            button.onClick.RemoveAllListeners();
+            foreach (Action action in actions)
+            {
+                button.onClick.AddListener(action.Invoke);
+            }
+            button.gameObject.SetActive(true);
+        }
+
+        public void DisableButton(ButtonType type)
+        {
+            Button button;
+            if (_buttons.TryGetValue(type, out button) && button != null)
+            {
+                button.onClick.RemoveAllListeners();
+                button.gameObject.SetActive(false);
+            }
+        }
+
+        /// <summary>
+        /// Destroys the hidden buttons, so the panel holds only the enabled ones.
+        /// </summary>
+        public void ClearContextButtons()
+        {
+            foreach (ButtonType type in _buttons.Keys.ToList())
+            {
+                Button button = _buttons[type];
+                if (button == null || !button.gameObject.activeSelf)
+                {
+                    if (button != null)
+                    {
+                        Destroy(button.gameObject);
+                    }
+                    _buttons.Remove(type);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The enabled button of this type, or null when it is not shown.
+        /// </summary>
+        public ContextButton? GetContextButton(ButtonType type)
+        {
+            Button button;
+            if (_buttons.TryGetValue(type, out button) && button != null && button.gameObject.activeSelf)
+            {
+                return new ContextButton(button);
+            }
+            return null;
+        }
+
+        public void SetUnitOnLocationInfoVisible(bool visible)
+        {
+            _unitOnLocationInfo.SetActive(visible);
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using Sh.UnityUI.GuiSystem;
+
+namespace Sh.UnityUI
+{
+    /// <summary>
+    /// The reduced settings shown during the main tutorial.
+    /// </summary>
+    public class SettingsDialogTutorial : BaseDialog
+    {
+    }
+}
