@@ -27,6 +27,43 @@ namespace Sh
 
         protected abstract TExtension GetExtension(ShopGood shopGood);
 
+        /// <summary>
+        /// What buying the good does; a good without an action of its own has none.
+        /// </summary>
+        protected virtual IPurchaseAction CreatePurchaseAction()
+        {
+            return null;
+        }
+
+        public virtual int GetCount()
+        {
+            return 1;
+        }
+
+        /// <summary>
+        /// A good can be bought while it is shown.
+        /// </summary>
+        public virtual bool CanBuy()
+        {
+            return IsVisibleGood();
+        }
+
+        /// <summary>
+        /// A good gives no resources unless its type says so.
+        /// </summary>
+        public virtual bool ContainsResources(ResourceType resourceType)
+        {
+            return false;
+        }
+
+        /// <summary>
+        /// A good is shown while it has a settings entry; the good types add their own rules.
+        /// </summary>
+        public virtual bool IsVisibleGood()
+        {
+            return ShopGood != null;
+        }
+
         public abstract ShopGoodContentType GetShopGoodType();
 
         public ShopGoodId GetId()

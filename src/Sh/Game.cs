@@ -21,6 +21,20 @@ namespace Sh
 
 		public LocationTouchHandler TouchHandler { get; private set; }
 
+		/// <summary>
+		/// True while a location is loaded and it is the player's own: the normal location is the
+		/// plain LocationController, the other kinds of location (a scouted one, ...) derive from it.
+		/// </summary>
+		public static bool IsOurNormalLocation()
+		{
+			return Instance != null && Instance.Location != null && Instance.Location.GetType() == typeof(LocationController);
+		}
+
+		public static bool IsNotOurNormalLocation()
+		{
+			return !IsOurNormalLocation();
+		}
+
 		private void Awake()
 		{
 			Instance = this;

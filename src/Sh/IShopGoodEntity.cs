@@ -17,5 +17,22 @@ namespace Sh
         bool IsInCategory(CategoryType category);
 
         ShopGoodContentType GetShopGoodType();
+
+        /// <summary>
+        /// How many of the good one purchase gives.
+        /// </summary>
+        int GetCount();
+
+        bool CanBuy();
+
+        /// <summary>
+        /// True when the good gives resources of the type.
+        /// </summary>
+        bool ContainsResources(ResourceType resourceType);
+
+        /// <summary>
+        /// False for a good the shops must not show.
+        /// </summary>
+        bool IsVisibleGood();
     }
 }

@@ -1,6 +1,6 @@
 using Sh.Checkers;
 using Sh.Settings;
-using Sh.Settings.Resources.Types;
+using static Sh.Settings.Resources.Types;
 using System.Linq;
 
 namespace Sh

@@ -40,6 +40,22 @@ namespace Sh.Rooms
             return 0;
         }
 
+        /// <summary>
+        /// The first room of the type placed on the location, or null while there is none.
+        /// </summary>
+        public RoomBase GetRoomByType(Room.Types.Type type)
+        {
+            foreach (var room in _rooms)
+            {
+                if (room != null && room.Room != null && room.Room.Type == type)
+                {
+                    return room;
+                }
+            }
+
+            return null;
+        }
+
         public IEnumerator<RoomBase> GetEnumerator()
         {
             return _rooms.GetEnumerator();

@@ -15,6 +15,7 @@ namespace Sh.Settings.Proto {
       registry.Add(global::Sh.Settings.DiamondGood.Ext);
       registry.Add(global::Sh.Settings.RewardListGood.Ext);
       registry.Add(global::Sh.Settings.AdsChestGood.Ext);
+      registry.Add(global::Sh.Settings.RoomGood.Ext);
     }
     #endregion
     #region Static variables
@@ -28,6 +29,7 @@ namespace Sh.Settings.Proto {
       global::Sh.Settings.DiamondGood.Ext = new pb::GeneratedExtensionLite<global::Sh.Settings.ShopGood, global::Sh.Settings.DiamondGood>("Sh.Settings.DiamondGood.ext", global::Sh.Settings.ShopGood.DefaultInstance, null, global::Sh.Settings.DiamondGood.DefaultInstance, null, 103, pbd::FieldType.Message);
       global::Sh.Settings.RewardListGood.Ext = new pb::GeneratedExtensionLite<global::Sh.Settings.ShopGood, global::Sh.Settings.RewardListGood>("Sh.Settings.RewardListGood.ext", global::Sh.Settings.ShopGood.DefaultInstance, null, global::Sh.Settings.RewardListGood.DefaultInstance, null, 104, pbd::FieldType.Message);
       global::Sh.Settings.AdsChestGood.Ext = new pb::GeneratedExtensionLite<global::Sh.Settings.ShopGood, global::Sh.Settings.AdsChestGood>("Sh.Settings.AdsChestGood.ext", global::Sh.Settings.ShopGood.DefaultInstance, null, global::Sh.Settings.AdsChestGood.DefaultInstance, null, 105, pbd::FieldType.Message);
+      global::Sh.Settings.RoomGood.Ext = new pb::GeneratedExtensionLite<global::Sh.Settings.ShopGood, global::Sh.Settings.RoomGood>("Sh.Settings.RoomGood.ext", global::Sh.Settings.ShopGood.DefaultInstance, null, global::Sh.Settings.RoomGood.DefaultInstance, null, 106, pbd::FieldType.Message);
     }
     #endregion
   }

@@ -1,0 +1,23 @@
+using Sh.Settings;
+
+namespace Sh.Checkers
+{
+    /// <summary>
+    /// Makes the checker cases of the game's actions against the current location.
+    /// </summary>
+    public static class CheckerCaseFactory
+    {
+        public static CheckerCase CreateForRoomAvailableCheck(Room room, RoomGood roomGood)
+        {
+            return new RoomAvailableCheckerCase(Game.Instance.Location.Rooms, room, roomGood);
+        }
+
+        /// <summary>
+        /// Building the room of a shop good needs the room's limit on the location not reached.
+        /// </summary>
+        public static CheckerCase CreateForBuildRoom(IShopGoodEntity shopGood, Room room, RoomGood roomGood)
+        {
+            return CreateForRoomAvailableCheck(room, roomGood);
+        }
+    }
+}
