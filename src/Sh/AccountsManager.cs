@@ -1,3 +1,5 @@
+using Sh.ServerInteraction;
+
 namespace Sh
 {
 	/// <summary>
@@ -21,5 +23,14 @@ namespace Sh
 		}
 
 		public Account CurrentAccount { get; set; }
+
+		/// <summary>
+		/// Whether the game is signed in with the account of this type and identifier.
+		/// </summary>
+		public bool IsLinkedAccount(AccountType type, string identifier)
+		{
+			return CurrentAccount != null && CurrentAccount.Type == type && !string.IsNullOrEmpty(identifier) &&
+				CurrentAccount.Identifier == identifier;
+		}
 	}
 }

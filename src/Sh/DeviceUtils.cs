@@ -1,4 +1,5 @@
 using System;
+using Sh.ServerInteraction;
 
 namespace Sh
 {
@@ -21,6 +22,19 @@ namespace Sh
 				return "ios";
 			}
 			return "windows";
+		}
+
+		public static PlatformType GetPlatform()
+		{
+			if (OperatingSystem.IsAndroid())
+			{
+				return PlatformType.ANDROID_PLATFORM;
+			}
+			if (OperatingSystem.IsIOS())
+			{
+				return PlatformType.IOS_PLATFORM;
+			}
+			return PlatformType.WINDOWS_PLATFORM;
 		}
 	}
 }

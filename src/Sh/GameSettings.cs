@@ -13,6 +13,7 @@ namespace Sh
 			GameSettings.ServerSessionLengthSeconds = 300;
 			GameSettings.AcceptGzippedResponses = true;
 			GameSettings.ChanceToSendPingStatistics = 0.1f;
+			GameSettings.GoogleRewardedVideoStatisticsEnabled = true;
 		}
 
 		public static GameUrls GameUrls
@@ -58,6 +59,15 @@ namespace Sh
 		/// The share (0..1) of responses whose round-trip time is reported.
 		/// </summary>
 		public static float ChanceToSendPingStatistics
+		{
+			get;
+			set;
+		}
+
+		/// <summary>
+		/// Whether what happens to rewarded video ads is reported as the Ad metric.
+		/// </summary>
+		public static bool GoogleRewardedVideoStatisticsEnabled
 		{
 			get;
 			set;

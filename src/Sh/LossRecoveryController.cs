@@ -8,6 +8,7 @@ using Sh.Utils.Log;
 using Sh.Units;
 
 using BattleResult = Sh.ServerInteraction.BattleResult;
+using BattleType = Sh.Settings.BattleType;
 
 
 namespace Sh

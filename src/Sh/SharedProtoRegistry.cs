@@ -25,6 +25,7 @@ namespace Sh
 			Sh.ServerInteraction.Chat.RegisterAllExtensions(instance);
 			Sh.ServerInteraction.Quest.RegisterAllExtensions(instance);
 			Sh.ServerInteraction.Achievement.RegisterAllExtensions(instance);
+			Sh.ServerInteraction.Social.RegisterAllExtensions(instance);
 			Sh.Settings.RewardTypes.RegisterAllExtensions(instance);
 		}
 	}

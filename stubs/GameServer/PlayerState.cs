@@ -1,6 +1,7 @@
 // The game server stand-in: the in-memory state of its one player, changed by the requests it answers.
 using System;
 using System.Collections.Generic;
+using Sh.ServerInteraction;
 
 namespace ServerStandIn
 {
@@ -8,6 +9,12 @@ namespace ServerStandIn
     {
         public const string Diamonds = "diamonds";
         public const string Gold = "gold";
+
+        /// <summary>Gifts from friends a player may take in one gifts interval.</summary>
+        public const int GiftTakesPerInterval = 5;
+
+        /// <summary>The length of a gifts interval: a day.</summary>
+        public const int GiftsIntervalSeconds = 24 * 60 * 60;
 
         private int _nextOpponent = 1;
 
@@ -19,6 +26,11 @@ namespace ServerStandIn
             PvpOpponents = new Dictionary<int, int> { { 101, NextOpponent() }, { 102, NextOpponent() } };
             TutorialSteps = new Dictionary<int, int>();
             TutorialAssistants = new List<int>();
+            CharacterId = 1;
+            Accounts = new Dictionary<AccountType, string>();
+            SentGifts = new List<int>();
+            InboundGifts = new Dictionary<int, int>();
+            GiftTakesLeft = GiftTakesPerInterval;
         }
 
         public string SessionId { get; set; }
@@ -40,6 +52,37 @@ namespace ServerStandIn
         public Dictionary<int, int> TutorialSteps { get; private set; }
 
         public List<int> TutorialAssistants { get; private set; }
+
+        /// <summary>The player's game id, as friends see it.</summary>
+        public int CharacterId { get; private set; }
+
+        /// <summary>The social or store accounts the player linked (SET_ACCOUNT_DATA): the account id by kind.</summary>
+        public Dictionary<AccountType, string> Accounts { get; private set; }
+
+        /// <summary>Game ids the player sent a gift to in the current gifts interval.</summary>
+        public List<int> SentGifts { get; private set; }
+
+        /// <summary>Gifts waiting for the player: the donor's game id to the donor's throne room level.</summary>
+        public Dictionary<int, int> InboundGifts { get; private set; }
+
+        public int GiftTakesLeft { get; set; }
+
+        /// <summary>Gifts sent in all, which the client counts towards its reward for sending.</summary>
+        public int GiftsSentInAll { get; set; }
+
+        public int GiftsIntervalStart { get; private set; }
+
+        /// <summary>Starts the gifts interval that holds the time when the current one is over (or none began yet), emptying the sent list and renewing the takes.</summary>
+        public void RollGiftsInterval(int now)
+        {
+            if (GiftsIntervalStart != 0 && now < GiftsIntervalStart + GiftsIntervalSeconds)
+            {
+                return;
+            }
+            GiftsIntervalStart = now - now % GiftsIntervalSeconds;
+            SentGifts.Clear();
+            GiftTakesLeft = GiftTakesPerInterval;
+        }
 
         /// <summary>Places a new opponent on a PvP point; false when there is no such point.</summary>
         public bool ChangeOpponent(int pointId)

@@ -69,9 +69,10 @@ namespace ServerStandIn
             int number = request.Number;
             switch (request.Type)
             {
+                case RequestType.SET_ACCOUNT_DATA:
+                    return SetAccountData(request);
                 case RequestType.PING:
                 case RequestType.GET_CLIENT_VERSION_INFO:
-                case RequestType.SET_ACCOUNT_DATA:
                 case RequestType.SET_OPEN_UDID:
                 case RequestType.SET_PUSH_NOTIFICATION_TOKEN:
                 case RequestType.SET_ADVERTISING_ID:
@@ -130,6 +131,12 @@ namespace ServerStandIn
                 case RequestType.ATTACK_TOURNEY_PARTICIPANT:
                     // No response type names a tourney battle; the request's own delegate reads the extension.
                     return Extended(ResponseType.STATUS, number, TourneyBattleResponse.Cmd, new TourneyBattleResponse());
+                case RequestType.FIND_FRIENDS:
+                    return FindFriends(request);
+                case RequestType.SEND_FRIEND_GIFT:
+                    return SendFriendGift(request);
+                case RequestType.TAKE_FRIEND_GIFT:
+                    return TakeFriendGift(request);
                 default:
                     return Plain(ResponseType.ERROR, number);
             }
@@ -144,6 +151,79 @@ namespace ServerStandIn
             }
             _state.CharacterName = data.Name;
             return Plain(ResponseType.STATUS, request.Number);
+        }
+
+        private BaseResponse SetAccountData(BaseRequest request)
+        {
+            SetAccountDataRequest data = request.GetExtension(SetAccountDataRequest.Cmd);
+            if (data == null || data.AccountData == null || string.IsNullOrEmpty(data.AccountData.Account))
+            {
+                return Plain(ResponseType.ERROR, request.Number);
+            }
+            _state.Accounts[data.AccountData.Type] = data.AccountData.Account;
+            return Plain(ResponseType.STATUS, request.Number);
+        }
+
+        /// <summary>The one player this server knows is found when the player linked one of the ids.</summary>
+        private BaseResponse FindFriends(BaseRequest request)
+        {
+            FindFriendsRequest data = request.GetExtension(FindFriendsRequest.Cmd);
+            if (data == null)
+            {
+                return Plain(ResponseType.ERROR, request.Number);
+            }
+            List<FindFriendsResponse.Types.SocialFriend> friends = new List<FindFriendsResponse.Types.SocialFriend>();
+            string linked;
+            if (_state.Accounts.TryGetValue(data.AccountType, out linked) && data.SocialIdsList.Contains(linked))
+            {
+                friends.Add(new FindFriendsResponse.Types.SocialFriend(data.AccountType, linked, PlayerInfo(_state.CharacterId, _state.CharacterName)));
+            }
+            return Extended(ResponseType.FIND_FRIENDS, request.Number, FindFriendsResponse.Cmd, new FindFriendsResponse(friends));
+        }
+
+        /// <summary>One gift a friend an interval; none to the player itself.</summary>
+        private BaseResponse SendFriendGift(BaseRequest request)
+        {
+            SendFriendGiftRequest data = request.GetExtension(SendFriendGiftRequest.Cmd);
+            _state.RollGiftsInterval(ServerTime);
+            if (data == null || data.GameId == _state.CharacterId || _state.SentGifts.Contains(data.GameId))
+            {
+                return Plain(ResponseType.ERROR, request.Number);
+            }
+            _state.SentGifts.Add(data.GameId);
+            _state.GiftsSentInAll++;
+            return GiftsState(request.Number);
+        }
+
+        /// <summary>Takes the donor's waiting gift while takes are left in the interval.</summary>
+        private BaseResponse TakeFriendGift(BaseRequest request)
+        {
+            TakeFriendGiftRequest data = request.GetExtension(TakeFriendGiftRequest.Cmd);
+            _state.RollGiftsInterval(ServerTime);
+            if (data == null || _state.GiftTakesLeft <= 0 || !_state.InboundGifts.Remove(data.DonorGameId))
+            {
+                return Plain(ResponseType.ERROR, request.Number);
+            }
+            _state.GiftTakesLeft--;
+            return GiftsState(request.Number);
+        }
+
+        private BaseResponse GiftsState(int number)
+        {
+            List<GiftsStateResponse.Types.InboundGift> inbound = new List<GiftsStateResponse.Types.InboundGift>();
+            foreach (KeyValuePair<int, int> gift in _state.InboundGifts)
+            {
+                inbound.Add(new GiftsStateResponse.Types.InboundGift(PlayerInfo(gift.Key, null), gift.Value));
+            }
+            int start = _state.GiftsIntervalStart;
+            GiftsStateResponse state = new GiftsStateResponse(new List<int>(_state.SentGifts), inbound, _state.GiftTakesLeft,
+                _state.GiftsSentInAll, start, start + PlayerState.GiftsIntervalSeconds);
+            return Extended(ResponseType.GIFTS_STATE, number, GiftsStateResponse.Cmd, state);
+        }
+
+        private static CharacterWithClanInfo PlayerInfo(int id, string name)
+        {
+            return new CharacterWithClanInfo(new Character(id, string.IsNullOrEmpty(name) ? "Player " + id : name));
         }
 
         private BaseResponse SetUnitName(BaseRequest request)

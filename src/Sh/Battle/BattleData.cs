@@ -18,6 +18,11 @@ namespace Sh.Battle
 
         public BattleInitialState InitialState { get; private set; }
 
+        /// <summary>
+        /// The battle's result once it has one; null while it is still being played.
+        /// </summary>
+        public BattleResult BattleResult { get; set; }
+
         public BattleData(BattleInitialState initialState, ReplayType replayType = ReplayType.NoReplay)
         {
             InitialState = initialState;

@@ -106,6 +106,9 @@ namespace Sh.ServerInteraction {
         LEAVE_TOURNEY = 35,
         ACCEPT_TOURNEY_FINISH = 36,
         ATTACK_TOURNEY_PARTICIPANT = 37,
+        FIND_FRIENDS = 38,
+        SEND_FRIEND_GIFT = 39,
+        TAKE_FRIEND_GIFT = 40,
       }
 
     }

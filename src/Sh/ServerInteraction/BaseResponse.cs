@@ -85,6 +85,9 @@ namespace Sh.ServerInteraction {
         TUTORIAL_STEP_REWARD = 22,
         TUTORIAL_ASSISTANTS_STATE = 23,
         SHOW_WINDOW = 24,
+        FIND_FRIENDS = 25,
+        GIFTS_STATE = 26,
+        NEW_GIFT_WAS_DELIVERED = 27,
       }
 
     }

@@ -13,6 +13,7 @@ namespace Sh.ServerInteraction {
     private global::Sh.Settings.BattleType battleType_ = global::Sh.Settings.BattleType.UNKNOWN_BATTLE_TYPE;
     private sco::ReadOnlyCollection<global::Sh.ServerInteraction.BattleObject> objects_;
     private sco::ReadOnlyCollection<global::Sh.Settings.BattleModifier> modifiers_;
+    private global::Sh.ServerInteraction.BattleInitialState.Types.Participant attacker_;
 
     private BattleInitialState() {
       objects_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.BattleObject>();
@@ -22,10 +23,12 @@ namespace Sh.ServerInteraction {
     public BattleInitialState(
         global::Sh.Settings.BattleType battleType = global::Sh.Settings.BattleType.UNKNOWN_BATTLE_TYPE,
         scg::IList<global::Sh.ServerInteraction.BattleObject> objects = null,
-        scg::IList<global::Sh.Settings.BattleModifier> modifiers = null) {
+        scg::IList<global::Sh.Settings.BattleModifier> modifiers = null,
+        global::Sh.ServerInteraction.BattleInitialState.Types.Participant attacker = null) {
       this.battleType_ = battleType;
       this.objects_ = objects == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.BattleObject>() : new sco::ReadOnlyCollection<global::Sh.ServerInteraction.BattleObject>(objects);
       this.modifiers_ = modifiers == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.BattleModifier>() : new sco::ReadOnlyCollection<global::Sh.Settings.BattleModifier>(modifiers);
+      this.attacker_ = attacker;
     }
 
     public BattleInitialState(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -45,6 +48,7 @@ namespace Sh.ServerInteraction {
           case 8: { input.ReadEnum(ref battleType_); break; }
           case 18: { objects_ = input.ReadMessageArray<global::Sh.ServerInteraction.BattleObject>(tag, global::Sh.ServerInteraction.BattleObject.DefaultInstance, extensionRegistry); break; }
           case 26: { modifiers_ = input.ReadMessageArray<global::Sh.Settings.BattleModifier>(tag, global::Sh.Settings.BattleModifier.DefaultInstance, extensionRegistry); break; }
+          case 34: { attacker_ = input.ReadMessage(global::Sh.ServerInteraction.BattleInitialState.Types.Participant.DefaultInstance, extensionRegistry); break; }
         }
       }
       if (objects_ == null) {
@@ -62,16 +66,92 @@ namespace Sh.ServerInteraction {
     public static BattleInitialState DefaultInstance { get { return defaultInstance; } }
     public override BattleInitialState DefaultInstanceForType { get { return DefaultInstance; } }
 
+    #region Nested types
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public static class Types {
+      [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+      public sealed class Participant : pb::GeneratedMessageLite<Participant> {
+        private static readonly Participant defaultInstance = new Participant();
+
+        private int id_;
+
+        private Participant() {
+        }
+
+        public Participant(
+            int id = 0) {
+          this.id_ = id;
+        }
+
+        public Participant(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+          uint tag;
+          while (input.ReadTag(out tag)) {
+            switch (tag) {
+              case 0: {
+                throw pb::InvalidProtocolBufferException.InvalidTag();
+              }
+              default: {
+                if (pb::WireFormat.IsEndGroupTag(tag)) {
+                  return;
+                }
+                ParseUnknownField(input, extensionRegistry, tag);
+                break;
+              }
+              case 8: { input.ReadInt32(out id_); break; }
+            }
+          }
+        }
+
+        public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+          return new Participant(input, extensionRegistry);
+        }
+
+        public static Participant DefaultInstance { get { return defaultInstance; } }
+        public override Participant DefaultInstanceForType { get { return DefaultInstance; } }
+
+        public int Id { get { return id_; } }
+
+        public override void WriteTo(pb::ICodedOutputStream output) {
+          output.WriteInt32(1, id_);
+        }
+
+        public override int SerializedSize { get { return CalcSerializedSize(); } }
+
+        private int CalcSerializedSize() {
+          int size = 0;
+          size += pb::CodedOutputStream.ComputeInt32Size(1, id_);
+          return size;
+        }
+
+        public override int GetHashCode() { return 0; }
+
+        public override bool Equals(object obj) {
+          Participant other = obj as Participant;
+          if (other == null) return false;
+          if (!id_.Equals(other.id_)) return false;
+          return true;
+        }
+
+        public override void PrintTo(global::System.IO.TextWriter writer) {
+          PrintField("id", true, id_, writer);
+        }
+      }
+
+    }
+    #endregion
+
     public global::Sh.Settings.BattleType BattleType { get { return battleType_; } }
     public bool ObjectsNullOrEmpty { get { return objects_.Count == 0; } }
     public sco::ReadOnlyCollection<global::Sh.ServerInteraction.BattleObject> ObjectsList { get { return objects_; } }
     public bool ModifiersNullOrEmpty { get { return modifiers_.Count == 0; } }
     public sco::ReadOnlyCollection<global::Sh.Settings.BattleModifier> ModifiersList { get { return modifiers_; } }
+    public global::Sh.ServerInteraction.BattleInitialState.Types.Participant Attacker { get { return attacker_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       output.WriteEnum(1, (int) battleType_, battleType_);
       if (objects_.Count > 0) { output.WriteMessageArray(2, objects_); }
       if (modifiers_.Count > 0) { output.WriteMessageArray(3, modifiers_); }
+      if (attacker_ != null) { output.WriteMessage(4, attacker_); }
     }
 
     public override int SerializedSize { get { return CalcSerializedSize(); } }
@@ -81,6 +161,7 @@ namespace Sh.ServerInteraction {
       size += pb::CodedOutputStream.ComputeEnumSize(1, (int) battleType_);
       foreach (global::Sh.ServerInteraction.BattleObject element in objects_) { size += pb::CodedOutputStream.ComputeMessageSize(2, element); }
       foreach (global::Sh.Settings.BattleModifier element in modifiers_) { size += pb::CodedOutputStream.ComputeMessageSize(3, element); }
+      if (attacker_ != null) { size += pb::CodedOutputStream.ComputeMessageSize(4, attacker_); }
       return size;
     }
 
@@ -94,6 +175,7 @@ namespace Sh.ServerInteraction {
       for (int ix = 0; ix < objects_.Count; ix++) { if (!object.Equals(objects_[ix], other.objects_[ix])) return false; }
       if (modifiers_.Count != other.modifiers_.Count) return false;
       for (int ix = 0; ix < modifiers_.Count; ix++) { if (!object.Equals(modifiers_[ix], other.modifiers_[ix])) return false; }
+      if (!object.Equals(attacker_, other.attacker_)) return false;
       return true;
     }
 
@@ -101,6 +183,7 @@ namespace Sh.ServerInteraction {
       PrintField("battle_type", true, battleType_, writer);
       PrintField("objects", objects_, writer);
       PrintField("modifiers", modifiers_, writer);
+      PrintField("attacker", attacker_ != null, attacker_, writer);
     }
   }
 }

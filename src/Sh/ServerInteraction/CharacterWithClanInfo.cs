@@ -13,8 +13,14 @@ namespace Sh.ServerInteraction {
       object.ReferenceEquals(global::Sh.ServerInteraction.CommandResponses.Descriptor, null);
     }
 
+    private global::Sh.ServerInteraction.Character character_;
 
-    public CharacterWithClanInfo() {
+    private CharacterWithClanInfo() {
+    }
+
+    public CharacterWithClanInfo(
+        global::Sh.ServerInteraction.Character character = null) {
+      this.character_ = character;
     }
 
     public CharacterWithClanInfo(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -31,6 +37,7 @@ namespace Sh.ServerInteraction {
             ParseUnknownField(input, extensionRegistry, tag);
             break;
           }
+          case 10: { character_ = input.ReadMessage(global::Sh.ServerInteraction.Character.DefaultInstance, extensionRegistry); break; }
         }
       }
     }
@@ -42,14 +49,17 @@ namespace Sh.ServerInteraction {
     public static CharacterWithClanInfo DefaultInstance { get { return defaultInstance; } }
     public override CharacterWithClanInfo DefaultInstanceForType { get { return DefaultInstance; } }
 
+    public global::Sh.ServerInteraction.Character Character { get { return character_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
+      if (character_ != null) { output.WriteMessage(1, character_); }
     }
 
     public override int SerializedSize { get { return CalcSerializedSize(); } }
 
     private int CalcSerializedSize() {
       int size = 0;
+      if (character_ != null) { size += pb::CodedOutputStream.ComputeMessageSize(1, character_); }
       return size;
     }
 
@@ -58,10 +68,12 @@ namespace Sh.ServerInteraction {
     public override bool Equals(object obj) {
       CharacterWithClanInfo other = obj as CharacterWithClanInfo;
       if (other == null) return false;
+      if (!object.Equals(character_, other.character_)) return false;
       return true;
     }
 
     public override void PrintTo(global::System.IO.TextWriter writer) {
+      PrintField("character", character_ != null, character_, writer);
     }
   }
 }

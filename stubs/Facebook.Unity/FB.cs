@@ -1,0 +1,164 @@
+// Part of the social sign-in SDK stand-in: the SDK's entry point. Nobody is signed in and the
+// graph knows no friends until a test calls LogInForTest; answers come back at once.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Text.Json;
+
+namespace Facebook.Unity
+{
+    public static class FB
+    {
+        private static readonly List<KeyValuePair<string, bool>> _friends = new List<KeyValuePair<string, bool>>();
+        private static bool _confirmAppRequests;
+
+        public static bool IsLoggedIn
+        {
+            get { return AccessToken.CurrentAccessToken != null; }
+        }
+
+        /// <summary>A test's sign-in: the user, their friends (id, whether the game is installed), and whether app request dialogs are confirmed.</summary>
+        public static void LogInForTest(string userId, IEnumerable<KeyValuePair<string, bool>> friends, bool confirmAppRequests)
+        {
+            AccessToken.CurrentAccessToken = new AccessToken(userId);
+            _friends.Clear();
+            _friends.AddRange(friends);
+            _confirmAppRequests = confirmAppRequests;
+        }
+
+        public static void LogOut()
+        {
+            AccessToken.CurrentAccessToken = null;
+            _friends.Clear();
+            _confirmAppRequests = false;
+        }
+
+        /// <summary>
+        /// A Graph API call. Only "me/friends" (with limit and offset parameters) is known: it answers a page
+        /// of {"id","installed"} objects under "data", and "paging" with "next" while more friends follow.
+        /// </summary>
+        public static void API(string query, HttpMethod method, FacebookDelegate<IGraphResult> callback)
+        {
+            GraphResult result;
+            string path = query.Split('?')[0].Trim('/');
+            if (!IsLoggedIn)
+            {
+                result = GraphResult.Failed("not logged in");
+            }
+            else if (method != HttpMethod.GET || path != "me/friends")
+            {
+                result = GraphResult.Failed("unsupported request " + method + " " + path);
+            }
+            else
+            {
+                Dictionary<string, string> parameters = Parameters(query);
+                int limit = IntParameter(parameters, "limit", 25);
+                int offset = IntParameter(parameters, "offset", 0);
+                List<object> data = _friends.Skip(offset).Take(limit)
+                    .Select(friend => (object)new Dictionary<string, object> { { "id", friend.Key }, { "installed", friend.Value } })
+                    .ToList();
+                Dictionary<string, object> answer = new Dictionary<string, object> { { "data", data } };
+                if (offset + limit < _friends.Count)
+                {
+                    string next = string.Format(CultureInfo.InvariantCulture, "me/friends?limit={0}&offset={1}", limit, offset + limit);
+                    answer["paging"] = new Dictionary<string, object> { { "next", next } };
+                }
+                result = new GraphResult(JsonSerializer.Serialize(answer), null, answer);
+            }
+            if (callback != null)
+            {
+                callback(result);
+            }
+        }
+
+        /// <summary>
+        /// Sends an app request to the given ids; the stand-in's dialog is cancelled unless a test's sign-in
+        /// confirms app requests.
+        /// </summary>
+        public static void AppRequest(string message, IEnumerable<string> to, string data, string title, FacebookDelegate<IAppRequestResult> callback)
+        {
+            AppRequestResult result;
+            if (!IsLoggedIn)
+            {
+                result = new AppRequestResult(false, "not logged in", new string[0]);
+            }
+            else if (!_confirmAppRequests)
+            {
+                result = new AppRequestResult(true, null, new string[0]);
+            }
+            else
+            {
+                result = new AppRequestResult(false, null, to == null ? new string[0] : to.ToArray());
+            }
+            if (callback != null)
+            {
+                callback(result);
+            }
+        }
+
+        private static Dictionary<string, string> Parameters(string query)
+        {
+            Dictionary<string, string> parameters = new Dictionary<string, string>();
+            int start = query.IndexOf('?');
+            if (start < 0)
+            {
+                return parameters;
+            }
+            foreach (string pair in query.Substring(start + 1).Split('&'))
+            {
+                string[] parts = pair.Split(new[] { '=' }, 2);
+                parameters[Uri.UnescapeDataString(parts[0])] = parts.Length > 1 ? Uri.UnescapeDataString(parts[1]) : string.Empty;
+            }
+            return parameters;
+        }
+
+        private static int IntParameter(Dictionary<string, string> parameters, string name, int fallback)
+        {
+            string text;
+            int value;
+            if (parameters.TryGetValue(name, out text) && int.TryParse(text, NumberStyles.Integer, CultureInfo.InvariantCulture, out value) && value >= 0)
+            {
+                return value;
+            }
+            return fallback;
+        }
+
+        private class GraphResult : IGraphResult
+        {
+            public GraphResult(string rawResult, string error, IDictionary<string, object> resultDictionary)
+            {
+                RawResult = rawResult;
+                Error = error;
+                ResultDictionary = resultDictionary;
+            }
+
+            public static GraphResult Failed(string error)
+            {
+                return new GraphResult(string.Empty, error, null);
+            }
+
+            public string RawResult { get; private set; }
+
+            public string Error { get; private set; }
+
+            public IDictionary<string, object> ResultDictionary { get; private set; }
+        }
+
+        private class AppRequestResult : IAppRequestResult
+        {
+            public AppRequestResult(bool cancelled, string error, IEnumerable<string> to)
+            {
+                Cancelled = cancelled;
+                Error = error;
+                To = to;
+            }
+
+            public bool Cancelled { get; private set; }
+
+            public string Error { get; private set; }
+
+            public IEnumerable<string> To { get; private set; }
+        }
+    }
+}
