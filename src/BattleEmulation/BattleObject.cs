@@ -991,7 +991,7 @@ namespace BattleEmulation {
             return isSilenced;
         }
 
-        protected void ActivateAbilities(ActivateAbilityTrigger trigger, BattleObject target,
+        protected void ActivateAbilities(ActivateAbilityTrigger trigger, BattleObject triggerTarget,
             BattleAbilityData dependedAbilityData, int dependedValue, List<int> dependedAbilityTargets, AbilityCastContext context) {
             if (IsSilenced()) {
                 return;
@@ -1040,7 +1040,7 @@ namespace BattleEmulation {
 
                 var ignoreObjects = new List<BattleObject>();
                 if (abilityData.Ability.HasIgnoreMainTarget && abilityData.Ability.IgnoreMainTarget && target != null) {
-                    ignoreObjects.Add(target);
+                    ignoreObjects.Add(target.TargetObject);
                 }
 
                 ApplyAbilityEffect(target, abilityData, dependedAbilityData, ignoreObjects, dependedValue, dependedAbilityTargets, context);

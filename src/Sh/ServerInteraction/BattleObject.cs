@@ -67,6 +67,182 @@ namespace Sh.ServerInteraction {
         DEFENDER = 2,
       }
 
+      [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+      public sealed class ObjectAbility : pb::GeneratedMessageLite<ObjectAbility> {
+        private static readonly ObjectAbility defaultInstance = new ObjectAbility();
+
+        private int id_;
+        private int parentAbilityId_;
+        private bool hasParentAbilityId;
+        private global::Sh.Settings.AbilityEntry ability_;
+        private global::Sh.ServerInteraction.BattleObject.Types.AbilitySourceType sourceType_ = global::Sh.ServerInteraction.BattleObject.Types.AbilitySourceType.UNIT_ABILITY;
+        private int useLimit_;
+        private bool hasUseLimit;
+
+        private ObjectAbility() {
+        }
+
+        public ObjectAbility(
+            int id = 0,
+            int? parentAbilityId = null,
+            global::Sh.Settings.AbilityEntry ability = null,
+            global::Sh.ServerInteraction.BattleObject.Types.AbilitySourceType sourceType = global::Sh.ServerInteraction.BattleObject.Types.AbilitySourceType.UNIT_ABILITY,
+            int? useLimit = null) {
+          this.id_ = id;
+          if (parentAbilityId != null) {
+            this.parentAbilityId_ = parentAbilityId.Value;
+            this.hasParentAbilityId = true;
+          }
+          this.ability_ = ability;
+          this.sourceType_ = sourceType;
+          if (useLimit != null) {
+            this.useLimit_ = useLimit.Value;
+            this.hasUseLimit = true;
+          }
+        }
+
+        public ObjectAbility(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+          uint tag;
+          while (input.ReadTag(out tag)) {
+            switch (tag) {
+              case 0: {
+                throw pb::InvalidProtocolBufferException.InvalidTag();
+              }
+              default: {
+                if (pb::WireFormat.IsEndGroupTag(tag)) {
+                  return;
+                }
+                ParseUnknownField(input, extensionRegistry, tag);
+                break;
+              }
+              case 8: { input.ReadInt32(out id_); break; }
+              case 16: { hasParentAbilityId = input.ReadInt32(out parentAbilityId_); break; }
+              case 26: { ability_ = input.ReadMessage(global::Sh.Settings.AbilityEntry.DefaultInstance, extensionRegistry); break; }
+              case 32: { input.ReadEnum(ref sourceType_); break; }
+              case 40: { hasUseLimit = input.ReadInt32(out useLimit_); break; }
+            }
+          }
+        }
+
+        public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+          return new ObjectAbility(input, extensionRegistry);
+        }
+
+        public static ObjectAbility DefaultInstance { get { return defaultInstance; } }
+        public override ObjectAbility DefaultInstanceForType { get { return DefaultInstance; } }
+
+        public int Id { get { return id_; } }
+        public bool HasParentAbilityId { get { return hasParentAbilityId; } }
+        public int ParentAbilityId { get { return parentAbilityId_; } }
+        public global::Sh.Settings.AbilityEntry Ability { get { return ability_; } }
+        public global::Sh.ServerInteraction.BattleObject.Types.AbilitySourceType SourceType { get { return sourceType_; } }
+        public bool HasUseLimit { get { return hasUseLimit; } }
+        public int UseLimit { get { return useLimit_; } }
+
+        public override void WriteTo(pb::ICodedOutputStream output) {
+          output.WriteInt32(1, id_);
+          if (hasParentAbilityId) { output.WriteInt32(2, parentAbilityId_); }
+          if (ability_ != null) { output.WriteMessage(3, ability_); }
+          output.WriteEnum(4, (int) sourceType_, sourceType_);
+          if (hasUseLimit) { output.WriteInt32(5, useLimit_); }
+        }
+
+        public override int SerializedSize { get { return CalcSerializedSize(); } }
+
+        private int CalcSerializedSize() {
+          int size = 0;
+          size += pb::CodedOutputStream.ComputeInt32Size(1, id_);
+          if (hasParentAbilityId) { size += pb::CodedOutputStream.ComputeInt32Size(2, parentAbilityId_); }
+          if (ability_ != null) { size += pb::CodedOutputStream.ComputeMessageSize(3, ability_); }
+          size += pb::CodedOutputStream.ComputeEnumSize(4, (int) sourceType_);
+          if (hasUseLimit) { size += pb::CodedOutputStream.ComputeInt32Size(5, useLimit_); }
+          return size;
+        }
+
+        public override int GetHashCode() { return 0; }
+
+        public override bool Equals(object obj) {
+          ObjectAbility other = obj as ObjectAbility;
+          if (other == null) return false;
+          if (!id_.Equals(other.id_)) return false;
+          if (hasParentAbilityId != other.hasParentAbilityId || hasParentAbilityId && !parentAbilityId_.Equals(other.parentAbilityId_)) return false;
+          if (!object.Equals(ability_, other.ability_)) return false;
+          if (!sourceType_.Equals(other.sourceType_)) return false;
+          if (hasUseLimit != other.hasUseLimit || hasUseLimit && !useLimit_.Equals(other.useLimit_)) return false;
+          return true;
+        }
+
+        public override void PrintTo(global::System.IO.TextWriter writer) {
+          PrintField("id", true, id_, writer);
+          PrintField("parent_ability_id", hasParentAbilityId, parentAbilityId_, writer);
+          PrintField("ability", ability_ != null, ability_, writer);
+          PrintField("source_type", true, sourceType_, writer);
+          PrintField("use_limit", hasUseLimit, useLimit_, writer);
+        }
+      }
+
+      [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+      public sealed class AbilityDropSettings : pb::GeneratedMessageLite<AbilityDropSettings> {
+        private static readonly AbilityDropSettings defaultInstance = new AbilityDropSettings();
+
+
+        public AbilityDropSettings() {
+        }
+
+        public AbilityDropSettings(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+          uint tag;
+          while (input.ReadTag(out tag)) {
+            switch (tag) {
+              case 0: {
+                throw pb::InvalidProtocolBufferException.InvalidTag();
+              }
+              default: {
+                if (pb::WireFormat.IsEndGroupTag(tag)) {
+                  return;
+                }
+                ParseUnknownField(input, extensionRegistry, tag);
+                break;
+              }
+            }
+          }
+        }
+
+        public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+          return new AbilityDropSettings(input, extensionRegistry);
+        }
+
+        public static AbilityDropSettings DefaultInstance { get { return defaultInstance; } }
+        public override AbilityDropSettings DefaultInstanceForType { get { return DefaultInstance; } }
+
+
+        public override void WriteTo(pb::ICodedOutputStream output) {
+        }
+
+        public override int SerializedSize { get { return CalcSerializedSize(); } }
+
+        private int CalcSerializedSize() {
+          int size = 0;
+          return size;
+        }
+
+        public override int GetHashCode() { return 0; }
+
+        public override bool Equals(object obj) {
+          AbilityDropSettings other = obj as AbilityDropSettings;
+          if (other == null) return false;
+          return true;
+        }
+
+        public override void PrintTo(global::System.IO.TextWriter writer) {
+        }
+      }
+
+      public enum AbilitySourceType {
+        UNIT_ABILITY = 1,
+        EQUIPMENT_ABILITY = 2,
+        SPELL_ABILITY = 3,
+      }
+
     }
     #endregion
 

@@ -31,6 +31,8 @@ namespace Sh.Settings {
       registry.Add(global::Sh.Settings.SilenceAbilityEntry.Ext);
       registry.Add(global::Sh.Settings.InvertUnitSideAbility.Ext);
       registry.Add(global::Sh.Settings.InvertUnitSideAbilityEntry.Ext);
+      registry.Add(global::Sh.Settings.RefundSpellAbilityEntry.Ext);
+      registry.Add(global::Sh.Settings.SubabilityCustomApplyAbilityEntry.Ext);
     }
     #endregion
     #region Static variables
@@ -60,6 +62,8 @@ namespace Sh.Settings {
       global::Sh.Settings.SilenceAbilityEntry.Ext = new pb::GeneratedExtensionLite<global::Sh.Settings.AbilityEntry, global::Sh.Settings.SilenceAbilityEntry>("Sh.Settings.SilenceAbilityEntry.ext", global::Sh.Settings.AbilityEntry.DefaultInstance, null, global::Sh.Settings.SilenceAbilityEntry.DefaultInstance, null, 112, pbd::FieldType.Message);
       global::Sh.Settings.InvertUnitSideAbility.Ext = new pb::GeneratedExtensionLite<global::Sh.Settings.Ability, global::Sh.Settings.InvertUnitSideAbility>("Sh.Settings.InvertUnitSideAbility.ext", global::Sh.Settings.Ability.DefaultInstance, null, global::Sh.Settings.InvertUnitSideAbility.DefaultInstance, null, 113, pbd::FieldType.Message);
       global::Sh.Settings.InvertUnitSideAbilityEntry.Ext = new pb::GeneratedExtensionLite<global::Sh.Settings.AbilityEntry, global::Sh.Settings.InvertUnitSideAbilityEntry>("Sh.Settings.InvertUnitSideAbilityEntry.ext", global::Sh.Settings.AbilityEntry.DefaultInstance, null, global::Sh.Settings.InvertUnitSideAbilityEntry.DefaultInstance, null, 113, pbd::FieldType.Message);
+      global::Sh.Settings.RefundSpellAbilityEntry.Ext = new pb::GeneratedExtensionLite<global::Sh.Settings.AbilityEntry, global::Sh.Settings.RefundSpellAbilityEntry>("Sh.Settings.RefundSpellAbilityEntry.ext", global::Sh.Settings.AbilityEntry.DefaultInstance, null, global::Sh.Settings.RefundSpellAbilityEntry.DefaultInstance, null, 111, pbd::FieldType.Message);
+      global::Sh.Settings.SubabilityCustomApplyAbilityEntry.Ext = new pb::GeneratedExtensionLite<global::Sh.Settings.AbilityEntry, global::Sh.Settings.SubabilityCustomApplyAbilityEntry>("Sh.Settings.SubabilityCustomApplyAbilityEntry.ext", global::Sh.Settings.AbilityEntry.DefaultInstance, null, global::Sh.Settings.SubabilityCustomApplyAbilityEntry.DefaultInstance, null, 117, pbd::FieldType.Message);
     }
     #endregion
   }

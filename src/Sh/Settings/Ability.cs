@@ -40,6 +40,7 @@ namespace Sh.Settings {
     private global::Sh.Settings.FloatRandom startDelayRandom_;
     private float effectDelay_;
     private bool removeFromTargeting_;
+    private global::Sh.Settings.ActivateTrigger activateTrigger_;
 
     private Ability() {
       subAbilities_ = pb::ReadOnlyCollectionsCache.Get<int>();
@@ -65,7 +66,8 @@ namespace Sh.Settings {
         float? startDelay = null,
         global::Sh.Settings.FloatRandom startDelayRandom = null,
         float effectDelay = 0F,
-        bool removeFromTargeting = false) {
+        bool removeFromTargeting = false,
+        global::Sh.Settings.ActivateTrigger activateTrigger = null) {
       this.id_ = id;
       this.type_ = type;
       this.subAbilities_ = subAbilities == null ? pb::ReadOnlyCollectionsCache.Get<int>() : new sco::ReadOnlyCollection<int>(subAbilities);
@@ -109,6 +111,7 @@ namespace Sh.Settings {
       this.startDelayRandom_ = startDelayRandom;
       this.effectDelay_ = effectDelay;
       this.removeFromTargeting_ = removeFromTargeting;
+      this.activateTrigger_ = activateTrigger;
     }
 
     public Ability(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -145,6 +148,7 @@ namespace Sh.Settings {
           case 138: { startDelayRandom_ = input.ReadMessage(global::Sh.Settings.FloatRandom.DefaultInstance, extensionRegistry); break; }
           case 149: { input.ReadFloat(out effectDelay_); break; }
           case 152: { input.ReadBool(out removeFromTargeting_); break; }
+          case 162: { activateTrigger_ = input.ReadMessage(global::Sh.Settings.ActivateTrigger.DefaultInstance, extensionRegistry); break; }
         }
       }
       if (subAbilities_ == null) {
@@ -222,6 +226,8 @@ namespace Sh.Settings {
     public global::Sh.Settings.FloatRandom StartDelayRandom { get { return startDelayRandom_; } }
     public float EffectDelay { get { return effectDelay_; } }
     public bool RemoveFromTargeting { get { return removeFromTargeting_; } }
+    public bool HasActivateTrigger { get { return activateTrigger_ != null; } }
+    public global::Sh.Settings.ActivateTrigger ActivateTrigger { get { return activateTrigger_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       pb::ExtendableMessageLite<Ability>.ExtensionWriter extensionWriter = CreateExtensionWriter(this);
@@ -244,6 +250,7 @@ namespace Sh.Settings {
       if (startDelayRandom_ != null) { output.WriteMessage(17, startDelayRandom_); }
       output.WriteFloat(18, effectDelay_);
       output.WriteBool(19, removeFromTargeting_);
+      if (activateTrigger_ != null) { output.WriteMessage(20, activateTrigger_); }
       extensionWriter.WriteUntil(536870912, output);
     }
 
@@ -270,6 +277,7 @@ namespace Sh.Settings {
       if (startDelayRandom_ != null) { size += pb::CodedOutputStream.ComputeMessageSize(17, startDelayRandom_); }
       size += pb::CodedOutputStream.ComputeFloatSize(18, effectDelay_);
       size += pb::CodedOutputStream.ComputeBoolSize(19, removeFromTargeting_);
+      if (activateTrigger_ != null) { size += pb::CodedOutputStream.ComputeMessageSize(20, activateTrigger_); }
       size += ExtensionsSerializedSize;
       return size;
     }
@@ -300,6 +308,7 @@ namespace Sh.Settings {
       if (!object.Equals(startDelayRandom_, other.startDelayRandom_)) return false;
       if (!effectDelay_.Equals(other.effectDelay_)) return false;
       if (!removeFromTargeting_.Equals(other.removeFromTargeting_)) return false;
+      if (!object.Equals(activateTrigger_, other.activateTrigger_)) return false;
       return base.Equals(other);
     }
 
@@ -323,6 +332,7 @@ namespace Sh.Settings {
       PrintField("start_delay_random", startDelayRandom_ != null, startDelayRandom_, writer);
       PrintField("effect_delay", true, effectDelay_, writer);
       PrintField("remove_from_targeting", true, removeFromTargeting_, writer);
+      PrintField("activate_trigger", activateTrigger_ != null, activateTrigger_, writer);
       base.PrintTo(writer);
     }
   }

@@ -23,6 +23,7 @@ namespace Sh.Settings {
     private sco::ReadOnlyCollection<global::Sh.Settings.FloatRandom> changeHealthMultiplierGrades_;
     private sco::ReadOnlyCollection<global::Sh.Settings.HuntersMarkDamageModifiers> huntersMarkGrades_;
     private sco::ReadOnlyCollection<global::Sh.Settings.TargetHealthDependedDamageBonus> targetHealthDependedDamageBonusGrades_;
+    private bool resetOnTargetChange_;
 
     private BuffAbility() {
       statsModifierGrades_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.StatValueModifierGroup>();
@@ -41,7 +42,8 @@ namespace Sh.Settings {
         scg::IList<global::Sh.Settings.FloatRandom> cooldownMultiplierGrades = null,
         scg::IList<global::Sh.Settings.FloatRandom> changeHealthMultiplierGrades = null,
         scg::IList<global::Sh.Settings.HuntersMarkDamageModifiers> huntersMarkGrades = null,
-        scg::IList<global::Sh.Settings.TargetHealthDependedDamageBonus> targetHealthDependedDamageBonusGrades = null) {
+        scg::IList<global::Sh.Settings.TargetHealthDependedDamageBonus> targetHealthDependedDamageBonusGrades = null,
+        bool resetOnTargetChange = false) {
       this.debuff_ = debuff;
       this.buffDuration_ = buffDuration;
       this.statsModifierGrades_ = statsModifierGrades == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.StatValueModifierGroup>() : new sco::ReadOnlyCollection<global::Sh.Settings.StatValueModifierGroup>(statsModifierGrades);
@@ -50,6 +52,7 @@ namespace Sh.Settings {
       this.changeHealthMultiplierGrades_ = changeHealthMultiplierGrades == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.FloatRandom>() : new sco::ReadOnlyCollection<global::Sh.Settings.FloatRandom>(changeHealthMultiplierGrades);
       this.huntersMarkGrades_ = huntersMarkGrades == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.HuntersMarkDamageModifiers>() : new sco::ReadOnlyCollection<global::Sh.Settings.HuntersMarkDamageModifiers>(huntersMarkGrades);
       this.targetHealthDependedDamageBonusGrades_ = targetHealthDependedDamageBonusGrades == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.TargetHealthDependedDamageBonus>() : new sco::ReadOnlyCollection<global::Sh.Settings.TargetHealthDependedDamageBonus>(targetHealthDependedDamageBonusGrades);
+      this.resetOnTargetChange_ = resetOnTargetChange;
     }
 
     public BuffAbility(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -74,6 +77,7 @@ namespace Sh.Settings {
           case 50: { changeHealthMultiplierGrades_ = input.ReadMessageArray<global::Sh.Settings.FloatRandom>(tag, global::Sh.Settings.FloatRandom.DefaultInstance, extensionRegistry); break; }
           case 58: { huntersMarkGrades_ = input.ReadMessageArray<global::Sh.Settings.HuntersMarkDamageModifiers>(tag, global::Sh.Settings.HuntersMarkDamageModifiers.DefaultInstance, extensionRegistry); break; }
           case 66: { targetHealthDependedDamageBonusGrades_ = input.ReadMessageArray<global::Sh.Settings.TargetHealthDependedDamageBonus>(tag, global::Sh.Settings.TargetHealthDependedDamageBonus.DefaultInstance, extensionRegistry); break; }
+          case 72: { input.ReadBool(out resetOnTargetChange_); break; }
         }
       }
       if (statsModifierGrades_ == null) {
@@ -117,6 +121,7 @@ namespace Sh.Settings {
     public sco::ReadOnlyCollection<global::Sh.Settings.HuntersMarkDamageModifiers> HuntersMarkGradesList { get { return huntersMarkGrades_; } }
     public bool TargetHealthDependedDamageBonusGradesNullOrEmpty { get { return targetHealthDependedDamageBonusGrades_.Count == 0; } }
     public sco::ReadOnlyCollection<global::Sh.Settings.TargetHealthDependedDamageBonus> TargetHealthDependedDamageBonusGradesList { get { return targetHealthDependedDamageBonusGrades_; } }
+    public bool ResetOnTargetChange { get { return resetOnTargetChange_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       output.WriteBool(1, debuff_);
@@ -127,6 +132,7 @@ namespace Sh.Settings {
       if (changeHealthMultiplierGrades_.Count > 0) { output.WriteMessageArray(6, changeHealthMultiplierGrades_); }
       if (huntersMarkGrades_.Count > 0) { output.WriteMessageArray(7, huntersMarkGrades_); }
       if (targetHealthDependedDamageBonusGrades_.Count > 0) { output.WriteMessageArray(8, targetHealthDependedDamageBonusGrades_); }
+      output.WriteBool(9, resetOnTargetChange_);
     }
 
     public override int SerializedSize { get { return CalcSerializedSize(); } }
@@ -141,6 +147,7 @@ namespace Sh.Settings {
       foreach (global::Sh.Settings.FloatRandom element in changeHealthMultiplierGrades_) { size += pb::CodedOutputStream.ComputeMessageSize(6, element); }
       foreach (global::Sh.Settings.HuntersMarkDamageModifiers element in huntersMarkGrades_) { size += pb::CodedOutputStream.ComputeMessageSize(7, element); }
       foreach (global::Sh.Settings.TargetHealthDependedDamageBonus element in targetHealthDependedDamageBonusGrades_) { size += pb::CodedOutputStream.ComputeMessageSize(8, element); }
+      size += pb::CodedOutputStream.ComputeBoolSize(9, resetOnTargetChange_);
       return size;
     }
 
@@ -163,6 +170,7 @@ namespace Sh.Settings {
       for (int ix = 0; ix < huntersMarkGrades_.Count; ix++) { if (!object.Equals(huntersMarkGrades_[ix], other.huntersMarkGrades_[ix])) return false; }
       if (targetHealthDependedDamageBonusGrades_.Count != other.targetHealthDependedDamageBonusGrades_.Count) return false;
       for (int ix = 0; ix < targetHealthDependedDamageBonusGrades_.Count; ix++) { if (!object.Equals(targetHealthDependedDamageBonusGrades_[ix], other.targetHealthDependedDamageBonusGrades_[ix])) return false; }
+      if (!resetOnTargetChange_.Equals(other.resetOnTargetChange_)) return false;
       return true;
     }
 
@@ -175,6 +183,7 @@ namespace Sh.Settings {
       PrintField("change_health_multiplier_grades", changeHealthMultiplierGrades_, writer);
       PrintField("hunters_mark_grades", huntersMarkGrades_, writer);
       PrintField("target_health_depended_damage_bonus_grades", targetHealthDependedDamageBonusGrades_, writer);
+      PrintField("reset_on_target_change", true, resetOnTargetChange_, writer);
     }
   }
 }

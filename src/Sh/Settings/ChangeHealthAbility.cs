@@ -17,6 +17,7 @@ namespace Sh.Settings {
 
     private sco::ReadOnlyCollection<global::Sh.Settings.DamageValueModifierGroup> damageGrades_;
     private sco::ReadOnlyCollection<global::Sh.Settings.ValueModifier> healGrades_;
+    private float changeHealthDuration_;
 
     private ChangeHealthAbility() {
       damageGrades_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.DamageValueModifierGroup>();
@@ -25,9 +26,11 @@ namespace Sh.Settings {
 
     public ChangeHealthAbility(
         scg::IList<global::Sh.Settings.DamageValueModifierGroup> damageGrades = null,
-        scg::IList<global::Sh.Settings.ValueModifier> healGrades = null) {
+        scg::IList<global::Sh.Settings.ValueModifier> healGrades = null,
+        float changeHealthDuration = 0F) {
       this.damageGrades_ = damageGrades == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.DamageValueModifierGroup>() : new sco::ReadOnlyCollection<global::Sh.Settings.DamageValueModifierGroup>(damageGrades);
       this.healGrades_ = healGrades == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.ValueModifier>() : new sco::ReadOnlyCollection<global::Sh.Settings.ValueModifier>(healGrades);
+      this.changeHealthDuration_ = changeHealthDuration;
     }
 
     public ChangeHealthAbility(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -46,6 +49,7 @@ namespace Sh.Settings {
           }
           case 10: { damageGrades_ = input.ReadMessageArray<global::Sh.Settings.DamageValueModifierGroup>(tag, global::Sh.Settings.DamageValueModifierGroup.DefaultInstance, extensionRegistry); break; }
           case 18: { healGrades_ = input.ReadMessageArray<global::Sh.Settings.ValueModifier>(tag, global::Sh.Settings.ValueModifier.DefaultInstance, extensionRegistry); break; }
+          case 29: { input.ReadFloat(out changeHealthDuration_); break; }
         }
       }
       if (damageGrades_ == null) {
@@ -63,14 +67,27 @@ namespace Sh.Settings {
     public static ChangeHealthAbility DefaultInstance { get { return defaultInstance; } }
     public override ChangeHealthAbility DefaultInstanceForType { get { return DefaultInstance; } }
 
+    #region Nested types
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public static class Types {
+      public enum Feature {
+        MORTAL_DAMAGE = 1,
+        IGNORE_SHIELD_DAMAGE = 2,
+      }
+
+    }
+    #endregion
+
     public bool DamageGradesNullOrEmpty { get { return damageGrades_.Count == 0; } }
     public sco::ReadOnlyCollection<global::Sh.Settings.DamageValueModifierGroup> DamageGradesList { get { return damageGrades_; } }
     public bool HealGradesNullOrEmpty { get { return healGrades_.Count == 0; } }
     public sco::ReadOnlyCollection<global::Sh.Settings.ValueModifier> HealGradesList { get { return healGrades_; } }
+    public float ChangeHealthDuration { get { return changeHealthDuration_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       if (damageGrades_.Count > 0) { output.WriteMessageArray(1, damageGrades_); }
       if (healGrades_.Count > 0) { output.WriteMessageArray(2, healGrades_); }
+      output.WriteFloat(3, changeHealthDuration_);
     }
 
     public override int SerializedSize { get { return CalcSerializedSize(); } }
@@ -79,6 +96,7 @@ namespace Sh.Settings {
       int size = 0;
       foreach (global::Sh.Settings.DamageValueModifierGroup element in damageGrades_) { size += pb::CodedOutputStream.ComputeMessageSize(1, element); }
       foreach (global::Sh.Settings.ValueModifier element in healGrades_) { size += pb::CodedOutputStream.ComputeMessageSize(2, element); }
+      size += pb::CodedOutputStream.ComputeFloatSize(3, changeHealthDuration_);
       return size;
     }
 
@@ -91,12 +109,14 @@ namespace Sh.Settings {
       for (int ix = 0; ix < damageGrades_.Count; ix++) { if (!object.Equals(damageGrades_[ix], other.damageGrades_[ix])) return false; }
       if (healGrades_.Count != other.healGrades_.Count) return false;
       for (int ix = 0; ix < healGrades_.Count; ix++) { if (!object.Equals(healGrades_[ix], other.healGrades_[ix])) return false; }
+      if (!changeHealthDuration_.Equals(other.changeHealthDuration_)) return false;
       return true;
     }
 
     public override void PrintTo(global::System.IO.TextWriter writer) {
       PrintField("damage_grades", damageGrades_, writer);
       PrintField("heal_grades", healGrades_, writer);
+      PrintField("change_health_duration", true, changeHealthDuration_, writer);
     }
   }
 }

@@ -18,6 +18,7 @@ namespace Sh.Settings {
     private global::Sh.Settings.FloatRandom criticalMultiplier_;
     private sco::ReadOnlyCollection<global::Sh.Settings.VariableDamageGroup> damageGrades_;
     private bool multiProjectile_;
+    private global::Sh.Settings.AbilityProjectile projectile_;
 
     private DefaultAttackAbility() {
       damageGrades_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.VariableDamageGroup>();
@@ -26,10 +27,12 @@ namespace Sh.Settings {
     public DefaultAttackAbility(
         global::Sh.Settings.FloatRandom criticalMultiplier = null,
         scg::IList<global::Sh.Settings.VariableDamageGroup> damageGrades = null,
-        bool multiProjectile = false) {
+        bool multiProjectile = false,
+        global::Sh.Settings.AbilityProjectile projectile = null) {
       this.criticalMultiplier_ = criticalMultiplier;
       this.damageGrades_ = damageGrades == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.VariableDamageGroup>() : new sco::ReadOnlyCollection<global::Sh.Settings.VariableDamageGroup>(damageGrades);
       this.multiProjectile_ = multiProjectile;
+      this.projectile_ = projectile;
     }
 
     public DefaultAttackAbility(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -49,6 +52,7 @@ namespace Sh.Settings {
           case 10: { criticalMultiplier_ = input.ReadMessage(global::Sh.Settings.FloatRandom.DefaultInstance, extensionRegistry); break; }
           case 18: { damageGrades_ = input.ReadMessageArray<global::Sh.Settings.VariableDamageGroup>(tag, global::Sh.Settings.VariableDamageGroup.DefaultInstance, extensionRegistry); break; }
           case 24: { input.ReadBool(out multiProjectile_); break; }
+          case 34: { projectile_ = input.ReadMessage(global::Sh.Settings.AbilityProjectile.DefaultInstance, extensionRegistry); break; }
         }
       }
       if (damageGrades_ == null) {
@@ -68,11 +72,14 @@ namespace Sh.Settings {
     public bool DamageGradesNullOrEmpty { get { return damageGrades_.Count == 0; } }
     public sco::ReadOnlyCollection<global::Sh.Settings.VariableDamageGroup> DamageGradesList { get { return damageGrades_; } }
     public bool MultiProjectile { get { return multiProjectile_; } }
+    public bool HasProjectile { get { return projectile_ != null; } }
+    public global::Sh.Settings.AbilityProjectile Projectile { get { return projectile_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       if (criticalMultiplier_ != null) { output.WriteMessage(1, criticalMultiplier_); }
       if (damageGrades_.Count > 0) { output.WriteMessageArray(2, damageGrades_); }
       output.WriteBool(3, multiProjectile_);
+      if (projectile_ != null) { output.WriteMessage(4, projectile_); }
     }
 
     public override int SerializedSize { get { return CalcSerializedSize(); } }
@@ -82,6 +89,7 @@ namespace Sh.Settings {
       if (criticalMultiplier_ != null) { size += pb::CodedOutputStream.ComputeMessageSize(1, criticalMultiplier_); }
       foreach (global::Sh.Settings.VariableDamageGroup element in damageGrades_) { size += pb::CodedOutputStream.ComputeMessageSize(2, element); }
       size += pb::CodedOutputStream.ComputeBoolSize(3, multiProjectile_);
+      if (projectile_ != null) { size += pb::CodedOutputStream.ComputeMessageSize(4, projectile_); }
       return size;
     }
 
@@ -94,6 +102,7 @@ namespace Sh.Settings {
       if (damageGrades_.Count != other.damageGrades_.Count) return false;
       for (int ix = 0; ix < damageGrades_.Count; ix++) { if (!object.Equals(damageGrades_[ix], other.damageGrades_[ix])) return false; }
       if (!multiProjectile_.Equals(other.multiProjectile_)) return false;
+      if (!object.Equals(projectile_, other.projectile_)) return false;
       return true;
     }
 
@@ -101,6 +110,7 @@ namespace Sh.Settings {
       PrintField("critical_multiplier", criticalMultiplier_ != null, criticalMultiplier_, writer);
       PrintField("damage_grades", damageGrades_, writer);
       PrintField("multi_projectile", true, multiProjectile_, writer);
+      PrintField("projectile", projectile_ != null, projectile_, writer);
     }
   }
 }

@@ -16,14 +16,17 @@ namespace Sh.Settings {
     }
 
     private sco::ReadOnlyCollection<global::Sh.Settings.ValueModifier> reviveHealthGrades_;
+    private float reviveDuration_;
 
     private ReviveAbility() {
       reviveHealthGrades_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.ValueModifier>();
     }
 
     public ReviveAbility(
-        scg::IList<global::Sh.Settings.ValueModifier> reviveHealthGrades = null) {
+        scg::IList<global::Sh.Settings.ValueModifier> reviveHealthGrades = null,
+        float reviveDuration = 0F) {
       this.reviveHealthGrades_ = reviveHealthGrades == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.ValueModifier>() : new sco::ReadOnlyCollection<global::Sh.Settings.ValueModifier>(reviveHealthGrades);
+      this.reviveDuration_ = reviveDuration;
     }
 
     public ReviveAbility(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -41,6 +44,7 @@ namespace Sh.Settings {
             break;
           }
           case 10: { reviveHealthGrades_ = input.ReadMessageArray<global::Sh.Settings.ValueModifier>(tag, global::Sh.Settings.ValueModifier.DefaultInstance, extensionRegistry); break; }
+          case 21: { input.ReadFloat(out reviveDuration_); break; }
         }
       }
       if (reviveHealthGrades_ == null) {
@@ -57,9 +61,11 @@ namespace Sh.Settings {
 
     public bool ReviveHealthGradesNullOrEmpty { get { return reviveHealthGrades_.Count == 0; } }
     public sco::ReadOnlyCollection<global::Sh.Settings.ValueModifier> ReviveHealthGradesList { get { return reviveHealthGrades_; } }
+    public float ReviveDuration { get { return reviveDuration_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       if (reviveHealthGrades_.Count > 0) { output.WriteMessageArray(1, reviveHealthGrades_); }
+      output.WriteFloat(2, reviveDuration_);
     }
 
     public override int SerializedSize { get { return CalcSerializedSize(); } }
@@ -67,6 +73,7 @@ namespace Sh.Settings {
     private int CalcSerializedSize() {
       int size = 0;
       foreach (global::Sh.Settings.ValueModifier element in reviveHealthGrades_) { size += pb::CodedOutputStream.ComputeMessageSize(1, element); }
+      size += pb::CodedOutputStream.ComputeFloatSize(2, reviveDuration_);
       return size;
     }
 
@@ -77,11 +84,13 @@ namespace Sh.Settings {
       if (other == null) return false;
       if (reviveHealthGrades_.Count != other.reviveHealthGrades_.Count) return false;
       for (int ix = 0; ix < reviveHealthGrades_.Count; ix++) { if (!object.Equals(reviveHealthGrades_[ix], other.reviveHealthGrades_[ix])) return false; }
+      if (!reviveDuration_.Equals(other.reviveDuration_)) return false;
       return true;
     }
 
     public override void PrintTo(global::System.IO.TextWriter writer) {
       PrintField("revive_health_grades", reviveHealthGrades_, writer);
+      PrintField("revive_duration", true, reviveDuration_, writer);
     }
   }
 }

@@ -5,6 +5,7 @@ namespace Sh.Settings
     /// </summary>
     public enum ActivateType {
       DEFAULT_ACTIVATE = 0,
+      NO_TYPE = DEFAULT_ACTIVATE,
       RECEIVE_DAMAGE = 1,
       RECEIVE_HEAL = 2,
       SUB_ABILITY = 3,
@@ -271,6 +272,7 @@ namespace Sh.Settings
     public enum TargetType
     {
         NO_TARGET = 0,
+        DEFAULT = NO_TARGET,
         DISTANCE = 1,
         DAMAGE_PHYSICAL = 2,
         DAMAGE_MAGICAL = 3,
@@ -300,6 +302,7 @@ namespace Sh.Settings
       NO_TEAM = 0,
       ENEMY = 1,
       TEAMMATES = 2,
+      SELF = TEAMMATES,
       ANY_TEAM = 3,
     }
 

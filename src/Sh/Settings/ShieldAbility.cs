@@ -16,14 +16,21 @@ namespace Sh.Settings {
     }
 
     private sco::ReadOnlyCollection<global::Sh.Settings.DamageValueModifierGroup> absorbDamageGrades_;
+    private float shieldDuration_;
+    private bool hasShieldDuration;
 
     private ShieldAbility() {
       absorbDamageGrades_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.DamageValueModifierGroup>();
     }
 
     public ShieldAbility(
-        scg::IList<global::Sh.Settings.DamageValueModifierGroup> absorbDamageGrades = null) {
+        scg::IList<global::Sh.Settings.DamageValueModifierGroup> absorbDamageGrades = null,
+        float? shieldDuration = null) {
       this.absorbDamageGrades_ = absorbDamageGrades == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.DamageValueModifierGroup>() : new sco::ReadOnlyCollection<global::Sh.Settings.DamageValueModifierGroup>(absorbDamageGrades);
+      if (shieldDuration != null) {
+        this.shieldDuration_ = shieldDuration.Value;
+        this.hasShieldDuration = true;
+      }
     }
 
     public ShieldAbility(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -41,6 +48,7 @@ namespace Sh.Settings {
             break;
           }
           case 10: { absorbDamageGrades_ = input.ReadMessageArray<global::Sh.Settings.DamageValueModifierGroup>(tag, global::Sh.Settings.DamageValueModifierGroup.DefaultInstance, extensionRegistry); break; }
+          case 21: { hasShieldDuration = input.ReadFloat(out shieldDuration_); break; }
         }
       }
       if (absorbDamageGrades_ == null) {
@@ -57,9 +65,12 @@ namespace Sh.Settings {
 
     public bool AbsorbDamageGradesNullOrEmpty { get { return absorbDamageGrades_.Count == 0; } }
     public sco::ReadOnlyCollection<global::Sh.Settings.DamageValueModifierGroup> AbsorbDamageGradesList { get { return absorbDamageGrades_; } }
+    public bool HasShieldDuration { get { return hasShieldDuration; } }
+    public float ShieldDuration { get { return shieldDuration_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       if (absorbDamageGrades_.Count > 0) { output.WriteMessageArray(1, absorbDamageGrades_); }
+      if (hasShieldDuration) { output.WriteFloat(2, shieldDuration_); }
     }
 
     public override int SerializedSize { get { return CalcSerializedSize(); } }
@@ -67,6 +78,7 @@ namespace Sh.Settings {
     private int CalcSerializedSize() {
       int size = 0;
       foreach (global::Sh.Settings.DamageValueModifierGroup element in absorbDamageGrades_) { size += pb::CodedOutputStream.ComputeMessageSize(1, element); }
+      if (hasShieldDuration) { size += pb::CodedOutputStream.ComputeFloatSize(2, shieldDuration_); }
       return size;
     }
 
@@ -77,11 +89,13 @@ namespace Sh.Settings {
       if (other == null) return false;
       if (absorbDamageGrades_.Count != other.absorbDamageGrades_.Count) return false;
       for (int ix = 0; ix < absorbDamageGrades_.Count; ix++) { if (!object.Equals(absorbDamageGrades_[ix], other.absorbDamageGrades_[ix])) return false; }
+      if (hasShieldDuration != other.hasShieldDuration || hasShieldDuration && !shieldDuration_.Equals(other.shieldDuration_)) return false;
       return true;
     }
 
     public override void PrintTo(global::System.IO.TextWriter writer) {
       PrintField("absorb_damage_grades", absorbDamageGrades_, writer);
+      PrintField("shield_duration", hasShieldDuration, shieldDuration_, writer);
     }
   }
 }

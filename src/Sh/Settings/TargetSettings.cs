@@ -16,6 +16,7 @@ namespace Sh.Settings {
     private global::Sh.Settings.TargetType type_ = global::Sh.Settings.TargetType.NO_TARGET;
     private global::Sh.Settings.TargetTypeTeam team_ = global::Sh.Settings.TargetTypeTeam.NO_TEAM;
     private bool self_;
+    private global::Sh.Settings.TargetPos pos_;
 
     private TargetSettings() {
     }
@@ -23,10 +24,12 @@ namespace Sh.Settings {
     public TargetSettings(
         global::Sh.Settings.TargetType type = global::Sh.Settings.TargetType.NO_TARGET,
         global::Sh.Settings.TargetTypeTeam team = global::Sh.Settings.TargetTypeTeam.NO_TEAM,
-        bool self = false) {
+        bool self = false,
+        global::Sh.Settings.TargetPos pos = null) {
       this.type_ = type;
       this.team_ = team;
       this.self_ = self;
+      this.pos_ = pos;
     }
 
     public TargetSettings(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -46,6 +49,7 @@ namespace Sh.Settings {
           case 8: { input.ReadEnum(ref type_); break; }
           case 16: { input.ReadEnum(ref team_); break; }
           case 24: { input.ReadBool(out self_); break; }
+          case 34: { pos_ = input.ReadMessage(global::Sh.Settings.TargetPos.DefaultInstance, extensionRegistry); break; }
         }
       }
     }
@@ -60,11 +64,14 @@ namespace Sh.Settings {
     public global::Sh.Settings.TargetType Type { get { return type_; } }
     public global::Sh.Settings.TargetTypeTeam Team { get { return team_; } }
     public bool Self { get { return self_; } }
+    public bool HasPos { get { return pos_ != null; } }
+    public global::Sh.Settings.TargetPos Pos { get { return pos_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       output.WriteEnum(1, (int) type_, type_);
       output.WriteEnum(2, (int) team_, team_);
       output.WriteBool(3, self_);
+      if (pos_ != null) { output.WriteMessage(4, pos_); }
     }
 
     public override int SerializedSize { get { return CalcSerializedSize(); } }
@@ -74,6 +81,7 @@ namespace Sh.Settings {
       size += pb::CodedOutputStream.ComputeEnumSize(1, (int) type_);
       size += pb::CodedOutputStream.ComputeEnumSize(2, (int) team_);
       size += pb::CodedOutputStream.ComputeBoolSize(3, self_);
+      if (pos_ != null) { size += pb::CodedOutputStream.ComputeMessageSize(4, pos_); }
       return size;
     }
 
@@ -85,6 +93,7 @@ namespace Sh.Settings {
       if (!type_.Equals(other.type_)) return false;
       if (!team_.Equals(other.team_)) return false;
       if (!self_.Equals(other.self_)) return false;
+      if (!object.Equals(pos_, other.pos_)) return false;
       return true;
     }
 
@@ -92,6 +101,7 @@ namespace Sh.Settings {
       PrintField("type", true, type_, writer);
       PrintField("team", true, team_, writer);
       PrintField("self", true, self_, writer);
+      PrintField("pos", pos_ != null, pos_, writer);
     }
   }
 }

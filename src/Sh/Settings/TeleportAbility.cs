@@ -16,14 +16,17 @@ namespace Sh.Settings {
     }
 
     private sco::ReadOnlyCollection<global::Sh.Settings.FloatRandom> returnDurationGrades_;
+    private float teleportDuration_;
 
     private TeleportAbility() {
       returnDurationGrades_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.FloatRandom>();
     }
 
     public TeleportAbility(
-        scg::IList<global::Sh.Settings.FloatRandom> returnDurationGrades = null) {
+        scg::IList<global::Sh.Settings.FloatRandom> returnDurationGrades = null,
+        float teleportDuration = 0F) {
       this.returnDurationGrades_ = returnDurationGrades == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.FloatRandom>() : new sco::ReadOnlyCollection<global::Sh.Settings.FloatRandom>(returnDurationGrades);
+      this.teleportDuration_ = teleportDuration;
     }
 
     public TeleportAbility(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -41,6 +44,7 @@ namespace Sh.Settings {
             break;
           }
           case 10: { returnDurationGrades_ = input.ReadMessageArray<global::Sh.Settings.FloatRandom>(tag, global::Sh.Settings.FloatRandom.DefaultInstance, extensionRegistry); break; }
+          case 21: { input.ReadFloat(out teleportDuration_); break; }
         }
       }
       if (returnDurationGrades_ == null) {
@@ -57,9 +61,11 @@ namespace Sh.Settings {
 
     public bool ReturnDurationGradesNullOrEmpty { get { return returnDurationGrades_.Count == 0; } }
     public sco::ReadOnlyCollection<global::Sh.Settings.FloatRandom> ReturnDurationGradesList { get { return returnDurationGrades_; } }
+    public float TeleportDuration { get { return teleportDuration_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       if (returnDurationGrades_.Count > 0) { output.WriteMessageArray(1, returnDurationGrades_); }
+      output.WriteFloat(2, teleportDuration_);
     }
 
     public override int SerializedSize { get { return CalcSerializedSize(); } }
@@ -67,6 +73,7 @@ namespace Sh.Settings {
     private int CalcSerializedSize() {
       int size = 0;
       foreach (global::Sh.Settings.FloatRandom element in returnDurationGrades_) { size += pb::CodedOutputStream.ComputeMessageSize(1, element); }
+      size += pb::CodedOutputStream.ComputeFloatSize(2, teleportDuration_);
       return size;
     }
 
@@ -77,11 +84,13 @@ namespace Sh.Settings {
       if (other == null) return false;
       if (returnDurationGrades_.Count != other.returnDurationGrades_.Count) return false;
       for (int ix = 0; ix < returnDurationGrades_.Count; ix++) { if (!object.Equals(returnDurationGrades_[ix], other.returnDurationGrades_[ix])) return false; }
+      if (!teleportDuration_.Equals(other.teleportDuration_)) return false;
       return true;
     }
 
     public override void PrintTo(global::System.IO.TextWriter writer) {
       PrintField("return_duration_grades", returnDurationGrades_, writer);
+      PrintField("teleport_duration", true, teleportDuration_, writer);
     }
   }
 }
