@@ -46,6 +46,29 @@ namespace Sh.UI
         }
 
         /// <summary>
+        /// Puts the object and all its descendants on the layer.
+        /// </summary>
+        public static void SetLayerRecursively(GameObject gameObject, int layer)
+        {
+            gameObject.layer = layer;
+            foreach (Transform child in gameObject.transform)
+            {
+                SetLayerRecursively(child.gameObject, layer);
+            }
+        }
+
+        /// <summary>
+        /// Appends the texture to the scene's lightmap list and returns its index there.
+        /// </summary>
+        public static int AddLightmap(Texture2D lightmap)
+        {
+            var lightmaps = new System.Collections.Generic.List<LightmapData>(LightmapSettings.lightmaps);
+            lightmaps.Add(new LightmapData { lightmapColor = lightmap });
+            LightmapSettings.lightmaps = lightmaps.ToArray();
+            return lightmaps.Count - 1;
+        }
+
+        /// <summary>
         /// The canvas is looked up by its object's name in the loaded scenes; when the scene does
         /// not hold it, it is made as a root object, so callers always get one.
         /// </summary>

@@ -93,5 +93,18 @@ namespace Sh.UnityUI
         {
             _unitOnLocationInfo.SetActive(visible);
         }
+
+        /// <summary>
+        /// Rebuilds the main buttons through the location's current state when it is one of the
+        /// main states; other states keep the buttons as they are.
+        /// </summary>
+        public void TryRefreshMainButtons()
+        {
+            var state = Game.Instance.Location.GetState() as Sh.LocationState.MainStateBase;
+            if (state != null)
+            {
+                state.RefreshMainButtons();
+            }
+        }
     }
 }

@@ -1,0 +1,55 @@
+using System.Collections.Generic;
+
+namespace Sh
+{
+	/// <summary>
+	/// Formats of time spans shown to the player.
+	/// </summary>
+	public static class DateUtils
+	{
+		private const int SecondsInMinute = 60;
+		private const int SecondsInHour = 60 * SecondsInMinute;
+		private const int SecondsInDay = 24 * SecondsInHour;
+
+		/// <summary>
+		/// The two largest units of the span, from its first non-zero one: 93784 gives "1d 2h",
+		/// 3725 gives "1h 2m", 62 gives "1m 2s", 5 gives "5s". A negative span reads as "0s".
+		/// </summary>
+		public static string FormatSeconds(int seconds)
+		{
+			const int partsCount = 2;
+			if (seconds < 0)
+			{
+				seconds = 0;
+			}
+
+			var units = new[]
+			{
+				new KeyValuePair<int, string>(SecondsInDay, "d"),
+				new KeyValuePair<int, string>(SecondsInHour, "h"),
+				new KeyValuePair<int, string>(SecondsInMinute, "m"),
+				new KeyValuePair<int, string>(1, "s"),
+			};
+
+			var parts = new List<string>();
+			foreach (var unit in units)
+			{
+				int value = seconds / unit.Key;
+				seconds -= value * unit.Key;
+				// Leading zero units are skipped; once a part is written the following ones are
+				// written even when zero, so "1h 0m" keeps its shape.
+				if (parts.Count > 0 || value > 0 || unit.Key == 1)
+				{
+					parts.Add(value + unit.Value);
+				}
+
+				if (parts.Count == partsCount)
+				{
+					break;
+				}
+			}
+
+			return string.Join(" ", parts);
+		}
+	}
+}

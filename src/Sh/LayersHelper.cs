@@ -1,0 +1,13 @@
+namespace Sh
+{
+	/// <summary>
+	/// Names of the scene layers the game's cameras cull by.
+	/// </summary>
+	public static class LayersHelper
+	{
+		/// <summary>
+		/// The layer of the battle map's 3D views, the only layer their cameras draw.
+		/// </summary>
+		public const string Map3d = "Map3d";
+	}
+}

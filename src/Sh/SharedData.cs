@@ -1,0 +1,60 @@
+using UnityEngine;
+
+namespace Sh
+{
+	/// <summary>
+	/// Values kept on the device in PlayerPrefs. AccountDependent keeps them apart per signed-in
+	/// account by prefixing each key with the account's type and identifier, so a flag saved for one
+	/// account is not seen by another on the same device.
+	/// </summary>
+	public class SharedData
+	{
+		private static readonly SharedData _accountDependent = new SharedData(true);
+
+		private readonly bool _isAccountDependent;
+
+		private SharedData(bool isAccountDependent)
+		{
+			_isAccountDependent = isAccountDependent;
+		}
+
+		public static SharedData AccountDependent
+		{
+			get { return _accountDependent; }
+		}
+
+		public bool Contains(string key)
+		{
+			return PlayerPrefs.HasKey(GetFullKey(key));
+		}
+
+		/// <summary>
+		/// False when the key was never saved.
+		/// </summary>
+		public bool LoadBool(string key)
+		{
+			return PlayerPrefs.GetInt(GetFullKey(key), 0) != 0;
+		}
+
+		public void SaveBool(string key, bool value)
+		{
+			PlayerPrefs.SetInt(GetFullKey(key), value ? 1 : 0);
+			PlayerPrefs.Save();
+		}
+
+		/// <summary>
+		/// Before any account is signed in, account dependent keys go under a shared "none" prefix.
+		/// </summary>
+		private string GetFullKey(string key)
+		{
+			if (!_isAccountDependent)
+			{
+				return key;
+			}
+
+			Account account = AccountsManager.Instance.CurrentAccount;
+			string prefix = account == null ? "none" : account.Type + "_" + account.Identifier;
+			return prefix + "." + key;
+		}
+	}
+}
