@@ -160,6 +160,24 @@ namespace Google.ProtocolBuffers
 			return Lists.AsReadOnly(list);
 		}
 
+		/// <summary>
+		/// Packed or not; values the enum does not define are dropped, as ReadEnum leaves a single
+		/// field unset for them.
+		/// </summary>
+		public ReadOnlyCollection<T> ReadEnumArray<T>(uint tag) where T : struct, Enum
+		{
+			List<T> list = new List<T>();
+			foreach (int value in ReadInt32Array(tag))
+			{
+				T read = (T) Enum.ToObject(typeof(T), value);
+				if (Enum.IsDefined(typeof(T), read))
+				{
+					list.Add(read);
+				}
+			}
+			return Lists.AsReadOnly(list);
+		}
+
 		public ReadOnlyCollection<int> ReadInt32Array(uint tag)
 		{
 			List<int> list = new List<int>();

@@ -101,6 +101,14 @@ namespace Google.ProtocolBuffers
 			}
 		}
 
+		public void WriteEnumArray<T>(int fieldNumber, IEnumerable<T> list) where T : struct, Enum
+		{
+			foreach (T element in list)
+			{
+				WriteEnum(fieldNumber, Convert.ToInt32(element), element);
+			}
+		}
+
 		public static int ComputeInt32Size(int fieldNumber, int value)
 		{
 			return ComputeTagSize(fieldNumber) + ComputeInt32SizeNoTag(value);

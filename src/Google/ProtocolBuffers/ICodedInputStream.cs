@@ -50,6 +50,8 @@ namespace Google.ProtocolBuffers
 		/// </summary>
 		ReadOnlyCollection<int> ReadInt32Array(uint tag);
 
+		ReadOnlyCollection<T> ReadEnumArray<T>(uint tag) where T : struct, Enum;
+
 		/// <summary>
 		/// Throws unless the message ended at the end of its input rather than at an end-group tag.
 		/// </summary>

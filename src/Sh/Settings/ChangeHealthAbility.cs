@@ -18,19 +18,23 @@ namespace Sh.Settings {
     private sco::ReadOnlyCollection<global::Sh.Settings.DamageValueModifierGroup> damageGrades_;
     private sco::ReadOnlyCollection<global::Sh.Settings.ValueModifier> healGrades_;
     private float changeHealthDuration_;
+    private sco::ReadOnlyCollection<global::Sh.Settings.ChangeHealthAbility.Types.Feature> features_;
 
     private ChangeHealthAbility() {
       damageGrades_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.DamageValueModifierGroup>();
       healGrades_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.ValueModifier>();
+      features_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.ChangeHealthAbility.Types.Feature>();
     }
 
     public ChangeHealthAbility(
         scg::IList<global::Sh.Settings.DamageValueModifierGroup> damageGrades = null,
         scg::IList<global::Sh.Settings.ValueModifier> healGrades = null,
-        float changeHealthDuration = 0F) {
+        float changeHealthDuration = 0F,
+        scg::IList<global::Sh.Settings.ChangeHealthAbility.Types.Feature> features = null) {
       this.damageGrades_ = damageGrades == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.DamageValueModifierGroup>() : new sco::ReadOnlyCollection<global::Sh.Settings.DamageValueModifierGroup>(damageGrades);
       this.healGrades_ = healGrades == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.ValueModifier>() : new sco::ReadOnlyCollection<global::Sh.Settings.ValueModifier>(healGrades);
       this.changeHealthDuration_ = changeHealthDuration;
+      this.features_ = features == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.ChangeHealthAbility.Types.Feature>() : new sco::ReadOnlyCollection<global::Sh.Settings.ChangeHealthAbility.Types.Feature>(features);
     }
 
     public ChangeHealthAbility(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -50,6 +54,8 @@ namespace Sh.Settings {
           case 10: { damageGrades_ = input.ReadMessageArray<global::Sh.Settings.DamageValueModifierGroup>(tag, global::Sh.Settings.DamageValueModifierGroup.DefaultInstance, extensionRegistry); break; }
           case 18: { healGrades_ = input.ReadMessageArray<global::Sh.Settings.ValueModifier>(tag, global::Sh.Settings.ValueModifier.DefaultInstance, extensionRegistry); break; }
           case 29: { input.ReadFloat(out changeHealthDuration_); break; }
+          case 32:
+          case 34: { features_ = input.ReadEnumArray<global::Sh.Settings.ChangeHealthAbility.Types.Feature>(tag); break; }
         }
       }
       if (damageGrades_ == null) {
@@ -57,6 +63,9 @@ namespace Sh.Settings {
       }
       if (healGrades_ == null) {
         healGrades_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.ValueModifier>();
+      }
+      if (features_ == null) {
+        features_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.ChangeHealthAbility.Types.Feature>();
       }
     }
 
@@ -83,11 +92,14 @@ namespace Sh.Settings {
     public bool HealGradesNullOrEmpty { get { return healGrades_.Count == 0; } }
     public sco::ReadOnlyCollection<global::Sh.Settings.ValueModifier> HealGradesList { get { return healGrades_; } }
     public float ChangeHealthDuration { get { return changeHealthDuration_; } }
+    public bool FeaturesNullOrEmpty { get { return features_.Count == 0; } }
+    public sco::ReadOnlyCollection<global::Sh.Settings.ChangeHealthAbility.Types.Feature> FeaturesList { get { return features_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       if (damageGrades_.Count > 0) { output.WriteMessageArray(1, damageGrades_); }
       if (healGrades_.Count > 0) { output.WriteMessageArray(2, healGrades_); }
       output.WriteFloat(3, changeHealthDuration_);
+      if (features_.Count > 0) { output.WriteEnumArray(4, features_); }
     }
 
     public override int SerializedSize { get { return CalcSerializedSize(); } }
@@ -97,6 +109,7 @@ namespace Sh.Settings {
       foreach (global::Sh.Settings.DamageValueModifierGroup element in damageGrades_) { size += pb::CodedOutputStream.ComputeMessageSize(1, element); }
       foreach (global::Sh.Settings.ValueModifier element in healGrades_) { size += pb::CodedOutputStream.ComputeMessageSize(2, element); }
       size += pb::CodedOutputStream.ComputeFloatSize(3, changeHealthDuration_);
+      foreach (global::Sh.Settings.ChangeHealthAbility.Types.Feature element in features_) { size += pb::CodedOutputStream.ComputeEnumSize(4, (int) element); }
       return size;
     }
 
@@ -110,6 +123,8 @@ namespace Sh.Settings {
       if (healGrades_.Count != other.healGrades_.Count) return false;
       for (int ix = 0; ix < healGrades_.Count; ix++) { if (!object.Equals(healGrades_[ix], other.healGrades_[ix])) return false; }
       if (!changeHealthDuration_.Equals(other.changeHealthDuration_)) return false;
+      if (features_.Count != other.features_.Count) return false;
+      for (int ix = 0; ix < features_.Count; ix++) { if (!object.Equals(features_[ix], other.features_[ix])) return false; }
       return true;
     }
 
@@ -117,6 +132,7 @@ namespace Sh.Settings {
       PrintField("damage_grades", damageGrades_, writer);
       PrintField("heal_grades", healGrades_, writer);
       PrintField("change_health_duration", true, changeHealthDuration_, writer);
+      PrintField("features", features_, writer);
     }
   }
 }
