@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Facebook.Unity;
 using Sh.ServerInteraction;
 using Sh.Utils.Log;
@@ -30,6 +31,15 @@ namespace Sh
 		public static bool IsLoggedIn()
 		{
 			return FB.IsLoggedIn;
+		}
+
+		/// <summary>
+		/// Reports a real-money purchase (its price in US dollars and the store's payment number) to
+		/// the SDK's analytics.
+		/// </summary>
+		public static void LogPurchase(float priceUsd, string paymentNumber)
+		{
+			FB.LogPurchase(priceUsd, "USD", new Dictionary<string, object> { { "payment_number", paymentNumber } });
 		}
 
 		/// <summary>

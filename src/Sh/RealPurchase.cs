@@ -16,6 +16,14 @@ namespace Sh
             _skus = skus;
         }
 
+        /// <summary>
+        /// The price in US dollars the store SKUs are sold for (0 when the settings give none).
+        /// </summary>
+        public float PriceUsd
+        {
+            get { return _skus != null ? _skus.PriceUsd : 0f; }
+        }
+
         public bool Equals(RealPurchase other)
         {
             if (ReferenceEquals(other, null))

@@ -13,6 +13,22 @@ namespace Facebook.Unity
         private static readonly List<KeyValuePair<string, bool>> _friends = new List<KeyValuePair<string, bool>>();
         private static bool _confirmAppRequests;
 
+        private static readonly List<KeyValuePair<float, Dictionary<string, object>>> _loggedPurchases = new List<KeyValuePair<float, Dictionary<string, object>>>();
+
+        /// <summary>The purchases the game reported to the SDK's analytics: amount and parameters (currency included).</summary>
+        public static IList<KeyValuePair<float, Dictionary<string, object>>> LoggedPurchases
+        {
+            get { return _loggedPurchases; }
+        }
+
+        /// <summary>Reports a purchase of the given amount to the SDK's analytics; the stand-in keeps it in LoggedPurchases.</summary>
+        public static void LogPurchase(float logPurchase, string currency = null, Dictionary<string, object> parameters = null)
+        {
+            Dictionary<string, object> logged = parameters != null ? new Dictionary<string, object>(parameters) : new Dictionary<string, object>();
+            logged["currency"] = currency ?? "USD";
+            _loggedPurchases.Add(new KeyValuePair<float, Dictionary<string, object>>(logPurchase, logged));
+        }
+
         public static bool IsLoggedIn
         {
             get { return AccessToken.CurrentAccessToken != null; }

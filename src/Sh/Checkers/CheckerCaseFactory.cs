@@ -19,5 +19,14 @@ namespace Sh.Checkers
         {
             return CreateForRoomAvailableCheck(room, roomGood);
         }
+
+        /// <summary>
+        /// Taking the resources off needs the location to hold them all; failMessageLid null gives
+        /// the common message.
+        /// </summary>
+        public static CheckerCase CreateForHasEnoughResources(ResourcesCollection resources, string failMessageLid)
+        {
+            return new HasEnoughResourcesCheckerCase(resources, failMessageLid);
+        }
     }
 }

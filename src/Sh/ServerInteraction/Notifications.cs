@@ -10,6 +10,9 @@ namespace Sh.ServerInteraction {
     #region Extension registration
     public static void RegisterAllExtensions(pb::ExtensionRegistry registry) {
       registry.Add(global::Sh.ServerInteraction.PortalTopAwardNotification.Ext);
+      registry.Add(global::Sh.ServerInteraction.OfferPurchasedNotification.Ext);
+      registry.Add(global::Sh.ServerInteraction.PremiumReward.Ext);
+      registry.Add(global::Sh.ServerInteraction.CompleteOfferRequest.Cmd);
     }
     #endregion
     #region Static variables
@@ -18,6 +21,9 @@ namespace Sh.ServerInteraction {
     static Notifications() {
       Descriptor = null;
       global::Sh.ServerInteraction.PortalTopAwardNotification.Ext = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.Notification, global::Sh.ServerInteraction.PortalTopAwardNotification>("Sh.ServerInteraction.PortalTopAwardNotification.ext", global::Sh.ServerInteraction.Notification.DefaultInstance, null, global::Sh.ServerInteraction.PortalTopAwardNotification.DefaultInstance, null, 16, pbd::FieldType.Message);
+      global::Sh.ServerInteraction.OfferPurchasedNotification.Ext = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.Notification, global::Sh.ServerInteraction.OfferPurchasedNotification>("Sh.ServerInteraction.OfferPurchasedNotification.ext", global::Sh.ServerInteraction.Notification.DefaultInstance, null, global::Sh.ServerInteraction.OfferPurchasedNotification.DefaultInstance, null, 17, pbd::FieldType.Message);
+      global::Sh.ServerInteraction.PremiumReward.Ext = new pb::GeneratedExtensionLite<global::Sh.Settings.Reward, global::Sh.ServerInteraction.PremiumReward>("Sh.ServerInteraction.PremiumReward.ext", global::Sh.Settings.Reward.DefaultInstance, null, global::Sh.ServerInteraction.PremiumReward.DefaultInstance, null, 109, pbd::FieldType.Message);
+      global::Sh.ServerInteraction.CompleteOfferRequest.Cmd = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseRequest, global::Sh.ServerInteraction.CompleteOfferRequest>("Sh.ServerInteraction.CompleteOfferRequest.cmd", global::Sh.ServerInteraction.BaseRequest.DefaultInstance, null, global::Sh.ServerInteraction.CompleteOfferRequest.DefaultInstance, null, 901, pbd::FieldType.Message);
     }
     #endregion
   }

@@ -15,15 +15,22 @@ namespace Sh.Settings {
 
     private string androidSku_;
     private string iosSku_;
+    private float priceUsd_;
+    private bool hasPriceUsd;
 
     private SkusInfo() {
     }
 
     public SkusInfo(
         string androidSku = null,
-        string iosSku = null) {
+        string iosSku = null,
+        float? priceUsd = null) {
       this.androidSku_ = androidSku;
       this.iosSku_ = iosSku;
+      if (priceUsd != null) {
+        this.priceUsd_ = priceUsd.Value;
+        this.hasPriceUsd = true;
+      }
     }
 
     public SkusInfo(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -42,6 +49,7 @@ namespace Sh.Settings {
           }
           case 10: { input.ReadString(out androidSku_); break; }
           case 18: { input.ReadString(out iosSku_); break; }
+          case 29: { hasPriceUsd = input.ReadFloat(out priceUsd_); break; }
         }
       }
     }
@@ -55,10 +63,13 @@ namespace Sh.Settings {
 
     public string AndroidSku { get { return androidSku_; } }
     public string IosSku { get { return iosSku_; } }
+    public bool HasPriceUsd { get { return hasPriceUsd; } }
+    public float PriceUsd { get { return priceUsd_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       if (androidSku_ != null) { output.WriteString(1, androidSku_); }
       if (iosSku_ != null) { output.WriteString(2, iosSku_); }
+      if (hasPriceUsd) { output.WriteFloat(3, priceUsd_); }
     }
 
     public override int SerializedSize { get { return CalcSerializedSize(); } }
@@ -67,6 +78,7 @@ namespace Sh.Settings {
       int size = 0;
       if (androidSku_ != null) { size += pb::CodedOutputStream.ComputeStringSize(1, androidSku_); }
       if (iosSku_ != null) { size += pb::CodedOutputStream.ComputeStringSize(2, iosSku_); }
+      if (hasPriceUsd) { size += pb::CodedOutputStream.ComputeFloatSize(3, priceUsd_); }
       return size;
     }
 
@@ -77,12 +89,14 @@ namespace Sh.Settings {
       if (other == null) return false;
       if (!object.Equals(androidSku_, other.androidSku_)) return false;
       if (!object.Equals(iosSku_, other.iosSku_)) return false;
+      if (hasPriceUsd != other.hasPriceUsd || hasPriceUsd && !priceUsd_.Equals(other.priceUsd_)) return false;
       return true;
     }
 
     public override void PrintTo(global::System.IO.TextWriter writer) {
       PrintField("android_sku", androidSku_ != null, androidSku_, writer);
       PrintField("ios_sku", iosSku_ != null, iosSku_, writer);
+      PrintField("price_usd", hasPriceUsd, priceUsd_, writer);
     }
   }
 }

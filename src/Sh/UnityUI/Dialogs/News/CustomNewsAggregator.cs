@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using Sh.News;
+
 namespace Sh.UnityUI.Dialogs.News
 {
 	/// <summary>
@@ -5,8 +8,22 @@ namespace Sh.UnityUI.Dialogs.News
 	/// </summary>
 	public class CustomNewsAggregator
 	{
+		private readonly List<INewsMessage> _messages = new List<INewsMessage>();
+
+		/// <summary>
+		/// The same message object is kept once.
+		/// </summary>
+		public void Add(INewsMessage message)
+		{
+			if (!_messages.Contains(message))
+			{
+				_messages.Add(message);
+			}
+		}
+
 		public void Dispose()
 		{
+			_messages.Clear();
 		}
 	}
 }
