@@ -1,5 +1,7 @@
 using Sh.LocationState;
+using Sh.RandomEvents;
 using Sh.Rooms;
+using Sh.SeasonEvents;
 
 namespace Sh.Location
 {
@@ -12,9 +14,43 @@ namespace Sh.Location
 
         public LocationRooms Rooms { get; private set; }
 
+        public LocationObstacles Obstacles { get; private set; }
+
+        public LocationSelectables Selectables { get; private set; }
+
+        public LocationUnits Units { get; private set; }
+
+        public LocationQuests Quests { get; private set; }
+
+        public SeasonEventsManager SeasonEventsManager { get; private set; }
+
+        public RandomEventsManager RandomEventsManager { get; private set; }
+
+        public LocationEditor Editor { get; private set; }
+
+        /// <summary>
+        /// The location switches its own states: read by the screens that leave to another state.
+        /// </summary>
+        public LocationController StateManager => this;
+
         public LocationController()
         {
             Rooms = new LocationRooms();
+            Obstacles = new LocationObstacles();
+            Selectables = new LocationSelectables();
+            Units = new LocationUnits();
+            Quests = new LocationQuests();
+            SeasonEventsManager = new SeasonEventsManager();
+            RandomEventsManager = new RandomEventsManager();
+            Editor = new LocationEditor();
+        }
+
+        /// <summary>
+        /// The editor opens once the location has a throne room built.
+        /// </summary>
+        public bool EditorIsAvailableByThroneRoomGrade()
+        {
+            return Rooms.GetThroneRoomGrade() > 0;
         }
 
         /// <summary>

@@ -9,6 +9,7 @@ using Sh.UI;
 using Sh.Units;
 using Sh.UnityUI;
 using Sh.UnityUI.GuiSystem;
+using Sh.UnityUI.Dialogs.Achievements;
 using Sh.UnityUI.Dialogs.SeasonEvent;
 using Sh.UnityUI.Offer;
 using Sh.UnityUI.Screens;

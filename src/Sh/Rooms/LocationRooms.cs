@@ -1,6 +1,8 @@
 using System.Collections;
 using System.Collections.Generic;
+using Sh.Location;
 using Sh.Settings;
+using UnityEngine;
 
 namespace Sh.Rooms
 {
@@ -54,6 +56,66 @@ namespace Sh.Rooms
             }
 
             return null;
+        }
+
+        /// <summary>
+        /// The first room under the screen position, or null.
+        /// </summary>
+        public RoomBase GetInScreenPosition(Vector2 screenPosition)
+        {
+            foreach (var room in _rooms)
+            {
+                if (room != null && ScreenHitTest.Contains(room.gameObject, screenPosition))
+                {
+                    return room;
+                }
+            }
+
+            return null;
+        }
+
+        public bool TryCollectResources(Vector2 screenPosition)
+        {
+            return TryCollect(RoomCollectableKind.Resources, screenPosition);
+        }
+
+        public bool TryCollectCraft(Vector2 screenPosition)
+        {
+            return TryCollect(RoomCollectableKind.Craft, screenPosition);
+        }
+
+        public bool TryCollectTrophies(Vector2 screenPosition)
+        {
+            return TryCollect(RoomCollectableKind.Trophies, screenPosition);
+        }
+
+        public bool TryCollectGemstonesCraftPiecesDiffuse(Vector2 screenPosition)
+        {
+            return TryCollect(RoomCollectableKind.GemstonesCraftPiecesDiffuse, screenPosition);
+        }
+
+        /// <summary>
+        /// Collects from the first room whose collectable of the kind lies under the screen
+        /// position and has something ready.
+        /// </summary>
+        private bool TryCollect(RoomCollectableKind kind, Vector2 screenPosition)
+        {
+            foreach (var room in _rooms)
+            {
+                if (room == null)
+                {
+                    continue;
+                }
+                foreach (var collectable in room.GetComponents<IRoomCollectable>())
+                {
+                    if (collectable.Kind == kind && collectable.ContainsPoint(screenPosition) && collectable.TryCollect())
+                    {
+                        return true;
+                    }
+                }
+            }
+
+            return false;
         }
 
         public IEnumerator<RoomBase> GetEnumerator()

@@ -13,6 +13,8 @@ namespace Sh.ServerInteraction {
     private sco::ReadOnlyCollection<global::Sh.Settings.UnitStatValue> stats_;
     private sco::ReadOnlyCollection<global::Sh.Settings.EquipmentEntry> baseEquipments_;
     private sco::ReadOnlyCollection<global::Sh.ServerInteraction.UnitEntry.Types.Slot> slots_;
+    private int grownUpTime_;
+    private bool hasGrownUpTime;
 
     private UnitEntry() {
       stats_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.UnitStatValue>();
@@ -23,10 +25,15 @@ namespace Sh.ServerInteraction {
     public UnitEntry(
         scg::IList<global::Sh.Settings.UnitStatValue> stats = null,
         scg::IList<global::Sh.Settings.EquipmentEntry> baseEquipments = null,
-        scg::IList<global::Sh.ServerInteraction.UnitEntry.Types.Slot> slots = null) {
+        scg::IList<global::Sh.ServerInteraction.UnitEntry.Types.Slot> slots = null,
+        int? grownUpTime = null) {
       this.stats_ = stats == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.UnitStatValue>() : new sco::ReadOnlyCollection<global::Sh.Settings.UnitStatValue>(stats);
       this.baseEquipments_ = baseEquipments == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.EquipmentEntry>() : new sco::ReadOnlyCollection<global::Sh.Settings.EquipmentEntry>(baseEquipments);
       this.slots_ = slots == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.UnitEntry.Types.Slot>() : new sco::ReadOnlyCollection<global::Sh.ServerInteraction.UnitEntry.Types.Slot>(slots);
+      if (grownUpTime != null) {
+        this.grownUpTime_ = grownUpTime.Value;
+        this.hasGrownUpTime = true;
+      }
     }
 
     public UnitEntry(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -46,6 +53,7 @@ namespace Sh.ServerInteraction {
           case 10: { stats_ = input.ReadMessageArray<global::Sh.Settings.UnitStatValue>(tag, global::Sh.Settings.UnitStatValue.DefaultInstance, extensionRegistry); break; }
           case 18: { baseEquipments_ = input.ReadMessageArray<global::Sh.Settings.EquipmentEntry>(tag, global::Sh.Settings.EquipmentEntry.DefaultInstance, extensionRegistry); break; }
           case 26: { slots_ = input.ReadMessageArray<global::Sh.ServerInteraction.UnitEntry.Types.Slot>(tag, global::Sh.ServerInteraction.UnitEntry.Types.Slot.DefaultInstance, extensionRegistry); break; }
+          case 32: { hasGrownUpTime = input.ReadInt32(out grownUpTime_); break; }
         }
       }
       if (stats_ == null) {
@@ -146,11 +154,14 @@ namespace Sh.ServerInteraction {
     public sco::ReadOnlyCollection<global::Sh.Settings.EquipmentEntry> BaseEquipmentsList { get { return baseEquipments_; } }
     public bool SlotsNullOrEmpty { get { return slots_.Count == 0; } }
     public sco::ReadOnlyCollection<global::Sh.ServerInteraction.UnitEntry.Types.Slot> SlotsList { get { return slots_; } }
+    public bool HasGrownUpTime { get { return hasGrownUpTime; } }
+    public int GrownUpTime { get { return grownUpTime_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       if (stats_.Count > 0) { output.WriteMessageArray(1, stats_); }
       if (baseEquipments_.Count > 0) { output.WriteMessageArray(2, baseEquipments_); }
       if (slots_.Count > 0) { output.WriteMessageArray(3, slots_); }
+      if (hasGrownUpTime) { output.WriteInt32(4, grownUpTime_); }
     }
 
     public override int SerializedSize { get { return CalcSerializedSize(); } }
@@ -160,6 +171,7 @@ namespace Sh.ServerInteraction {
       foreach (global::Sh.Settings.UnitStatValue element in stats_) { size += pb::CodedOutputStream.ComputeMessageSize(1, element); }
       foreach (global::Sh.Settings.EquipmentEntry element in baseEquipments_) { size += pb::CodedOutputStream.ComputeMessageSize(2, element); }
       foreach (global::Sh.ServerInteraction.UnitEntry.Types.Slot element in slots_) { size += pb::CodedOutputStream.ComputeMessageSize(3, element); }
+      if (hasGrownUpTime) { size += pb::CodedOutputStream.ComputeInt32Size(4, grownUpTime_); }
       return size;
     }
 
@@ -174,6 +186,7 @@ namespace Sh.ServerInteraction {
       for (int ix = 0; ix < baseEquipments_.Count; ix++) { if (!object.Equals(baseEquipments_[ix], other.baseEquipments_[ix])) return false; }
       if (slots_.Count != other.slots_.Count) return false;
       for (int ix = 0; ix < slots_.Count; ix++) { if (!object.Equals(slots_[ix], other.slots_[ix])) return false; }
+      if (hasGrownUpTime != other.hasGrownUpTime || hasGrownUpTime && !grownUpTime_.Equals(other.grownUpTime_)) return false;
       return true;
     }
 
@@ -181,6 +194,7 @@ namespace Sh.ServerInteraction {
       PrintField("stats", stats_, writer);
       PrintField("base_equipments", baseEquipments_, writer);
       PrintField("slots", slots_, writer);
+      PrintField("grown_up_time", hasGrownUpTime, grownUpTime_, writer);
     }
   }
 }

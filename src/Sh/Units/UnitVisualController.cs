@@ -11,6 +11,11 @@ namespace Sh.Units
         [SerializeField]
         private GameObject _selectionMark;
 
+        /// <summary>
+        /// True while the selection mark shows.
+        /// </summary>
+        public bool IsSelected => _selectionMark != null && _selectionMark.activeSelf;
+
         public void Select()
         {
             _selectionMark.SetActive(true);

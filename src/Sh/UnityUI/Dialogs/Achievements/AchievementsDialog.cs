@@ -42,7 +42,7 @@ namespace Sh.UnityUI.Dialogs.Achievements
         }
     }
 
-    public class AchievementDataContainer
+    public partial class AchievementsContainer
     {
         /// <summary>
         /// For our own achievements progress comes live from the session and settings; the stored
@@ -63,7 +63,7 @@ namespace Sh.UnityUI.Dialogs.Achievements
         public bool IsOurAchievement { get; private set; }
         public List<AchievementData> AchievementList { get; private set; }
 
-        public AchievementDataContainer(IList<AchievementEntry> entryList, bool isOur, int current, int total)
+        public AchievementsContainer(IList<AchievementEntry> entryList, bool isOur, int current, int total)
         {
             AchievementList = new List<AchievementData>();
 
