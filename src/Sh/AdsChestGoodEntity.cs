@@ -25,5 +25,14 @@ namespace Sh
         {
             _entry = entry;
         }
+
+        /// <summary>
+        /// Counts one more ad watched for the chest in the kept entry.
+        /// </summary>
+        public void UpdateWatchCount()
+        {
+            var watchCount = _entry != null && _entry.HasWatchCount ? _entry.WatchCount : 0;
+            _entry = new AdsChestGoodEntry(GetId().AsInt(), watchCount + 1);
+        }
     }
 }

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using Sh.Settings;
 
 namespace Sh
@@ -15,6 +17,11 @@ namespace Sh
         protected TExtension ShopGoodExtension { get; private set; }
 
         /// <summary>
+        /// The shop that sells the good; null for an entity made without one.
+        /// </summary>
+        protected IShop Shop { get; private set; }
+
+        /// <summary>
         /// Makes the entity of the good and reads the good's extension once.
         /// </summary>
         public static TEntity Create(ShopGood data)
@@ -22,6 +29,16 @@ namespace Sh
             var entity = new TEntity();
             entity.ShopGood = data;
             entity.ShopGoodExtension = entity.GetExtension(data);
+            return entity;
+        }
+
+        /// <summary>
+        /// Makes the entity of the good as sold by the shop.
+        /// </summary>
+        public static TEntity Create(ShopGood data, IShop shop)
+        {
+            var entity = Create(data);
+            entity.Shop = shop;
             return entity;
         }
 
@@ -65,6 +82,24 @@ namespace Sh
         }
 
         public abstract ShopGoodContentType GetShopGoodType();
+
+        /// <summary>
+        /// The good's price of the settings; null for a good without one.
+        /// </summary>
+        public ResourcesCollection GetPrice()
+        {
+            if (ShopGood.Price == null)
+            {
+                return null;
+            }
+
+            return new ResourcesCollection(ShopGood.Price.ValuesList.Select(value => new KeyValuePair<ResourceType, int>(value.Type, value.Value)));
+        }
+
+        public int GetGroupId()
+        {
+            return ShopGood.GroupId;
+        }
 
         public ShopGoodId GetId()
         {

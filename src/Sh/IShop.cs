@@ -6,5 +6,11 @@ namespace Sh
     /// </summary>
     public interface IShop
     {
+        /// <summary>
+        /// Resets the shop's session state when a new session is made.
+        /// </summary>
+        void OnRecreateSession();
+
+        void UpdateGameTime();
     }
 }

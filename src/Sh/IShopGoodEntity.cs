@@ -34,5 +34,15 @@ namespace Sh
         /// False for a good the shops must not show.
         /// </summary>
         bool IsVisibleGood();
+
+        /// <summary>
+        /// What one purchase costs in resources; null when the good has no such price.
+        /// </summary>
+        ResourcesCollection GetPrice();
+
+        /// <summary>
+        /// The shop group the good is shown in (the portal shows or hides whole groups).
+        /// </summary>
+        int GetGroupId();
     }
 }

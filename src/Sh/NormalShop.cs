@@ -5,8 +5,6 @@ namespace Sh
     using System.Collections.ObjectModel;
     using System.Linq;
     using ClientCore.Scripts.Shop.ShopGoods;
-    using Logic;
-    using Permissions.Features;
     using Rooms;
     using ServerInteraction;
     using Settings;

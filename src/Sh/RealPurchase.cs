@@ -16,6 +16,14 @@ namespace Sh
             _skus = skus;
         }
 
+        /// <summary>
+        /// The store SKU on this player, the Android one (the stand-in player is no iOS device).
+        /// </summary>
+        public string GetSku()
+        {
+            return _skus == null ? null : _skus.AndroidSku;
+        }
+
         public bool Equals(RealPurchase other)
         {
             if (ReferenceEquals(other, null))

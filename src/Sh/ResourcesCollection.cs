@@ -54,6 +54,19 @@ namespace Sh
 			set { _values[type] = value; }
 		}
 
+		/// <summary>
+		/// A new collection with every amount negated, e.g. a price to take off the resources.
+		/// </summary>
+		public ResourcesCollection Invert()
+		{
+			ResourcesCollection result = new ResourcesCollection(new KeyValuePair<ResourceType, int>[0]);
+			foreach (KeyValuePair<ResourceType, int> value in _values)
+			{
+				result.Add(value.Key, -value.Value);
+			}
+			return result;
+		}
+
 		private void Add(ResourceType type, int value)
 		{
 			int current;

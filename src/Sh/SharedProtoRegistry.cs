@@ -20,6 +20,9 @@ namespace Sh
 			Sh.ServerInteraction.LocationResponses.RegisterAllExtensions(instance);
 			Sh.ServerInteraction.TourneyResponses.RegisterAllExtensions(instance);
 			Sh.ServerInteraction.CommandRequests.RegisterAllExtensions(instance);
+			Sh.ServerInteraction.FestivalRequests.RegisterAllExtensions(instance);
+			Sh.ServerInteraction.EquipmentRewards.RegisterAllExtensions(instance);
+			Sh.Settings.Proto.ShopGoods.RegisterAllExtensions(instance);
 			Sh.ServerInteraction.CommandResponses.RegisterAllExtensions(instance);
 			Sh.ServerInteraction.Notifications.RegisterAllExtensions(instance);
 			Sh.ServerInteraction.Chat.RegisterAllExtensions(instance);

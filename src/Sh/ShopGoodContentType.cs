@@ -20,6 +20,11 @@ namespace Sh
         AutoClicker,
         GeneratedEquipment,
         AdsChest,
-        RewardsList
+        RewardsList,
+
+        /// <summary>
+        /// A good of a type this client does not know (EmptyGoodEntity).
+        /// </summary>
+        Unknown
     }
 }

@@ -11,13 +11,20 @@ namespace Sh.ServerInteraction {
     private static readonly AdsChestGoodEntry defaultInstance = new AdsChestGoodEntry();
 
     private int shopGoodId_;
+    private int watchCount_;
+    private bool hasWatchCount;
 
     private AdsChestGoodEntry() {
     }
 
     public AdsChestGoodEntry(
-        int shopGoodId = 0) {
+        int shopGoodId = 0,
+        int? watchCount = null) {
       this.shopGoodId_ = shopGoodId;
+      if (watchCount != null) {
+        this.watchCount_ = watchCount.Value;
+        this.hasWatchCount = true;
+      }
     }
 
     public AdsChestGoodEntry(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -35,6 +42,7 @@ namespace Sh.ServerInteraction {
             break;
           }
           case 8: { input.ReadInt32(out shopGoodId_); break; }
+          case 16: { hasWatchCount = input.ReadInt32(out watchCount_); break; }
         }
       }
     }
@@ -47,9 +55,12 @@ namespace Sh.ServerInteraction {
     public override AdsChestGoodEntry DefaultInstanceForType { get { return DefaultInstance; } }
 
     public int ShopGoodId { get { return shopGoodId_; } }
+    public bool HasWatchCount { get { return hasWatchCount; } }
+    public int WatchCount { get { return watchCount_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       output.WriteInt32(1, shopGoodId_);
+      if (hasWatchCount) { output.WriteInt32(2, watchCount_); }
     }
 
     public override int SerializedSize { get { return CalcSerializedSize(); } }
@@ -57,6 +68,7 @@ namespace Sh.ServerInteraction {
     private int CalcSerializedSize() {
       int size = 0;
       size += pb::CodedOutputStream.ComputeInt32Size(1, shopGoodId_);
+      if (hasWatchCount) { size += pb::CodedOutputStream.ComputeInt32Size(2, watchCount_); }
       return size;
     }
 
@@ -66,11 +78,13 @@ namespace Sh.ServerInteraction {
       AdsChestGoodEntry other = obj as AdsChestGoodEntry;
       if (other == null) return false;
       if (!shopGoodId_.Equals(other.shopGoodId_)) return false;
+      if (hasWatchCount != other.hasWatchCount || hasWatchCount && !watchCount_.Equals(other.watchCount_)) return false;
       return true;
     }
 
     public override void PrintTo(global::System.IO.TextWriter writer) {
       PrintField("shop_good_id", true, shopGoodId_, writer);
+      PrintField("watch_count", hasWatchCount, watchCount_, writer);
     }
   }
 }

@@ -109,6 +109,9 @@ namespace Sh.ServerInteraction {
         FIND_FRIENDS = 38,
         SEND_FRIEND_GIFT = 39,
         TAKE_FRIEND_GIFT = 40,
+        RESERVE_FESTIVAL_REAL_PURCHASE_GOOD = 41,
+        APPLY_NOTIFICATION = 42,
+        COMPLETE_OFFER = 43,
       }
 
     }

@@ -15,15 +15,19 @@ namespace Sh.Settings {
 
     private int id_;
     private global::Sh.Settings.FestivalShopVisual visualSettings_;
+    private sco::ReadOnlyCollection<global::Sh.Settings.FestivalShopGroup> groups_;
 
     private FestivalShop() {
+      groups_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.FestivalShopGroup>();
     }
 
     public FestivalShop(
         int id = 0,
-        global::Sh.Settings.FestivalShopVisual visualSettings = null) {
+        global::Sh.Settings.FestivalShopVisual visualSettings = null,
+        scg::IList<global::Sh.Settings.FestivalShopGroup> groups = null) {
       this.id_ = id;
       this.visualSettings_ = visualSettings;
+      this.groups_ = groups == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.FestivalShopGroup>() : new sco::ReadOnlyCollection<global::Sh.Settings.FestivalShopGroup>(groups);
     }
 
     public FestivalShop(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -42,7 +46,11 @@ namespace Sh.Settings {
           }
           case 8: { input.ReadInt32(out id_); break; }
           case 18: { visualSettings_ = input.ReadMessage(global::Sh.Settings.FestivalShopVisual.DefaultInstance, extensionRegistry); break; }
+          case 26: { groups_ = input.ReadMessageArray<global::Sh.Settings.FestivalShopGroup>(tag, global::Sh.Settings.FestivalShopGroup.DefaultInstance, extensionRegistry); break; }
         }
+      }
+      if (groups_ == null) {
+        groups_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.FestivalShopGroup>();
       }
     }
 
@@ -55,10 +63,13 @@ namespace Sh.Settings {
 
     public int Id { get { return id_; } }
     public global::Sh.Settings.FestivalShopVisual VisualSettings { get { return visualSettings_; } }
+    public bool GroupsNullOrEmpty { get { return groups_.Count == 0; } }
+    public sco::ReadOnlyCollection<global::Sh.Settings.FestivalShopGroup> GroupsList { get { return groups_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       output.WriteInt32(1, id_);
       if (visualSettings_ != null) { output.WriteMessage(2, visualSettings_); }
+      if (groups_.Count > 0) { output.WriteMessageArray(3, groups_); }
     }
 
     public override int SerializedSize { get { return CalcSerializedSize(); } }
@@ -67,6 +78,7 @@ namespace Sh.Settings {
       int size = 0;
       size += pb::CodedOutputStream.ComputeInt32Size(1, id_);
       if (visualSettings_ != null) { size += pb::CodedOutputStream.ComputeMessageSize(2, visualSettings_); }
+      foreach (global::Sh.Settings.FestivalShopGroup element in groups_) { size += pb::CodedOutputStream.ComputeMessageSize(3, element); }
       return size;
     }
 
@@ -77,12 +89,15 @@ namespace Sh.Settings {
       if (other == null) return false;
       if (!id_.Equals(other.id_)) return false;
       if (!object.Equals(visualSettings_, other.visualSettings_)) return false;
+      if (groups_.Count != other.groups_.Count) return false;
+      for (int ix = 0; ix < groups_.Count; ix++) { if (!object.Equals(groups_[ix], other.groups_[ix])) return false; }
       return true;
     }
 
     public override void PrintTo(global::System.IO.TextWriter writer) {
       PrintField("id", true, id_, writer);
       PrintField("visual_settings", visualSettings_ != null, visualSettings_, writer);
+      PrintField("groups", groups_, writer);
     }
   }
 }

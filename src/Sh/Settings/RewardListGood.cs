@@ -16,13 +16,17 @@ namespace Sh.Settings {
     }
 
     private global::Sh.Settings.SkusInfo realPurchase_;
+    private sco::ReadOnlyCollection<global::Sh.Settings.Reward> rewards_;
 
     private RewardListGood() {
+      rewards_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.Reward>();
     }
 
     public RewardListGood(
-        global::Sh.Settings.SkusInfo realPurchase = null) {
+        global::Sh.Settings.SkusInfo realPurchase = null,
+        scg::IList<global::Sh.Settings.Reward> rewards = null) {
       this.realPurchase_ = realPurchase;
+      this.rewards_ = rewards == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.Reward>() : new sco::ReadOnlyCollection<global::Sh.Settings.Reward>(rewards);
     }
 
     public RewardListGood(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -40,7 +44,11 @@ namespace Sh.Settings {
             break;
           }
           case 10: { realPurchase_ = input.ReadMessage(global::Sh.Settings.SkusInfo.DefaultInstance, extensionRegistry); break; }
+          case 18: { rewards_ = input.ReadMessageArray<global::Sh.Settings.Reward>(tag, global::Sh.Settings.Reward.DefaultInstance, extensionRegistry); break; }
         }
+      }
+      if (rewards_ == null) {
+        rewards_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.Reward>();
       }
     }
 
@@ -53,9 +61,12 @@ namespace Sh.Settings {
 
     public bool HasRealPurchase { get { return realPurchase_ != null; } }
     public global::Sh.Settings.SkusInfo RealPurchase { get { return realPurchase_; } }
+    public bool RewardsNullOrEmpty { get { return rewards_.Count == 0; } }
+    public sco::ReadOnlyCollection<global::Sh.Settings.Reward> RewardsList { get { return rewards_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       if (realPurchase_ != null) { output.WriteMessage(1, realPurchase_); }
+      if (rewards_.Count > 0) { output.WriteMessageArray(2, rewards_); }
     }
 
     public override int SerializedSize { get { return CalcSerializedSize(); } }
@@ -63,6 +74,7 @@ namespace Sh.Settings {
     private int CalcSerializedSize() {
       int size = 0;
       if (realPurchase_ != null) { size += pb::CodedOutputStream.ComputeMessageSize(1, realPurchase_); }
+      foreach (global::Sh.Settings.Reward element in rewards_) { size += pb::CodedOutputStream.ComputeMessageSize(2, element); }
       return size;
     }
 
@@ -72,11 +84,14 @@ namespace Sh.Settings {
       RewardListGood other = obj as RewardListGood;
       if (other == null) return false;
       if (!object.Equals(realPurchase_, other.realPurchase_)) return false;
+      if (rewards_.Count != other.rewards_.Count) return false;
+      for (int ix = 0; ix < rewards_.Count; ix++) { if (!object.Equals(rewards_[ix], other.rewards_[ix])) return false; }
       return true;
     }
 
     public override void PrintTo(global::System.IO.TextWriter writer) {
       PrintField("real_purchase", realPurchase_ != null, realPurchase_, writer);
+      PrintField("rewards", rewards_, writer);
     }
   }
 }

@@ -18,6 +18,8 @@ namespace Sh.Settings {
     private global::Sh.Settings.Resources price_;
     private global::Sh.Settings.CategoryType category_ = global::Sh.Settings.CategoryType.ECONOMY_CATEGORY;
     private sco::ReadOnlyCollection<global::Sh.Settings.Restriction> visibilityRestrictions_;
+    private int groupId_;
+    private bool hasGroupId;
 
     private ShopGood() {
       visibilityRestrictions_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.Restriction>();
@@ -28,12 +30,17 @@ namespace Sh.Settings {
         global::Sh.Settings.ShopGood.Types.Type type = global::Sh.Settings.ShopGood.Types.Type.UNKNOWN_GOOD,
         global::Sh.Settings.Resources price = null,
         global::Sh.Settings.CategoryType category = global::Sh.Settings.CategoryType.ECONOMY_CATEGORY,
-        scg::IList<global::Sh.Settings.Restriction> visibilityRestrictions = null) {
+        scg::IList<global::Sh.Settings.Restriction> visibilityRestrictions = null,
+        int? groupId = null) {
       this.id_ = id;
       this.type_ = type;
       this.price_ = price;
       this.category_ = category;
       this.visibilityRestrictions_ = visibilityRestrictions == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.Restriction>() : new sco::ReadOnlyCollection<global::Sh.Settings.Restriction>(visibilityRestrictions);
+      if (groupId != null) {
+        this.groupId_ = groupId.Value;
+        this.hasGroupId = true;
+      }
     }
 
     public ShopGood(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -55,6 +62,7 @@ namespace Sh.Settings {
           case 26: { price_ = input.ReadMessage(global::Sh.Settings.Resources.DefaultInstance, extensionRegistry); break; }
           case 32: { input.ReadEnum(ref category_); break; }
           case 42: { visibilityRestrictions_ = input.ReadMessageArray<global::Sh.Settings.Restriction>(tag, global::Sh.Settings.Restriction.DefaultInstance, extensionRegistry); break; }
+          case 48: { hasGroupId = input.ReadInt32(out groupId_); break; }
         }
       }
       if (visibilityRestrictions_ == null) {
@@ -101,6 +109,8 @@ namespace Sh.Settings {
     public global::Sh.Settings.CategoryType Category { get { return category_; } }
     public bool VisibilityRestrictionsNullOrEmpty { get { return visibilityRestrictions_.Count == 0; } }
     public sco::ReadOnlyCollection<global::Sh.Settings.Restriction> VisibilityRestrictionsList { get { return visibilityRestrictions_; } }
+    public bool HasGroupId { get { return hasGroupId; } }
+    public int GroupId { get { return groupId_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       pb::ExtendableMessageLite<ShopGood>.ExtensionWriter extensionWriter = CreateExtensionWriter(this);
@@ -109,6 +119,7 @@ namespace Sh.Settings {
       if (price_ != null) { output.WriteMessage(3, price_); }
       output.WriteEnum(4, (int) category_, category_);
       if (visibilityRestrictions_.Count > 0) { output.WriteMessageArray(5, visibilityRestrictions_); }
+      if (hasGroupId) { output.WriteInt32(6, groupId_); }
       extensionWriter.WriteUntil(536870912, output);
     }
 
@@ -121,6 +132,7 @@ namespace Sh.Settings {
       if (price_ != null) { size += pb::CodedOutputStream.ComputeMessageSize(3, price_); }
       size += pb::CodedOutputStream.ComputeEnumSize(4, (int) category_);
       foreach (global::Sh.Settings.Restriction element in visibilityRestrictions_) { size += pb::CodedOutputStream.ComputeMessageSize(5, element); }
+      if (hasGroupId) { size += pb::CodedOutputStream.ComputeInt32Size(6, groupId_); }
       size += ExtensionsSerializedSize;
       return size;
     }
@@ -136,6 +148,7 @@ namespace Sh.Settings {
       if (!category_.Equals(other.category_)) return false;
       if (visibilityRestrictions_.Count != other.visibilityRestrictions_.Count) return false;
       for (int ix = 0; ix < visibilityRestrictions_.Count; ix++) { if (!object.Equals(visibilityRestrictions_[ix], other.visibilityRestrictions_[ix])) return false; }
+      if (hasGroupId != other.hasGroupId || hasGroupId && !groupId_.Equals(other.groupId_)) return false;
       return base.Equals(other);
     }
 
@@ -145,6 +158,7 @@ namespace Sh.Settings {
       PrintField("price", price_ != null, price_, writer);
       PrintField("category", true, category_, writer);
       PrintField("visibility_restrictions", visibilityRestrictions_, writer);
+      PrintField("group_id", hasGroupId, groupId_, writer);
       base.PrintTo(writer);
     }
   }

@@ -1,0 +1,24 @@
+namespace Sh.ClientCore.Scripts.ServerInteraction.Commands
+{
+    using System;
+    using Sh.ServerInteraction;
+
+    /// <summary>
+    /// Requests of the festivals to the server.
+    /// </summary>
+    public static class FestivalsCommands
+    {
+        /// <summary>
+        /// Asks the server to hold the festival good for a real-money purchase under the SKU;
+        /// onResponse gets any reply (STATUS when the good is reserved), onError a failed send.
+        /// </summary>
+        public static void SendReserveRealPurchaseGood(int shopGoodId, string sku, Action<BaseResponse> onResponse, Action<string> onError)
+        {
+            var request = new ExtendedGameRequest<ReserveRealPurchaseGoodRequest>(
+                BaseRequest.Types.Type.RESERVE_FESTIVAL_REAL_PURCHASE_GOOD, ReserveRealPurchaseGoodRequest.Cmd,
+                new ReserveRealPurchaseGoodRequest(shopGoodId, sku));
+            request.SetAnyResponseCompleteDelegate(onResponse, onError);
+            ServerConnector.Instance.Send(request);
+        }
+    }
+}

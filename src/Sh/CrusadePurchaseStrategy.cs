@@ -1,0 +1,14 @@
+namespace Sh
+{
+    /// <summary>
+    /// Buys a good of the crusade's shop. One instance serves every good.
+    /// </summary>
+    public class CrusadePurchaseStrategy : IPurchaseStrategy
+    {
+        public static readonly CrusadePurchaseStrategy Instance = new CrusadePurchaseStrategy();
+
+        private CrusadePurchaseStrategy()
+        {
+        }
+    }
+}

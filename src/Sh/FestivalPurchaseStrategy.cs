@@ -1,0 +1,15 @@
+namespace Sh
+{
+    /// <summary>
+    /// Buys a good of one festival shop.
+    /// </summary>
+    public class FestivalPurchaseStrategy : IPurchaseStrategy
+    {
+        private readonly FestivalShop _shop;
+
+        public FestivalPurchaseStrategy(FestivalShop shop)
+        {
+            _shop = shop;
+        }
+    }
+}

@@ -1,0 +1,14 @@
+namespace Sh
+{
+    /// <summary>
+    /// Buys a good of the normal shop for its price in resources. One instance serves every good.
+    /// </summary>
+    public class NormalPurchaseStrategy : IPurchaseStrategy
+    {
+        public static readonly NormalPurchaseStrategy Instance = new NormalPurchaseStrategy();
+
+        private NormalPurchaseStrategy()
+        {
+        }
+    }
+}

@@ -1,0 +1,28 @@
+namespace Sh
+{
+    using Settings;
+
+    /// <summary>
+    /// Shop good that sells a chest which can be bought again once its period has passed.
+    /// </summary>
+    public class PeriodicChestGoodEntity : BaseShopGoodEntity<PeriodicChestGood, PeriodicChestGoodEntity>
+    {
+        protected override PeriodicChestGood GetExtension(ShopGood shopGood)
+        {
+            return shopGood.GetExtension(PeriodicChestGood.Ext);
+        }
+
+        public override ShopGoodContentType GetShopGoodType()
+        {
+            return ShopGoodContentType.PeriodicChest;
+        }
+
+        /// <summary>
+        /// Seconds from a purchase until the chest can be bought again (from the settings).
+        /// </summary>
+        public int GetPeriodSeconds()
+        {
+            return ShopGoodExtension.PeriodSeconds;
+        }
+    }
+}

@@ -1,0 +1,15 @@
+namespace Sh
+{
+    /// <summary>
+    /// Buys a good whose resources are counted relative to the player's storage. One instance
+    /// serves every good.
+    /// </summary>
+    public class RelativeResourcePurchaseStrategy : IPurchaseStrategy
+    {
+        public static readonly RelativeResourcePurchaseStrategy Instance = new RelativeResourcePurchaseStrategy();
+
+        private RelativeResourcePurchaseStrategy()
+        {
+        }
+    }
+}

@@ -1,0 +1,26 @@
+#pragma warning disable 1591, 0612, 3021
+#region Designer generated code
+
+using pb = global::Google.ProtocolBuffers;
+using pbd = global::Google.ProtocolBuffers.Descriptors;
+namespace Sh.ServerInteraction {
+
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public static class FestivalRequests {
+    #region Extension registration
+    public static void RegisterAllExtensions(pb::ExtensionRegistry registry) {
+      registry.Add(global::Sh.ServerInteraction.ReserveRealPurchaseGoodRequest.Cmd);
+    }
+    #endregion
+    #region Static variables
+    internal static readonly object Descriptor;
+
+    static FestivalRequests() {
+      Descriptor = null;
+      global::Sh.ServerInteraction.ReserveRealPurchaseGoodRequest.Cmd = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseRequest, global::Sh.ServerInteraction.ReserveRealPurchaseGoodRequest>("Sh.ServerInteraction.ReserveRealPurchaseGoodRequest.cmd", global::Sh.ServerInteraction.BaseRequest.DefaultInstance, null, global::Sh.ServerInteraction.ReserveRealPurchaseGoodRequest.DefaultInstance, null, 351, pbd::FieldType.Message);
+    }
+    #endregion
+  }
+}
+
+#endregion Designer generated code

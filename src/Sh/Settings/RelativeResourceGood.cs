@@ -1,0 +1,71 @@
+#pragma warning disable 1591, 0612, 3021
+#region Designer generated code
+
+using pb = global::Google.ProtocolBuffers;
+using scg = global::System.Collections.Generic;
+using sco = global::System.Collections.ObjectModel;
+namespace Sh.Settings {
+
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed class RelativeResourceGood : pb::GeneratedMessageLite<RelativeResourceGood> {
+    private static readonly RelativeResourceGood defaultInstance = new RelativeResourceGood();
+    public const int ExtFieldNumber = 113;
+    public static pb::GeneratedExtensionLite<global::Sh.Settings.ShopGood, global::Sh.Settings.RelativeResourceGood> Ext;
+    static RelativeResourceGood() {
+      object.ReferenceEquals(global::Sh.Settings.Proto.ShopGoods.Descriptor, null);
+    }
+
+
+    public RelativeResourceGood() {
+    }
+
+    public RelativeResourceGood(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      uint tag;
+      while (input.ReadTag(out tag)) {
+        switch (tag) {
+          case 0: {
+            throw pb::InvalidProtocolBufferException.InvalidTag();
+          }
+          default: {
+            if (pb::WireFormat.IsEndGroupTag(tag)) {
+              return;
+            }
+            ParseUnknownField(input, extensionRegistry, tag);
+            break;
+          }
+        }
+      }
+    }
+
+    public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      return new RelativeResourceGood(input, extensionRegistry);
+    }
+
+    public static RelativeResourceGood DefaultInstance { get { return defaultInstance; } }
+    public override RelativeResourceGood DefaultInstanceForType { get { return DefaultInstance; } }
+
+
+    public override void WriteTo(pb::ICodedOutputStream output) {
+    }
+
+    public override int SerializedSize { get { return CalcSerializedSize(); } }
+
+    private int CalcSerializedSize() {
+      int size = 0;
+      return size;
+    }
+
+    public override int GetHashCode() { return 0; }
+
+    public override bool Equals(object obj) {
+      RelativeResourceGood other = obj as RelativeResourceGood;
+      if (other == null) return false;
+      return true;
+    }
+
+    public override void PrintTo(global::System.IO.TextWriter writer) {
+    }
+  }
+}
+
+#endregion Designer generated code
