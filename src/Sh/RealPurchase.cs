@@ -22,6 +22,11 @@ namespace Sh
         public float PriceUsd
         {
             get { return _skus != null ? _skus.PriceUsd : 0f; }
+        /// The store SKU on this player, the Android one (the stand-in player is no iOS device).
+        /// </summary>
+        public string GetSku()
+        {
+            return _skus == null ? null : _skus.AndroidSku;
         }
 
         public bool Equals(RealPurchase other)
