@@ -27,6 +27,7 @@ namespace Sh
 			Sh.ServerInteraction.Achievement.RegisterAllExtensions(instance);
 			Sh.ServerInteraction.Social.RegisterAllExtensions(instance);
 			Sh.Settings.RewardTypes.RegisterAllExtensions(instance);
+			Sh.Settings.Proto.LocationFeatures.RegisterAllExtensions(instance);
 		}
 	}
 }

@@ -9,7 +9,7 @@ using Sh.ServerInteraction.Commands;
 using Sh.Settings;
 using Sh.Settings.CraftRules;
 using Sh.Settings.CraftRules.Types;
-using Sh.Settings.LocationFeature.Types;
+using static Sh.Settings.LocationFeature.Types;
 using Sh.Settings.ProcessTimeCost.Types;
 using Sh.Storage;
 using Sh.UI;

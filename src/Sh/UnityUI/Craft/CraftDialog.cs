@@ -7,7 +7,7 @@ using Sh.Rooms;
 using Sh.ServerInteraction;
 using Sh.Settings;
 using Sh.Settings.CraftRules.Types;
-using Sh.Settings.LocationFeature.Types;
+using static Sh.Settings.LocationFeature.Types;
 using Sh.Settings.Resources.Types;
 using Sh.Storage;
 using Sh.UI;
