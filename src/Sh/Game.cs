@@ -1,4 +1,5 @@
 using Sh.Location;
+using Sh.ServerInteraction;
 using UnityEngine;
 
 namespace Sh
@@ -10,6 +11,12 @@ namespace Sh
 	public class Game : MonoBehaviour
 	{
 		public static Game Instance { get; private set; }
+
+		/// <summary>
+		/// The id of the character whose location is loaded, as the authorization the location is
+		/// built from names it; it stays after the scene is left, until the next location is built.
+		/// </summary>
+		public static int Id { get; private set; }
 
 		public LocationController Location { get; private set; }
 
@@ -50,6 +57,11 @@ namespace Sh
 		public void Init(ILocationFactory factory, LocationData locationData, CustomizeCastleManager customizeCastles)
 		{
 			LocationData = locationData;
+			AuthorizationResponse authorization = locationData.Response.GetExtension(AuthorizationResponse.Cmd);
+			if (authorization != null)
+			{
+				Id = authorization.CharacterId;
+			}
 			CustomizeCastles = customizeCastles;
 		}
 

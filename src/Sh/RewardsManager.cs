@@ -1,0 +1,56 @@
+using System.Collections.Generic;
+using System.Linq;
+using Sh.Settings;
+using Sh.Utils.Log;
+
+namespace Sh
+{
+	/// <summary>
+	/// Gives rewards the server has already granted to the player's location state. Nothing is
+	/// checked (capacity, location kind): the server's grant is authoritative.
+	/// </summary>
+	public static class RewardsManager
+	{
+		public static Reward CreateResourceReward(Settings.Resources resources)
+		{
+			var reward = new Reward(Reward.Types.Type.RESOURCES_REWARD);
+			reward.SetExtension(ResourcesReward.Ext, new ResourcesReward(resources));
+			return reward;
+		}
+
+		/// <summary>
+		/// Resource rewards are added to the location's resources, all the resources of every
+		/// reward at once. Other reward types arrive with the server's state of what they change.
+		/// </summary>
+		public static void GiveWithoutCheck(IEnumerable<Reward> rewards)
+		{
+			var resources = new List<KeyValuePair<ResourceType, int>>();
+
+			foreach (Reward reward in rewards)
+			{
+				if (reward == null)
+					continue;
+
+				if (reward.Type != Reward.Types.Type.RESOURCES_REWARD)
+				{
+					Logger.LogFormat("RewardsManager.GiveWithoutCheck {0} comes with the server's state", reward.Type);
+					continue;
+				}
+
+				ResourcesReward resourcesReward = reward.GetExtension(ResourcesReward.Ext);
+				if (resourcesReward == null || resourcesReward.Resources == null)
+				{
+					Logger.Error("RewardsManager.GiveWithoutCheck resources reward without resources");
+					continue;
+				}
+
+				resources.AddRange(resourcesReward.Resources.ValuesList.Select(value => new KeyValuePair<ResourceType, int>(value.Type, value.Value)));
+			}
+
+			if (resources.Count == 0)
+				return;
+
+			Game.Instance.Location.OurResources.DeltaResources(new ResourcesCollection(resources));
+		}
+	}
+}
