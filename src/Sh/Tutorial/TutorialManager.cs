@@ -30,6 +30,14 @@ namespace Sh.Tutorial
 		}
 
 		/// <summary>
+		/// Queues a subtutorial step; it plays when the steps scheduled before it have ended.
+		/// </summary>
+		public void ScheduleSubtutorial(TutorialStep step)
+		{
+			step.Schedule();
+		}
+
+		/// <summary>
 		/// A reload drops the running subtutorial; the main tutorial goes on from the state the
 		/// server sends after the reload.
 		/// </summary>

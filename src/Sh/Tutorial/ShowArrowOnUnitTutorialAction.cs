@@ -1,0 +1,21 @@
+namespace Sh.Tutorial
+{
+    /// <summary>
+    /// Points an arrow at a unit of the location (a newborn child, for example). It has no end of
+    /// its own: the arrow stays until its step is finished or a reload clears the tutorials.
+    /// </summary>
+    public class ShowArrowOnUnitTutorialAction : TutorialAction
+    {
+        public int UnitId { get; private set; }
+
+        public ShowArrowOnUnitTutorialAction(int unitId)
+        {
+            UnitId = unitId;
+        }
+
+        public override bool IsComplete()
+        {
+            return false;
+        }
+    }
+}
