@@ -22,6 +22,9 @@ namespace Sh
         public float PriceUsd
         {
             get { return _skus != null ? _skus.PriceUsd : 0f; }
+        }
+
+        /// <summary>
         /// The store SKU on this player, the Android one (the stand-in player is no iOS device).
         /// </summary>
         public string GetSku()
