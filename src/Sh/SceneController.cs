@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using Sh.Battle;
 using Sh.Battle.LoadingTasks;
+using BattleEmulation;
 using Sh.Loading.Tasks;
 using Sh.QualityOfLife;
 using Sh.ServerInteraction;
