@@ -9,6 +9,11 @@ public static class Localization
     private static readonly Dictionary<string, string> _texts = new Dictionary<string, string>();
 
     /// <summary>
+    /// The locale of the loaded texts.
+    /// </summary>
+    public static Sh.Core.Localization.Locale CurrentLocale { get; set; } = new Sh.Core.Localization.Locale("en");
+
+    /// <summary>
     /// Replaces the texts of the current locale.
     /// </summary>
     public static void Load(IDictionary<string, string> texts)
@@ -37,5 +42,15 @@ public static class Localization
         }
 
         return args != null && args.Length > 0 ? string.Format(text, args) : text;
+    }
+
+    /// <summary>
+    /// The text of the LID for a count (e.g. of days): the LID's own text for that count (lid.1) if
+    /// there is one, else the LID's text with the count put in.
+    /// </summary>
+    public static string GetDurationDependent(string lid, int count)
+    {
+        string text;
+        return _texts.TryGetValue(lid + "." + count, out text) ? string.Format(text, count) : Get(lid, count);
     }
 }

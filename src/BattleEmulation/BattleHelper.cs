@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
+using Sh.ServerInteraction;
 using Sh.Settings;
 
 namespace BattleEmulation {
@@ -44,6 +47,34 @@ namespace BattleEmulation {
                 return random.Range((double) range.Min, (double) range.Max) * baseValue;
             }
             return 0;
+        }
+
+        /// <summary>
+        /// The result as the defender sees it: the outcome turned over and the sides and
+        /// participants swapped; the attacker's changes are dropped, as they are not the viewer's.
+        /// </summary>
+        public static BattleResult SwitchSides(BattleResult result) {
+            var state = result.InitialState;
+            var objects = state.ObjectsList.Select(o => new Sh.ServerInteraction.BattleObject(o.Id,
+                o.Side == Sh.ServerInteraction.BattleObject.Types.Side.ATTACKER ? Sh.ServerInteraction.BattleObject.Types.Side.DEFENDER
+                    : o.Side == Sh.ServerInteraction.BattleObject.Types.Side.DEFENDER ? Sh.ServerInteraction.BattleObject.Types.Side.ATTACKER : o.Side,
+                o.Unit, o.WaveNum)).ToList();
+            var switchedState = new BattleInitialState(state.BattleType, objects, state.ModifiersList, state.Defender, state.Attacker);
+            return new BattleResult(result.Result == BattleResultType.WIN ? BattleResultType.DEFEAT : BattleResultType.WIN, switchedState);
+        }
+
+        /// <summary>
+        /// How many waves were passed: the (zero based) wave the last turn had reached; 0 without turns.
+        /// </summary>
+        public static int GetLastPassedWave(IList<BattleTurn> turns) {
+            return turns.Count == 0 ? 0 : turns[turns.Count - 1].WaveNum;
+        }
+
+        /// <summary>
+        /// The highest wave number of the objects (zero based); 0 without objects.
+        /// </summary>
+        public static int GetLastWaveNum(IEnumerable<Sh.ServerInteraction.BattleObject> objects) {
+            return objects.Select(o => o.WaveNum).DefaultIfEmpty(0).Max();
         }
     }
 }

@@ -592,7 +592,7 @@ namespace BattleEmulation {
 
       var changeAbility = abilityData.Ability.GetExtension(ChangeHealthAbility.Ext);
       var features = changeAbility == null
-        ? new List<ChangeHealthAbility.Types.Feature>()
+        ? new List<ChangeHealthAbility.Types.Feature>().AsReadOnly()
         : changeAbility.FeaturesList;
       
       if (features.Contains(ChangeHealthAbility.Types.Feature.MORTAL_DAMAGE)) {

@@ -9,6 +9,17 @@ namespace Sh
     /// </summary>
     public class AdsChestGoodEntity : BaseShopGoodEntity<AdsChestGood, AdsChestGoodEntity>
     {
+        /// <summary>
+        /// What the player can do with the chest now.
+        /// </summary>
+        public enum AdsChestState
+        {
+            CanWatch,
+            NotAvailable,
+            UnderCooldown,
+            CanClaimChest
+        }
+
         private AdsChestGoodEntry _entry;
 
         protected override AdsChestGood GetExtension(ShopGood shopGood)

@@ -45,9 +45,84 @@ namespace Sh
         protected abstract TExtension GetExtension(ShopGood shopGood);
 
         /// <summary>
+        /// The shop that sells the good, as the shop type; null for an entity made without one.
+        /// </summary>
+        public BaseShop GetShop()
+        {
+            return Shop as BaseShop;
+        }
+
+        /// <summary>
+        /// The good's real-money price; null for a good paid with resources.
+        /// </summary>
+        public virtual RealPurchase GetRealPurchase()
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// Buys the good: a good with an info dialog of its own opens it instead; one with a real-money
+        /// price goes to the store; others take their price off the location and run their purchase action.
+        /// </summary>
+        public void TryPurchase()
+        {
+            if (ShowDefaultPurchaseInfo() != null)
+            {
+                return;
+            }
+
+            var shop = GetShop();
+            if (!CanBuy() || (shop != null && !shop.CanPerformPurchase(this)))
+            {
+                return;
+            }
+
+            var realPurchase = GetRealPurchase();
+            if (realPurchase != null)
+            {
+                if (shop != null)
+                {
+                    shop.ProcessRealPurchaseGood(this, realPurchase);
+                }
+                return;
+            }
+
+            var price = GetPrice();
+            if (price != null && !Checkers.ComplexChecker.CheckAndShowDialog(Checkers.CheckerCaseFactory.CreateForHasEnoughResources(price, null), TryPurchase))
+            {
+                return;
+            }
+
+            var action = CreatePurchaseAction() as PurchaseAction;
+            if (action != null)
+            {
+                action.SendPurchaseToServer();
+            }
+
+            if (shop != null)
+            {
+                shop.PurchaseCompleted(this);
+            }
+
+            if (action != null)
+            {
+                action.ApplyChangesAfterPurchase();
+                action.NotifyAboutPurchase();
+            }
+        }
+
+        /// <summary>
         /// What buying the good does; a good without an action of its own has none.
         /// </summary>
         protected virtual IPurchaseAction CreatePurchaseAction()
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// Opens the good's own info dialog; a good without one shows none.
+        /// </summary>
+        protected virtual Sh.UnityUI.IPurchaseInfoDialog ShowDefaultPurchaseInfo()
         {
             return null;
         }

@@ -12,6 +12,11 @@ namespace Sh
             return shopGood.GetExtension(ChestGood.Ext);
         }
 
+        public Chest GetChest()
+        {
+            return DataHelper.GetChest(ShopGoodExtension.ChestId);
+        }
+
         public override ShopGoodContentType GetShopGoodType()
         {
             return ShopGoodContentType.Chest;

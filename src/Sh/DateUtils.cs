@@ -12,12 +12,11 @@ namespace Sh
 		private const int SecondsInDay = 24 * SecondsInHour;
 
 		/// <summary>
-		/// The two largest units of the span, from its first non-zero one: 93784 gives "1d 2h",
+		/// The partsCount (default 2) largest units of the span, from its first non-zero one: 93784 gives "1d 2h",
 		/// 3725 gives "1h 2m", 62 gives "1m 2s", 5 gives "5s". A negative span reads as "0s".
 		/// </summary>
-		public static string FormatSeconds(int seconds)
+		public static string FormatSeconds(int seconds, int partsCount = 2)
 		{
-			const int partsCount = 2;
 			if (seconds < 0)
 			{
 				seconds = 0;
@@ -50,6 +49,22 @@ namespace Sh
 			}
 
 			return string.Join(" ", parts);
+		}
+
+		/// <summary>
+		/// Whole days in the span: 172800 gives 2, 90000 gives 1.
+		/// </summary>
+		public static int GetDaysFromSeconds(int seconds)
+		{
+			return seconds / SecondsInDay;
+		}
+
+		/// <summary>
+		/// Seconds from local midnight of 1 Jan 1970 to the local time now.
+		/// </summary>
+		public static int NowToUnixTime()
+		{
+			return (int)(System.DateTime.Now - new System.DateTime(1970, 1, 1, 0, 0, 0, System.DateTimeKind.Local)).TotalSeconds;
 		}
 	}
 }

@@ -8,6 +8,8 @@ namespace Sh
 	/// </summary>
 	public static class DeviceUtils
 	{
+		public const string StoreUrlVariable = "GAME_STORE_URL";
+
 		/// <summary>
 		/// The platform's name as platform-specific file names carry it, e.g. "android".
 		/// </summary>
@@ -35,6 +37,20 @@ namespace Sh
 				return PlatformType.IOS_PLATFORM;
 			}
 			return PlatformType.WINDOWS_PLATFORM;
+		}
+
+		/// <summary>
+		/// Opens the game's page in the platform store, given by the GAME_STORE_URL environment variable.
+		/// </summary>
+		public static void OpenStoreOnApplication()
+		{
+			string url = Environment.GetEnvironmentVariable(StoreUrlVariable);
+			if (string.IsNullOrEmpty(url))
+			{
+				Utils.Log.Logger.Warning("No store page is set in " + StoreUrlVariable);
+				return;
+			}
+			UnityEngine.Application.OpenURL(url);
 		}
 	}
 }

@@ -21,5 +21,15 @@ namespace Sh
         {
             return ShopGoodExtension.DiamondId;
         }
+
+        public string GetLocalizedName()
+        {
+            return Localization.Get(DataHelper.GetDiamond(GetDiamondId()).Name);
+        }
+
+        public string GetLocalizedDescription()
+        {
+            return Localization.Get(DataHelper.GetDiamond(GetDiamondId()).Description);
+        }
     }
 }

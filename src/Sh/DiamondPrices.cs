@@ -36,5 +36,15 @@ namespace Sh
         {
             return realPurchase == null ? null : realPurchase.GetSku();
         }
+
+        /// <summary>
+        /// The store's price text of the purchase; empty while the store has not answered for its SKU.
+        /// </summary>
+        public string GetPrice(RealPurchase realPurchase)
+        {
+            string price;
+            string sku = GetSku(realPurchase);
+            return sku != null && _prices.TryGetValue(sku, out price) ? price : string.Empty;
+        }
     }
 }

@@ -63,5 +63,12 @@ namespace Sh
         {
             return 0;
         }
+
+        /// <summary>
+        /// Never bought.
+        /// </summary>
+        public void TryPurchase()
+        {
+        }
     }
 }

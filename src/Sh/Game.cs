@@ -1,6 +1,9 @@
+using System.Collections;
 using Sh.Location;
 using Sh.ServerInteraction;
+using Sh.UnityUI;
 using UnityEngine;
+using UnityEngine.UI;
 
 namespace Sh
 {
@@ -29,6 +32,19 @@ namespace Sh
 		public LocationTouchHandler TouchHandler { get; private set; }
 
 		/// <summary>
+		/// The location's behaviours stepped each game second while this location is shown.
+		/// </summary>
+		public TimedObjectCollection TimedGameObjectsCollection { get; private set; }
+
+		/// <summary>
+		/// True while the game has a location loaded.
+		/// </summary>
+		public static bool LocationExists()
+		{
+			return Instance != null && Instance.Location != null;
+		}
+
+		/// <summary>
 		/// True while a location is loaded and it is the player's own: the normal location is the
 		/// plain LocationController, the other kinds of location (a scouted one, ...) derive from it.
 		/// </summary>
@@ -42,12 +58,25 @@ namespace Sh
 			return !IsOurNormalLocation();
 		}
 
+		/// <summary>
+		/// The shown or cached main screen of the location, or null.
+		/// </summary>
+		public MainScreen GetMainScreen()
+		{
+			return Main.Instance.ScreenManager.GetScreen<MainScreen>();
+		}
+
 		private void Awake()
 		{
 			Instance = this;
 			Location = new LocationController();
 			CameraNavigator = gameObject.AddComponent<CameraNavigator>();
 			TouchHandler = gameObject.AddComponent<LocationTouchHandler>();
+			TimedGameObjectsCollection = new LocationTimedObjectCollection();
+			if (Main.Instance != null)
+			{
+				Main.Instance.TimeUpdater.StartUpdatingLocation(TimedGameObjectsCollection);
+			}
 		}
 
 		/// <summary>
@@ -63,6 +92,10 @@ namespace Sh
 				Id = authorization.CharacterId;
 			}
 			CustomizeCastles = customizeCastles;
+			if (IsOurNormalLocation())
+			{
+				Location.InitBattleMapViews();
+			}
 		}
 
 		/// <summary>
@@ -74,6 +107,33 @@ namespace Sh
 			TouchHandler.OnBeforeDestruction();
 		}
 
+		/// <summary>
+		/// Flies the sprite from one world point to another over half a second, under the root of
+		/// destroyLink; the flight ends early when destroyLink is destroyed.
+		/// </summary>
+		public void TryToPlayEffectWithSprite(Vector3 from, Vector3 to, Sprite icon, GameObject destroyLink)
+		{
+			if (icon == null || destroyLink == null)
+				return;
+			var effect = new GameObject("SpriteEffect", typeof(RectTransform));
+			effect.AddComponent<Image>().sprite = icon;
+			effect.transform.SetParent(destroyLink.transform.root, false);
+			effect.transform.position = from;
+			StartCoroutine(FlySpriteEffect(effect, from, to, destroyLink));
+		}
+
+		private IEnumerator FlySpriteEffect(GameObject effect, Vector3 from, Vector3 to, GameObject destroyLink)
+		{
+			const float duration = 0.5f;
+			for (float time = 0; time < duration && destroyLink != null && effect != null; time += Time.deltaTime)
+			{
+				effect.transform.position = Vector3.Lerp(from, to, time / duration);
+				yield return null;
+			}
+			if (effect != null)
+				Destroy(effect);
+		}
+
 		private void Update()
 		{
 			Location.Update();
@@ -83,6 +143,10 @@ namespace Sh
 		{
 			if (Instance == this)
 			{
+				if (Main.Instance != null)
+				{
+					Main.Instance.TimeUpdater.StopUpdatingLocation();
+				}
 				Instance = null;
 			}
 		}

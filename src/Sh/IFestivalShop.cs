@@ -6,5 +6,28 @@ namespace Sh
     /// </summary>
     public interface IFestivalShop : IShop
     {
+        int Id { get; }
+
+        Festivals.CurrencyShopSettings CurrencyShopSettings { get; set; }
+
+        void SetState(ServerInteraction.FestivalShopContentState state, int endTime);
+
+        LockableVoidEvent OnChanged { get; }
+
+        bool IsWaitForUpdate { get; }
+
+        Settings.FestivalShopVisual.Types.Type VisualSettingsType { get; }
+
+        Settings.FestivalShopVisual VisualSettings { get; }
+
+        ReplaceableGoodShopBehaviour ReplaceableGoods { get; }
+
+        int GetEndTime();
+
+        Shop.AdditionalShopWrapper GetShopWrapper();
+
+        UnityUI.IBannerData GetBanner();
+
+        System.Collections.Generic.List<IShopGoodEntity> GetShopGoods();
     }
 }

@@ -44,5 +44,10 @@ namespace Sh
         /// The shop group the good is shown in (the portal shows or hides whole groups).
         /// </summary>
         int GetGroupId();
+
+        /// <summary>
+        /// Buys the good the way its type and shop sell it.
+        /// </summary>
+        void TryPurchase();
     }
 }

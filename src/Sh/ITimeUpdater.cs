@@ -17,6 +17,11 @@ namespace Sh
 		void RemoveCollection(TimedObjectCollection collection);
 
 		/// <summary>
+		/// Steps the loaded location's collection, in place of any earlier one.
+		/// </summary>
+		void StartUpdatingLocation(TimedObjectCollection locationCollection);
+
+		/// <summary>
 		/// Stops stepping the loaded location's collection, e.g. when the location is unloaded.
 		/// </summary>
 		void StopUpdatingLocation();

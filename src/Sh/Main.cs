@@ -25,13 +25,14 @@ namespace Sh
 		private const float UserInactivityTimeout = 15f * 60f;
 
 		/// <summary>
-		/// Where a GUI element's template is loaded from until GuiFactory feeds the GUI system.
+		/// Where the registry of GUI templates is loaded from when the scene left it unassigned.
 		/// </summary>
-		private const string GuiTemplatesPath = "Gui/";
+		private const string GuiFactoryPath = "Prefabs/Gui/GuiFactory";
 
 		[SerializeField] private MaterialsCollection _materialsCollection;
 		[SerializeField] private SpriteStoragesCollection _spriteStorages;
 		[SerializeField] private StandaloneInputModuleImpl _inputModuleImpl;
+		[SerializeField] private GuiFactory _guiFactory;
 
 		private GuiManager _guiManager;
 		private TimeUpdater _timeUpdater;
@@ -42,6 +43,7 @@ namespace Sh
 		public static Main Instance { get; private set; }
 
 		public IGuiManager GuiManager { get { return _guiManager; } }
+		public GuiFactory GuiFactory { get { return _guiFactory; } }
 		public IMutableScreenManager ScreenManager { get { return _guiManager.ScreenManager; } }
 		public SceneController SceneController { get; private set; }
 		public ResourcesManager ResourcesManager { get; private set; }
@@ -89,7 +91,11 @@ namespace Sh
 			var guiObject = new GameObject("GUI", typeof(RectTransform));
 			guiObject.transform.SetParent(transform, false);
 			_guiManager = guiObject.AddComponent<GuiManager>();
-			_guiManager.Init(CreateGui);
+			if (_guiFactory == null)
+			{
+				_guiFactory = Instantiate(Resources.Load<GuiFactory>(GuiFactoryPath), transform);
+			}
+			_guiManager.Init(_guiFactory.CreateGui);
 
 			SceneController = new SceneController(_guiManager.ScreenManager);
 			TravelMap = new TravelMapManager();
@@ -204,20 +210,6 @@ namespace Sh
 				StopInputTimer();
 				SceneController.Reload(SceneController.ReloadReason.FromUserInactivity);
 			}
-		}
-
-		/// <summary>
-		/// Until GuiFactory feeds the GUI system, each element is cloned from the template loaded
-		/// under its type's name.
-		/// </summary>
-		private static GuiBase CreateGui(Type type)
-		{
-			var template = Resources.Load(GuiTemplatesPath + type.Name, type) as GuiBase;
-			if (template == null)
-			{
-				throw new Exception(string.Format("Can not load GuiBase object {0}", type));
-			}
-			return Instantiate(template);
 		}
 
 		/// <summary>

@@ -10,6 +10,11 @@ namespace Sh
     {
         private readonly HashSet<int> _newGoodIds = new HashSet<int>();
 
+        /// <summary>
+        /// Called when the set of new goods changes; callers may lock it to merge several changes.
+        /// </summary>
+        public readonly LockableVoidEvent ChangedEvent = new LockableVoidEvent();
+
         public bool IsNewGood(IShopGoodEntity shopGood)
         {
             return shopGood != null && _newGoodIds.Contains(shopGood.GetId().AsInt());
@@ -17,12 +22,18 @@ namespace Sh
 
         public void Add(IShopGoodEntity shopGood)
         {
-            _newGoodIds.Add(shopGood.GetId().AsInt());
+            if (_newGoodIds.Add(shopGood.GetId().AsInt()))
+            {
+                ChangedEvent.Call();
+            }
         }
 
         public void Remove(IShopGoodEntity shopGood)
         {
-            _newGoodIds.Remove(shopGood.GetId().AsInt());
+            if (_newGoodIds.Remove(shopGood.GetId().AsInt()))
+            {
+                ChangedEvent.Call();
+            }
         }
 
         /// <summary>

@@ -17,6 +17,19 @@ namespace Sh
             return ShopGoodContentType.PeriodicChest;
         }
 
+        public Chest GetChest()
+        {
+            return DataHelper.GetChest(ShopGoodExtension.ChestId);
+        }
+
+        /// <summary>
+        /// Seconds left until the chest can be bought again, 0 when it can be bought now.
+        /// </summary>
+        public int GetCooldown()
+        {
+            return GetShop().PeriodicChests.GetCooldown(this);
+        }
+
         /// <summary>
         /// Seconds from a purchase until the chest can be bought again (from the settings).
         /// </summary>

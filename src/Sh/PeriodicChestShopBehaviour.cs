@@ -51,6 +51,23 @@ namespace Sh
             EventsDispatcher.CallCooldownChanged(shopGood);
         }
 
+        /// <summary>
+        /// Seconds left until the good can be bought again, 0 when it is not on cooldown.
+        /// </summary>
+        public int GetCooldown(IShopGoodEntity shopGood)
+        {
+            int end;
+            return _cooldownEnds.TryGetValue(shopGood, out end) ? System.Math.Max(0, end - GameTime.ServerTime) : 0;
+        }
+
+        /// <summary>
+        /// Starts the good's cooldown at once, as a completed purchase does, before the server answers.
+        /// </summary>
+        public void UpdateCooldown(IShopGoodEntity shopGood)
+        {
+            PurchaseCompleted(shopGood);
+        }
+
         public override bool IsVisibleShopGood(IShopGoodEntity shopGood)
         {
             return true;

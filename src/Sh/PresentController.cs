@@ -4,7 +4,6 @@ using System.Linq;
 using Sh.Checkers;
 using Sh.Rewards;
 using Sh.ServerInteraction;
-using Sh.ServerInteraction.Rest;
 using Sh.Settings;
 using Sh.UI;
 using Sh.UnityUI;

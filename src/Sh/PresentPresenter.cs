@@ -2,6 +2,7 @@ using System;
 using Sh.ServerInteraction;
 using Sh.UnityUI;
 using Sh.UnityUI.GuiSystem;
+using Welrevel.UnityUI;
 
 namespace Sh {
   /// <summary>

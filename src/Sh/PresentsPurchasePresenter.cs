@@ -3,7 +3,9 @@ using Sh.Checkers;
 using Sh.Rewards;
 using Sh.ServerInteraction;
 using Sh.Settings;
+using static Sh.Settings.PresentSettings.Types;
 using Sh.UI;
+using Sh.UI.Windows;
 using Sh.UnityUI;
 using Sh.UnityUI.GuiSystem;
 

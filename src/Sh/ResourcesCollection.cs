@@ -40,9 +40,50 @@ namespace Sh
 		}
 
 		/// <summary>
+		/// Reads the resources of a reward or price of the game's settings; a missing one is empty.
+		/// </summary>
+		public static ResourcesCollection CreateFromData(Sh.Settings.Resources data)
+		{
+			ResourcesCollection result = new ResourcesCollection(new KeyValuePair<ResourceType, int>[0]);
+			if (data == null)
+				return result;
+			foreach (Sh.Settings.Resources.Types.ResourceValue value in data.ValuesList)
+			{
+				result.Add(value.Type, value.Value);
+			}
+			return result;
+		}
+
+		public bool IsEmpty()
+		{
+			return _values.Count == 0;
+		}
+
+		/// <summary>
+		/// Each resource as its localized name and amount, joined by the separator.
+		/// </summary>
+		public string ToString(string separator)
+		{
+			List<string> lines = new List<string>();
+			foreach (KeyValuePair<ResourceType, int> value in _values)
+			{
+				lines.Add(Localization.Get(DataHelper.GetResourceDescription(value.Key).Name) + " " + value.Value);
+			}
+			return string.Join(separator, lines);
+		}
+
+		/// <summary>
 		/// The amount of a type, 0 if it is not in the collection; setting replaces it (for
 		/// DataHelperTourney).
 		/// </summary>
+		/// <summary>
+		/// How many resource types the collection holds.
+		/// </summary>
+		public int Count
+		{
+			get { return _values.Count; }
+		}
+
 		public int this[ResourceType type]
 		{
 			get

@@ -31,14 +31,31 @@ namespace Sh
 		/// <summary>
 		/// False when the key was never saved.
 		/// </summary>
-		public bool LoadBool(string key)
+		public bool LoadBool(string key, bool defaultValue = false)
 		{
-			return PlayerPrefs.GetInt(GetFullKey(key), 0) != 0;
+			return PlayerPrefs.GetInt(GetFullKey(key), defaultValue ? 1 : 0) != 0;
 		}
 
 		public void SaveBool(string key, bool value)
 		{
 			PlayerPrefs.SetInt(GetFullKey(key), value ? 1 : 0);
+			PlayerPrefs.Save();
+		}
+
+		public int LoadInt(string key, int defaultValue)
+		{
+			return PlayerPrefs.GetInt(GetFullKey(key), defaultValue);
+		}
+
+		public void SaveInt(string key, int value)
+		{
+			PlayerPrefs.SetInt(GetFullKey(key), value);
+			PlayerPrefs.Save();
+		}
+
+		public void Delete(string key)
+		{
+			PlayerPrefs.DeleteKey(GetFullKey(key));
 			PlayerPrefs.Save();
 		}
 

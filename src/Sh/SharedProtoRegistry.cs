@@ -22,7 +22,11 @@ namespace Sh
 			Sh.ServerInteraction.CommandRequests.RegisterAllExtensions(instance);
 			Sh.ServerInteraction.FestivalRequests.RegisterAllExtensions(instance);
 			Sh.ServerInteraction.EquipmentRewards.RegisterAllExtensions(instance);
+			Sh.ServerInteraction.RewardExtensions.RegisterAllExtensions(instance);
+			Sh.ServerInteraction.ChestCommands.RegisterAllExtensions(instance);
 			Sh.Settings.Proto.ShopGoods.RegisterAllExtensions(instance);
+			Sh.Settings.Proto.ShopGoodsMore.RegisterAllExtensions(instance);
+			Sh.ServerInteraction.ShopOfferRequests.RegisterAllExtensions(instance);
 			Sh.ServerInteraction.CommandResponses.RegisterAllExtensions(instance);
 			Sh.ServerInteraction.Notifications.RegisterAllExtensions(instance);
 			Sh.ServerInteraction.Chat.RegisterAllExtensions(instance);
@@ -31,6 +35,7 @@ namespace Sh
 			Sh.ServerInteraction.Social.RegisterAllExtensions(instance);
 			Sh.Settings.RewardTypes.RegisterAllExtensions(instance);
 			Sh.Settings.Proto.LocationFeatures.RegisterAllExtensions(instance);
+			Sh.ServerInteraction.RateMe.RegisterAllExtensions(instance);
 		}
 	}
 }

@@ -1,10 +1,12 @@
+using Sh;
+using Sh.UnityUI;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
-using Welrevel.ResourceLoading.Icons;
+using Sh.ResourceLoading.Icons;
 using Welrevel.Settings;
 using Welrevel.UnityUI;
-using Welrevel.UnityUI.Portal;
+using Sh.UnityUI.Portal;
 
 namespace Welrevel
 {

@@ -11,5 +11,9 @@ namespace UnityEngine
 
         public int depth { get; set; }
 
+        public int antiAliasing { get; set; } = 1;
+
+        public bool autoGenerateMips { get; set; } = true;
+
     }
 }

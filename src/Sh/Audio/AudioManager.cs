@@ -11,6 +11,26 @@ namespace Sh.Audio
 	{
 		private readonly Dictionary<string, AudioClip> _cachedSounds = new Dictionary<string, AudioClip>();
 
+		/// <summary>
+		/// Plays a sound once; its clip is loaded from Resources/Sounds on first use.
+		/// </summary>
+		public void PlaySound(string soundId)
+		{
+			AudioClip clip;
+			if (!_cachedSounds.TryGetValue(soundId, out clip))
+			{
+				clip = Resources.Load<AudioClip>("Sounds/" + soundId);
+				_cachedSounds[soundId] = clip;
+			}
+			if (clip == null)
+			{
+				return;
+			}
+			AudioSource source = gameObject.AddComponent<AudioSource>();
+			source.clip = clip;
+			source.Play();
+		}
+
 		public void ResetCachedSounds()
 		{
 			_cachedSounds.Clear();

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Sh.ServerInteraction;
 using Sh.Settings;
+using PointState = Sh.ServerInteraction.TravelMapResponse.Types.PvePoint;
 
 namespace Sh.BattleMap
 {

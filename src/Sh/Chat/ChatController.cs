@@ -22,6 +22,13 @@ namespace Sh.Chat
 			this._channels.Clear();
 		}
 
+		private readonly ClanChatMessageFilter _clanFilter = new ClanChatMessageFilter();
+
+		public IClanChatMessageFilter GetClanFilter()
+		{
+			return this._clanFilter;
+		}
+
 		protected IMutableChannelChat GetOrCreate(ChatType type)
 		{
 			ChannelChat channel;

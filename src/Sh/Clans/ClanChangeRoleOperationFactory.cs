@@ -1,6 +1,7 @@
 using System;
 using Sh.ServerInteraction;
 using Sh.Utils.Log;
+using ClanMemberRole = Welrevel.ServerInteraction.ClanMemberRole;
 
 namespace Sh.Clans
 {

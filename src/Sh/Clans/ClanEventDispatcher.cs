@@ -11,5 +11,39 @@ namespace Sh.Clans
 		/// Raised when the player joins a clan, leaves it or moves to another one.
 		/// </summary>
 		public event Action PlayerEntersOrLeavesClan;
+
+		/// <summary>
+		/// Raised when the player's clan or its info changes.
+		/// </summary>
+		public event Action PlayerClanChanged;
+
+		/// <summary>
+		/// Raised with the clan the server described after RequestClanInfo.
+		/// </summary>
+		public event Action<IClanDataFull> ClanInfoReceived;
+
+		public void DispatchPlayerEntersOrLeavesClan()
+		{
+			if (PlayerEntersOrLeavesClan != null)
+			{
+				PlayerEntersOrLeavesClan();
+			}
+		}
+
+		public void DispatchPlayerClanChanged()
+		{
+			if (PlayerClanChanged != null)
+			{
+				PlayerClanChanged();
+			}
+		}
+
+		public void DispatchClanInfoReceived(IClanDataFull clan)
+		{
+			if (ClanInfoReceived != null)
+			{
+				ClanInfoReceived(clan);
+			}
+		}
 	}
 }

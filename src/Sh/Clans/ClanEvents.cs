@@ -8,6 +8,7 @@ using Sh.ClientCore.Scripts.Clans.Events;
 using Sh.ServerInteraction;
 using Sh.Utils.Log;
 using Log = Sh.Utils.Log;
+using ClanMemberRole = Welrevel.ServerInteraction.ClanMemberRole;
 
 namespace Sh.Clans
 {

@@ -1,4 +1,8 @@
+using System.Linq;
 using Sh.Clans.ClanWars;
+using Sh.Clans.Data;
+using Sh.ServerInteraction;
+using Sh.Utils.Log;
 
 namespace Sh.Clans
 {
@@ -14,6 +18,8 @@ namespace Sh.Clans
 		private ClanWarsInfo _clanWars = new ClanWarsInfo();
 
 		private IClanData _playerClan;
+
+		private readonly ClanDonateSystem _donateSystem = new ClanDonateSystem();
 
 		public ClanEventDispatcher EventDispatcher
 		{
@@ -36,10 +42,109 @@ namespace Sh.Clans
 			return this._playerClan ?? NoClan;
 		}
 
+		public bool IsPlayerInClan()
+		{
+			return this.GetPlayerClanSafe().Id != 0;
+		}
+
+		public IClanData GetPlayerClan()
+		{
+			return this._playerClan;
+		}
+
+		/// <summary>
+		/// The player's role from the members of its clan; the default role when they are unknown.
+		/// </summary>
+		public ClanRole GetPlayerRole()
+		{
+			var member = this.GetPlayerClanSafe().ConvertToFullInfo().Members.FirstOrDefault(item => item.GameId == Game.Id);
+			return member != null ? member.Role : DataHelper.Clans.GetDefaultRole();
+		}
+
+		public void RequestClanInfo(int clanId)
+		{
+			this.Send(BaseRequest.Types.Type.GET_CLAN_INFO, ClanInfoRequest.Cmd, new ClanInfoRequest(clanId));
+		}
+
+		public void TryJoinClan(IClanData clan)
+		{
+			this.Send(BaseRequest.Types.Type.JOIN_CLAN, JoinClanRequest.Cmd, new JoinClanRequest(clan.Id));
+		}
+
+		public void LeaveClan()
+		{
+			if (!this.IsPlayerInClan())
+			{
+				return;
+			}
+
+			var request = new ExtendedGameRequest<LeaveClanRequest>(BaseRequest.Types.Type.LEAVE_CLAN, LeaveClanRequest.Cmd,
+				new LeaveClanRequest(this._playerClan.Id));
+			request.SetAnyResponseCompleteDelegate(delegate(BaseResponse response)
+			{
+				this.SetPlayerClan(null);
+			}, delegate(string error)
+			{
+				Logger.Warning("ClanManager.LeaveClan: " + error);
+			});
+			ServerConnector.Instance.Send(request);
+		}
+
+		public ClanDonateSystem GetDonateSystem()
+		{
+			return this._donateSystem;
+		}
+
 		public void Dispose()
 		{
 			this._playerClan = null;
 			this._clanWars = new ClanWarsInfo();
+		}
+
+		/// <summary>
+		/// A reply that lists the player among the members makes that clan the player's clan.
+		/// </summary>
+		private void Send<T>(BaseRequest.Types.Type type, Google.ProtocolBuffers.GeneratedExtensionLite<BaseRequest, T> cmd, T message)
+			where T : Google.ProtocolBuffers.IMessageLite
+		{
+			var request = new ExtendedGameRequest<T>(type, cmd, message);
+			request.SetAnyResponseCompleteDelegate(delegate(BaseResponse response)
+			{
+				var info = response.GetExtension(ClanInfoResponse.Cmd);
+				if (info == null)
+				{
+					Logger.Warning("ClanManager: no clan info in the response of type " + response.Type);
+					return;
+				}
+
+				var members = info.MembersList.Select(entry => new ClanMember(entry.Character.ClanMember.Role, entry.Character,
+					new ClanMember.Stats {ClanResources = entry.ClanResources, Donations = entry.Donations}, entry.Character.ClanMember.JoinTime));
+				var clan = new ClanData(info.ClanInfo, members);
+				if (clan.Members.Any(member => member.GameId == Game.Id))
+				{
+					this.SetPlayerClan(clan);
+				}
+				else if (this._playerClan != null && this._playerClan.Id == clan.Id)
+				{
+					this.SetPlayerClan(null);
+				}
+				this._eventDispatcher.DispatchClanInfoReceived(clan);
+			}, delegate(string error)
+			{
+				Logger.Warning("ClanManager: " + error);
+			});
+			ServerConnector.Instance.Send(request);
+		}
+
+		private void SetPlayerClan(IClanData clan)
+		{
+			var entersOrLeaves = this.GetPlayerClanSafe().Id != (clan != null ? clan.Id : 0);
+			this._playerClan = clan;
+			if (entersOrLeaves)
+			{
+				this._eventDispatcher.DispatchPlayerEntersOrLeavesClan();
+			}
+			this._eventDispatcher.DispatchPlayerClanChanged();
 		}
 
 		private class EmptyClan : IClanData
@@ -50,6 +155,41 @@ namespace Sh.Clans
 				{
 					return 0;
 				}
+			}
+
+			public string Name
+			{
+				get { return string.Empty; }
+			}
+
+			public ClanInfo.Types.ClanEmblem Emblem
+			{
+				get { return null; }
+			}
+
+			public ClanInvitePolicy InvitePolicy
+			{
+				get { return ClanInvitePolicy.OPEN; }
+			}
+
+			public int MembersCount
+			{
+				get { return 0; }
+			}
+
+			public int MaxMembersCount
+			{
+				get { return 0; }
+			}
+
+			public int Rating
+			{
+				get { return 0; }
+			}
+
+			public IClanDataFull ConvertToFullInfo()
+			{
+				return new ClanData(ClanInfo.DefaultInstance);
 			}
 		}
 	}

@@ -1,5 +1,4 @@
 using System;
-using Sh.Analytics;
 using Sh.ServerInteraction;
 using Sh.Settings;
 using Sh.UnityUI.GuiSystem;

@@ -1,3 +1,5 @@
+using Sh.ServerInteraction;
+
 namespace Sh.Clans
 {
 	/// <summary>
@@ -6,5 +8,19 @@ namespace Sh.Clans
 	public interface IClanData
 	{
 		int Id { get; }
+
+		string Name { get; }
+
+		ClanInfo.Types.ClanEmblem Emblem { get; }
+
+		ClanInvitePolicy InvitePolicy { get; }
+
+		int MembersCount { get; }
+
+		int MaxMembersCount { get; }
+
+		int Rating { get; }
+
+		IClanDataFull ConvertToFullInfo();
 	}
 }

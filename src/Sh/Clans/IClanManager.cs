@@ -16,6 +16,20 @@ namespace Sh.Clans
 		/// </summary>
 		IClanData GetPlayerClanSafe();
 
+		bool IsPlayerInClan();
+
+		IClanData GetPlayerClan();
+
+		ClanRole GetPlayerRole();
+
+		void RequestClanInfo(int clanId);
+
+		void TryJoinClan(IClanData clan);
+
+		void LeaveClan();
+
+		ClanDonateSystem GetDonateSystem();
+
 		void Dispose();
 	}
 }

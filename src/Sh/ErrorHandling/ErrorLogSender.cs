@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using System.Text;
 using System.Text.RegularExpressions;
 using Ionic.Zlib;
-using MobileApi;
-using Sh.Logic.Statistics;
 using Sh.ServerInteraction;
 using Sh.Utils.Log;
 using UnityEngine;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using MobileApi;
 using Sh.UI;
 using Sh.Utils.Log;
 using UnityEngine;

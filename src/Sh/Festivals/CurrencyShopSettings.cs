@@ -14,5 +14,7 @@ namespace Sh.Festivals
         }
 
         public CurrencyShopFestivalContent.Types.GuiType ShopGuiType { get; private set; }
+
+        public int CommanderPathId { get; set; }
     }
 }

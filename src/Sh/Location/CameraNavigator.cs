@@ -1,3 +1,4 @@
+using Shared.Scripts.UnityCore.Types;
 using UnityEngine;
 
 namespace Sh.Location
@@ -21,6 +22,35 @@ namespace Sh.Location
         private bool _isMoving;
         private Vector3 _lastMoveDelta;
         private Vector3 _inertiaVelocity;
+
+        private int _hideRequests;
+
+        /// <summary>
+        /// Switches the location camera off until every request given out is unlocked, so screens over the location
+        /// don't pay for drawing it.
+        /// </summary>
+        public LockRequest HideLocationForPerformance()
+        {
+            _hideRequests++;
+            SetLocationCameraEnabled(false);
+            return new LockRequest(() =>
+            {
+                _hideRequests--;
+                if (_hideRequests == 0)
+                {
+                    SetLocationCameraEnabled(true);
+                }
+            });
+        }
+
+        private void SetLocationCameraEnabled(bool enabled)
+        {
+            var locationCamera = LocationCamera;
+            if (locationCamera != null)
+            {
+                locationCamera.enabled = enabled;
+            }
+        }
 
         private Camera LocationCamera
         {

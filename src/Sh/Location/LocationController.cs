@@ -1,7 +1,9 @@
+using Sh.BattleMap;
 using Sh.LocationState;
 using Sh.RandomEvents;
 using Sh.Rooms;
 using Sh.SeasonEvents;
+using Sh.UI.BattleMap;
 
 namespace Sh.Location
 {
@@ -28,6 +30,13 @@ namespace Sh.Location
 
         public LocationEditor Editor { get; private set; }
 
+        public InvasionController Invasions { get; private set; }
+
+        /// <summary>
+        /// The 3D battle maps; only the player's own location has them (null elsewhere).
+        /// </summary>
+        public BattleMapViewController BattleMapViews { get; private set; }
+
         /// <summary>
         /// The location switches its own states: read by the screens that leave to another state.
         /// </summary>
@@ -43,6 +52,13 @@ namespace Sh.Location
             SeasonEventsManager = new SeasonEventsManager();
             RandomEventsManager = new RandomEventsManager();
             Editor = new LocationEditor();
+            Invasions = new InvasionController();
+        }
+
+        public void InitBattleMapViews()
+        {
+            BattleMapViews = new BattleMapViewController();
+            BattleMapViews.Init();
         }
 
         /// <summary>

@@ -119,6 +119,9 @@ namespace Sh.Location
 					return new TimeReductionFeatureIntegrator(type, OnFeatureChanged, OnBeforeFeatureChange);
 				case LocationFeature.Types.FeatureType.ADDITIONAL_FRIENDS_GIFT:
 					return new AdditionalValueFeatureIntegrator(type, OnFeatureChanged, OnBeforeFeatureChange);
+				case LocationFeature.Types.FeatureType.BONUS_RESOURCE_ATTACK_PREMIUM:
+				case LocationFeature.Types.FeatureType.BONUS_RESOURCE_BATTLE_PREMIUM:
+					return new BonusResourcesCoefficients(type, OnFeatureChanged, OnBeforeFeatureChange);
 				default:
 					return new LocationFeatureIntegrator(type, OnFeatureChanged, OnBeforeFeatureChange);
 			}

@@ -17,6 +17,7 @@ using Sh.Utils;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
+using Welrevel.UnityUI;
 using static Units.ClickActivityHolderHelper;
 
 namespace Sh.LocationState

@@ -5,6 +5,7 @@ using Sh.UnityUI.GuiSystem;
 using Scripts.UnityUI.Dialogs.AdminMessages;
 using UnityEngine;
 using UnityEngine.UI;
+using Sh.ClientCore.Utility;
 
 
 namespace Sh.Lottery

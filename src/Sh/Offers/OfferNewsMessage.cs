@@ -3,6 +3,7 @@ using Sh.News;
 using Sh.ServerInteraction;
 using Sh.Settings;
 using Sh.UI;
+using Sh.UnityUI;
 using Sh.UnityUI.Dialogs.News;
 using Sh.UnityUI.GuiSystem;
 using Sh.Utils.Log;

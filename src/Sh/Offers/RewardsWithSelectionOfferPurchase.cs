@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Sh.ServerInteraction;
 using Sh.Settings;
+using Sh.UI.Shop;
 using UnityEngine;
 
 namespace Sh.Offers

@@ -24,5 +24,13 @@ namespace Sh.Player
 			get;
 			private set;
 		}
+
+		/// <summary>
+		/// The player as other players see it, e.g. as the sender of a present.
+		/// </summary>
+		public CharacterWithClanInfo AsCharacterWithClanProto()
+		{
+			return new CharacterWithClanInfo(new Character(this.Id, this.Name, isOnline: true));
+		}
 	}
 }

@@ -19,6 +19,36 @@ namespace Sh.Restrictions
             _restrictions = restrictions == null ? new List<Restriction>() : restrictions.ToList();
         }
 
+        private readonly RestrictionContext _context;
+
+        /// <summary>
+        /// A collection checked always in the same context, by IsComplete.
+        /// </summary>
+        public RestrictionsCollection(IEnumerable<Restriction> restrictions, RestrictionContext context) : this(restrictions)
+        {
+            _context = context;
+        }
+
+        public bool IsComplete()
+        {
+            return Check(_context);
+        }
+
+        public IEnumerable<string> GetAllRestrictionDescriptions()
+        {
+            return _restrictions.Select(restriction => Localization.Get(restriction.Description));
+        }
+
+        /// <summary>
+        /// Whether all are met, with the descriptions of those that are not.
+        /// </summary>
+        public RestrictionsCheckResult CheckOrGetNotCompletedDescriptions(RestrictionContext context)
+        {
+            return new RestrictionsCheckResult(_restrictions
+                .Where(restriction => IsMet(restriction, context) == (restriction.HasNegate && restriction.Negate))
+                .Select(restriction => Localization.Get(restriction.Description)).ToList());
+        }
+
         public bool Check(RestrictionContext context)
         {
             return _restrictions.All(restriction => IsMet(restriction, context) != (restriction.HasNegate && restriction.Negate));

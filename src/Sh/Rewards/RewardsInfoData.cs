@@ -5,6 +5,7 @@ using JetBrains.Annotations;
 using Sh.Rewards.Helpers;
 using Sh.ServerInteraction;
 using Sh.Settings;
+using RewardElement = Welrevel.Settings.RewardElement;
 
 namespace Sh.Rewards
 {

@@ -13,6 +13,11 @@ namespace Sh.Rooms
     {
         private readonly List<RoomBase> _rooms = new List<RoomBase>();
 
+        /// <summary>
+        /// A room of the location has finished its construction.
+        /// </summary>
+        public event System.Action<RoomBase> OnRoomConstructionComplete;
+
         public void Add(RoomBase room)
         {
             if (!_rooms.Contains(room))

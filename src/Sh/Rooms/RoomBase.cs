@@ -39,5 +39,13 @@ namespace Sh.Rooms
 
             return _buildState;
         }
+
+        /// <summary>
+        /// The workshop state of a workshop room, or null for any other room.
+        /// </summary>
+        public WorkshopRoomStateHolder GetWorkshop()
+        {
+            return GetComponent<WorkshopRoomStateHolder>();
+        }
     }
 }

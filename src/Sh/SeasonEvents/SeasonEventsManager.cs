@@ -9,6 +9,7 @@ namespace Sh.SeasonEvents
     public class SeasonEventsManager
     {
         private SeasonEvent _currentEvent;
+        private int _pveZoneRefreshTime;
 
         public event Action OnEventEnd;
 
@@ -23,6 +24,41 @@ namespace Sh.SeasonEvents
         public SeasonEvent GetCurrentEvent()
         {
             return _currentEvent;
+        }
+
+        /// <summary>
+        /// Takes the server's state: starts the event it names, or ends the running one when it names none.
+        /// </summary>
+        public void Init(Sh.ServerInteraction.SeasonEventState state)
+        {
+            _pveZoneRefreshTime = state.PveZoneRefreshTime;
+            SeasonEvent seasonEvent = null;
+            if (state.HasEventName)
+            {
+                foreach (SeasonEvent candidate in DataHelper.SeasonEvents.EventsList)
+                {
+                    if (candidate.Name == state.EventName)
+                    {
+                        seasonEvent = candidate;
+                    }
+                }
+            }
+            if (seasonEvent != null)
+            {
+                Start(seasonEvent);
+            }
+            else
+            {
+                End();
+            }
+        }
+
+        /// <summary>
+        /// Seconds until the event's PvE zone is refreshed, 0 once it is due.
+        /// </summary>
+        public int GetTimeToPveZoneRefresh()
+        {
+            return Math.Max(_pveZoneRefreshTime - GameTime.ServerTime, 0);
         }
 
         public void Start(SeasonEvent seasonEvent)

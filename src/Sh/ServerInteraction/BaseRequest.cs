@@ -112,6 +112,16 @@ namespace Sh.ServerInteraction {
         RESERVE_FESTIVAL_REAL_PURCHASE_GOOD = 41,
         APPLY_NOTIFICATION = 42,
         COMPLETE_OFFER = 43,
+        SET_RATE_ME_STATE = 44,
+        SELECT_OFFER_REWARD = 45,
+        GET_CLAN_WAR_SQUADS_IN_POINT = 46,
+        OPEN_CHEST = 47,
+        OPEN_PERIODIC_CHEST = 48,
+        GET_CLAN_INFO = 49,
+        JOIN_CLAN = 50,
+        LEAVE_CLAN = 51,
+        SEND_PRESENT = 52,
+        REMOVE_PRESENT = 53,
       }
 
     }

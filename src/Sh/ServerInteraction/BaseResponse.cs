@@ -88,6 +88,7 @@ namespace Sh.ServerInteraction {
         FIND_FRIENDS = 25,
         GIFTS_STATE = 26,
         NEW_GIFT_WAS_DELIVERED = 27,
+        RATE_ME_STATE = 28,
       }
 
     }

@@ -14,6 +14,7 @@ namespace Sh.ServerInteraction {
     private sco::ReadOnlyCollection<global::Sh.ServerInteraction.BattleObject> objects_;
     private sco::ReadOnlyCollection<global::Sh.Settings.BattleModifier> modifiers_;
     private global::Sh.ServerInteraction.BattleInitialState.Types.Participant attacker_;
+    private global::Sh.ServerInteraction.BattleInitialState.Types.Participant defender_;
 
     private BattleInitialState() {
       objects_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.BattleObject>();
@@ -24,11 +25,13 @@ namespace Sh.ServerInteraction {
         global::Sh.Settings.BattleType battleType = global::Sh.Settings.BattleType.UNKNOWN_BATTLE_TYPE,
         scg::IList<global::Sh.ServerInteraction.BattleObject> objects = null,
         scg::IList<global::Sh.Settings.BattleModifier> modifiers = null,
-        global::Sh.ServerInteraction.BattleInitialState.Types.Participant attacker = null) {
+        global::Sh.ServerInteraction.BattleInitialState.Types.Participant attacker = null,
+        global::Sh.ServerInteraction.BattleInitialState.Types.Participant defender = null) {
       this.battleType_ = battleType;
       this.objects_ = objects == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.BattleObject>() : new sco::ReadOnlyCollection<global::Sh.ServerInteraction.BattleObject>(objects);
       this.modifiers_ = modifiers == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.BattleModifier>() : new sco::ReadOnlyCollection<global::Sh.Settings.BattleModifier>(modifiers);
       this.attacker_ = attacker;
+      this.defender_ = defender;
     }
 
     public BattleInitialState(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -49,6 +52,7 @@ namespace Sh.ServerInteraction {
           case 18: { objects_ = input.ReadMessageArray<global::Sh.ServerInteraction.BattleObject>(tag, global::Sh.ServerInteraction.BattleObject.DefaultInstance, extensionRegistry); break; }
           case 26: { modifiers_ = input.ReadMessageArray<global::Sh.Settings.BattleModifier>(tag, global::Sh.Settings.BattleModifier.DefaultInstance, extensionRegistry); break; }
           case 34: { attacker_ = input.ReadMessage(global::Sh.ServerInteraction.BattleInitialState.Types.Participant.DefaultInstance, extensionRegistry); break; }
+          case 42: { defender_ = input.ReadMessage(global::Sh.ServerInteraction.BattleInitialState.Types.Participant.DefaultInstance, extensionRegistry); break; }
         }
       }
       if (objects_ == null) {
@@ -74,13 +78,19 @@ namespace Sh.ServerInteraction {
         private static readonly Participant defaultInstance = new Participant();
 
         private int id_;
+        private string name_;
+        private global::Sh.ServerInteraction.ClanInfo clan_;
 
         private Participant() {
         }
 
         public Participant(
-            int id = 0) {
+            int id = 0,
+            string name = null,
+            global::Sh.ServerInteraction.ClanInfo clan = null) {
           this.id_ = id;
+          this.name_ = name;
+          this.clan_ = clan;
         }
 
         public Participant(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -98,6 +108,8 @@ namespace Sh.ServerInteraction {
                 break;
               }
               case 8: { input.ReadInt32(out id_); break; }
+              case 18: { input.ReadString(out name_); break; }
+              case 26: { clan_ = input.ReadMessage(global::Sh.ServerInteraction.ClanInfo.DefaultInstance, extensionRegistry); break; }
             }
           }
         }
@@ -110,9 +122,14 @@ namespace Sh.ServerInteraction {
         public override Participant DefaultInstanceForType { get { return DefaultInstance; } }
 
         public int Id { get { return id_; } }
+        public string Name { get { return name_; } }
+        public bool HasClan { get { return clan_ != null; } }
+        public global::Sh.ServerInteraction.ClanInfo Clan { get { return clan_; } }
 
         public override void WriteTo(pb::ICodedOutputStream output) {
           output.WriteInt32(1, id_);
+          if (name_ != null) { output.WriteString(2, name_); }
+          if (clan_ != null) { output.WriteMessage(3, clan_); }
         }
 
         public override int SerializedSize { get { return CalcSerializedSize(); } }
@@ -120,6 +137,8 @@ namespace Sh.ServerInteraction {
         private int CalcSerializedSize() {
           int size = 0;
           size += pb::CodedOutputStream.ComputeInt32Size(1, id_);
+          if (name_ != null) { size += pb::CodedOutputStream.ComputeStringSize(2, name_); }
+          if (clan_ != null) { size += pb::CodedOutputStream.ComputeMessageSize(3, clan_); }
           return size;
         }
 
@@ -129,11 +148,15 @@ namespace Sh.ServerInteraction {
           Participant other = obj as Participant;
           if (other == null) return false;
           if (!id_.Equals(other.id_)) return false;
+          if (!object.Equals(name_, other.name_)) return false;
+          if (!object.Equals(clan_, other.clan_)) return false;
           return true;
         }
 
         public override void PrintTo(global::System.IO.TextWriter writer) {
           PrintField("id", true, id_, writer);
+          PrintField("name", name_ != null, name_, writer);
+          PrintField("clan", clan_ != null, clan_, writer);
         }
       }
 
@@ -146,12 +169,14 @@ namespace Sh.ServerInteraction {
     public bool ModifiersNullOrEmpty { get { return modifiers_.Count == 0; } }
     public sco::ReadOnlyCollection<global::Sh.Settings.BattleModifier> ModifiersList { get { return modifiers_; } }
     public global::Sh.ServerInteraction.BattleInitialState.Types.Participant Attacker { get { return attacker_; } }
+    public global::Sh.ServerInteraction.BattleInitialState.Types.Participant Defender { get { return defender_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       output.WriteEnum(1, (int) battleType_, battleType_);
       if (objects_.Count > 0) { output.WriteMessageArray(2, objects_); }
       if (modifiers_.Count > 0) { output.WriteMessageArray(3, modifiers_); }
       if (attacker_ != null) { output.WriteMessage(4, attacker_); }
+      if (defender_ != null) { output.WriteMessage(5, defender_); }
     }
 
     public override int SerializedSize { get { return CalcSerializedSize(); } }
@@ -162,6 +187,7 @@ namespace Sh.ServerInteraction {
       foreach (global::Sh.ServerInteraction.BattleObject element in objects_) { size += pb::CodedOutputStream.ComputeMessageSize(2, element); }
       foreach (global::Sh.Settings.BattleModifier element in modifiers_) { size += pb::CodedOutputStream.ComputeMessageSize(3, element); }
       if (attacker_ != null) { size += pb::CodedOutputStream.ComputeMessageSize(4, attacker_); }
+      if (defender_ != null) { size += pb::CodedOutputStream.ComputeMessageSize(5, defender_); }
       return size;
     }
 
@@ -176,6 +202,7 @@ namespace Sh.ServerInteraction {
       if (modifiers_.Count != other.modifiers_.Count) return false;
       for (int ix = 0; ix < modifiers_.Count; ix++) { if (!object.Equals(modifiers_[ix], other.modifiers_[ix])) return false; }
       if (!object.Equals(attacker_, other.attacker_)) return false;
+      if (!object.Equals(defender_, other.defender_)) return false;
       return true;
     }
 
@@ -184,6 +211,7 @@ namespace Sh.ServerInteraction {
       PrintField("objects", objects_, writer);
       PrintField("modifiers", modifiers_, writer);
       PrintField("attacker", attacker_ != null, attacker_, writer);
+      PrintField("defender", defender_ != null, defender_, writer);
     }
   }
 }

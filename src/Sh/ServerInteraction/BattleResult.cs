@@ -15,15 +15,22 @@ namespace Sh.ServerInteraction {
 
     private global::Sh.Settings.BattleResultType result_ = global::Sh.Settings.BattleResultType.WIN;
     private global::Sh.ServerInteraction.BattleInitialState initialState_;
+    private global::Sh.ServerInteraction.BattleChanges attackerChanges_;
+    private sco::ReadOnlyCollection<global::Sh.ServerInteraction.BattleTurn> turns_;
 
     private BattleResult() {
+      turns_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.BattleTurn>();
     }
 
     public BattleResult(
         global::Sh.Settings.BattleResultType result = global::Sh.Settings.BattleResultType.WIN,
-        global::Sh.ServerInteraction.BattleInitialState initialState = null) {
+        global::Sh.ServerInteraction.BattleInitialState initialState = null,
+        global::Sh.ServerInteraction.BattleChanges attackerChanges = null,
+        scg::IList<global::Sh.ServerInteraction.BattleTurn> turns = null) {
       this.result_ = result;
       this.initialState_ = initialState;
+      this.attackerChanges_ = attackerChanges;
+      this.turns_ = turns == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.BattleTurn>() : new sco::ReadOnlyCollection<global::Sh.ServerInteraction.BattleTurn>(turns);
     }
 
     public BattleResult(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -42,7 +49,12 @@ namespace Sh.ServerInteraction {
           }
           case 8: { input.ReadEnum(ref result_); break; }
           case 18: { initialState_ = input.ReadMessage(global::Sh.ServerInteraction.BattleInitialState.DefaultInstance, extensionRegistry); break; }
+          case 26: { attackerChanges_ = input.ReadMessage(global::Sh.ServerInteraction.BattleChanges.DefaultInstance, extensionRegistry); break; }
+          case 34: { turns_ = input.ReadMessageArray<global::Sh.ServerInteraction.BattleTurn>(tag, global::Sh.ServerInteraction.BattleTurn.DefaultInstance, extensionRegistry); break; }
         }
+      }
+      if (turns_ == null) {
+        turns_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.BattleTurn>();
       }
     }
 
@@ -55,10 +67,16 @@ namespace Sh.ServerInteraction {
 
     public global::Sh.Settings.BattleResultType Result { get { return result_; } }
     public global::Sh.ServerInteraction.BattleInitialState InitialState { get { return initialState_; } }
+    public bool HasAttackerChanges { get { return attackerChanges_ != null; } }
+    public global::Sh.ServerInteraction.BattleChanges AttackerChanges { get { return attackerChanges_; } }
+    public bool TurnsNullOrEmpty { get { return turns_.Count == 0; } }
+    public sco::ReadOnlyCollection<global::Sh.ServerInteraction.BattleTurn> TurnsList { get { return turns_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       output.WriteEnum(1, (int) result_, result_);
       if (initialState_ != null) { output.WriteMessage(2, initialState_); }
+      if (attackerChanges_ != null) { output.WriteMessage(3, attackerChanges_); }
+      if (turns_.Count > 0) { output.WriteMessageArray(4, turns_); }
     }
 
     public override int SerializedSize { get { return CalcSerializedSize(); } }
@@ -67,6 +85,8 @@ namespace Sh.ServerInteraction {
       int size = 0;
       size += pb::CodedOutputStream.ComputeEnumSize(1, (int) result_);
       if (initialState_ != null) { size += pb::CodedOutputStream.ComputeMessageSize(2, initialState_); }
+      if (attackerChanges_ != null) { size += pb::CodedOutputStream.ComputeMessageSize(3, attackerChanges_); }
+      foreach (global::Sh.ServerInteraction.BattleTurn element in turns_) { size += pb::CodedOutputStream.ComputeMessageSize(4, element); }
       return size;
     }
 
@@ -77,12 +97,17 @@ namespace Sh.ServerInteraction {
       if (other == null) return false;
       if (!result_.Equals(other.result_)) return false;
       if (!object.Equals(initialState_, other.initialState_)) return false;
+      if (!object.Equals(attackerChanges_, other.attackerChanges_)) return false;
+      if (turns_.Count != other.turns_.Count) return false;
+      for (int ix = 0; ix < turns_.Count; ix++) { if (!object.Equals(turns_[ix], other.turns_[ix])) return false; }
       return true;
     }
 
     public override void PrintTo(global::System.IO.TextWriter writer) {
       PrintField("result", true, result_, writer);
       PrintField("initial_state", initialState_ != null, initialState_, writer);
+      PrintField("attacker_changes", attackerChanges_ != null, attackerChanges_, writer);
+      PrintField("turns", turns_, writer);
     }
   }
 }

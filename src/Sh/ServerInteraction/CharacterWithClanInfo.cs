@@ -14,13 +14,16 @@ namespace Sh.ServerInteraction {
     }
 
     private global::Sh.ServerInteraction.Character character_;
+    private global::Sh.ServerInteraction.ClanInfo clanInfo_;
 
     private CharacterWithClanInfo() {
     }
 
     public CharacterWithClanInfo(
-        global::Sh.ServerInteraction.Character character = null) {
+        global::Sh.ServerInteraction.Character character = null,
+        global::Sh.ServerInteraction.ClanInfo clanInfo = null) {
       this.character_ = character;
+      this.clanInfo_ = clanInfo;
     }
 
     public CharacterWithClanInfo(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -38,6 +41,7 @@ namespace Sh.ServerInteraction {
             break;
           }
           case 10: { character_ = input.ReadMessage(global::Sh.ServerInteraction.Character.DefaultInstance, extensionRegistry); break; }
+          case 18: { clanInfo_ = input.ReadMessage(global::Sh.ServerInteraction.ClanInfo.DefaultInstance, extensionRegistry); break; }
         }
       }
     }
@@ -50,9 +54,12 @@ namespace Sh.ServerInteraction {
     public override CharacterWithClanInfo DefaultInstanceForType { get { return DefaultInstance; } }
 
     public global::Sh.ServerInteraction.Character Character { get { return character_; } }
+    public bool HasClanInfo { get { return clanInfo_ != null; } }
+    public global::Sh.ServerInteraction.ClanInfo ClanInfo { get { return clanInfo_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       if (character_ != null) { output.WriteMessage(1, character_); }
+      if (clanInfo_ != null) { output.WriteMessage(2, clanInfo_); }
     }
 
     public override int SerializedSize { get { return CalcSerializedSize(); } }
@@ -60,6 +67,7 @@ namespace Sh.ServerInteraction {
     private int CalcSerializedSize() {
       int size = 0;
       if (character_ != null) { size += pb::CodedOutputStream.ComputeMessageSize(1, character_); }
+      if (clanInfo_ != null) { size += pb::CodedOutputStream.ComputeMessageSize(2, clanInfo_); }
       return size;
     }
 
@@ -69,11 +77,13 @@ namespace Sh.ServerInteraction {
       CharacterWithClanInfo other = obj as CharacterWithClanInfo;
       if (other == null) return false;
       if (!object.Equals(character_, other.character_)) return false;
+      if (!object.Equals(clanInfo_, other.clanInfo_)) return false;
       return true;
     }
 
     public override void PrintTo(global::System.IO.TextWriter writer) {
       PrintField("character", character_ != null, character_, writer);
+      PrintField("clan_info", clanInfo_ != null, clanInfo_, writer);
     }
   }
 }

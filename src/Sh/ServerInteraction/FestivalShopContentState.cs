@@ -9,6 +9,8 @@ namespace Sh.ServerInteraction {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class FestivalShopContentState : pb::GeneratedMessageLite<FestivalShopContentState> {
     private static readonly FestivalShopContentState defaultInstance = new FestivalShopContentState();
+    public const int ExtFieldNumber = 100;
+    public static pb::GeneratedExtensionLite<global::Sh.ServerInteraction.FestivalContentState, global::Sh.ServerInteraction.FestivalShopContentState> Ext;
 
     private int shopId_;
     private int groupId_;

@@ -13,8 +13,14 @@ namespace Sh.ServerInteraction {
       object.ReferenceEquals(global::Sh.ServerInteraction.CommandResponses.Descriptor, null);
     }
 
+    private int pointId_;
 
-    public InvasionEntry() {
+    private InvasionEntry() {
+    }
+
+    public InvasionEntry(
+        int pointId = 0) {
+      this.pointId_ = pointId;
     }
 
     public InvasionEntry(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -31,6 +37,7 @@ namespace Sh.ServerInteraction {
             ParseUnknownField(input, extensionRegistry, tag);
             break;
           }
+          case 8: { input.ReadInt32(out pointId_); break; }
         }
       }
     }
@@ -42,14 +49,17 @@ namespace Sh.ServerInteraction {
     public static InvasionEntry DefaultInstance { get { return defaultInstance; } }
     public override InvasionEntry DefaultInstanceForType { get { return DefaultInstance; } }
 
+    public int PointId { get { return pointId_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
+      output.WriteInt32(1, pointId_);
     }
 
     public override int SerializedSize { get { return CalcSerializedSize(); } }
 
     private int CalcSerializedSize() {
       int size = 0;
+      size += pb::CodedOutputStream.ComputeInt32Size(1, pointId_);
       return size;
     }
 
@@ -58,10 +68,12 @@ namespace Sh.ServerInteraction {
     public override bool Equals(object obj) {
       InvasionEntry other = obj as InvasionEntry;
       if (other == null) return false;
+      if (!pointId_.Equals(other.pointId_)) return false;
       return true;
     }
 
     public override void PrintTo(global::System.IO.TextWriter writer) {
+      PrintField("point_id", true, pointId_, writer);
     }
   }
 }

@@ -1,3 +1,5 @@
+using System;
+
 namespace Sh.ServerInteraction
 {
 	/// <summary>
@@ -9,6 +11,21 @@ namespace Sh.ServerInteraction
 		{
 			var req = new ExtendedGameRequest<CompleteOfferRequest>(BaseRequest.Types.Type.COMPLETE_OFFER, CompleteOfferRequest.Cmd,
 				new CompleteOfferRequest(offerId));
+
+			ServerConnector.Instance.Send(req);
+		}
+
+		/// <summary>
+		/// Tells the server which reward of the offer is bought; onResult (may be null) gets the answer, null on error.
+		/// </summary>
+		public static void SelectReward(int offerId, int rewardIndex, Action<BaseResponse> onResult)
+		{
+			var req = new ExtendedGameRequest<SelectOfferRewardRequest>(BaseRequest.Types.Type.SELECT_OFFER_REWARD, SelectOfferRewardRequest.Cmd,
+				new SelectOfferRewardRequest(offerId, rewardIndex));
+			if (onResult != null)
+			{
+				req.SetAnyResponseCompleteDelegate(onResult, error => onResult(null));
+			}
 
 			ServerConnector.Instance.Send(req);
 		}

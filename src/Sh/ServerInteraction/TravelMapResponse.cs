@@ -18,20 +18,24 @@ namespace Sh.ServerInteraction {
     private sco::ReadOnlyCollection<global::Sh.ServerInteraction.InvasionEntry> availableInvasions_;
     private sco::ReadOnlyCollection<global::Sh.ServerInteraction.TravelMapResponse.Types.PvePoint> pvePoints_;
     private sco::ReadOnlyCollection<global::Sh.ServerInteraction.TravelMapResponse.Types.PvpPoint> pvpPoints_;
+    private sco::ReadOnlyCollection<int> completedPveIds_;
 
     private TravelMapResponse() {
       availableInvasions_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.InvasionEntry>();
       pvePoints_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.TravelMapResponse.Types.PvePoint>();
       pvpPoints_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.TravelMapResponse.Types.PvpPoint>();
+      completedPveIds_ = pb::ReadOnlyCollectionsCache.Get<int>();
     }
 
     public TravelMapResponse(
         scg::IList<global::Sh.ServerInteraction.InvasionEntry> availableInvasions = null,
         scg::IList<global::Sh.ServerInteraction.TravelMapResponse.Types.PvePoint> pvePoints = null,
-        scg::IList<global::Sh.ServerInteraction.TravelMapResponse.Types.PvpPoint> pvpPoints = null) {
+        scg::IList<global::Sh.ServerInteraction.TravelMapResponse.Types.PvpPoint> pvpPoints = null,
+        scg::IList<int> completedPveIds = null) {
       this.availableInvasions_ = availableInvasions == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.InvasionEntry>() : new sco::ReadOnlyCollection<global::Sh.ServerInteraction.InvasionEntry>(availableInvasions);
       this.pvePoints_ = pvePoints == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.TravelMapResponse.Types.PvePoint>() : new sco::ReadOnlyCollection<global::Sh.ServerInteraction.TravelMapResponse.Types.PvePoint>(pvePoints);
       this.pvpPoints_ = pvpPoints == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.TravelMapResponse.Types.PvpPoint>() : new sco::ReadOnlyCollection<global::Sh.ServerInteraction.TravelMapResponse.Types.PvpPoint>(pvpPoints);
+      this.completedPveIds_ = completedPveIds == null ? pb::ReadOnlyCollectionsCache.Get<int>() : new sco::ReadOnlyCollection<int>(completedPveIds);
     }
 
     public TravelMapResponse(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -51,6 +55,8 @@ namespace Sh.ServerInteraction {
           case 10: { availableInvasions_ = input.ReadMessageArray<global::Sh.ServerInteraction.InvasionEntry>(tag, global::Sh.ServerInteraction.InvasionEntry.DefaultInstance, extensionRegistry); break; }
           case 18: { pvePoints_ = input.ReadMessageArray<global::Sh.ServerInteraction.TravelMapResponse.Types.PvePoint>(tag, global::Sh.ServerInteraction.TravelMapResponse.Types.PvePoint.DefaultInstance, extensionRegistry); break; }
           case 26: { pvpPoints_ = input.ReadMessageArray<global::Sh.ServerInteraction.TravelMapResponse.Types.PvpPoint>(tag, global::Sh.ServerInteraction.TravelMapResponse.Types.PvpPoint.DefaultInstance, extensionRegistry); break; }
+          case 32:
+          case 34: { completedPveIds_ = input.ReadInt32Array(tag); break; }
         }
       }
       if (availableInvasions_ == null) {
@@ -61,6 +67,9 @@ namespace Sh.ServerInteraction {
       }
       if (pvpPoints_ == null) {
         pvpPoints_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.TravelMapResponse.Types.PvpPoint>();
+      }
+      if (completedPveIds_ == null) {
+        completedPveIds_ = pb::ReadOnlyCollectionsCache.Get<int>();
       }
     }
 
@@ -83,16 +92,20 @@ namespace Sh.ServerInteraction {
 
         private int pointId_;
         private sco::ReadOnlyCollection<global::Sh.Settings.Reward> rewards_;
+        private sco::ReadOnlyCollection<global::Sh.ServerInteraction.BattleObject> mobs_;
 
         private PvePoint() {
           rewards_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.Reward>();
+          mobs_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.BattleObject>();
         }
 
         public PvePoint(
             int pointId = 0,
-            scg::IList<global::Sh.Settings.Reward> rewards = null) {
+            scg::IList<global::Sh.Settings.Reward> rewards = null,
+            scg::IList<global::Sh.ServerInteraction.BattleObject> mobs = null) {
           this.pointId_ = pointId;
           this.rewards_ = rewards == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.Reward>() : new sco::ReadOnlyCollection<global::Sh.Settings.Reward>(rewards);
+          this.mobs_ = mobs == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.BattleObject>() : new sco::ReadOnlyCollection<global::Sh.ServerInteraction.BattleObject>(mobs);
         }
 
         public PvePoint(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -111,10 +124,14 @@ namespace Sh.ServerInteraction {
               }
               case 8: { input.ReadInt32(out pointId_); break; }
               case 18: { rewards_ = input.ReadMessageArray<global::Sh.Settings.Reward>(tag, global::Sh.Settings.Reward.DefaultInstance, extensionRegistry); break; }
+              case 26: { mobs_ = input.ReadMessageArray<global::Sh.ServerInteraction.BattleObject>(tag, global::Sh.ServerInteraction.BattleObject.DefaultInstance, extensionRegistry); break; }
             }
           }
           if (rewards_ == null) {
             rewards_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.Reward>();
+          }
+          if (mobs_ == null) {
+            mobs_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.BattleObject>();
           }
         }
 
@@ -128,10 +145,13 @@ namespace Sh.ServerInteraction {
         public int PointId { get { return pointId_; } }
         public bool RewardsNullOrEmpty { get { return rewards_.Count == 0; } }
         public sco::ReadOnlyCollection<global::Sh.Settings.Reward> RewardsList { get { return rewards_; } }
+        public bool MobsNullOrEmpty { get { return mobs_.Count == 0; } }
+        public sco::ReadOnlyCollection<global::Sh.ServerInteraction.BattleObject> MobsList { get { return mobs_; } }
 
         public override void WriteTo(pb::ICodedOutputStream output) {
           output.WriteInt32(1, pointId_);
           if (rewards_.Count > 0) { output.WriteMessageArray(2, rewards_); }
+          if (mobs_.Count > 0) { output.WriteMessageArray(3, mobs_); }
         }
 
         public override int SerializedSize { get { return CalcSerializedSize(); } }
@@ -140,6 +160,7 @@ namespace Sh.ServerInteraction {
           int size = 0;
           size += pb::CodedOutputStream.ComputeInt32Size(1, pointId_);
           foreach (global::Sh.Settings.Reward element in rewards_) { size += pb::CodedOutputStream.ComputeMessageSize(2, element); }
+          foreach (global::Sh.ServerInteraction.BattleObject element in mobs_) { size += pb::CodedOutputStream.ComputeMessageSize(3, element); }
           return size;
         }
 
@@ -151,12 +172,15 @@ namespace Sh.ServerInteraction {
           if (!pointId_.Equals(other.pointId_)) return false;
           if (rewards_.Count != other.rewards_.Count) return false;
           for (int ix = 0; ix < rewards_.Count; ix++) { if (!object.Equals(rewards_[ix], other.rewards_[ix])) return false; }
+          if (mobs_.Count != other.mobs_.Count) return false;
+          for (int ix = 0; ix < mobs_.Count; ix++) { if (!object.Equals(mobs_[ix], other.mobs_[ix])) return false; }
           return true;
         }
 
         public override void PrintTo(global::System.IO.TextWriter writer) {
           PrintField("point_id", true, pointId_, writer);
           PrintField("rewards", rewards_, writer);
+          PrintField("mobs", mobs_, writer);
         }
       }
 
@@ -168,16 +192,16 @@ namespace Sh.ServerInteraction {
         }
 
         private int pointId_;
-        private global::Sh.ServerInteraction.CharacterWithClanInfo opponentInfo_;
+        private global::Sh.ServerInteraction.CharacterWithClanInfo opponent_;
 
         private PvpPoint() {
         }
 
         public PvpPoint(
             int pointId = 0,
-            global::Sh.ServerInteraction.CharacterWithClanInfo opponentInfo = null) {
+            global::Sh.ServerInteraction.CharacterWithClanInfo opponent = null) {
           this.pointId_ = pointId;
-          this.opponentInfo_ = opponentInfo;
+          this.opponent_ = opponent;
         }
 
         public PvpPoint(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -195,7 +219,7 @@ namespace Sh.ServerInteraction {
                 break;
               }
               case 8: { input.ReadInt32(out pointId_); break; }
-              case 18: { opponentInfo_ = input.ReadMessage(global::Sh.ServerInteraction.CharacterWithClanInfo.DefaultInstance, extensionRegistry); break; }
+              case 18: { opponent_ = input.ReadMessage(global::Sh.ServerInteraction.CharacterWithClanInfo.DefaultInstance, extensionRegistry); break; }
             }
           }
         }
@@ -208,11 +232,11 @@ namespace Sh.ServerInteraction {
         public override PvpPoint DefaultInstanceForType { get { return DefaultInstance; } }
 
         public int PointId { get { return pointId_; } }
-        public global::Sh.ServerInteraction.CharacterWithClanInfo OpponentInfo { get { return opponentInfo_; } }
+        public global::Sh.ServerInteraction.CharacterWithClanInfo Opponent { get { return opponent_; } }
 
         public override void WriteTo(pb::ICodedOutputStream output) {
           output.WriteInt32(1, pointId_);
-          if (opponentInfo_ != null) { output.WriteMessage(2, opponentInfo_); }
+          if (opponent_ != null) { output.WriteMessage(2, opponent_); }
         }
 
         public override int SerializedSize { get { return CalcSerializedSize(); } }
@@ -220,7 +244,7 @@ namespace Sh.ServerInteraction {
         private int CalcSerializedSize() {
           int size = 0;
           size += pb::CodedOutputStream.ComputeInt32Size(1, pointId_);
-          if (opponentInfo_ != null) { size += pb::CodedOutputStream.ComputeMessageSize(2, opponentInfo_); }
+          if (opponent_ != null) { size += pb::CodedOutputStream.ComputeMessageSize(2, opponent_); }
           return size;
         }
 
@@ -230,13 +254,13 @@ namespace Sh.ServerInteraction {
           PvpPoint other = obj as PvpPoint;
           if (other == null) return false;
           if (!pointId_.Equals(other.pointId_)) return false;
-          if (!object.Equals(opponentInfo_, other.opponentInfo_)) return false;
+          if (!object.Equals(opponent_, other.opponent_)) return false;
           return true;
         }
 
         public override void PrintTo(global::System.IO.TextWriter writer) {
           PrintField("point_id", true, pointId_, writer);
-          PrintField("opponent_info", opponentInfo_ != null, opponentInfo_, writer);
+          PrintField("opponent", opponent_ != null, opponent_, writer);
         }
       }
 
@@ -249,11 +273,14 @@ namespace Sh.ServerInteraction {
     public sco::ReadOnlyCollection<global::Sh.ServerInteraction.TravelMapResponse.Types.PvePoint> PvePointsList { get { return pvePoints_; } }
     public bool PvpPointsNullOrEmpty { get { return pvpPoints_.Count == 0; } }
     public sco::ReadOnlyCollection<global::Sh.ServerInteraction.TravelMapResponse.Types.PvpPoint> PvpPointsList { get { return pvpPoints_; } }
+    public bool CompletedPveIdsNullOrEmpty { get { return completedPveIds_.Count == 0; } }
+    public sco::ReadOnlyCollection<int> CompletedPveIdsList { get { return completedPveIds_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       if (availableInvasions_.Count > 0) { output.WriteMessageArray(1, availableInvasions_); }
       if (pvePoints_.Count > 0) { output.WriteMessageArray(2, pvePoints_); }
       if (pvpPoints_.Count > 0) { output.WriteMessageArray(3, pvpPoints_); }
+      if (completedPveIds_.Count > 0) { output.WriteInt32Array(4, completedPveIds_); }
     }
 
     public override int SerializedSize { get { return CalcSerializedSize(); } }
@@ -263,6 +290,7 @@ namespace Sh.ServerInteraction {
       foreach (global::Sh.ServerInteraction.InvasionEntry element in availableInvasions_) { size += pb::CodedOutputStream.ComputeMessageSize(1, element); }
       foreach (global::Sh.ServerInteraction.TravelMapResponse.Types.PvePoint element in pvePoints_) { size += pb::CodedOutputStream.ComputeMessageSize(2, element); }
       foreach (global::Sh.ServerInteraction.TravelMapResponse.Types.PvpPoint element in pvpPoints_) { size += pb::CodedOutputStream.ComputeMessageSize(3, element); }
+      foreach (int element in completedPveIds_) { size += pb::CodedOutputStream.ComputeInt32Size(4, element); }
       return size;
     }
 
@@ -277,6 +305,8 @@ namespace Sh.ServerInteraction {
       for (int ix = 0; ix < pvePoints_.Count; ix++) { if (!object.Equals(pvePoints_[ix], other.pvePoints_[ix])) return false; }
       if (pvpPoints_.Count != other.pvpPoints_.Count) return false;
       for (int ix = 0; ix < pvpPoints_.Count; ix++) { if (!object.Equals(pvpPoints_[ix], other.pvpPoints_[ix])) return false; }
+      if (completedPveIds_.Count != other.completedPveIds_.Count) return false;
+      for (int ix = 0; ix < completedPveIds_.Count; ix++) { if (!object.Equals(completedPveIds_[ix], other.completedPveIds_[ix])) return false; }
       return true;
     }
 
@@ -284,6 +314,7 @@ namespace Sh.ServerInteraction {
       PrintField("available_invasions", availableInvasions_, writer);
       PrintField("pve_points", pvePoints_, writer);
       PrintField("pvp_points", pvpPoints_, writer);
+      PrintField("completed_pve_ids", completedPveIds_, writer);
     }
   }
 }

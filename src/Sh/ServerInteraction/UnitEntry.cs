@@ -145,6 +145,185 @@ namespace Sh.ServerInteraction {
         }
       }
 
+      [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+      public sealed class PregnancyState : pb::GeneratedMessageLite<PregnancyState> {
+        private static readonly PregnancyState defaultInstance = new PregnancyState();
+
+        private global::Sh.Settings.Sex sex_ = global::Sh.Settings.Sex.MALE;
+        private string name_;
+        private global::Sh.ServerInteraction.UnitEntry.Types.FatherInfo fatherInfo_;
+
+        private PregnancyState() {
+        }
+
+        public PregnancyState(
+            global::Sh.Settings.Sex sex = global::Sh.Settings.Sex.MALE,
+            string name = null,
+            global::Sh.ServerInteraction.UnitEntry.Types.FatherInfo fatherInfo = null) {
+          this.sex_ = sex;
+          this.name_ = name;
+          this.fatherInfo_ = fatherInfo;
+        }
+
+        public PregnancyState(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+          uint tag;
+          while (input.ReadTag(out tag)) {
+            switch (tag) {
+              case 0: {
+                throw pb::InvalidProtocolBufferException.InvalidTag();
+              }
+              default: {
+                if (pb::WireFormat.IsEndGroupTag(tag)) {
+                  return;
+                }
+                ParseUnknownField(input, extensionRegistry, tag);
+                break;
+              }
+              case 8: { input.ReadEnum(ref sex_); break; }
+              case 18: { input.ReadString(out name_); break; }
+              case 26: { fatherInfo_ = input.ReadMessage(global::Sh.ServerInteraction.UnitEntry.Types.FatherInfo.DefaultInstance, extensionRegistry); break; }
+            }
+          }
+        }
+
+        public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+          return new PregnancyState(input, extensionRegistry);
+        }
+
+        public static PregnancyState DefaultInstance { get { return defaultInstance; } }
+        public override PregnancyState DefaultInstanceForType { get { return DefaultInstance; } }
+
+        public global::Sh.Settings.Sex Sex { get { return sex_; } }
+        public string Name { get { return name_; } }
+        public global::Sh.ServerInteraction.UnitEntry.Types.FatherInfo FatherInfo { get { return fatherInfo_; } }
+
+        public override void WriteTo(pb::ICodedOutputStream output) {
+          output.WriteEnum(1, (int) sex_, sex_);
+          if (name_ != null) { output.WriteString(2, name_); }
+          if (fatherInfo_ != null) { output.WriteMessage(3, fatherInfo_); }
+        }
+
+        public override int SerializedSize { get { return CalcSerializedSize(); } }
+
+        private int CalcSerializedSize() {
+          int size = 0;
+          size += pb::CodedOutputStream.ComputeEnumSize(1, (int) sex_);
+          if (name_ != null) { size += pb::CodedOutputStream.ComputeStringSize(2, name_); }
+          if (fatherInfo_ != null) { size += pb::CodedOutputStream.ComputeMessageSize(3, fatherInfo_); }
+          return size;
+        }
+
+        public override int GetHashCode() { return 0; }
+
+        public override bool Equals(object obj) {
+          PregnancyState other = obj as PregnancyState;
+          if (other == null) return false;
+          if (!sex_.Equals(other.sex_)) return false;
+          if (!object.Equals(name_, other.name_)) return false;
+          if (!object.Equals(fatherInfo_, other.fatherInfo_)) return false;
+          return true;
+        }
+
+        public override void PrintTo(global::System.IO.TextWriter writer) {
+          PrintField("sex", true, sex_, writer);
+          PrintField("name", name_ != null, name_, writer);
+          PrintField("father_info", fatherInfo_ != null, fatherInfo_, writer);
+        }
+      }
+
+      [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+      public sealed class FatherInfo : pb::GeneratedMessageLite<FatherInfo> {
+        private static readonly FatherInfo defaultInstance = new FatherInfo();
+
+        private int id_;
+        private string name_;
+        private sco::ReadOnlyCollection<int> baseEquipmentIds_;
+
+        private FatherInfo() {
+          baseEquipmentIds_ = pb::ReadOnlyCollectionsCache.Get<int>();
+        }
+
+        public FatherInfo(
+            int id = 0,
+            string name = null,
+            scg::IList<int> baseEquipmentIds = null) {
+          this.id_ = id;
+          this.name_ = name;
+          this.baseEquipmentIds_ = baseEquipmentIds == null ? pb::ReadOnlyCollectionsCache.Get<int>() : new sco::ReadOnlyCollection<int>(baseEquipmentIds);
+        }
+
+        public FatherInfo(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+          uint tag;
+          while (input.ReadTag(out tag)) {
+            switch (tag) {
+              case 0: {
+                throw pb::InvalidProtocolBufferException.InvalidTag();
+              }
+              default: {
+                if (pb::WireFormat.IsEndGroupTag(tag)) {
+                  return;
+                }
+                ParseUnknownField(input, extensionRegistry, tag);
+                break;
+              }
+              case 8: { input.ReadInt32(out id_); break; }
+              case 18: { input.ReadString(out name_); break; }
+              case 24:
+              case 26: { baseEquipmentIds_ = input.ReadInt32Array(tag); break; }
+            }
+          }
+          if (baseEquipmentIds_ == null) {
+            baseEquipmentIds_ = pb::ReadOnlyCollectionsCache.Get<int>();
+          }
+        }
+
+        public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+          return new FatherInfo(input, extensionRegistry);
+        }
+
+        public static FatherInfo DefaultInstance { get { return defaultInstance; } }
+        public override FatherInfo DefaultInstanceForType { get { return DefaultInstance; } }
+
+        public int Id { get { return id_; } }
+        public string Name { get { return name_; } }
+        public bool BaseEquipmentIdsNullOrEmpty { get { return baseEquipmentIds_.Count == 0; } }
+        public sco::ReadOnlyCollection<int> BaseEquipmentIdsList { get { return baseEquipmentIds_; } }
+
+        public override void WriteTo(pb::ICodedOutputStream output) {
+          output.WriteInt32(1, id_);
+          if (name_ != null) { output.WriteString(2, name_); }
+          if (baseEquipmentIds_.Count > 0) { output.WriteInt32Array(3, baseEquipmentIds_); }
+        }
+
+        public override int SerializedSize { get { return CalcSerializedSize(); } }
+
+        private int CalcSerializedSize() {
+          int size = 0;
+          size += pb::CodedOutputStream.ComputeInt32Size(1, id_);
+          if (name_ != null) { size += pb::CodedOutputStream.ComputeStringSize(2, name_); }
+          foreach (int element in baseEquipmentIds_) { size += pb::CodedOutputStream.ComputeInt32Size(3, element); }
+          return size;
+        }
+
+        public override int GetHashCode() { return 0; }
+
+        public override bool Equals(object obj) {
+          FatherInfo other = obj as FatherInfo;
+          if (other == null) return false;
+          if (!id_.Equals(other.id_)) return false;
+          if (!object.Equals(name_, other.name_)) return false;
+          if (baseEquipmentIds_.Count != other.baseEquipmentIds_.Count) return false;
+          for (int ix = 0; ix < baseEquipmentIds_.Count; ix++) { if (!object.Equals(baseEquipmentIds_[ix], other.baseEquipmentIds_[ix])) return false; }
+          return true;
+        }
+
+        public override void PrintTo(global::System.IO.TextWriter writer) {
+          PrintField("id", true, id_, writer);
+          PrintField("name", name_ != null, name_, writer);
+          PrintField("base_equipment_ids", baseEquipmentIds_, writer);
+        }
+      }
+
     }
     #endregion
 

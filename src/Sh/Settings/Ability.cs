@@ -41,6 +41,9 @@ namespace Sh.Settings {
     private float effectDelay_;
     private bool removeFromTargeting_;
     private global::Sh.Settings.ActivateTrigger activateTrigger_;
+    private string description_;
+    private bool aggregateSubAbilityLocalizations_;
+    private string mercIconId_;
 
     private Ability() {
       subAbilities_ = pb::ReadOnlyCollectionsCache.Get<int>();
@@ -67,7 +70,10 @@ namespace Sh.Settings {
         global::Sh.Settings.FloatRandom startDelayRandom = null,
         float effectDelay = 0F,
         bool removeFromTargeting = false,
-        global::Sh.Settings.ActivateTrigger activateTrigger = null) {
+        global::Sh.Settings.ActivateTrigger activateTrigger = null,
+        string description = null,
+        bool aggregateSubAbilityLocalizations = false,
+        string mercIconId = null) {
       this.id_ = id;
       this.type_ = type;
       this.subAbilities_ = subAbilities == null ? pb::ReadOnlyCollectionsCache.Get<int>() : new sco::ReadOnlyCollection<int>(subAbilities);
@@ -112,6 +118,9 @@ namespace Sh.Settings {
       this.effectDelay_ = effectDelay;
       this.removeFromTargeting_ = removeFromTargeting;
       this.activateTrigger_ = activateTrigger;
+      this.description_ = description;
+      this.aggregateSubAbilityLocalizations_ = aggregateSubAbilityLocalizations;
+      this.mercIconId_ = mercIconId;
     }
 
     public Ability(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -149,6 +158,9 @@ namespace Sh.Settings {
           case 149: { input.ReadFloat(out effectDelay_); break; }
           case 152: { input.ReadBool(out removeFromTargeting_); break; }
           case 162: { activateTrigger_ = input.ReadMessage(global::Sh.Settings.ActivateTrigger.DefaultInstance, extensionRegistry); break; }
+          case 170: { input.ReadString(out description_); break; }
+          case 176: { input.ReadBool(out aggregateSubAbilityLocalizations_); break; }
+          case 186: { input.ReadString(out mercIconId_); break; }
         }
       }
       if (subAbilities_ == null) {
@@ -228,6 +240,11 @@ namespace Sh.Settings {
     public bool RemoveFromTargeting { get { return removeFromTargeting_; } }
     public bool HasActivateTrigger { get { return activateTrigger_ != null; } }
     public global::Sh.Settings.ActivateTrigger ActivateTrigger { get { return activateTrigger_; } }
+    public bool HasDescription { get { return description_ != null; } }
+    public string Description { get { return description_; } }
+    public bool AggregateSubAbilityLocalizations { get { return aggregateSubAbilityLocalizations_; } }
+    public bool HasMercIconId { get { return mercIconId_ != null; } }
+    public string MercIconId { get { return mercIconId_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       pb::ExtendableMessageLite<Ability>.ExtensionWriter extensionWriter = CreateExtensionWriter(this);
@@ -251,6 +268,9 @@ namespace Sh.Settings {
       output.WriteFloat(18, effectDelay_);
       output.WriteBool(19, removeFromTargeting_);
       if (activateTrigger_ != null) { output.WriteMessage(20, activateTrigger_); }
+      if (description_ != null) { output.WriteString(21, description_); }
+      output.WriteBool(22, aggregateSubAbilityLocalizations_);
+      if (mercIconId_ != null) { output.WriteString(23, mercIconId_); }
       extensionWriter.WriteUntil(536870912, output);
     }
 
@@ -278,6 +298,9 @@ namespace Sh.Settings {
       size += pb::CodedOutputStream.ComputeFloatSize(18, effectDelay_);
       size += pb::CodedOutputStream.ComputeBoolSize(19, removeFromTargeting_);
       if (activateTrigger_ != null) { size += pb::CodedOutputStream.ComputeMessageSize(20, activateTrigger_); }
+      if (description_ != null) { size += pb::CodedOutputStream.ComputeStringSize(21, description_); }
+      size += pb::CodedOutputStream.ComputeBoolSize(22, aggregateSubAbilityLocalizations_);
+      if (mercIconId_ != null) { size += pb::CodedOutputStream.ComputeStringSize(23, mercIconId_); }
       size += ExtensionsSerializedSize;
       return size;
     }
@@ -309,6 +332,9 @@ namespace Sh.Settings {
       if (!effectDelay_.Equals(other.effectDelay_)) return false;
       if (!removeFromTargeting_.Equals(other.removeFromTargeting_)) return false;
       if (!object.Equals(activateTrigger_, other.activateTrigger_)) return false;
+      if (!object.Equals(description_, other.description_)) return false;
+      if (!aggregateSubAbilityLocalizations_.Equals(other.aggregateSubAbilityLocalizations_)) return false;
+      if (!object.Equals(mercIconId_, other.mercIconId_)) return false;
       return base.Equals(other);
     }
 
@@ -333,6 +359,9 @@ namespace Sh.Settings {
       PrintField("effect_delay", true, effectDelay_, writer);
       PrintField("remove_from_targeting", true, removeFromTargeting_, writer);
       PrintField("activate_trigger", activateTrigger_ != null, activateTrigger_, writer);
+      PrintField("description", description_ != null, description_, writer);
+      PrintField("aggregate_sub_ability_localizations", true, aggregateSubAbilityLocalizations_, writer);
+      PrintField("merc_icon_id", mercIconId_ != null, mercIconId_, writer);
       base.PrintTo(writer);
     }
   }

@@ -15,8 +15,14 @@ namespace Sh.Settings {
       object.ReferenceEquals(global::Sh.Settings.Proto.ShopGoods.Descriptor, null);
     }
 
+    private int chestId_;
 
-    public ChestGood() {
+    private ChestGood() {
+    }
+
+    public ChestGood(
+        int chestId = 0) {
+      this.chestId_ = chestId;
     }
 
     public ChestGood(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -33,6 +39,7 @@ namespace Sh.Settings {
             ParseUnknownField(input, extensionRegistry, tag);
             break;
           }
+          case 8: { input.ReadInt32(out chestId_); break; }
         }
       }
     }
@@ -44,14 +51,17 @@ namespace Sh.Settings {
     public static ChestGood DefaultInstance { get { return defaultInstance; } }
     public override ChestGood DefaultInstanceForType { get { return DefaultInstance; } }
 
+    public int ChestId { get { return chestId_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
+      output.WriteInt32(1, chestId_);
     }
 
     public override int SerializedSize { get { return CalcSerializedSize(); } }
 
     private int CalcSerializedSize() {
       int size = 0;
+      size += pb::CodedOutputStream.ComputeInt32Size(1, chestId_);
       return size;
     }
 
@@ -60,10 +70,12 @@ namespace Sh.Settings {
     public override bool Equals(object obj) {
       ChestGood other = obj as ChestGood;
       if (other == null) return false;
+      if (!chestId_.Equals(other.chestId_)) return false;
       return true;
     }
 
     public override void PrintTo(global::System.IO.TextWriter writer) {
+      PrintField("chest_id", true, chestId_, writer);
     }
   }
 }

@@ -66,14 +66,17 @@ namespace Sh.Settings {
         private static readonly CraftElementGroup defaultInstance = new CraftElementGroup();
 
         private sco::ReadOnlyCollection<global::Sh.Settings.CraftRules.Types.CraftElement> elements_;
+        private string description_;
 
         private CraftElementGroup() {
           elements_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.CraftRules.Types.CraftElement>();
         }
 
         public CraftElementGroup(
-            scg::IList<global::Sh.Settings.CraftRules.Types.CraftElement> elements = null) {
+            scg::IList<global::Sh.Settings.CraftRules.Types.CraftElement> elements = null,
+            string description = null) {
           this.elements_ = elements == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.CraftRules.Types.CraftElement>() : new sco::ReadOnlyCollection<global::Sh.Settings.CraftRules.Types.CraftElement>(elements);
+          this.description_ = description;
         }
 
         public CraftElementGroup(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -91,6 +94,7 @@ namespace Sh.Settings {
                 break;
               }
               case 10: { elements_ = input.ReadMessageArray<global::Sh.Settings.CraftRules.Types.CraftElement>(tag, global::Sh.Settings.CraftRules.Types.CraftElement.DefaultInstance, extensionRegistry); break; }
+              case 18: { input.ReadString(out description_); break; }
             }
           }
           if (elements_ == null) {
@@ -107,9 +111,11 @@ namespace Sh.Settings {
 
         public bool ElementsNullOrEmpty { get { return elements_.Count == 0; } }
         public sco::ReadOnlyCollection<global::Sh.Settings.CraftRules.Types.CraftElement> ElementsList { get { return elements_; } }
+        public string Description { get { return description_; } }
 
         public override void WriteTo(pb::ICodedOutputStream output) {
           if (elements_.Count > 0) { output.WriteMessageArray(1, elements_); }
+          if (description_ != null) { output.WriteString(2, description_); }
         }
 
         public override int SerializedSize { get { return CalcSerializedSize(); } }
@@ -117,6 +123,7 @@ namespace Sh.Settings {
         private int CalcSerializedSize() {
           int size = 0;
           foreach (global::Sh.Settings.CraftRules.Types.CraftElement element in elements_) { size += pb::CodedOutputStream.ComputeMessageSize(1, element); }
+          if (description_ != null) { size += pb::CodedOutputStream.ComputeStringSize(2, description_); }
           return size;
         }
 
@@ -127,11 +134,13 @@ namespace Sh.Settings {
           if (other == null) return false;
           if (elements_.Count != other.elements_.Count) return false;
           for (int ix = 0; ix < elements_.Count; ix++) { if (!object.Equals(elements_[ix], other.elements_[ix])) return false; }
+          if (!object.Equals(description_, other.description_)) return false;
           return true;
         }
 
         public override void PrintTo(global::System.IO.TextWriter writer) {
           PrintField("elements", elements_, writer);
+          PrintField("description", description_ != null, description_, writer);
         }
       }
 

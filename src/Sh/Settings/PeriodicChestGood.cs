@@ -16,13 +16,16 @@ namespace Sh.Settings {
     }
 
     private int periodSeconds_;
+    private int chestId_;
 
     private PeriodicChestGood() {
     }
 
     public PeriodicChestGood(
-        int periodSeconds = 0) {
+        int periodSeconds = 0,
+        int chestId = 0) {
       this.periodSeconds_ = periodSeconds;
+      this.chestId_ = chestId;
     }
 
     public PeriodicChestGood(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -40,6 +43,7 @@ namespace Sh.Settings {
             break;
           }
           case 8: { input.ReadInt32(out periodSeconds_); break; }
+          case 16: { input.ReadInt32(out chestId_); break; }
         }
       }
     }
@@ -52,9 +56,11 @@ namespace Sh.Settings {
     public override PeriodicChestGood DefaultInstanceForType { get { return DefaultInstance; } }
 
     public int PeriodSeconds { get { return periodSeconds_; } }
+    public int ChestId { get { return chestId_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       output.WriteInt32(1, periodSeconds_);
+      output.WriteInt32(2, chestId_);
     }
 
     public override int SerializedSize { get { return CalcSerializedSize(); } }
@@ -62,6 +68,7 @@ namespace Sh.Settings {
     private int CalcSerializedSize() {
       int size = 0;
       size += pb::CodedOutputStream.ComputeInt32Size(1, periodSeconds_);
+      size += pb::CodedOutputStream.ComputeInt32Size(2, chestId_);
       return size;
     }
 
@@ -71,11 +78,13 @@ namespace Sh.Settings {
       PeriodicChestGood other = obj as PeriodicChestGood;
       if (other == null) return false;
       if (!periodSeconds_.Equals(other.periodSeconds_)) return false;
+      if (!chestId_.Equals(other.chestId_)) return false;
       return true;
     }
 
     public override void PrintTo(global::System.IO.TextWriter writer) {
       PrintField("period_seconds", true, periodSeconds_, writer);
+      PrintField("chest_id", true, chestId_, writer);
     }
   }
 }

@@ -59,15 +59,18 @@ namespace Sh.Settings {
 
         private global::Sh.Settings.ResourceType type_ = global::Sh.Settings.ResourceType.MANA;
         private int value_;
+        private global::Sh.Settings.IntRange valueRandom_;
 
         private ResourceValue() {
         }
 
         public ResourceValue(
             global::Sh.Settings.ResourceType type = global::Sh.Settings.ResourceType.MANA,
-            int value = 0) {
+            int value = 0,
+            global::Sh.Settings.IntRange valueRandom = null) {
           this.type_ = type;
           this.value_ = value;
+          this.valueRandom_ = valueRandom;
         }
 
         public ResourceValue(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -86,6 +89,7 @@ namespace Sh.Settings {
               }
               case 8: { input.ReadEnum(ref type_); break; }
               case 16: { input.ReadInt32(out value_); break; }
+              case 26: { valueRandom_ = input.ReadMessage(global::Sh.Settings.IntRange.DefaultInstance, extensionRegistry); break; }
             }
           }
         }
@@ -99,10 +103,13 @@ namespace Sh.Settings {
 
         public global::Sh.Settings.ResourceType Type { get { return type_; } }
         public int Value { get { return value_; } }
+        public bool HasValueRandom { get { return valueRandom_ != null; } }
+        public global::Sh.Settings.IntRange ValueRandom { get { return valueRandom_; } }
 
         public override void WriteTo(pb::ICodedOutputStream output) {
           output.WriteEnum(1, (int) type_, type_);
           output.WriteInt32(2, value_);
+          if (valueRandom_ != null) { output.WriteMessage(3, valueRandom_); }
         }
 
         public override int SerializedSize { get { return CalcSerializedSize(); } }
@@ -111,6 +118,7 @@ namespace Sh.Settings {
           int size = 0;
           size += pb::CodedOutputStream.ComputeEnumSize(1, (int) type_);
           size += pb::CodedOutputStream.ComputeInt32Size(2, value_);
+          if (valueRandom_ != null) { size += pb::CodedOutputStream.ComputeMessageSize(3, valueRandom_); }
           return size;
         }
 
@@ -121,12 +129,14 @@ namespace Sh.Settings {
           if (other == null) return false;
           if (!type_.Equals(other.type_)) return false;
           if (!value_.Equals(other.value_)) return false;
+          if (!object.Equals(valueRandom_, other.valueRandom_)) return false;
           return true;
         }
 
         public override void PrintTo(global::System.IO.TextWriter writer) {
           PrintField("type", true, type_, writer);
           PrintField("value", true, value_, writer);
+          PrintField("value_random", valueRandom_ != null, valueRandom_, writer);
         }
       }
 

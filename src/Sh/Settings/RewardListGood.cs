@@ -17,6 +17,8 @@ namespace Sh.Settings {
 
     private global::Sh.Settings.SkusInfo realPurchase_;
     private sco::ReadOnlyCollection<global::Sh.Settings.Reward> rewards_;
+    private global::Sh.Settings.RewardListGoodView view_;
+    private string icon_;
 
     private RewardListGood() {
       rewards_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.Reward>();
@@ -24,9 +26,13 @@ namespace Sh.Settings {
 
     public RewardListGood(
         global::Sh.Settings.SkusInfo realPurchase = null,
-        scg::IList<global::Sh.Settings.Reward> rewards = null) {
+        scg::IList<global::Sh.Settings.Reward> rewards = null,
+        global::Sh.Settings.RewardListGoodView view = null,
+        string icon = null) {
       this.realPurchase_ = realPurchase;
       this.rewards_ = rewards == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.Reward>() : new sco::ReadOnlyCollection<global::Sh.Settings.Reward>(rewards);
+      this.view_ = view;
+      this.icon_ = icon;
     }
 
     public RewardListGood(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -45,6 +51,8 @@ namespace Sh.Settings {
           }
           case 10: { realPurchase_ = input.ReadMessage(global::Sh.Settings.SkusInfo.DefaultInstance, extensionRegistry); break; }
           case 18: { rewards_ = input.ReadMessageArray<global::Sh.Settings.Reward>(tag, global::Sh.Settings.Reward.DefaultInstance, extensionRegistry); break; }
+          case 26: { view_ = input.ReadMessage(global::Sh.Settings.RewardListGoodView.DefaultInstance, extensionRegistry); break; }
+          case 34: { input.ReadString(out icon_); break; }
         }
       }
       if (rewards_ == null) {
@@ -63,10 +71,16 @@ namespace Sh.Settings {
     public global::Sh.Settings.SkusInfo RealPurchase { get { return realPurchase_; } }
     public bool RewardsNullOrEmpty { get { return rewards_.Count == 0; } }
     public sco::ReadOnlyCollection<global::Sh.Settings.Reward> RewardsList { get { return rewards_; } }
+    public bool HasView { get { return view_ != null; } }
+    public global::Sh.Settings.RewardListGoodView View { get { return view_; } }
+    public bool HasIcon { get { return icon_ != null; } }
+    public string Icon { get { return icon_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       if (realPurchase_ != null) { output.WriteMessage(1, realPurchase_); }
       if (rewards_.Count > 0) { output.WriteMessageArray(2, rewards_); }
+      if (view_ != null) { output.WriteMessage(3, view_); }
+      if (icon_ != null) { output.WriteString(4, icon_); }
     }
 
     public override int SerializedSize { get { return CalcSerializedSize(); } }
@@ -75,6 +89,8 @@ namespace Sh.Settings {
       int size = 0;
       if (realPurchase_ != null) { size += pb::CodedOutputStream.ComputeMessageSize(1, realPurchase_); }
       foreach (global::Sh.Settings.Reward element in rewards_) { size += pb::CodedOutputStream.ComputeMessageSize(2, element); }
+      if (view_ != null) { size += pb::CodedOutputStream.ComputeMessageSize(3, view_); }
+      if (icon_ != null) { size += pb::CodedOutputStream.ComputeStringSize(4, icon_); }
       return size;
     }
 
@@ -86,12 +102,16 @@ namespace Sh.Settings {
       if (!object.Equals(realPurchase_, other.realPurchase_)) return false;
       if (rewards_.Count != other.rewards_.Count) return false;
       for (int ix = 0; ix < rewards_.Count; ix++) { if (!object.Equals(rewards_[ix], other.rewards_[ix])) return false; }
+      if (!object.Equals(view_, other.view_)) return false;
+      if (!object.Equals(icon_, other.icon_)) return false;
       return true;
     }
 
     public override void PrintTo(global::System.IO.TextWriter writer) {
       PrintField("real_purchase", realPurchase_ != null, realPurchase_, writer);
       PrintField("rewards", rewards_, writer);
+      PrintField("view", view_ != null, view_, writer);
+      PrintField("icon", icon_ != null, icon_, writer);
     }
   }
 }

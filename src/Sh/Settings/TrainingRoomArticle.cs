@@ -16,13 +16,16 @@ namespace Sh.Settings {
     }
 
     private global::Sh.Settings.UnitStat stat_ = global::Sh.Settings.UnitStat.UNKNOWN_UNIT_STAT;
+    private int trainCap_;
 
     private TrainingRoomArticle() {
     }
 
     public TrainingRoomArticle(
-        global::Sh.Settings.UnitStat stat = global::Sh.Settings.UnitStat.UNKNOWN_UNIT_STAT) {
+        global::Sh.Settings.UnitStat stat = global::Sh.Settings.UnitStat.UNKNOWN_UNIT_STAT,
+        int trainCap = 0) {
       this.stat_ = stat;
+      this.trainCap_ = trainCap;
     }
 
     public TrainingRoomArticle(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -40,6 +43,7 @@ namespace Sh.Settings {
             break;
           }
           case 8: { input.ReadEnum(ref stat_); break; }
+          case 16: { input.ReadInt32(out trainCap_); break; }
         }
       }
     }
@@ -52,9 +56,11 @@ namespace Sh.Settings {
     public override TrainingRoomArticle DefaultInstanceForType { get { return DefaultInstance; } }
 
     public global::Sh.Settings.UnitStat Stat { get { return stat_; } }
+    public int TrainCap { get { return trainCap_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       output.WriteEnum(1, (int) stat_, stat_);
+      output.WriteInt32(2, trainCap_);
     }
 
     public override int SerializedSize { get { return CalcSerializedSize(); } }
@@ -62,6 +68,7 @@ namespace Sh.Settings {
     private int CalcSerializedSize() {
       int size = 0;
       size += pb::CodedOutputStream.ComputeEnumSize(1, (int) stat_);
+      size += pb::CodedOutputStream.ComputeInt32Size(2, trainCap_);
       return size;
     }
 
@@ -71,11 +78,13 @@ namespace Sh.Settings {
       TrainingRoomArticle other = obj as TrainingRoomArticle;
       if (other == null) return false;
       if (!stat_.Equals(other.stat_)) return false;
+      if (!trainCap_.Equals(other.trainCap_)) return false;
       return true;
     }
 
     public override void PrintTo(global::System.IO.TextWriter writer) {
       PrintField("stat", true, stat_, writer);
+      PrintField("train_cap", true, trainCap_, writer);
     }
   }
 }

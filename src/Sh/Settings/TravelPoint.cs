@@ -18,6 +18,9 @@ namespace Sh.Settings {
     private bool completeRequired_;
     private sco::ReadOnlyCollection<global::Sh.Settings.Restriction> restrictions_;
     private sco::ReadOnlyCollection<global::Sh.Settings.TravelPoint.Types.Waypoint> waypoints_;
+    private float pointX_;
+    private float pointY_;
+    private float pointZ_;
 
     private TravelPoint() {
       restrictions_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.Restriction>();
@@ -32,7 +35,10 @@ namespace Sh.Settings {
         int foodPrice = 0,
         bool completeRequired = false,
         scg::IList<global::Sh.Settings.Restriction> restrictions = null,
-        scg::IList<global::Sh.Settings.TravelPoint.Types.Waypoint> waypoints = null) {
+        scg::IList<global::Sh.Settings.TravelPoint.Types.Waypoint> waypoints = null,
+        float pointX = 0F,
+        float pointY = 0F,
+        float pointZ = 0F) {
       this.id_ = id;
       this.pointType_ = pointType;
       this.title_ = title;
@@ -41,6 +47,9 @@ namespace Sh.Settings {
       this.completeRequired_ = completeRequired;
       this.restrictions_ = restrictions == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.Restriction>() : new sco::ReadOnlyCollection<global::Sh.Settings.Restriction>(restrictions);
       this.waypoints_ = waypoints == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.TravelPoint.Types.Waypoint>() : new sco::ReadOnlyCollection<global::Sh.Settings.TravelPoint.Types.Waypoint>(waypoints);
+      this.pointX_ = pointX;
+      this.pointY_ = pointY;
+      this.pointZ_ = pointZ;
     }
 
     public TravelPoint(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -65,6 +74,9 @@ namespace Sh.Settings {
           case 48: { input.ReadBool(out completeRequired_); break; }
           case 58: { restrictions_ = input.ReadMessageArray<global::Sh.Settings.Restriction>(tag, global::Sh.Settings.Restriction.DefaultInstance, extensionRegistry); break; }
           case 66: { waypoints_ = input.ReadMessageArray<global::Sh.Settings.TravelPoint.Types.Waypoint>(tag, global::Sh.Settings.TravelPoint.Types.Waypoint.DefaultInstance, extensionRegistry); break; }
+          case 77: { input.ReadFloat(out pointX_); break; }
+          case 85: { input.ReadFloat(out pointY_); break; }
+          case 93: { input.ReadFloat(out pointZ_); break; }
         }
       }
       if (restrictions_ == null) {
@@ -191,6 +203,9 @@ namespace Sh.Settings {
     public sco::ReadOnlyCollection<global::Sh.Settings.Restriction> RestrictionsList { get { return restrictions_; } }
     public bool WaypointsNullOrEmpty { get { return waypoints_.Count == 0; } }
     public sco::ReadOnlyCollection<global::Sh.Settings.TravelPoint.Types.Waypoint> WaypointsList { get { return waypoints_; } }
+    public float PointX { get { return pointX_; } }
+    public float PointY { get { return pointY_; } }
+    public float PointZ { get { return pointZ_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       output.WriteInt32(1, id_);
@@ -201,6 +216,9 @@ namespace Sh.Settings {
       output.WriteBool(6, completeRequired_);
       if (restrictions_.Count > 0) { output.WriteMessageArray(7, restrictions_); }
       if (waypoints_.Count > 0) { output.WriteMessageArray(8, waypoints_); }
+      output.WriteFloat(9, pointX_);
+      output.WriteFloat(10, pointY_);
+      output.WriteFloat(11, pointZ_);
     }
 
     public override int SerializedSize { get { return CalcSerializedSize(); } }
@@ -215,6 +233,9 @@ namespace Sh.Settings {
       size += pb::CodedOutputStream.ComputeBoolSize(6, completeRequired_);
       foreach (global::Sh.Settings.Restriction element in restrictions_) { size += pb::CodedOutputStream.ComputeMessageSize(7, element); }
       foreach (global::Sh.Settings.TravelPoint.Types.Waypoint element in waypoints_) { size += pb::CodedOutputStream.ComputeMessageSize(8, element); }
+      size += pb::CodedOutputStream.ComputeFloatSize(9, pointX_);
+      size += pb::CodedOutputStream.ComputeFloatSize(10, pointY_);
+      size += pb::CodedOutputStream.ComputeFloatSize(11, pointZ_);
       return size;
     }
 
@@ -233,6 +254,9 @@ namespace Sh.Settings {
       for (int ix = 0; ix < restrictions_.Count; ix++) { if (!object.Equals(restrictions_[ix], other.restrictions_[ix])) return false; }
       if (waypoints_.Count != other.waypoints_.Count) return false;
       for (int ix = 0; ix < waypoints_.Count; ix++) { if (!object.Equals(waypoints_[ix], other.waypoints_[ix])) return false; }
+      if (!pointX_.Equals(other.pointX_)) return false;
+      if (!pointY_.Equals(other.pointY_)) return false;
+      if (!pointZ_.Equals(other.pointZ_)) return false;
       return true;
     }
 
@@ -245,6 +269,9 @@ namespace Sh.Settings {
       PrintField("complete_required", true, completeRequired_, writer);
       PrintField("restrictions", restrictions_, writer);
       PrintField("waypoints", waypoints_, writer);
+      PrintField("point_x", true, pointX_, writer);
+      PrintField("point_y", true, pointY_, writer);
+      PrintField("point_z", true, pointZ_, writer);
     }
   }
 }

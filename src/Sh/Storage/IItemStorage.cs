@@ -9,7 +9,7 @@ namespace Sh.Storage
     /// </summary>
     public interface IItemStorage : System.Collections.Generic.IEnumerable<StoredItem>
     {
-      void Load(Location location);
+      void Load(Location.LocationData location);
       StoredItem Add(StoredItem item);
       /// <summary>
       /// Returns false when the requested count could not be removed.

@@ -6,7 +6,7 @@ namespace Sh.Storage
     /// An equipment item the player holds: its entry and the settings description it was made
     /// from.
     /// </summary>
-    public class StoredEquipment
+    public class StoredEquipment : StoredItem
     {
         private readonly EquipmentEntry _entry;
 
@@ -27,6 +27,24 @@ namespace Sh.Storage
         public Equipment Description
         {
             get { return DataHelper.EquipmentData.GetEquipment(_entry.EquipmentId); }
+        }
+
+        public override int GetItemId()
+        {
+            return _entry.EquipmentId;
+        }
+
+        public override Rarity GetRarity()
+        {
+            return Description.Rarity;
+        }
+
+        /// <summary>
+        /// The localized name of the item's tier.
+        /// </summary>
+        public string GetName()
+        {
+            return Localization.Get(DataHelper.EquipmentData.GetEquipmentTier(_entry.TierId).Name);
         }
     }
 }

@@ -20,5 +20,12 @@ namespace Sh.Tutorial
         {
             return false;
         }
+
+        /// <summary>
+        /// Told about every selection on the location while this action is current.
+        /// </summary>
+        public virtual void OnSelect(ISelectable selectable)
+        {
+        }
     }
 }

@@ -1,6 +1,7 @@
 using System.Linq;
 using Sh.ServerInteraction;
 using Sh.Settings;
+using CaravanZoneSettings = Welrevel.Settings.CaravanZoneSettings;
 using UnityEngine;
 
 namespace Sh.UI

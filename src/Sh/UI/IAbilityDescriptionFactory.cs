@@ -1,5 +1,6 @@
 using Sh.Settings;
 using Sh.UnityUI;
+using Welrevel.UnityUI;
 using UnityEngine;
 
 namespace Sh.UI

@@ -1,7 +1,7 @@
 using Sh.Settings;
 using Sh.UnityUI;
+using Welrevel.UnityUI;
 using Sh.UnityUI.Dialogs.Crusade.Components;
-using Sh.UnityUI.NgF;
 using Sh.Utils.Log;
 using UnityEngine;
 using Logger = Sh.Utils.Log.Logger;

@@ -1,3 +1,4 @@
+using Sh.Settings;
 using UnityEngine;
 
 namespace Sh.UI
@@ -7,5 +8,12 @@ namespace Sh.UI
     /// </summary>
     public class UnitStatIcon : MonoBehaviour
     {
+        /// <summary>
+        /// The icon the stat's settings description names.
+        /// </summary>
+        public Sprite GetSpriteByStat(UnitStat stat)
+        {
+            return Main.Instance.ResourcesManager.Icons.Get(DataHelper.StatData.GetUnitStatDescription(stat).Icon);
+        }
     }
 }

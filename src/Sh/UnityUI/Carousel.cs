@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using JetBrains.Annotations;
 using UnityEngine;
 using UnityEngine.UI;
+using Welrevel.UnityUI;
 using Log = Sh.Utils.Log.Logger;
 
 namespace Sh.UnityUI

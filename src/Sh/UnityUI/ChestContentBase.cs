@@ -106,7 +106,7 @@ namespace Sh.UnityUI
             foreach (var reward in rewards)
             {
                 // Empty placeholder rewards do not count toward the layout.
-                if (reward.GetRewardType() != ResourceType.Empty)
+                if (reward.GetRewardType() != Reward.Types.Type.NO_REWARD)
                 {
                     realRewardsCount++;
                 }

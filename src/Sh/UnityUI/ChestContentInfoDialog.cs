@@ -6,6 +6,7 @@ namespace Sh.UnityUI {
 
 	using ServerInteraction;
 	using Settings;
+	using Settings = Sh.Settings;
 	using Sh.Checkers;
 	using Sh.Clans.ClanResource;
 	using Sh.Rewards;
@@ -15,6 +16,7 @@ namespace Sh.UnityUI {
     using Sh.UnityUI.Inventory;
     using Sh.Utils;
 	using Sh.Utils.Log;
+	using RewardPack = Welrevel.Settings.RewardPack;
 
 	using UnityEngine;
 	using UnityEngine.UI;

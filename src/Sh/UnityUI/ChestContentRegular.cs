@@ -2,7 +2,7 @@ namespace Sh.UnityUI {
 	using System;
 	using System.Collections.Generic;
 
-	using Rewards;
+	using Sh.Rewards;
 
 	using UnityEngine;
 	using UnityEngine.UI;

@@ -3,6 +3,7 @@ using Sh.CommanderPath;
 using Sh.ResourceLoading.Icons;
 using Sh.Rewards;
 using Sh.UnityUI.Dialogs.Components;
+using Sh.UnityUI.Dialogs.Components.Rewards;
 using Sh.Utils.Log;
 
 namespace Sh.UnityUI

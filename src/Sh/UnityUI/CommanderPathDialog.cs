@@ -1,7 +1,8 @@
 using System;
 using Sh.CommanderPath;
-using Sh.UnityUI.Dialogs.CommanderPath.Pages.LeadersTop;
+using Welrevel.UnityUI.Dialogs.CommanderPath.Pages.LeadersTop;
 using Sh.Utils.Log;
+using Sh.UnityUI.GuiSystem;
 
 namespace Sh.UnityUI
 {

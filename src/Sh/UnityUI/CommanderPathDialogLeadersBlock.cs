@@ -8,6 +8,7 @@ using Sh.Tourney.Seasons;
 using Sh.UI;
 using Sh.UnityUI.Dialogs.Tourney;
 using Sh.Utils.Log;
+using Sh.UnityUI.GuiSystem;
 
 namespace Sh.UnityUI
 {

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using Sh.ClientCore.Utility;
 using Sh.Settings;
 using Sh.UI;
 using UnityEngine;

@@ -2,6 +2,7 @@ using Sh.ResourceLoading.Icons;
 using Sh.Settings;
 using Sh.UI;
 using Sh.UnityUI.Dialogs.Components;
+using Sh.UnityUI.Dialogs.Components.Rewards;
 using Sh.UnityUI.Portal;
 using UnityEngine;
 using UnityEngine.UI;

@@ -4,7 +4,8 @@ using System.Linq;
 using Sh.Settings;
 using Sh.Shop;
 using Sh.Utils.Log;
-using Sh.Utils.Time;
+using Sh.Utils;
+using Sh.UnityUI.GuiSystem;
 using Sh.UnityUI.Portal;
 using UnityEngine;
 using UnityEngine.UI;
@@ -82,13 +83,13 @@ namespace Sh.UnityUI
 				return;
 			}
 			string prefabPath = MerchantPurchaseDialogPrefabHelper.GetPrefabPath(festivalShopVisualMerchant);
-			GameObject gameObject = Resources.Load<GameObject>(prefabPath);
+			GameObject gameObject = UnityEngine.Resources.Load<GameObject>(prefabPath);
 			// A missing configured prefab falls back to the default animation, so the holder is
 			// never empty.
 			if (gameObject == null)
 			{
 				Logger.ErrorFormat("Donkey {0} does not exists, load default!", prefabPath);
-				gameObject = Resources.Load<GameObject>("Prefabs/Gui/Dialogs/Merchant/donkey_ny");
+				gameObject = UnityEngine.Resources.Load<GameObject>("Prefabs/Gui/Dialogs/Merchant/donkey_ny");
 			}
 			Instantiate(gameObject, _donkeyHolder, false);
 			_titleLabel.text = Localization.Get(festivalShopVisualMerchant.TitleLid);

@@ -3,14 +3,14 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using Sh.Checkers;
+using Sh.ClientCore.Utility;
 using Sh.ServerInteraction;
 using Sh.Settings;
 using Sh.Storage;
 using Sh.UnityUI.Dialogs.Chests;
-using Sh.UnityUI.Dialogs.Filters;
 using Sh.UnityUI.Inventory;
 using Sh.UnityUI.Inventory.Animation;
-using Sh.UnityUI.Model.Gui;
+using Sh.UnityUI.GuiSystem;
 using UnityEngine;
 using UnityEngine.UI;
 

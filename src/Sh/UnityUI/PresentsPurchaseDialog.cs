@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using Sh.UnityUI.Dialogs.Components;
+using Sh.UnityUI.GuiSystem;
+using Welrevel.UnityUI;
 using UnityEngine;
 using UnityEngine.UI;
 

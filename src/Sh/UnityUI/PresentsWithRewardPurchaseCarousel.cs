@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using Sh.Settings;
 using Sh.UnityUI.Dialogs.Components;
+using Sh.UnityUI.Dialogs.Components.Rewards;
+using Welrevel.UnityUI;
 using Sh.UnityUI.Rewards;
 
 namespace Sh.UnityUI

@@ -1,5 +1,6 @@
 using Sh.ServerInteraction;
 using Sh.Utils;
+using Sh.UnityUI.GuiSystem;
 using UnityEngine;
 using UnityEngine.UI;
 

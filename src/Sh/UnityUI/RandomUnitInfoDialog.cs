@@ -1,6 +1,7 @@
 using Sh.ResourceLoading.Icons;
 using Sh.Settings;
 using Sh.Utils;
+using Sh.UnityUI.GuiSystem;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -7,5 +7,11 @@ namespace Sh.UnityUI
     /// </summary>
     public class RatingAndFriendsDialog : BaseDialog
     {
+        public enum PageType
+        {
+            Players,
+            Clans,
+            Friends
+        }
     }
 }

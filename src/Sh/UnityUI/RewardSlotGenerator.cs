@@ -6,7 +6,6 @@ using Sh.Lottery;
 using Sh.ServerInteraction;
 using Sh.Settings;
 using Sh.Utils.Log;
-using Sh.Tournament;
 using Sh.UnityUI.Dialogs.Components;
 using Sh.UnityUI.Dialogs.Components.Rewards;
 using UnityEngine;

@@ -1,9 +1,8 @@
 using System.Linq;
 using Sh.Restrictions;
 using Sh.Restrictions.Context;
-using Sh.ServerInteraction.TravelMapResponse.Types;
+using static Sh.ServerInteraction.TravelMapResponse.Types;
 using Sh.Settings;
-using Sh.TravelMap;
 using Sh.UnityUI.Screens.BattleMap;
 using UnityEngine;
 

@@ -13,7 +13,7 @@ namespace Welrevel.Settings {
       object.ReferenceEquals(global::Welrevel.Settings.Proto.Reward.Descriptor, null);
     }
 
-    private global::Welrevel.Settings.Reward reward_;
+    private global::Sh.Settings.Reward reward_;
     private global::Welrevel.Settings.RewardPackRef packRef_;
     private global::Welrevel.Settings.RandomRewardsInfo randomRewards_;
     private global::Welrevel.Settings.RewardInfo rewardInfo_;
@@ -24,7 +24,7 @@ namespace Welrevel.Settings {
     }
 
     public RewardElement(
-        global::Welrevel.Settings.Reward reward = null,
+        global::Sh.Settings.Reward reward = null,
         global::Welrevel.Settings.RewardPackRef packRef = null,
         global::Welrevel.Settings.RandomRewardsInfo randomRewards = null,
         global::Welrevel.Settings.RewardInfo rewardInfo = null,
@@ -52,7 +52,7 @@ namespace Welrevel.Settings {
             ParseUnknownField(input, extensionRegistry, tag);
             break;
           }
-          case 10: { reward_ = input.ReadMessage(global::Welrevel.Settings.Reward.DefaultInstance, extensionRegistry); break; }
+          case 10: { reward_ = input.ReadMessage(global::Sh.Settings.Reward.DefaultInstance, extensionRegistry); break; }
           case 18: { packRef_ = input.ReadMessage(global::Welrevel.Settings.RewardPackRef.DefaultInstance, extensionRegistry); break; }
           case 26: { randomRewards_ = input.ReadMessage(global::Welrevel.Settings.RandomRewardsInfo.DefaultInstance, extensionRegistry); break; }
           case 34: { rewardInfo_ = input.ReadMessage(global::Welrevel.Settings.RewardInfo.DefaultInstance, extensionRegistry); break; }
@@ -70,7 +70,7 @@ namespace Welrevel.Settings {
     public override RewardElement DefaultInstanceForType { get { return DefaultInstance; } }
 
     public bool HasReward { get { return reward_ != null; } }
-    public global::Welrevel.Settings.Reward Reward { get { return reward_; } }
+    public global::Sh.Settings.Reward Reward { get { return reward_; } }
     public bool HasPackRef { get { return packRef_ != null; } }
     public global::Welrevel.Settings.RewardPackRef PackRef { get { return packRef_; } }
     public bool HasRandomRewards { get { return randomRewards_ != null; } }

@@ -1,3 +1,5 @@
+using Sh.UnityUI;
+using Sh.UnityUI.GuiSystem;
 using System.Collections.Generic;
 using System.Text;
 

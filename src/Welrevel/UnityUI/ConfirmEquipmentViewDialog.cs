@@ -1,9 +1,12 @@
-using Welrevel.Settings;
-using Welrevel.Storage;
-using Welrevel.Storage.Items;
-using Welrevel.Units;
-using Welrevel.Utils;
-using Welrevel.Utils.Log;
+using Sh;
+using Sh.UnityUI;
+using Sh.UnityUI.GuiSystem;
+using Sh.Settings;
+using Sh.Storage;
+using Sh.Storage;
+using Sh.Units;
+using Sh.Utils;
+using Sh.Utils.Log;
 using UnityEngine;
 using UnityEngine.UI;
 

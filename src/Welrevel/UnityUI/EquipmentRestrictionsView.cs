@@ -1,7 +1,9 @@
-using Welrevel.Settings;
-using Welrevel.Storage.Items;
-using Welrevel.UI;
-using Welrevel.Units;
+using Sh.UnityUI;
+using Sh.UnityUI.GuiSystem;
+using Sh.Settings;
+using Sh.Storage;
+using Sh.UI;
+using Sh.Units;
 using UnityEngine;
 using UnityEngine.Assertions;
 using UnityEngine.UI;

@@ -1,5 +1,8 @@
-using Welrevel.Settings;
-using Welrevel.UI;
+using Sh.UI;
+using Sh.UnityUI;
+using Sh.UnityUI.GuiSystem;
+using Sh.Settings;
+using Sh.UI;
 using System.Collections.Generic;
 using UnityEngine;
 

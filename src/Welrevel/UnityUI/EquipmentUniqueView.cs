@@ -1,4 +1,9 @@
-using Welrevel.Settings;
+using Sh.ClientCore.Utility;
+using Sh;
+using Sh.UI;
+using Sh.UnityUI;
+using Sh.UnityUI.GuiSystem;
+using Sh.Settings;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -80,7 +85,7 @@ namespace Welrevel.UnityUI
             _uniqueDescription.SetActive(true);
         }
 
-        public void SetGemstonesRange(Settings.IntRange gemstones)
+        public void SetGemstonesRange(Sh.Settings.IntRange gemstones)
         {
             // A null range hides the gemstone line rather than showing an empty one.
             if (gemstones == null)

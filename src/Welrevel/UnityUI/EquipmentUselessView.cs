@@ -1,4 +1,6 @@
-using Welrevel.Player;
+using Sh.UnityUI;
+using Sh.UnityUI.GuiSystem;
+using Sh.Player;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,10 +1,13 @@
-using Welrevel.Settings;
-using Welrevel.Storage;
-using Welrevel.Storage.Items;
-using Welrevel.UnityUI.Defence;
-using Welrevel.UnityUI.Dialogs.ShareToChat;
-using Welrevel.UnityUI.GuiSystem;
-using Welrevel.Units;
+using Sh;
+using Sh.UnityUI;
+using Sh.UnityUI.GuiSystem;
+using Sh.Settings;
+using Sh.Storage;
+using Sh.Storage;
+using Sh.UnityUI.Defence;
+using Sh.UnityUI.Dialogs.ShareToChat;
+using Sh.UnityUI.GuiSystem;
+using Sh.Units;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -69,7 +72,7 @@ namespace Welrevel.UnityUI
         private ShareToChatDialogButtons _shareButtonsType;
         private Unit _unit;
         private bool _withFakeUnitPreview;
-        private readonly System.Collections.Generic.List<Animations.IEquipmentVisual> _equipmentViewVisual = new System.Collections.Generic.List<Animations.IEquipmentVisual>();
+        private readonly System.Collections.Generic.List<Sh.Animations.IEquipmentVisual> _equipmentViewVisual = new System.Collections.Generic.List<Sh.Animations.IEquipmentVisual>();
 
         public void Init(StoredEquipmentView equipmentView, bool withFakeUnit, bool withShareAndUseButtons, ShareToChatDialogButtons shareButtonsType)
         {

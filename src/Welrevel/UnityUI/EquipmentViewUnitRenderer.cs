@@ -1,8 +1,11 @@
-using Welrevel.Animations;
-using Welrevel.Settings;
-using Welrevel.Storage.Items;
-using Welrevel.UnityUI.Defence;
-using Welrevel.Units;
+using Sh;
+using Sh.UnityUI;
+using Sh.UnityUI.GuiSystem;
+using Sh.Animations;
+using Sh.Settings;
+using Sh.Storage;
+using Sh.UnityUI.Defence;
+using Sh.Units;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,4 +1,5 @@
 using System.Collections;
+using Sh;
 using UnityEngine;
 using UnityEngine.UI;
 

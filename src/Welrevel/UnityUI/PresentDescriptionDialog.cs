@@ -1,7 +1,9 @@
+using Sh;
+using Sh.UnityUI;
 using System;
-using Welrevel.ResourceLoading.Icons;
-using Welrevel.ServerInteraction;
-using Welrevel.UnityUI.GuiSystem;
+using Sh.ResourceLoading.Icons;
+using Sh.ServerInteraction;
+using Sh.UnityUI.GuiSystem;
 using UnityEngine;
 using UnityEngine.UI;
 

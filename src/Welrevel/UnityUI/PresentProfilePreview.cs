@@ -1,4 +1,6 @@
-using Welrevel.ResourceLoading.Icons;
+using Sh;
+using Sh.UnityUI;
+using Sh.ResourceLoading.Icons;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,7 +1,9 @@
+using Sh;
+using Sh.UnityUI;
 using System;
-using Welrevel.Settings;
-using Welrevel.UnityUI.GuiSystem;
-using Welrevel.UnityUI.Portal;
+using Sh.Settings;
+using Sh.UnityUI.GuiSystem;
+using Sh.UnityUI.Portal;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;

@@ -1,3 +1,5 @@
+using Sh;
+using Sh.UnityUI;
 using System.Collections.Generic;
 
 namespace Welrevel.UnityUI

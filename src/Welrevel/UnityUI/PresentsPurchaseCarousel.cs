@@ -1,3 +1,5 @@
+using Sh;
+using Sh.UnityUI;
 using System;
 using UnityEngine;
 

@@ -2,15 +2,19 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using Welrevel.Ad;
-using Welrevel.Quests;
+using Sh;
+using Sh.Ad;
+using Sh.Quests;
 using Welrevel.ServerInteraction;
-using Welrevel.ServerInteraction.Commands;
-using Welrevel.Settings;
-using Welrevel.UI;
-using Welrevel.UnityUI.GuiSystem;
-using Welrevel.UnityUI.ProgressBars;
+using Sh.ServerInteraction;
+using Sh.ServerInteraction.Commands;
+using Sh.Settings;
+using Sh.UI;
+using Sh.UnityUI;
+using Sh.UnityUI.GuiSystem;
+using Sh.UnityUI.ProgressBars;
 using Welrevel.UnityUI.Dialogs.Premium;
+using Sh.UnityUI.Dialogs.Premium;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -535,7 +539,7 @@ namespace Welrevel.UnityUI
             }
 
             string placement = DataHelper.Quests.GetAdQuestPlacement();
-            AdPiligrimIronSourceVideoManager.Instance.Show(placement);
+            AdBrirolorIronSourceVideoManager.Instance.Show(placement);
         }
 
         /// <summary>

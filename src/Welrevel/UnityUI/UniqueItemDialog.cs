@@ -1,15 +1,19 @@
+using Sh;
+using Sh.UnityUI;
+using Sh.UnityUI.GuiSystem;
 using System.Collections;
-using Welrevel.CommanderPath.CommanderPathController;
-using Welrevel.ClientCore.Scripts.Storage;
-using Welrevel.ClientCore.Scripts.UnityUI.Dialogs.Equipment.Controllers;
-using Welrevel.ServerInteraction;
-using Welrevel.ServerInteraction.CollectionsEntry.Types;
-using Welrevel.Settings;
-using Welrevel.Storage;
+using static Sh.CommanderPath.CommanderPathController;
+using Sh.Storage;
+using Sh.ClientCore.Scripts.UnityUI.Dialogs.Equipment.Controllers;
+using Sh.ServerInteraction;
+using static Sh.ServerInteraction.CollectionsEntry.Types;
+using Sh.Settings;
+using Sh.Storage;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Video;
 using Object = UnityEngine.Object;
+using Resources = UnityEngine.Resources;
 
 namespace Welrevel.UnityUI
 {

@@ -2,6 +2,7 @@ using Sh.ServerInteraction;
 using Sh.Settings;
 using Sh.UnityUI;
 using Sh.UnityUI.Dialogs.Components;
+using Sh.UnityUI.GuiSystem;
 using UnityEngine;
 using UnityEngine.UI;
 namespace Scripts.UnityUI.Dialogs
@@ -38,9 +39,9 @@ namespace Scripts.UnityUI.Dialogs
 
 		private void Init(BattleClass battleClass, string description)
 		{
-			_classText.text = ((battleClass != null) ? Sh.Localization.Get(battleClass.Description) : string.Empty);
+			_classText.text = ((battleClass != null) ? Localization.Get(battleClass.Description) : string.Empty);
 			// An empty description falls back to a default localized text.
-			_description.text = Sh.Localization.Get(string.IsNullOrEmpty(description) ? "LID.PveMobDescription.Default" : description);
+			_description.text = Localization.Get(string.IsNullOrEmpty(description) ? "LID.PveMobDescription.Default" : description);
 			// The layout is rebuilt now, so the text generator reports the line count for the new
 			// text.
 			Canvas.ForceUpdateCanvases();

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using Sh.Analytics;
 using Sh.Clans.ClanWars.MapInfo;
 using Sh.Clans.ClanWars.Restrictions;
 using Sh.ServerInteraction;

@@ -1,3 +1,5 @@
+using System;
+
 namespace Sh.Clans.ClanWars
 {
 	/// <summary>
@@ -12,6 +14,19 @@ namespace Sh.Clans.ClanWars
 			get
 			{
 				return this._shortInfo;
+			}
+		}
+
+		/// <summary>
+		/// Raised when another member started or stopped the clan's search for a clan war.
+		/// </summary>
+		public event Action StateChangedByClanEvent;
+
+		public void ClanEventAboutStateWasReceived()
+		{
+			if (StateChangedByClanEvent != null)
+			{
+				StateChangedByClanEvent();
 			}
 		}
 	}

@@ -12,5 +12,13 @@ namespace Sh.ClientCore.Utility
         {
             return min == max ? min.ToString() : string.Format("{0}-{1}", min, max);
         }
+
+        /// <summary>
+        /// The number with its thousands grouped: 1234567 gives "1,234,567".
+        /// </summary>
+        public static string FormatInt(int value)
+        {
+            return value.ToString("N0", System.Globalization.CultureInfo.InvariantCulture);
+        }
     }
 }

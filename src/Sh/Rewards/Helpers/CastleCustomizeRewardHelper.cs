@@ -1,5 +1,6 @@
 using Sh.Storage;
 using Sh.UnityUI;
+using Sh.UnityUI.Dialogs.CommanderPath;
 
 namespace Sh.Rewards.Helpers
 {

@@ -1,4 +1,5 @@
 using Sh.UnityUI;
+using Sh.UnityUI.Dialogs.CommanderPath;
 
 namespace Sh.Rewards.Helpers
 {

@@ -1,6 +1,7 @@
 using Sh.Storage;
 using Sh.Utils.Log;
 using Sh.UnityUI;
+using Sh.UnityUI.Dialogs.CommanderPath;
 
 namespace Sh.Rewards.Helpers
 {

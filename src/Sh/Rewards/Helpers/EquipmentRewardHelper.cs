@@ -1,8 +1,10 @@
 using Sh.CommanderPath;
-using Sh.CommanderPath.CommanderPathController;
+using static Sh.CommanderPath.CommanderPathController;
 using Sh.Storage;
 using Sh.Utils.Log;
 using Sh.UnityUI;
+using Sh.UnityUI.Dialogs.CommanderPath;
+using Welrevel.UnityUI;
 
 namespace Sh.Rewards.Helpers
 {

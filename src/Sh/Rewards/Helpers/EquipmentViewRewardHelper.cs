@@ -2,6 +2,8 @@ using Sh.Settings;
 using Sh.Storage;
 using Sh.UnityUI;
 using Sh.UnityUI.Dialogs.ShareToChat;
+using Sh.UnityUI.Dialogs.CommanderPath;
+using Welrevel.UnityUI;
 
 namespace Sh.Rewards.Helpers
 {

@@ -5,6 +5,7 @@ using Sh.Settings;
 using Sh.UnityUI;
 using Sh.UnityUI.Dialogs.Premium;
 using Sh.Utils.Log;
+using Sh.UnityUI.Dialogs.CommanderPath;
 
 namespace Sh.Rewards.Helpers
 {

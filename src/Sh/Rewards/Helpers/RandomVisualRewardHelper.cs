@@ -37,6 +37,13 @@ namespace Sh.Rewards.Helpers
             }
         }
 
+        public string GetName(Settings.Reward reward, bool full)
+        {
+            var extension = reward.GetExtension<ServerInteraction.RandomVisualReward>(ServerInteraction.RandomVisualReward.Ext);
+            return Localization.Get(extension.Type == RandomVisualReward.Types.Type.GEMSTONE_VISUAL_REWARD
+                ? "LID.GenericGemstone.Header" : "LID.RandomEquipment.Header");
+        }
+
         public bool ContainsResources(Settings.Reward reward, Settings.ResourceType resourceType, bool parseChests)
         {
             return false;

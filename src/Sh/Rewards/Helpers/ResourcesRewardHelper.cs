@@ -11,6 +11,7 @@ using Sh.UnityUI.Dialogs.Gemstones;
 using Sh.UnityUI.Dialogs.Gemstones.ItemInfo;
 using Sh.UnityUI.Dialogs.ShareToChat;
 using Sh.UnityUI.GuiSystem;
+using Sh.UnityUI.Dialogs.CommanderPath;
 
 namespace Sh.Rewards.Helpers
 {

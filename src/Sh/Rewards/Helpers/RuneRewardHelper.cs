@@ -6,6 +6,7 @@ using Sh.ServerInteraction;
 using Sh.Settings;
 using Sh.UnityUI;
 using Sh.UnityUI.GuiSystem;
+using Sh.UnityUI.Dialogs.CommanderPath;
 
 namespace Sh.Rewards.Helpers
 {

@@ -8,6 +8,7 @@ using Sh.UnityUI;
 using Sh.UnityUI.Dialogs.SpellFactories;
 using Sh.UnityUI.GuiSystem;
 using UnityEngine;
+using Sh.UnityUI.Dialogs.CommanderPath;
 
 namespace Sh.Rewards.Helpers
 {

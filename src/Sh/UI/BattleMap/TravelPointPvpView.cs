@@ -1,10 +1,9 @@
 using System.Collections.Generic;
 using Sh.ServerInteraction;
-using Sh.ServerInteraction.TravelMapResponse.Types;
+using static Sh.ServerInteraction.TravelMapResponse.Types;
 using Sh.ServerInteraction.Commands;
 using Sh.Settings;
 using Sh.UI.BattleMap;
-using Sh.UI.Tooltips;
 using Sh.UnityUI.Screens;
 using Sh.UnityUI.Screens.BattleMap;
 using Sh.UnityUI.Tooltips;

@@ -1,3 +1,4 @@
+using Sh.ClientCore.Utility;
 using Sh.Storage;
 using Sh.UnityUI.Dialogs;
 using Sh.Utils;

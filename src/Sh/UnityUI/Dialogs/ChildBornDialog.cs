@@ -2,7 +2,7 @@ using System;
 using Common;
 using Sh.ServerInteraction;
 using Sh.ServerInteraction.OfflineMode;
-using Sh.ServerInteraction.UnitEntry.Types;
+using static Sh.ServerInteraction.UnitEntry.Types;
 using Sh.Settings;
 using Sh.Tutorial;
 using Sh.Units;

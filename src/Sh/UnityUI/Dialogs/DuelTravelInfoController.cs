@@ -5,7 +5,6 @@ using JetBrains.Annotations;
 using Sh.ServerInteraction;
 using Sh.Settings;
 using Sh.UnityUI.Dialogs.Components;
-using Sh.Units.Actions.Duels;
 using UnityEngine;
 
 namespace Sh.UnityUI.Dialogs

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Sh.ResourceLoading.Icons;
 using Sh.ServerInteraction;
 using Sh.UI;
+using Sh.UnityUI.GuiSystem;
 using Sh.Utils.Log;
 using UnityEngine;
 using UnityEngine.UI;

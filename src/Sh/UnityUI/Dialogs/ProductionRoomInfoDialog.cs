@@ -5,6 +5,7 @@ using Sh.Rooms;
 using Sh.Settings;
 using Sh.UI;
 using Sh.Units;
+using Sh.UnityUI.Dialogs.Components;
 using Sh.UnityUI.ProgressBars;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,5 +1,6 @@
 using Sh.Settings;
 using Sh.UI;
+using Sh.UnityUI.ProgressBars;
 using UnityEngine;
 using UnityEngine.UI;
 

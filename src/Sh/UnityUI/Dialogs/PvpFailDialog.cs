@@ -1,5 +1,6 @@
 using Sh.ResourceLoading.Icons;
 using Sh.ServerInteraction;
+using Sh.UnityUI.GuiSystem;
 using Sh.UnityUI.Screens;
 using UnityEngine;
 using UnityEngine.UI;

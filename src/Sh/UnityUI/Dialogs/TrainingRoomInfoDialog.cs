@@ -4,6 +4,7 @@ using JetBrains.Annotations;
 using Sh.Rooms.HelpingComponents;
 using Sh.Settings;
 using Sh.UnityUI.Dialogs.Components;
+using Sh.UnityUI.ProgressBars;
 using Sh.UI;
 using Sh.Units;
 using UnityEngine;

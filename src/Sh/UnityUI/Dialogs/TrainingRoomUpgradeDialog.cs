@@ -1,7 +1,7 @@
-using Sh.Common.Enums;
 using Sh.Rooms.HelpingComponents;
 using Sh.Settings;
 using Sh.Utils.Log;
+using Sh.UnityUI.ProgressBars;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -90,6 +90,11 @@ namespace Sh.UnityUI.GuiSystem
         /// <summary>
         /// Maps a position given for a tooltip of this element to screen space.
         /// </summary>
+        protected void HideTooltip()
+        {
+            Main.Instance.GuiManager.HideTooltips(this);
+        }
+
         public virtual Vector3 CorrectTooltipPosition(Vector3 position)
         {
             return position;

@@ -205,6 +205,20 @@ namespace Sh.UnityUI.GuiSystem
             }
         }
 
+        /// <summary>
+        /// Hides the tooltips shown for this owner.
+        /// </summary>
+        public void HideTooltips(GuiBase owner)
+        {
+            for (int i = _tooltips.Count - 1; i >= 0; i--)
+            {
+                if (i < _tooltips.Count && _tooltips[i].Owner == owner)
+                {
+                    _tooltips[i].Hide(true);
+                }
+            }
+        }
+
         private void HideTooltips()
         {
             for (int i = _tooltips.Count - 1; i >= 0; i--)
@@ -228,9 +242,16 @@ namespace Sh.UnityUI.GuiSystem
 
         public void ShowMessage(string message)
         {
+            ShowMessage(message, Color.white);
+        }
+
+        public void ShowMessage(string message, Color color)
+        {
             Logger.LogFormat("GuiManager.ShowMessage: {0}", message);
             GameObject messageObject = CreateChild("ScreenMessage");
-            messageObject.AddComponent<Text>().text = message;
+            Text text = messageObject.AddComponent<Text>();
+            text.text = message;
+            text.color = color;
             StartCoroutine(DestroyAfter(messageObject, MessageShowTime));
         }
 

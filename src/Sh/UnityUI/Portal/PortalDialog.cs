@@ -1,6 +1,8 @@
 using Sh.UI;
 using UnityEngine;
 using UnityEngine.UI;
+using Sh.UnityUI.GuiSystem;
+using Sh.ClientCore.Utility;
 
 namespace Sh.UnityUI.Portal
 {

@@ -3,6 +3,8 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
+using Sh.ClientCore.Utility;
+using Sh.UnityUI.GuiSystem;
 
 namespace Sh.UnityUI.Portal
 {
@@ -135,6 +137,11 @@ namespace Sh.UnityUI.Portal
         public override void OnHideComplete()
         {
             
+        }
+
+        public void TryStartTutorial()
+        {
+            GetComponentInParent<PortalDialog>().TryStartTutorial();
         }
 
         public void OnInfoButtonClicked()

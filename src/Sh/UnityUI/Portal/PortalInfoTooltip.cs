@@ -1,4 +1,5 @@
 using UnityEngine;
+using Sh.UnityUI.GuiSystem;
 
 namespace Sh.UnityUI.Portal
 {

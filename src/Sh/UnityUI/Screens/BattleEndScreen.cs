@@ -3,8 +3,9 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using BattleEmulation;
-using DataHelper;
+using static Sh.DataHelper;
 using Scripts.UnityUI.Dialogs.Clans;
+using Sh.ClientCore.Utility;
 using Sh;
 using Sh.Audio;
 using Sh.Battle;
@@ -16,6 +17,9 @@ using Sh.UnityUI.GuiSystem;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
+using BattleObject = Sh.ServerInteraction.BattleObject;
+using BattleType = Sh.Settings.BattleType;
+using Resources = Sh.Settings.Resources;
 
 namespace Sh.UnityUI.Screens
 {

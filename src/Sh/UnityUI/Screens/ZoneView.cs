@@ -9,7 +9,7 @@ using UnityEngine.UI;
 
 namespace Sh.UnityUI.Screens
 {
-    public class ZoneView : MonoBehaviour
+    public partial class ZoneView : MonoBehaviour
     {
         [SerializeField]
         private GameObject _titleObject;
@@ -83,7 +83,11 @@ namespace Sh.UnityUI.Screens
                 Destroy(obj.gameObject);
             }
 
-            if (_restrictions.IsComplete())
+            if (_builder != null)
+            {
+                RefreshFromBuilder();
+            }
+            else if (_restrictions.IsComplete())
             {
                 CreateOpenZoneDescriptions();
             }

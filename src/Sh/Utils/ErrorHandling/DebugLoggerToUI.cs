@@ -1,8 +1,6 @@
 using System;
-using MobileApi;
 using Sh.ErrorHandling;
 using Sh.UI;
-using Sh.UI.Version;
 using Sh.Utils.Log;
 using UnityEngine;
 using Logger = Sh.Utils.Log.Logger;
@@ -13,13 +11,13 @@ namespace Sh.Utils.ErrorHandling {
   /// <summary>
   /// Used when the log overlay is disabled; discards every message.
   /// </summary>
-  public class EmptyLoggerToUi : ILoggerToUi {
+  public class EmptyLoggerToUi : ILoggerToUI {
     public void Log(LogMessage message) {
       // nothing to do
     }
   }
 
-  public class DebugLoggerToUi : ILoggerToUi {
+  public class DebugLoggerToUi : ILoggerToUI {
     private DebugLogUI _debugLog;
     private readonly FileLogFlusher _logProvider;
 

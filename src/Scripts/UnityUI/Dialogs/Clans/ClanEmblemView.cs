@@ -3,6 +3,7 @@
 using Sh;
 using Sh.ServerInteraction;
 using Sh.Settings;
+using ClanColor = Welrevel.Settings.ClanColor;
 using Sh.UI;
 using UnityEngine;
 using UnityEngine.UI;

@@ -4,6 +4,7 @@ using System.Linq;
 using Sh;
 using Sh.Clans;
 using Sh.Clans.Data;
+using ClanMember = Sh.Clans.ClanMember;
 using Sh.ServerInteraction;
 using Sh.Settings;
 using Sh.UnityUI;

@@ -1,6 +1,7 @@
 using Sh;
 using Sh.Clans;
 using Sh.UnityUI;
+using Sh.UnityUI.GuiSystem;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -5,6 +5,7 @@ using Sh.ResourceLoading.Icons;
 using Sh.ServerInteraction;
 using Sh.Settings;
 using Sh.UnityUI;
+using Sh.UnityUI.GuiSystem;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace Sh.Clans.ClanWars.MapInfo
 {
 	/// <summary>
@@ -14,6 +16,19 @@ namespace Sh.Clans.ClanWars.MapInfo
 		{
 			get;
 			private set;
+		}
+
+		/// <summary>
+		/// The clans of the war by id.
+		/// </summary>
+		public readonly Dictionary<int, IClanData> Clans = new Dictionary<int, IClanData>();
+
+		private readonly Dictionary<int, List<ClanWarBattleWrapper>> _battlesByPoint = new Dictionary<int, List<ClanWarBattleWrapper>>();
+
+		public IEnumerable<ClanWarBattleWrapper> GetBattlesInPoint(int pointId)
+		{
+			List<ClanWarBattleWrapper> battles;
+			return _battlesByPoint.TryGetValue(pointId, out battles) ? battles : new List<ClanWarBattleWrapper>();
 		}
 	}
 }

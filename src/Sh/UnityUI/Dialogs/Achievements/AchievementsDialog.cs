@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using Sh.ServerInteraction;
 using Sh.Settings;
 using Sh.UI;
-using Sh.UnityUI.Util;
-using Svarog;
 using UnityEngine;
 using UnityEngine.UI;
 using Log = Sh.Utils.Log;

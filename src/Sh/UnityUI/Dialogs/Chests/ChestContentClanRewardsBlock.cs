@@ -3,9 +3,10 @@ namespace Sh.UnityUI.Dialogs.Chests {
 	using UnityEngine.UI;
 
 	using Clans;
-	using Clans.ClanResource;
+	using Sh.Clans.ClanResource;
 
 	using Utils.Log;
+	using Sh.ClientCore.Utility;
 
 	public class ChestContentClanRewardsBlock : MonoBehaviour {
 

@@ -1,3 +1,5 @@
+using Sh.Settings;
+
 namespace Sh.UnityUI.Dialogs.Components
 {
     /// <summary>
@@ -5,5 +7,11 @@ namespace Sh.UnityUI.Dialogs.Components
     /// </summary>
     public class EquipmentTemplateRewardSlot : BaseRewardSlot
     {
+        private EquipmentTemplate _template;
+
+        public void Init(EquipmentTemplate template)
+        {
+            _template = template;
+        }
     }
 }

@@ -1,5 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
+using Sh.UnityUI.GuiSystem;
 namespace Sh.UnityUI.Dialogs.Invasions
 {
 	/// <summary>

@@ -4,6 +4,7 @@ using Sh.UnityUI.Dialogs.PveActionProgress;
 using Sh.UnityUI.ProgressBars;
 using UnityEngine;
 using UnityEngine.UI;
+using Sh.UnityUI.GuiSystem;
 namespace Sh.UnityUI.Dialogs.Invasions
 {
 	/// <summary>

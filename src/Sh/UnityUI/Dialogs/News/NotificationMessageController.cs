@@ -5,6 +5,19 @@ namespace Sh.UnityUI.Dialogs.News
 	/// </summary>
 	public class NotificationMessageController : INotificationMessageController, ITimeDependentBehaviour
 	{
+		/// <summary>
+		/// The trigger of one news message.
+		/// </summary>
+		public class NewsTrigger : INotificationMessageTrigger
+		{
+			private readonly Sh.News.INewsMessage _message;
+
+			public NewsTrigger(Sh.News.INewsMessage message)
+			{
+				_message = message;
+			}
+		}
+
 		public void UpdateGameTime()
 		{
 		}

@@ -1,4 +1,5 @@
 using JetBrains.Annotations;
+using Sh.UnityUI.GuiSystem;
 
 namespace Sh.UnityUI.Dialogs.Tourney
 {

@@ -1,5 +1,8 @@
 using System.Collections;
-using Welrevel.ResourceLoading.Icons;
+using Sh;
+using Sh.ResourceLoading.Icons;
+using Sh.UnityUI;
+using Sh.UnityUI.GuiSystem;
 using Welrevel.ServerInteraction;
 using Welrevel.Settings;
 using UnityEngine;

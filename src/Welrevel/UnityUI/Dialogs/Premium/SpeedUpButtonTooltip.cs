@@ -1,3 +1,5 @@
+using Sh.UnityUI.GuiSystem;
+
 namespace Welrevel.UnityUI.Dialogs.Premium
 {
 	/// <summary>

@@ -22,5 +22,23 @@ namespace Sh.ClientCore.Scripts.Shop.ShopGoods
         {
             return ShopGoodContentType.RewardsList;
         }
+
+        public string GetIcon()
+        {
+            return ShopGoodExtension.Icon;
+        }
+
+        /// <summary>
+        /// How the good is drawn; null for a good without view settings.
+        /// </summary>
+        public RewardListGoodView GetViewData()
+        {
+            return ShopGoodExtension.View;
+        }
+
+        public override RealPurchase GetRealPurchase()
+        {
+            return ShopGoodExtension.HasRealPurchase ? new RealPurchase(ShopGoodExtension.RealPurchase) : null;
+        }
     }
 }

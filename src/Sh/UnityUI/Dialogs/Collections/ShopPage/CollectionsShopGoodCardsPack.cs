@@ -6,6 +6,7 @@ using Sh.Rewards.Helpers;
 using Sh.Settings;
 using Sh.Tourney;
 using Sh.UI;
+using Sh.UI.Windows;
 using Sh.UnityUI.GuiSystem;
 using Sh.Utils.Log;
 

@@ -5,5 +5,7 @@ namespace Sh.UnityUI.Dialogs.Components.Rewards
     /// </summary>
     public enum SlotCounterType
     {
+        None,
+        FullBottomGolden
     }
 }

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Scripts.UnityUI.Dialogs.AdminMessages;
 using Sh.News;
-using Sh.ServerInteraction.ClanWarScoresResult.Types;
+using static Sh.ServerInteraction.ClanWarScoresResult.Types;
 using Sh.Settings;
 using Sh.UnityUI.Dialogs.ClanWars.ClanWarResult;
 using Sh.UnityUI.GuiSystem;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Sh.Resources;
 using Sh.ServerInteraction;
 using Sh.Settings;
 using Sh.UnityUI.GuiSystem;

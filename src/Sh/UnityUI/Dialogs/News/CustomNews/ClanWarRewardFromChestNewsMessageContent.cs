@@ -1,5 +1,6 @@
 using Sh.News;
 using Sh.UnityUI.Dialogs.Components;
+using Sh.UnityUI.Dialogs.Components.Rewards;
 using UnityEngine;
 using UnityEngine.UI;
 

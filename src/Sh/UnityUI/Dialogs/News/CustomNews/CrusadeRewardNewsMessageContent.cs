@@ -1,7 +1,5 @@
 using System.Linq;
 using Sh.News;
-using Sh.Resources;
-using Sh.Sources;
 using Sh.UnityUI.GuiSystem;
 using Sh.UnityUI.Screens;
 using UnityEngine;

@@ -3,14 +3,14 @@ using System.Collections.Generic;
 using Sh.Offers;
 using Sh.ServerInteraction;
 using Sh.Settings;
-using Sh.Sources;
 using Sh.Units;
 using Sh.UnityUI.GuiSystem;
 using Sh.Utils.Log;
-using Offer = Sh.Offers.Offer;
 
 namespace Sh.UnityUI.Dialogs.News.CustomNews
 {
+  using Offer = Sh.Offers.Offer;
+
   /// <summary>
   /// Unit offer news with no rewards; it expires when its unit is gone or being deported.
   /// </summary>

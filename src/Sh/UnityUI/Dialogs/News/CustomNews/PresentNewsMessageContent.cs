@@ -1,12 +1,12 @@
 using System.Linq;
 using Scripts.UnityUI.Dialogs.Clans;
-using Sh.Main;
+using static Sh.Main;
 using Sh.News;
-using Sh.Session;
+using static Sh.Session;
 using Sh.Settings;
 using Sh.UI;
-using Sh.UnityUI.Dialogs.Clans.Tabs;
 using Sh.UnityUI.Dialogs.Components;
+using Sh.UnityUI.Dialogs.Components.Rewards;
 using Sh.UnityUI.GuiSystem;
 using Sh.UnityUI.Screens;
 using Sh.Utils.Log;

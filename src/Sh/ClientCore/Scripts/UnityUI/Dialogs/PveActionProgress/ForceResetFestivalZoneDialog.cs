@@ -3,6 +3,7 @@ using Sh.Settings;
 using Sh.UnityUI;
 using UnityEngine;
 using UnityEngine.UI;
+using Sh.UnityUI.GuiSystem;
 namespace Sh.ClientCore.Scripts.UnityUI.Dialogs.PveActionProgress
 {
 	public class ForceResetFestivalZoneDialog : BaseDialog

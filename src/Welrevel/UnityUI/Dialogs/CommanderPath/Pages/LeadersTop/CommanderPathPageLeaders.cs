@@ -1,11 +1,10 @@
-using Code.UnityUI.Dialogs.Festivals.Partial.Points;
-using Code.UnityUI.Dialogs.Rewards;
-using Welrevel.ClientCore.Scripts.Data;
+using Sh;
+using Sh.UnityUI.GuiSystem;
+using Sh.UnityUI.Tooltips;
 using Welrevel.ClientCore.Scripts.UnityUI.Dialogs.CommanderPath.Pages.LeadersTop;
-using Welrevel.Festivals.RatingTop;
-using Welrevel.ServerInteraction.EventManagerEntry.Types;
-using Welrevel.UnityUI.Dialogs.FestivalTop;
-using Welrevel.UnityUI.Dialogs.Tourney;
+using Sh.Festivals.RatingTop;
+using Sh.UnityUI;
+using Sh.UnityUI.Dialogs.FestivalTop;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,4 +1,4 @@
-using Code.UnityUI.Dialogs.Festivals.Partial.Points.Tops;
+using Sh.UnityUI;
 using Welrevel.UnityUI;
 
 namespace Welrevel.ClientCore.Scripts.UnityUI.Dialogs.CommanderPath.Pages.LeadersTop

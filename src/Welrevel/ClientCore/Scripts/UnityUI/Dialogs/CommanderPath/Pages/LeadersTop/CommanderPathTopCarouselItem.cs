@@ -1,5 +1,5 @@
-using Welrevel.UnityUI;
-using Welrevel.UnityUI.Dialogs.FestivalTop;
+using Sh.UnityUI;
+using Sh.UnityUI.Dialogs.FestivalTop;
 using UnityEngine;
 using UnityEngine.UI;
 

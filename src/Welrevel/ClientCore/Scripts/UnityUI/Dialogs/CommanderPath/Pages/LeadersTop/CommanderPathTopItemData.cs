@@ -1,5 +1,5 @@
-using Welrevel.ClientCore.Scripts.Data;
-using Welrevel.Festivals.RatingTop;
+using Sh.ClientCore.Scripts.Data;
+using Sh.Festivals.RatingTop;
 
 namespace Welrevel.ClientCore.Scripts.UnityUI.Dialogs.CommanderPath.Pages.LeadersTop
 {

@@ -1,0 +1,8 @@
+using Sh.UnityUI.GuiSystem;
+
+namespace Assets.Scripts.UnityUI.Dialogs
+{
+    public class LossRecoveryNotificationDialog : BaseDialog
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace Scripts.UnityUI.LocationObjectsElements
+{
+    public class TrainFighterHint : MonoBehaviour
+    {
+    }
+}

@@ -1,0 +1,26 @@
+using Sh.Utils.Log;
+
+namespace Sh.Ad
+{
+	/// <summary>
+	/// Rewarded video ads through the IronSource mediation, by placement. No mediation SDK is carried
+	/// here, so no placement ever has a video: nothing is shown and no reward follows.
+	/// </summary>
+	public class AdBrirolorIronSourceVideoManager
+	{
+		public static readonly AdBrirolorIronSourceVideoManager Instance = new AdBrirolorIronSourceVideoManager();
+
+		public bool IsAvailable(string placement)
+		{
+			return false;
+		}
+
+		public void Show(string placement)
+		{
+			if (!IsAvailable(placement))
+			{
+				Logger.Warning("AdBrirolorIronSourceVideoManager.Show: no video for placement '" + placement + "'");
+			}
+		}
+	}
+}

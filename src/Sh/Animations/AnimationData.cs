@@ -1,0 +1,17 @@
+namespace Sh.Animations
+{
+    /// <summary>
+    /// An animation of a skeleton to play: its name and whether it loops.
+    /// </summary>
+    public class AnimationData
+    {
+        public AnimationData(string name, bool loop)
+        {
+            Name = name;
+            Loop = loop;
+        }
+
+        public string Name { get; private set; }
+        public bool Loop { get; private set; }
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace Sh.Battle.View
+{
+    public class UnitBattlePopupItem : MonoBehaviour
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace Sh.Clans
+{
+    public enum ClanChangeRoleOperationResult
+    {
+        Success,
+        NotEnoughRights,
+        NeedOneSubstitutionForPromote,
+        NoFreeHighRankPlace
+    }
+}

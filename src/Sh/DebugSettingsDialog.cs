@@ -1,0 +1,8 @@
+using Sh.UnityUI.GuiSystem;
+
+namespace Sh
+{
+    public class DebugSettingsDialog : BaseDialog
+    {
+    }
+}

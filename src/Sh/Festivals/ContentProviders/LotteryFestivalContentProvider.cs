@@ -1,0 +1,53 @@
+using System.Collections.Generic;
+using Sh.ServerInteraction;
+using Sh.Settings;
+using Sh.Utils.Log;
+
+namespace Sh.Festivals.ContentProviders
+{
+    /// <summary>
+    /// The lottery content of festivals: one provider for all festivals, knowing which of them run a lottery.
+    /// </summary>
+    public class LotteryFestivalContentProvider : IFestivalContentProvider
+    {
+        public static readonly LotteryFestivalContentProvider Instance = new LotteryFestivalContentProvider();
+
+        private readonly HashSet<int> _festivalIds = new HashSet<int>();
+
+        public void StartFestivalContent(FestivalContent content, int festivalId, int startTime, int endTime)
+        {
+            _festivalIds.Add(festivalId);
+        }
+
+        public void SwitchOffByTime(FestivalContent data, int festivalId)
+        {
+            Logger.Error("LotteryFestivalContentProvider.SwitchOffByTime not supported");
+        }
+
+        public void EndFestivalContent(FestivalContent festivalContent, int festivalId)
+        {
+            _festivalIds.Remove(festivalId);
+        }
+
+        public void UpdateGameTime()
+        {
+        }
+
+        public bool ContentApplicableFor(FestivalContentState state)
+        {
+            return false;
+        }
+
+        public void UpdateFromState(FestivalContentState state, FestivalContent data)
+        {
+        }
+
+        public void BindAfterInit(FestivalContent festivalContent, IFestivalContentBinderContext context)
+        {
+        }
+
+        public void AfterFestivalInited(FestivalContent festivalContent, IFestivalContentBinderContext context)
+        {
+        }
+    }
+}

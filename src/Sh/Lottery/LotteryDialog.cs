@@ -1,0 +1,8 @@
+using Sh.UnityUI.GuiSystem;
+
+namespace Sh.Lottery
+{
+    public class LotteryDialog : BaseDialog
+    {
+    }
+}

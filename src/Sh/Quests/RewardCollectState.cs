@@ -1,0 +1,10 @@
+namespace Sh.Quests
+{
+    public enum RewardCollectState
+    {
+        InProgress,
+        Available,
+        WaitForResponse,
+        Collected
+    }
+}

@@ -1,0 +1,19 @@
+using Sh.Settings;
+
+namespace Sh.Rewards
+{
+	/// <summary>
+	/// Chest entry for craft pieces.
+	/// </summary>
+	public class CraftPieceChestReward : BaseChestReward
+	{
+		private CraftPieceChestReward(Reward reward) : base(reward.Type, new Range(1, 1))
+		{
+		}
+
+		public static CraftPieceChestReward Create(Reward reward)
+		{
+			return new CraftPieceChestReward(reward);
+		}
+	}
+}

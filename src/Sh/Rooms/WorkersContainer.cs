@@ -1,0 +1,9 @@
+namespace Sh.Rooms
+{
+    /// <summary>
+    /// The units working in a room.
+    /// </summary>
+    public class WorkersContainer
+    {
+    }
+}

@@ -1,0 +1,102 @@
+#pragma warning disable 1591, 0612, 3021
+#region Designer generated code
+
+using pb = global::Google.ProtocolBuffers;
+using scg = global::System.Collections.Generic;
+using sco = global::System.Collections.ObjectModel;
+namespace Sh.ServerInteraction {
+
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed class DuelBidEvent : pb::GeneratedMessageLite<DuelBidEvent> {
+    private static readonly DuelBidEvent defaultInstance = new DuelBidEvent();
+    public const int EventFieldNumber = 107;
+    public static pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseClanEvent, global::Sh.ServerInteraction.DuelBidEvent> Event;
+    static DuelBidEvent() {
+      object.ReferenceEquals(global::Sh.ServerInteraction.Social.Descriptor, null);
+    }
+
+    private global::Sh.ServerInteraction.ClanEventMember initiator_;
+    private global::Sh.ServerInteraction.ClanEventMember acceptor_;
+    private int endTime_;
+
+    private DuelBidEvent() {
+    }
+
+    public DuelBidEvent(
+        global::Sh.ServerInteraction.ClanEventMember initiator = null,
+        global::Sh.ServerInteraction.ClanEventMember acceptor = null,
+        int endTime = 0) {
+      this.initiator_ = initiator;
+      this.acceptor_ = acceptor;
+      this.endTime_ = endTime;
+    }
+
+    public DuelBidEvent(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      uint tag;
+      while (input.ReadTag(out tag)) {
+        switch (tag) {
+          case 0: {
+            throw pb::InvalidProtocolBufferException.InvalidTag();
+          }
+          default: {
+            if (pb::WireFormat.IsEndGroupTag(tag)) {
+              return;
+            }
+            ParseUnknownField(input, extensionRegistry, tag);
+            break;
+          }
+          case 10: { initiator_ = input.ReadMessage(global::Sh.ServerInteraction.ClanEventMember.DefaultInstance, extensionRegistry); break; }
+          case 18: { acceptor_ = input.ReadMessage(global::Sh.ServerInteraction.ClanEventMember.DefaultInstance, extensionRegistry); break; }
+          case 24: { input.ReadInt32(out endTime_); break; }
+        }
+      }
+    }
+
+    public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      return new DuelBidEvent(input, extensionRegistry);
+    }
+
+    public static DuelBidEvent DefaultInstance { get { return defaultInstance; } }
+    public override DuelBidEvent DefaultInstanceForType { get { return DefaultInstance; } }
+
+    public global::Sh.ServerInteraction.ClanEventMember Initiator { get { return initiator_; } }
+    public bool HasAcceptor { get { return acceptor_ != null; } }
+    public global::Sh.ServerInteraction.ClanEventMember Acceptor { get { return acceptor_; } }
+    public int EndTime { get { return endTime_; } }
+
+    public override void WriteTo(pb::ICodedOutputStream output) {
+      if (initiator_ != null) { output.WriteMessage(1, initiator_); }
+      if (acceptor_ != null) { output.WriteMessage(2, acceptor_); }
+      output.WriteInt32(3, endTime_);
+    }
+
+    public override int SerializedSize { get { return CalcSerializedSize(); } }
+
+    private int CalcSerializedSize() {
+      int size = 0;
+      if (initiator_ != null) { size += pb::CodedOutputStream.ComputeMessageSize(1, initiator_); }
+      if (acceptor_ != null) { size += pb::CodedOutputStream.ComputeMessageSize(2, acceptor_); }
+      size += pb::CodedOutputStream.ComputeInt32Size(3, endTime_);
+      return size;
+    }
+
+    public override int GetHashCode() { return 0; }
+
+    public override bool Equals(object obj) {
+      DuelBidEvent other = obj as DuelBidEvent;
+      if (other == null) return false;
+      if (!object.Equals(initiator_, other.initiator_)) return false;
+      if (!object.Equals(acceptor_, other.acceptor_)) return false;
+      if (!endTime_.Equals(other.endTime_)) return false;
+      return true;
+    }
+
+    public override void PrintTo(global::System.IO.TextWriter writer) {
+      PrintField("initiator", initiator_ != null, initiator_, writer);
+      PrintField("acceptor", acceptor_ != null, acceptor_, writer);
+      PrintField("end_time", true, endTime_, writer);
+    }
+  }
+}
+
+#endregion Designer generated code

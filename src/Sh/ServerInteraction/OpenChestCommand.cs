@@ -1,0 +1,57 @@
+using Sh.Storage;
+using Sh.UnityUI;
+using Sh.UnityUI.Inventory;
+using Sh.Utils.Log;
+
+namespace Sh.ServerInteraction
+{
+	/// <summary>
+	/// Asks the server to open a chest; its answer plays the opening in OpenChestDialog.
+	/// </summary>
+	public static class OpenChestCommand
+	{
+		public static void Send(StoredChest chest, InventoryItemIndex itemIndex)
+		{
+			chest.Opened = true;
+			Send(BaseRequest.Types.Type.OPEN_CHEST, OpenChestRequest.Cmd, new OpenChestRequest(chest.GetItemId()), null, itemIndex);
+		}
+
+		/// <summary>
+		/// Opens the next stored chest in the dialog already on screen.
+		/// </summary>
+		public static void Send(int itemId, OpenChestDialog dialog)
+		{
+			Send(BaseRequest.Types.Type.OPEN_CHEST, OpenChestRequest.Cmd, new OpenChestRequest(itemId), dialog, new InventoryItemIndex(itemId));
+		}
+
+		public static void SendPeriodic(int goodId)
+		{
+			Send(BaseRequest.Types.Type.OPEN_PERIODIC_CHEST, OpenPeriodicChestRequest.Cmd, new OpenPeriodicChestRequest(goodId), null, null);
+		}
+
+		/// <summary>
+		/// Stored chests (with an item index) may go on to the next chest from the dialog.
+		/// </summary>
+		private static void Send<T>(BaseRequest.Types.Type type, Google.ProtocolBuffers.GeneratedExtensionLite<BaseRequest, T> cmd, T data,
+			OpenChestDialog dialog, InventoryItemIndex itemIndex) where T : Google.ProtocolBuffers.IMessageLite
+		{
+			var request = new ExtendedGameRequest<T>(type, cmd, data);
+			request.SetAnyResponseCompleteDelegate(delegate(BaseResponse response)
+			{
+				OpenChestResponse opened = response.GetExtension(OpenChestResponse.Cmd);
+				if (opened == null)
+				{
+					Logger.Warning("OpenChestCommand: no chest in the response of type " + response.Type);
+					return;
+				}
+
+				OpenChestDialog target = dialog != null ? dialog : Main.Instance.GuiManager.ShowDialog<OpenChestDialog>();
+				target.Init(opened.ChestId, opened.RewardsList, itemIndex, itemIndex != null);
+			}, delegate(string error)
+			{
+				Logger.Warning("OpenChestCommand: " + error);
+			});
+			ServerConnector.Instance.Send(request);
+		}
+	}
+}

@@ -1,0 +1,8 @@
+using Sh.UnityUI.GuiSystem;
+
+namespace Sh.UI.Windows
+{
+    public class BuyWorkerDialog : BaseDialog
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace Sh.UnityUI.AutoClicker
+{
+    public class AutoClickerContractExpiredDisplay : MonoBehaviour
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace Sh.UnityUI.Defence
+{
+    public class DefenceObjectLocationUI : MonoBehaviour
+    {
+    }
+}

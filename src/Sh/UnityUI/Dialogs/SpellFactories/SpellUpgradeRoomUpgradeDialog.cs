@@ -1,0 +1,17 @@
+using Sh.UnityUI;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace Sh.UnityUI.Dialogs.SpellFactories
+{
+    public class SpellUpgradeRoomUpgradeDialog : BaseRoomDialog
+    {
+        [SerializeField]
+        private Text _description;
+
+        protected override void Init()
+        {
+            _description.text = Localization.Get(room.Room.LongDescription);
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using Sh.UnityUI.GuiSystem;
+
+namespace Sh.UnityUI.Dialogs.Trophy
+{
+    public class TrophyInfoDialog : BaseDialog
+    {
+    }
+}

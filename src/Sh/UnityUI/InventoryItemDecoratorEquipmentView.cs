@@ -1,0 +1,9 @@
+namespace Sh.UnityUI
+{
+    /// <summary>
+    /// The decorator of an equipment item.
+    /// </summary>
+    public class InventoryItemDecoratorEquipmentView : InventoryItemDecoratorView
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Sh.UnityUI
+{
+    /// <summary>
+    /// The decorator of a gemstone.
+    /// </summary>
+    public class InventoryItemDecoratorGemstoneView : InventoryItemDecoratorView
+    {
+    }
+}

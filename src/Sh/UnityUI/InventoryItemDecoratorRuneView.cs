@@ -1,0 +1,9 @@
+namespace Sh.UnityUI
+{
+    /// <summary>
+    /// The decorator of a rune.
+    /// </summary>
+    public class InventoryItemDecoratorRuneView : InventoryItemDecoratorView
+    {
+    }
+}

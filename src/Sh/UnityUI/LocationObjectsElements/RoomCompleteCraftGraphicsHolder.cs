@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace Sh.UnityUI.LocationObjectsElements
+{
+    public class RoomCompleteCraftGraphicsHolder : MonoBehaviour
+    {
+    }
+}

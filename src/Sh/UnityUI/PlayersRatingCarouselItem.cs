@@ -1,0 +1,40 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace Sh.UnityUI
+{
+	/// <summary>
+	/// Carousel entry for one player in the rating top.
+	/// </summary>
+	public class PlayersRatingCarouselItem : CarouselItem<RatingTopCharacterContainerDefault.RatingEntry>
+	{
+		[SerializeField]
+		private Text _place;
+
+		[SerializeField]
+		private Text _name;
+
+		[SerializeField]
+		private Text _level;
+
+		[SerializeField]
+		private Text _rating;
+
+		public override RatingTopCharacterContainerDefault.RatingEntry Data { get; protected set; }
+
+		public override void Init(RatingTopCharacterContainerDefault.RatingEntry data)
+		{
+			Data = data;
+			_place.text = data.Place.ToString();
+			_name.text = data.Character.Name;
+			_level.text = data.Character.Level.ToString();
+			_rating.text = data.Character.Rating.ToString();
+		}
+
+		public override void Clear()
+		{
+			Data = null;
+			_place.text = _name.text = _level.text = _rating.text = string.Empty;
+		}
+	}
+}

@@ -1,0 +1,8 @@
+using Sh.UnityUI.GuiSystem;
+
+namespace Sh.UnityUI.Portal
+{
+    public class PortalNotEnoughResourcesDialog : BaseDialog
+    {
+    }
+}

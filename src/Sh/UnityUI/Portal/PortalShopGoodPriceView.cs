@@ -1,0 +1,43 @@
+using System.Globalization;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace Sh.UnityUI.Portal
+{
+    /// <summary>
+    /// The price of a good: its resource price, or its real-money price with the old price struck.
+    /// </summary>
+    public class PortalShopGoodPriceView : MonoBehaviour
+    {
+        [SerializeField] private PriceView _resourcePrice;
+        [SerializeField] private GameObject _realPricePanel;
+        [SerializeField] private Text _realPrice;
+        [SerializeField] private Text _oldRealPrice;
+
+        public void SetPrice(ResourcesCollection price)
+        {
+            _realPricePanel.SetActive(false);
+            _resourcePrice.gameObject.SetActive(true);
+            var first = price.First();
+            _resourcePrice.Init(first.Key, first.Value, true);
+        }
+
+        public void SetPrice(RealPurchase price, RealPurchase oldPrice)
+        {
+            _resourcePrice.gameObject.SetActive(false);
+            _realPricePanel.SetActive(true);
+            _realPrice.text = FormatUsd(price);
+            _oldRealPrice.gameObject.SetActive(oldPrice != null);
+            if (oldPrice != null)
+            {
+                _oldRealPrice.text = FormatUsd(oldPrice);
+            }
+        }
+
+        private static string FormatUsd(RealPurchase purchase)
+        {
+            return "$" + purchase.PriceUsd.ToString("0.00", CultureInfo.InvariantCulture);
+        }
+    }
+}

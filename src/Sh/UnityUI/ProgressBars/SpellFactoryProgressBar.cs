@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace Sh.UnityUI.ProgressBars
+{
+    public class SpellFactoryProgressBar : MonoBehaviour
+    {
+    }
+}

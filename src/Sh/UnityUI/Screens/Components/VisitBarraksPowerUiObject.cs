@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace Sh.UnityUI.Screens.Components
+{
+    public class VisitBarraksPowerUiObject : MonoBehaviour
+    {
+    }
+}

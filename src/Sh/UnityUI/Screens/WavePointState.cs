@@ -1,0 +1,9 @@
+namespace Sh.UnityUI.Screens
+{
+    public enum WavePointState
+    {
+        Passed,
+        Current,
+        Next
+    }
+}

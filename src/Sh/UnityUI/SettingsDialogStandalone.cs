@@ -1,0 +1,9 @@
+namespace Sh.UnityUI
+{
+    /// <summary>
+    /// The settings dialog of the standalone (desktop) build.
+    /// </summary>
+    public class SettingsDialogStandalone : SettingsDialog
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using Sh.UnityUI.GuiSystem;
+
+namespace Sh.UnityUI.Tooltips
+{
+    public class Tooltip : BaseTooltip
+    {
+    }
+}

@@ -1,0 +1,16 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace Sh.UnityUI
+{
+    public class WorkshopRoomUpgradeDialog : BaseRoomDialog
+    {
+        [SerializeField]
+        private Text _description;
+
+        protected override void Init()
+        {
+            _description.text = Localization.Get(room.Room.LongDescription);
+        }
+    }
+}
