@@ -10,6 +10,28 @@ namespace Sh
 	{
 		private readonly Dictionary<int, AchievementEntry> _entries = new Dictionary<int, AchievementEntry>();
 
+		/// <summary>
+		/// The player's entry for the achievement; null when the player has none yet.
+		/// </summary>
+		public AchievementEntry GetSuitableAchievementEntry(Settings.Achievement achievement)
+		{
+			AchievementEntry entry;
+			return this._entries.TryGetValue(achievement.Id, out entry) ? entry : null;
+		}
+
+		/// <summary>
+		/// One crown for each achievement level the player reached.
+		/// </summary>
+		public int GetCurrentCrowns()
+		{
+			int result = 0;
+			foreach (AchievementEntry entry in this._entries.Values)
+			{
+				result += entry.Level;
+			}
+			return result;
+		}
+
 		public void Clear()
 		{
 			this._entries.Clear();

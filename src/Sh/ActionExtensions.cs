@@ -14,5 +14,13 @@ namespace Sh
                 action();
             }
         }
+
+        public static void Call<T>(this Action<T> action, T value)
+        {
+            if (action != null)
+            {
+                action(value);
+            }
+        }
     }
 }

@@ -1382,6 +1382,11 @@ namespace Sh
 
 		public static class Achievements
 		{
+			public static IList<Achievement> GetAchievementList()
+			{
+				return _allSettings.AchievementsList;
+			}
+
 			public static Achievement GetAchievement(int id)
 			{
 				return _allSettings.AchievementsList.First(achievement => achievement.Id == id);

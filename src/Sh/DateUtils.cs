@@ -52,6 +52,24 @@ namespace Sh
 		}
 
 		/// <summary>
+		/// A countdown as "h:mm:ss" (3725 gives "1:02:05"), or "m:ss" under an hour; a negative span reads as "0:00".
+		/// </summary>
+		public static string FormatTimer(int seconds)
+		{
+			if (seconds < 0)
+			{
+				seconds = 0;
+			}
+
+			int hours = seconds / SecondsInHour;
+			int minutes = seconds % SecondsInHour / SecondsInMinute;
+			int rest = seconds % SecondsInMinute;
+			return hours > 0
+				? string.Format("{0}:{1:00}:{2:00}", hours, minutes, rest)
+				: string.Format("{0}:{1:00}", minutes, rest);
+		}
+
+		/// <summary>
 		/// Whole days in the span: 172800 gives 2, 90000 gives 1.
 		/// </summary>
 		public static int GetDaysFromSeconds(int seconds)

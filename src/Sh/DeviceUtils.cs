@@ -40,6 +40,14 @@ namespace Sh
 		}
 
 		/// <summary>
+		/// The graphics level the device offers, as the debug caption shows it.
+		/// </summary>
+		public static string GetGraphicsQualityAsString()
+		{
+			return "ShaderLevel" + UnityEngine.SystemInfo.graphicsShaderLevel;
+		}
+
+		/// <summary>
 		/// Opens the game's page in the platform store, given by the GAME_STORE_URL environment variable.
 		/// </summary>
 		public static void OpenStoreOnApplication()

@@ -71,6 +71,15 @@ namespace Sh
 			}
 		}
 
+		/// <summary>
+		/// Logs a non-critical error of the given type and records it as a client error metric.
+		/// </summary>
+		public static void LogError(string message, Statistics.ClientErrorType errorType)
+		{
+			Logger.Error("LogError " + errorType + ": " + message);
+			Statistics.ClientError(errorType);
+		}
+
 		public static void ReportException(string message, Exception exception)
 		{
 			Logger.Error(message + "\n" + exception);

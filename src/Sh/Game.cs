@@ -53,6 +53,11 @@ namespace Sh
 			return Instance != null && Instance.Location != null && Instance.Location.GetType() == typeof(LocationController);
 		}
 
+		public static bool IsVisitLocation()
+		{
+			return Instance != null && Instance.Location is ScoutedLocation;
+		}
+
 		public static bool IsNotOurNormalLocation()
 		{
 			return !IsOurNormalLocation();
@@ -86,11 +91,16 @@ namespace Sh
 		public void Init(ILocationFactory factory, LocationData locationData, CustomizeCastleManager customizeCastles)
 		{
 			LocationData = locationData;
+			if (factory != null)
+			{
+				Location = factory.CreateLocation();
+			}
 			AuthorizationResponse authorization = locationData.Response.GetExtension(AuthorizationResponse.Cmd);
 			if (authorization != null)
 			{
 				Id = authorization.CharacterId;
 			}
+			Location.Storage.Load(locationData);
 			CustomizeCastles = customizeCastles;
 			if (IsOurNormalLocation())
 			{
@@ -120,6 +130,44 @@ namespace Sh
 			effect.transform.SetParent(destroyLink.transform.root, false);
 			effect.transform.position = from;
 			StartCoroutine(FlySpriteEffect(effect, from, to, destroyLink));
+		}
+
+		/// <summary>
+		/// The camera the location is seen through.
+		/// </summary>
+		public Camera MainCamera
+		{
+			get { return Camera.main; }
+		}
+
+		/// <summary>
+		/// Flies count icons of the collected resource from a screen point up to the resource
+		/// counters at the top of the screen.
+		/// </summary>
+		public void TryToPlayResourceCollectEffect(Sh.Settings.ResourceType? resource, Vector3 from, int count, GameObject parentGui)
+		{
+			PlayResourceIcons(resource, from, new Vector3(Screen.width * 0.5f, Screen.height, from.z), count, parentGui);
+		}
+
+		/// <summary>
+		/// Flies count icons of the spent resource from the counters down to the object it went to.
+		/// </summary>
+		public void TryToPlayResourceSpendEffect(Sh.Settings.ResourceType? resource, GameObject endObject, int count, GameObject parentGui)
+		{
+			Vector3 to = Sh.UI.CollectedResourcesFlight.GetEffectPosition(endObject);
+			if (parentGui == null && MainCamera != null)
+				to = MainCamera.WorldToScreenPoint(to);
+			PlayResourceIcons(resource, new Vector3(Screen.width * 0.5f, Screen.height, to.z), to, count, parentGui);
+		}
+
+		private void PlayResourceIcons(Sh.Settings.ResourceType? resource, Vector3 from, Vector3 to, int count, GameObject parentGui)
+		{
+			if (!resource.HasValue || Main.Instance == null)
+				return;
+			Sprite icon = Main.Instance.SpriteStorages.ResourceIcons.GetGameResourceSprite(resource.Value);
+			GameObject destroyLink = parentGui != null ? parentGui : gameObject;
+			for (int i = 0; i < count; i++)
+				TryToPlayEffectWithSprite(from + new Vector3(Random.Range(-20f, 20f), Random.Range(-20f, 20f), 0f), to, icon, destroyLink);
 		}
 
 		private IEnumerator FlySpriteEffect(GameObject effect, Vector3 from, Vector3 to, GameObject destroyLink)

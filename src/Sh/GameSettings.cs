@@ -14,6 +14,53 @@ namespace Sh
 			GameSettings.AcceptGzippedResponses = true;
 			GameSettings.ChanceToSendPingStatistics = 0.1f;
 			GameSettings.GoogleRewardedVideoStatisticsEnabled = true;
+			GameSettings.ReportClientErrorFilters = new string[0];
+			GameSettings.UnitNameMinCharactersCount = 3;
+		}
+
+		/// <summary>
+		/// The shortest name a unit may be given.
+		/// </summary>
+		public static int UnitNameMinCharactersCount
+		{
+			get;
+			set;
+		}
+
+		/// <summary>
+		/// Whether the client error metric is recorded when a report is made, not when it is sent.
+		/// </summary>
+		public static bool SendErrorMetricAlways
+		{
+			get;
+			set;
+		}
+
+		public static bool DontSendClientErrors
+		{
+			get;
+			set;
+		}
+
+		/// <summary>
+		/// Texts whose presence in an error's message or stack trace keeps it from being reported.
+		/// </summary>
+		public static string[] ReportClientErrorFilters
+		{
+			get;
+			set;
+		}
+
+		public static bool IsFilteredForReportClientError(string message, string stackTrace)
+		{
+			foreach (string filter in GameSettings.ReportClientErrorFilters)
+			{
+				if ((message != null && message.Contains(filter)) || (stackTrace != null && stackTrace.Contains(filter)))
+				{
+					return true;
+				}
+			}
+			return false;
 		}
 
 		public static GameUrls GameUrls

@@ -38,6 +38,28 @@ namespace Sh
 		}
 
 		/// <summary>
+		/// The device's clock, in Unix seconds.
+		/// </summary>
+		public static int Utc
+		{
+			get
+			{
+				return (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+			}
+		}
+
+		/// <summary>
+		/// False: times since start are read from the engine's clock, not from a Stopwatch.
+		/// </summary>
+		public static bool IsUsingStopwatch
+		{
+			get
+			{
+				return false;
+			}
+		}
+
+		/// <summary>
 		/// Until a response has told the server's time, the device's UTC clock stands in for it.
 		/// </summary>
 		public static int ServerTime

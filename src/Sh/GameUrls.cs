@@ -51,6 +51,17 @@ namespace Sh
 			}
 		}
 
+		/// <summary>
+		/// Where the resource files are downloaded from, on the current server.
+		/// </summary>
+		public string ResourcesUrl
+		{
+			get
+			{
+				return this.ServerUrl + "/resources";
+			}
+		}
+
 		public bool CanSelectNextServerUrl()
 		{
 			return this._serverUrlIndex + 1 < this._serverUrls.Count;

@@ -4,5 +4,10 @@ namespace Sh {
     /// </summary>
     public interface ISpellProvider {
         int GetId();
+
+        /// <summary>
+        /// The localization id of the spell's name.
+        /// </summary>
+        string GetNameLid();
     }
 }

@@ -6,5 +6,19 @@ namespace Sh
 	/// </summary>
 	public class LastBattleResultHolder
 	{
+		private Sh.ServerInteraction.BattleResult _result;
+
+		/// <summary>
+		/// The last battle's result; null before any battle of this session ended.
+		/// </summary>
+		public Sh.ServerInteraction.BattleResult Get()
+		{
+			return _result;
+		}
+
+		public void Set(Sh.ServerInteraction.BattleResult result)
+		{
+			_result = result;
+		}
 	}
 }

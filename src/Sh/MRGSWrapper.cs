@@ -24,6 +24,36 @@ namespace Sh
             Main.Instance.GuiManager.ShowMessage(Localization.Get("LID.Shop.TransactionInProgress"));
         }
 
+        public const string SupportUrlVariable = "GAME_SUPPORT_URL";
+
+        /// <summary>
+        /// The device's id, made once and kept on the device.
+        /// </summary>
+        public static string GetDeviceId()
+        {
+            string id = SharedData.Common.LoadString("MRGSWrapper.DeviceId", string.Empty);
+            if (id.Length == 0)
+            {
+                id = System.Guid.NewGuid().ToString("N");
+                SharedData.Common.SaveString("MRGSWrapper.DeviceId", id);
+            }
+            return id;
+        }
+
+        /// <summary>
+        /// Opens the support page (GAME_SUPPORT_URL) on its "make a request" category.
+        /// </summary>
+        public static void OpenSupportOnMakeRequestCategory()
+        {
+            string url = System.Environment.GetEnvironmentVariable(SupportUrlVariable);
+            if (string.IsNullOrEmpty(url))
+            {
+                Logger.Warning("No support page is set in " + SupportUrlVariable);
+                return;
+            }
+            UnityEngine.Application.OpenURL(url + (url.Contains("?") ? "&" : "?") + "category=make_request");
+        }
+
         private static void OnPurchaseResult(string sku, bool paid)
         {
             Logger.LogFormat("MRGSWrapper.OnPurchaseResult {0} paid={1}", sku, paid);

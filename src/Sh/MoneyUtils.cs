@@ -19,5 +19,21 @@ namespace Sh
 		{
 			_convertPrices = null;
 		}
+
+		/// <summary>
+		/// Diamonds to force a process of this type with the given seconds left: one for each started
+		/// SecondsPerDiamond; 0 with no time left or no price for the type.
+		/// </summary>
+		public static int GetDiamondsToForce(int secondsLeft, ProcessTimeCost.Types.ProcessType type)
+		{
+			foreach (ProcessTimeCost cost in GetConvertPrices().ProcessTimeCostsList)
+			{
+				if (cost.Type == type && cost.SecondsPerDiamond > 0 && secondsLeft > 0)
+				{
+					return (secondsLeft + cost.SecondsPerDiamond - 1) / cost.SecondsPerDiamond;
+				}
+			}
+			return 0;
+		}
 	}
 }

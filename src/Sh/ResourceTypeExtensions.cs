@@ -17,5 +17,13 @@ namespace Sh
         {
             return type >= ResourceType.GEM_SCROLL_COMMON && type <= ResourceType.GEM_SCROLL_LEGENDARY;
         }
+
+        /// <summary>
+        /// Gem dust and scrolls have small quantity pictures, drawn enlarged.
+        /// </summary>
+        public static bool HasIncreasedQuantityResourceSprite(this ResourceType type)
+        {
+            return type.IsGemDust() || type.IsGemScroll();
+        }
     }
 }

@@ -23,6 +23,16 @@ namespace Sh
 			}
 		}
 
+		public static ResourcesCollection CreateEmpty()
+		{
+			return new ResourcesCollection(new KeyValuePair<ResourceType, int>[0]);
+		}
+
+		public ResourcesCollection(ResourceType type, int value)
+		{
+			Add(type, value);
+		}
+
 		/// <summary>
 		/// Reads a price from the Welrevel settings (GlobalClanSettings.CreateClanPrice). Its resource
 		/// types keep the numbers of ResourceType, so GOLD stays GOLD. A missing price is empty.
@@ -93,6 +103,19 @@ namespace Sh
 				return value;
 			}
 			set { _values[type] = value; }
+		}
+
+		public bool Contains(ResourceType type)
+		{
+			return _values.ContainsKey(type);
+		}
+
+		/// <summary>
+		/// The amount of a type, 0 when it is absent.
+		/// </summary>
+		public int Opt(ResourceType type)
+		{
+			return this[type];
 		}
 
 		/// <summary>

@@ -5,5 +5,19 @@ namespace Sh
 	/// </summary>
 	public class ResourcesVersions
 	{
+		private string _lastVersion;
+
+		/// <summary>
+		/// The version of the last resources loaded; "NA" before any.
+		/// </summary>
+		public string GetLastVersion()
+		{
+			return _lastVersion ?? "NA";
+		}
+
+		public void SetLastVersion(string version)
+		{
+			_lastVersion = version;
+		}
 	}
 }

@@ -19,6 +19,35 @@ namespace Sh
 		}
 
 		/// <summary>
+		/// True when the storage holds every resource of the rewards without overflowing.
+		/// </summary>
+		public static bool EnoughCapacity(IEnumerable<Reward> rewards)
+		{
+			var resources = Game.Instance.Location.OurResources;
+			return GetResources(rewards).GroupBy(value => value.Key)
+				.All(group => resources.Current[group.Key] + group.Sum(value => value.Value) <= resources.Max[group.Key]);
+		}
+
+		/// <summary>
+		/// Plays the collect flight of each resource of the rewards from source, on parentGui.
+		/// </summary>
+		public static void PlayEffectsOnGui(UnityEngine.GameObject source, IEnumerable<Reward> rewards, UnityEngine.GameObject parentGui)
+		{
+			foreach (KeyValuePair<ResourceType, int> value in GetResources(rewards))
+			{
+				Sh.UI.CollectedResourcesFlight.Start(source, value.Key, value.Value, parentGui);
+			}
+		}
+
+		private static IEnumerable<KeyValuePair<ResourceType, int>> GetResources(IEnumerable<Reward> rewards)
+		{
+			return rewards.Where(reward => reward != null && reward.Type == Reward.Types.Type.RESOURCES_REWARD)
+				.Select(reward => reward.GetExtension(ResourcesReward.Ext))
+				.Where(resources => resources != null && resources.Resources != null)
+				.SelectMany(resources => resources.Resources.ValuesList.Select(value => new KeyValuePair<ResourceType, int>(value.Type, value.Value)));
+		}
+
+		/// <summary>
 		/// Resource rewards are added to the location's resources, all the resources of every
 		/// reward at once. Other reward types arrive with the server's state of what they change.
 		/// </summary>

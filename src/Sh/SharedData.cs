@@ -11,6 +11,8 @@ namespace Sh
 	{
 		private static readonly SharedData _accountDependent = new SharedData(true);
 
+		private static readonly SharedData _common = new SharedData(false);
+
 		private readonly bool _isAccountDependent;
 
 		private SharedData(bool isAccountDependent)
@@ -21,6 +23,25 @@ namespace Sh
 		public static SharedData AccountDependent
 		{
 			get { return _accountDependent; }
+		}
+
+		/// <summary>
+		/// Values shared by every account on the device.
+		/// </summary>
+		public static SharedData Common
+		{
+			get { return _common; }
+		}
+
+		public string LoadString(string key, string defaultValue)
+		{
+			return PlayerPrefs.GetString(GetFullKey(key), defaultValue);
+		}
+
+		public void SaveString(string key, string value)
+		{
+			PlayerPrefs.SetString(GetFullKey(key), value);
+			PlayerPrefs.Save();
 		}
 
 		public bool Contains(string key)

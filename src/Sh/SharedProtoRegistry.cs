@@ -24,8 +24,11 @@ namespace Sh
 			Sh.ServerInteraction.EquipmentRewards.RegisterAllExtensions(instance);
 			Sh.ServerInteraction.RewardExtensions.RegisterAllExtensions(instance);
 			Sh.ServerInteraction.ChestCommands.RegisterAllExtensions(instance);
+			Sh.ServerInteraction.PortalCommandMessages.RegisterAllExtensions(instance);
+			Sh.ServerInteraction.QuestCommandMessages.RegisterAllExtensions(instance);
 			Sh.Settings.Proto.ShopGoods.RegisterAllExtensions(instance);
 			Sh.Settings.Proto.ShopGoodsMore.RegisterAllExtensions(instance);
+			Sh.Settings.Proto.AbilitiesMore.RegisterAllExtensions(instance);
 			Sh.ServerInteraction.ShopOfferRequests.RegisterAllExtensions(instance);
 			Sh.ServerInteraction.CommandResponses.RegisterAllExtensions(instance);
 			Sh.ServerInteraction.Notifications.RegisterAllExtensions(instance);
@@ -36,6 +39,10 @@ namespace Sh
 			Sh.Settings.RewardTypes.RegisterAllExtensions(instance);
 			Sh.Settings.Proto.LocationFeatures.RegisterAllExtensions(instance);
 			Sh.ServerInteraction.RateMe.RegisterAllExtensions(instance);
+			Sh.ServerInteraction.ClanMessageOfTheDay.RegisterAllExtensions(instance);
+			Sh.ServerInteraction.CraftRequests.RegisterAllExtensions(instance);
+			Sh.ServerInteraction.TravelRequests.RegisterAllExtensions(instance);
+			Sh.ServerInteraction.AttackLog.RegisterAllExtensions(instance);
 		}
 	}
 }

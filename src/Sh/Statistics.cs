@@ -53,7 +53,8 @@ namespace Sh
 			Ping = 1,
 			LoadingStep = 2,
 			Ad = 3,
-			Billing = 4
+			Billing = 4,
+			ClientError = 5
 		}
 
 		/// <summary>
@@ -74,6 +75,14 @@ namespace Sh
 		{
 			Statistics.GameStartTime = Time.realtimeSinceStartup;
 			Logger.Log("Statistics.GameStarted");
+		}
+
+		/// <summary>
+		/// Records a client error as the ClientError metric, its type as the value.
+		/// </summary>
+		public static void ClientError(Statistics.ClientErrorType errorType)
+		{
+			Statistics.SendMetric(Statistics.Metric.ClientError, (int)errorType);
 		}
 
 		public static void SendMetric(Statistics.Metric metric, int value, int level = 0, int objectId = 0)

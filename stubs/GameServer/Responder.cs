@@ -1,6 +1,7 @@
 // The game server stand-in: computes the BaseResponse for each request type from the request and the player's state.
 using System;
 using System.Collections.Generic;
+using Google.ProtocolBuffers;
 using Sh.ServerInteraction;
 using RequestType = Sh.ServerInteraction.BaseRequest.Types.Type;
 using ResponseType = Sh.ServerInteraction.BaseResponse.Types.Type;
@@ -79,9 +80,8 @@ namespace ServerStandIn
                 case RequestType.CLIENT_STATISTICS:
                     return Plain(ResponseType.STATUS, number);
                 case RequestType.AUTHORIZE:
-                    // No AuthorizationResponse message exists yet to carry the session to the client.
                     _state.SessionId = Guid.NewGuid().ToString("N");
-                    return Plain(ResponseType.STATUS, number);
+                    return Extended(ResponseType.STATUS, number, AuthorizationResponse.Cmd, new AuthorizationResponse(_state.CharacterId, _state.CharacterName, _state.SessionId, ByteString.CopyFrom(SettingsPackage.Build().ToByteArray())));
                 case RequestType.SET_CHARACTER_NAME:
                     return SetCharacterName(request);
                 case RequestType.SET_UNIT_NAME:

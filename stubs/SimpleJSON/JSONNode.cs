@@ -27,8 +27,9 @@ namespace SimpleJSON
             }
         }
 
-        public JSONNode this[string aKey]
+        public virtual JSONNode this[string aKey]
         {
+            set { }
             get
             {
                 JsonElement value;
@@ -55,6 +56,19 @@ namespace SimpleJSON
                 return _element.Value.ValueKind == JsonValueKind.String
                     ? _element.Value.GetString()
                     : _element.Value.GetRawText();
+            }
+        }
+
+        /// <summary>
+        /// The number value of the node (a number or a numeric string); 0 when it is not one.
+        /// </summary>
+        public float AsFloat
+        {
+            get
+            {
+                float result;
+                return float.TryParse(AsString, System.Globalization.NumberStyles.Float,
+                    System.Globalization.CultureInfo.InvariantCulture, out result) ? result : 0f;
             }
         }
 

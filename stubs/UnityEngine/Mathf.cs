@@ -8,6 +8,13 @@ namespace UnityEngine
         public const float Deg2Rad = (float)(Math.PI / 180.0);
         public const float Rad2Deg = (float)(180.0 / Math.PI);
 
+        public const float PI = (float) Math.PI;
+
+        public static float Sin(float f)
+        {
+            return (float) Math.Sin(f);
+        }
+
         public static float Abs(float f)
         {
             return Math.Abs(f);

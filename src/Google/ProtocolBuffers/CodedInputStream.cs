@@ -201,6 +201,32 @@ namespace Google.ProtocolBuffers
 			return Lists.AsReadOnly(list);
 		}
 
+		public ReadOnlyCollection<float> ReadFloatArray(uint tag)
+		{
+			List<float> list = new List<float>();
+			float value;
+			do
+			{
+				if (WireFormat.GetTagWireType(lastTag) == WireFormat.WireTypeLengthDelimited)
+				{
+					int oldLimit = PushLimit(ReadLength());
+					while (position < limit)
+					{
+						ReadFloat(out value);
+						list.Add(value);
+					}
+					limit = oldLimit;
+				}
+				else
+				{
+					ReadFloat(out value);
+					list.Add(value);
+				}
+			}
+			while (ContinuesField(tag, true));
+			return Lists.AsReadOnly(list);
+		}
+
 		public void CheckLastTagZero()
 		{
 			if (lastTag != 0)

@@ -101,6 +101,14 @@ namespace Google.ProtocolBuffers
 			}
 		}
 
+		public void WriteFloatArray(int fieldNumber, IEnumerable<float> list)
+		{
+			foreach (float element in list)
+			{
+				WriteFloat(fieldNumber, element);
+			}
+		}
+
 		public void WriteEnumArray<T>(int fieldNumber, IEnumerable<T> list) where T : struct, Enum
 		{
 			foreach (T element in list)

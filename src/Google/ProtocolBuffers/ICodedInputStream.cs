@@ -49,6 +49,7 @@ namespace Google.ProtocolBuffers
 		/// field number in either form.
 		/// </summary>
 		ReadOnlyCollection<int> ReadInt32Array(uint tag);
+		ReadOnlyCollection<float> ReadFloatArray(uint tag);
 
 		ReadOnlyCollection<T> ReadEnumArray<T>(uint tag) where T : struct, Enum;
 

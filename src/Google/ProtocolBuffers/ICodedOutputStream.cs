@@ -38,6 +38,7 @@ namespace Google.ProtocolBuffers
 		/// Writes one tagged element per item (not packed).
 		/// </summary>
 		void WriteInt32Array(int fieldNumber, IEnumerable<int> list);
+		void WriteFloatArray(int fieldNumber, IEnumerable<float> list);
 
 		void WriteEnumArray<T>(int fieldNumber, IEnumerable<T> list) where T : struct, System.Enum;
 	}

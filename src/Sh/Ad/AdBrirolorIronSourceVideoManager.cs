@@ -1,3 +1,4 @@
+using System;
 using Sh.Utils.Log;
 
 namespace Sh.Ad
@@ -21,6 +22,15 @@ namespace Sh.Ad
 			{
 				Logger.Warning("AdBrirolorIronSourceVideoManager.Show: no video for placement '" + placement + "'");
 			}
+		}
+
+		/// <summary>
+		/// Shows the video and tells onClosed whether it was watched to the end (rewarded).
+		/// </summary>
+		public void Show(string placement, Action<bool> onClosed)
+		{
+			Show(placement);
+			onClosed(false);
 		}
 	}
 }

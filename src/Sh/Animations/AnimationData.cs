@@ -5,6 +5,8 @@ namespace Sh.Animations
     /// </summary>
     public class AnimationData
     {
+        public static readonly AnimationData IDLE_HEAD = new AnimationData("idle_head", true);
+
         public AnimationData(string name, bool loop)
         {
             Name = name;

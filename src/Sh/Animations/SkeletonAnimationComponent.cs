@@ -52,6 +52,16 @@ namespace Sh.Animations
             Skeleton.skeletonName = state.SkeletonName;
         }
 
+        /// <summary>
+        /// Skeletons are drawn facing right; facing left mirrors the object.
+        /// </summary>
+        public void SetDirection(AnimationDirection direction)
+        {
+            Vector3 scale = transform.localScale;
+            scale.x = direction == AnimationDirection.LEFT ? -Mathf.Abs(scale.x) : Mathf.Abs(scale.x);
+            transform.localScale = scale;
+        }
+
         public void SetAnimation(AnimationData animation)
         {
             Skeleton.SetAnimation(animation.Name, animation.Loop);

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -29,6 +30,47 @@ namespace Sh.Audio
 			AudioSource source = gameObject.AddComponent<AudioSource>();
 			source.clip = clip;
 			source.Play();
+		}
+
+		/// <summary>
+		/// Stops the music: the looping sources, as sounds play once.
+		/// </summary>
+		public void SwitchOffMusic()
+		{
+			foreach (AudioSource source in GetComponents<AudioSource>())
+			{
+				if (source.loop)
+				{
+					source.Stop();
+				}
+			}
+		}
+
+		private const string SoundsEnabledKey = "AudioManager.SoundsEnabled";
+
+		/// <summary>
+		/// Told the new value whenever sounds are switched on or off.
+		/// </summary>
+		public event Action<bool> OnSoundsEnabled;
+
+		/// <summary>
+		/// Whether sounds are on (kept on the device; on by default).
+		/// </summary>
+		public bool SoundsEnabled
+		{
+			get { return SharedData.Common.LoadBool(SoundsEnabledKey, true); }
+			set
+			{
+				if (value == SoundsEnabled)
+				{
+					return;
+				}
+				SharedData.Common.SaveBool(SoundsEnabledKey, value);
+				if (OnSoundsEnabled != null)
+				{
+					OnSoundsEnabled(value);
+				}
+			}
 		}
 
 		public void ResetCachedSounds()

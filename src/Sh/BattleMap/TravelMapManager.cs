@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Sh.Festivals.TravelZone;
 using Sh.LocationState;
 using Sh.Restrictions.Context;
@@ -82,6 +83,38 @@ namespace Sh.BattleMap
 			{
 				ShowZoneMap(zoneId);
 			}
+		}
+
+		public void PvpPointInfoProcess(PvpPointInfoResponse response)
+		{
+			PvP.RefreshPvpInfo(response);
+		}
+
+		/// <summary>
+		/// The first open point, in map order, of one of the battle types and not excepted; with
+		/// includeInvasions false, points open only for an invasion are passed by. Both null if none.
+		/// </summary>
+		public void GetAvailableTravelPoint(out TravelZone travelZone, out TravelPoint travelPoint, bool includeInvasions,
+			IList<int> battleTypes, IList<int> exceptionsPointId)
+		{
+			foreach (TravelZone zone in DataHelper.GetTravels())
+			{
+				foreach (TravelPoint point in zone.TravelPointsList)
+				{
+					if (!battleTypes.Contains((int)point.PointType) || exceptionsPointId.Contains(point.Id))
+						continue;
+					if (!includeInvasions && Game.Instance.Location.Invasions.IsInvasionAvailable(point.Id))
+						continue;
+					if (IsTravelPointAvailable(point))
+					{
+						travelZone = zone;
+						travelPoint = point;
+						return;
+					}
+				}
+			}
+			travelZone = null;
+			travelPoint = null;
 		}
 
 		/// <summary>

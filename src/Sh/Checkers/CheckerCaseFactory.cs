@@ -1,4 +1,6 @@
+using Sh.Rooms;
 using Sh.Settings;
+using static Sh.Settings.CraftRules.Types;
 
 namespace Sh.Checkers
 {
@@ -27,6 +29,16 @@ namespace Sh.Checkers
         public static CheckerCase CreateForHasEnoughResources(ResourcesCollection resources, string failMessageLid)
         {
             return new HasEnoughResourcesCheckerCase(resources, failMessageLid);
+        }
+
+        public static CheckerCase CreateForOpenChest(Chest chest)
+        {
+            return new OpenChestCheckerCase(chest);
+        }
+
+        public static CheckerCase CreateForStartCraft(WorkshopRoomStateHolder workshop, CraftElement craftElement)
+        {
+            return new StartCraftCheckerCase(workshop, craftElement);
         }
     }
 }

@@ -30,6 +30,11 @@ namespace Sh.Clans
 			return GameTime.ServerTime >= _donatedPiecesResetTime ? 0 : _donatedTodayPieces;
 		}
 
+		public void StartRequestCooldown(int seconds)
+		{
+			_requestCooldownEndTime = GameTime.ServerTime + seconds;
+		}
+
 		public int GetDonatedPiecesResetTime()
 		{
 			return _donatedPiecesResetTime;

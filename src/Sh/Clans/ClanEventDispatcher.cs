@@ -22,6 +22,19 @@ namespace Sh.Clans
 		/// </summary>
 		public event Action<IClanDataFull> ClanInfoReceived;
 
+		/// <summary>
+		/// Raised with the new text when the player's clan's message of the day changes.
+		/// </summary>
+		public event Action<string> MessageOfTheDayChanged;
+
+		public void DispatchMessageOfTheDayChanged(string message)
+		{
+			if (MessageOfTheDayChanged != null)
+			{
+				MessageOfTheDayChanged(message);
+			}
+		}
+
 		public void DispatchPlayerEntersOrLeavesClan()
 		{
 			if (PlayerEntersOrLeavesClan != null)

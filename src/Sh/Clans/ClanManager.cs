@@ -21,6 +21,10 @@ namespace Sh.Clans
 
 		private readonly ClanDonateSystem _donateSystem = new ClanDonateSystem();
 
+		private string _messageOfTheDay = string.Empty;
+
+		private int _messageOfTheDayTime;
+
 		public ClanEventDispatcher EventDispatcher
 		{
 			get
@@ -95,8 +99,52 @@ namespace Sh.Clans
 			return this._donateSystem;
 		}
 
+		public bool IsLocked()
+		{
+			return Game.Instance.Location.Rooms.GetRoomByType(Settings.Room.Types.Type.CLAN_HALL) == null;
+		}
+
+		public string GetMessageOfTheDay()
+		{
+			return this._messageOfTheDay;
+		}
+
+		public bool TrySendClanMessageOfTheDay(string message)
+		{
+			if (!this.IsPlayerInClan() || !this.GetPlayerRole().CanSetMessageOfTheDay)
+			{
+				return false;
+			}
+			this.Send(BaseRequest.Types.Type.SET_CLAN_MESSAGE_OF_THE_DAY, SetClanMessageOfTheDayRequest.Cmd,
+				new SetClanMessageOfTheDayRequest(message));
+			this.SetMessageOfTheDay(message);
+			return true;
+		}
+
+		/// <summary>
+		/// The player hides the message by time (MessageOfTheDayView); a newer message shows again.
+		/// </summary>
+		public bool ShouldShowMessageOfTheDay()
+		{
+			int hiddenAt = SharedData.AccountDependent.LoadInt("hideMessageOfTheDayTime", 0);
+			return hiddenAt == 0 || hiddenAt < this._messageOfTheDayTime;
+		}
+
+		private void SetMessageOfTheDay(string message)
+		{
+			message = message ?? string.Empty;
+			if (message == this._messageOfTheDay)
+			{
+				return;
+			}
+			this._messageOfTheDay = message;
+			this._messageOfTheDayTime = GameTime.ServerTime;
+			this._eventDispatcher.DispatchMessageOfTheDayChanged(message);
+		}
+
 		public void Dispose()
 		{
+			this._messageOfTheDay = string.Empty;
 			this._playerClan = null;
 			this._clanWars = new ClanWarsInfo();
 		}
@@ -123,6 +171,7 @@ namespace Sh.Clans
 				if (clan.Members.Any(member => member.GameId == Game.Id))
 				{
 					this.SetPlayerClan(clan);
+					this.SetMessageOfTheDay(info.ClanInfo.MessageOfTheDay);
 				}
 				else if (this._playerClan != null && this._playerClan.Id == clan.Id)
 				{

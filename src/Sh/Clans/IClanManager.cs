@@ -30,6 +30,26 @@ namespace Sh.Clans
 
 		ClanDonateSystem GetDonateSystem();
 
+		/// <summary>
+		/// True while the location has no clan hall, so no resource can be requested.
+		/// </summary>
+		bool IsLocked();
+
+		/// <summary>
+		/// The player's clan's message of the day; empty when there is none.
+		/// </summary>
+		string GetMessageOfTheDay();
+
+		/// <summary>
+		/// Sends a new message of the day (null clears it); false when the player's role may not.
+		/// </summary>
+		bool TrySendClanMessageOfTheDay(string message);
+
+		/// <summary>
+		/// False while the player keeps the message hidden since it last changed.
+		/// </summary>
+		bool ShouldShowMessageOfTheDay();
+
 		void Dispose();
 	}
 }

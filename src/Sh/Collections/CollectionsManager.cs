@@ -12,6 +12,8 @@ namespace Sh.Collections
 
 		private bool _isNewCardsDisplayShown;
 
+		private readonly CollectionsFestivalContentProvider _festivalContentProvider = new CollectionsFestivalContentProvider();
+
 		public void InitNotifications(NotificationsManager notifications)
 		{
 			this._notifications = notifications;
@@ -20,6 +22,11 @@ namespace Sh.Collections
 		public void HideNewCardsDisplay()
 		{
 			this._isNewCardsDisplayShown = false;
+		}
+
+		public CollectionsFestivalContentProvider GetFestivalContentProvider()
+		{
+			return this._festivalContentProvider;
 		}
 
 		public void Dispose()

@@ -9,5 +9,7 @@ namespace Sh.Collections
 		/// Hides the display of newly received cards, e.g. when the location reloads.
 		/// </summary>
 		void HideNewCardsDisplay();
+
+		CollectionsFestivalContentProvider GetFestivalContentProvider();
 	}
 }

@@ -55,7 +55,7 @@ namespace Sh.CommanderPath
 
 		public IList<CommanderPathNodeWrapper> GetBestRewardNodes()
 		{
-			return _settings.BestRewardsList.Select(reward => new CommanderPathNodeWrapper(reward, null, false)).ToList();
+			return _settings.BestRewardsList.Select(reward => new CommanderPathNodeWrapper(reward, null, null)).ToList();
 		}
 
 		/// <summary>
@@ -65,18 +65,21 @@ namespace Sh.CommanderPath
 		{
 			private readonly Reward _reward;
 			private readonly EquipmentTemplate _equipmentTemplate;
-			private readonly bool _isUniqueItem;
+			private readonly UniqueItemView _uniqueItemView;
 
-			public CommanderPathNodeWrapper(Reward reward, EquipmentTemplate equipmentTemplate, bool isUniqueItem)
+			/// <summary>
+			/// A node with a unique item view shows its reward as a unique item.
+			/// </summary>
+			public CommanderPathNodeWrapper(Reward reward, EquipmentTemplate equipmentTemplate, UniqueItemView uniqueItemView)
 			{
 				_reward = reward;
 				_equipmentTemplate = equipmentTemplate;
-				_isUniqueItem = isUniqueItem;
+				_uniqueItemView = uniqueItemView;
 			}
 
 			public bool IsUniqueItem
 			{
-				get { return _isUniqueItem; }
+				get { return _uniqueItemView != null; }
 			}
 
 			public bool IsEquipmentTemplate
@@ -97,6 +100,11 @@ namespace Sh.CommanderPath
 			public EquipmentTemplate GetEquipmentTemplate()
 			{
 				return _equipmentTemplate;
+			}
+
+			public UniqueItemView GetUniqueItemView()
+			{
+				return _uniqueItemView;
 			}
 		}
 	}

@@ -36,15 +36,15 @@ namespace Sh.ErrorHandling
                     case LogType.Assert:
                     case LogType.Error:
                     case LogType.Exception:
-                        _debugLog.LogError(message.DebugText, message.StackTrace);
+                        _debugLog.LogError(message.Message, message.StackTrace);
                         break;
 
                     case LogType.Warning:
-                        _debugLog.LogWarning(message.DebugText);
+                        _debugLog.LogWarning(message.Message);
                         break;
 
                     case LogType.Log:
-                        _debugLog.LogInfo(message.DebugText);
+                        _debugLog.LogInfo(message.Message);
                         break;
 
                     default:

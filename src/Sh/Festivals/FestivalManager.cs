@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace Sh.Festivals
 {
 	/// <summary>
@@ -5,6 +7,13 @@ namespace Sh.Festivals
 	/// </summary>
 	public class FestivalManager : ITimeDependentBehaviour
 	{
+		private readonly HashSet<int> _activeFestivalIds = new HashSet<int>();
+
+		public bool HasActiveFestival(int festivalId)
+		{
+			return _activeFestivalIds.Contains(festivalId);
+		}
+
 		public void UpdateGameTime()
 		{
 		}

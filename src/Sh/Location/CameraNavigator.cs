@@ -1,3 +1,4 @@
+using System.Collections;
 using Shared.Scripts.UnityCore.Types;
 using UnityEngine;
 
@@ -41,6 +42,19 @@ namespace Sh.Location
                     SetLocationCameraEnabled(true);
                 }
             });
+        }
+
+        /// <summary>
+        /// How far the camera is zoomed in: 0 fully out, 1 fully in.
+        /// </summary>
+        public float CurrentZoomInFactor()
+        {
+            var locationCamera = LocationCamera;
+            if (locationCamera == null)
+            {
+                return 0f;
+            }
+            return Mathf.Clamp01((MaxOrthographicSize - locationCamera.orthographicSize) / (MaxOrthographicSize - MinOrthographicSize));
         }
 
         private void SetLocationCameraEnabled(bool enabled)
@@ -107,6 +121,32 @@ namespace Sh.Location
         /// Called when a touch on the location ends: a pan keeps gliding with the speed of its last
         /// move and slows down.
         /// </summary>
+        /// <summary>
+        /// Moves the camera over the target point in the given seconds; the camera keeps its depth.
+        /// </summary>
+        public void TweenTo(Vector3 target, float duration)
+        {
+            StartCoroutine(Tween(target, duration));
+        }
+
+        private IEnumerator Tween(Vector3 target, float duration)
+        {
+            var locationCamera = LocationCamera;
+            if (locationCamera == null)
+            {
+                yield break;
+            }
+            _inertiaVelocity = Vector3.zero;
+            Vector3 from = locationCamera.transform.position;
+            Vector3 to = new Vector3(target.x, target.y, from.z);
+            for (float time = 0f; time < duration; time += Time.deltaTime)
+            {
+                locationCamera.transform.position = Vector3.Lerp(from, to, time / duration);
+                yield return null;
+            }
+            locationCamera.transform.position = to;
+        }
+
         public void ProcessMoveDone()
         {
             if (_isMoving && Time.deltaTime > 0f)

@@ -6,5 +6,6 @@ namespace Sh.Location
     /// </summary>
     public interface ILocationFactory
     {
+        LocationController CreateLocation();
     }
 }

@@ -1,8 +1,13 @@
+using System;
+using System.Collections.Generic;
 using Sh.BattleMap;
 using Sh.LocationState;
+using Sh.News;
 using Sh.RandomEvents;
 using Sh.Rooms;
 using Sh.SeasonEvents;
+using Sh.Storage;
+using Sh.Trophies;
 using Sh.UI.BattleMap;
 
 namespace Sh.Location
@@ -13,6 +18,8 @@ namespace Sh.Location
     public class LocationController
     {
         private ILocationState _state;
+
+        private readonly Dictionary<int, ProfileData> _profiles = new Dictionary<int, ProfileData>();
 
         public LocationRooms Rooms { get; private set; }
 
@@ -31,6 +38,24 @@ namespace Sh.Location
         public LocationEditor Editor { get; private set; }
 
         public InvasionController Invasions { get; private set; }
+
+        /// <summary>
+        /// The resources of the player playing; LocationOwnerResources are those of the location's owner.
+        /// </summary>
+        public LocationResources OurResources { get; private set; }
+
+        public LocationResources LocationOwnerResources { get; private set; }
+
+        public ItemStorage Storage { get; private set; }
+
+        public LocationNews News { get; private set; }
+
+        public TrophyManager TrophyManager { get; private set; }
+
+        /// <summary>
+        /// The server time the location was made at.
+        /// </summary>
+        public int CreateTime { get; private set; }
 
         /// <summary>
         /// The 3D battle maps; only the player's own location has them (null elsewhere).
@@ -53,6 +78,27 @@ namespace Sh.Location
             RandomEventsManager = new RandomEventsManager();
             Editor = new LocationEditor();
             Invasions = new InvasionController();
+            OurResources = new LocationResources();
+            LocationOwnerResources = OurResources;
+            Storage = new ItemStorage();
+            News = new LocationNews();
+            TrophyManager = new TrophyManager();
+            CreateTime = GameTime.ServerTime;
+        }
+
+        /// <summary>
+        /// Hands the character's profile to onLoaded, made on first use and kept for the location's
+        /// life; onFailed is for a profile that cannot be had, which never happens here.
+        /// </summary>
+        public void GetProfile(int characterId, Action onFailed, Action<ProfileData> onLoaded)
+        {
+            ProfileData profile;
+            if (!_profiles.TryGetValue(characterId, out profile))
+            {
+                profile = new ProfileData(characterId);
+                _profiles.Add(characterId, profile);
+            }
+            onLoaded(profile);
         }
 
         public void InitBattleMapViews()

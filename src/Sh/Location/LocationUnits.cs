@@ -31,6 +31,14 @@ namespace Sh.Location
             _units.Remove(unit);
         }
 
+        /// <summary>
+        /// The unit with the id, or null when none lives on the location.
+        /// </summary>
+        public Unit GetUnitById(int id)
+        {
+            return _units.Find(unit => unit != null && unit.Id == id);
+        }
+
         public IEnumerator<Unit> GetEnumerator()
         {
             _units.RemoveAll(unit => unit == null);

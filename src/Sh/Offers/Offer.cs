@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using Sh.News;
 using Sh.ServerInteraction;
 
@@ -29,6 +31,31 @@ namespace Sh.Offers
 		public int GetId()
 		{
 			return _state.OfferId;
+		}
+
+		/// <summary>
+		/// The offer's entry in the settings (its type and how it shows).
+		/// </summary>
+		public Sh.Settings.Offer Settings
+		{
+			get { return DataHelper.Offers.GetById(GetId()); }
+		}
+
+		/// <summary>
+		/// Rewards to show; the premium reward is left out unless asked for, as its own wrapper shows it.
+		/// </summary>
+		public IList<Sh.Settings.Reward> GetRewardsForUi(bool withPremium)
+		{
+			IList<Sh.Settings.Reward> rewards = _logic.GetRewardsForUi(this);
+			return withPremium ? rewards : rewards.Where(reward => reward.Type != Sh.Settings.Reward.Types.Type.PREMIUM_REWARD).ToList();
+		}
+
+		/// <summary>
+		/// Parameters for the offer's texts: the time left until it ends.
+		/// </summary>
+		public object[] GetOptionalTextParams()
+		{
+			return new object[] { DateUtils.FormatTimer(GetDeadTime() - GameTime.ServerTime) };
 		}
 
 		public int GetDeadTime()

@@ -7,6 +7,8 @@ namespace Sh.Player
 	/// </summary>
 	public class SessionOwner
 	{
+		private int _throneRoomGrade;
+
 		public SessionOwner(AuthorizationResponse authorizationResponse)
 		{
 			this.Id = authorizationResponse.CharacterId;
@@ -28,9 +30,29 @@ namespace Sh.Player
 		/// <summary>
 		/// The player as other players see it, e.g. as the sender of a present.
 		/// </summary>
+		/// <summary>
+		/// The throne room grade of the player's own location, as last seen there.
+		/// </summary>
+		public int ThroneRoomGrade
+		{
+			get
+			{
+				if (Game.IsOurNormalLocation())
+				{
+					this._throneRoomGrade = Game.Instance.Location.Rooms.GetThroneRoomGrade();
+				}
+				return this._throneRoomGrade;
+			}
+		}
+
 		public CharacterWithClanInfo AsCharacterWithClanProto()
 		{
-			return new CharacterWithClanInfo(new Character(this.Id, this.Name, isOnline: true));
+			return new CharacterWithClanInfo(AsCharacterProto());
+		}
+
+		public Character AsCharacterProto()
+		{
+			return new Character(this.Id, this.Name, isOnline: true);
 		}
 	}
 }

@@ -20,7 +20,7 @@ namespace Sh.Portal
 
         public event Action OnBattlesPhaseEnded;
         public event Action OnEventEnded;
-        public event Action OnPortalResourcesChanged;
+        public event Action<int> OnPortalResourcesChanged;
         public event Action OnStateChanged;
 
         public void SetState(PortalState state)
@@ -41,7 +41,7 @@ namespace Sh.Portal
             }
             if (resourcesChanged)
             {
-                OnPortalResourcesChanged.Call();
+                OnPortalResourcesChanged.Call(state.LocationResource);
             }
             OnStateChanged.Call();
         }

@@ -1,3 +1,5 @@
+using System;
+using System.Linq;
 using Sh.Settings;
 
 namespace Sh.Premium
@@ -27,6 +29,26 @@ namespace Sh.Premium
 		public bool IsShowPremiumInfo()
 		{
 			return IsInitialized() && _premiumAccount.ShowPremiumInfo;
+		}
+
+		/// <summary>
+		/// The features of the type that premium would give, integrated as T is (for example
+		/// BonusResourcesCoefficients); null before the helper is initialized.
+		/// </summary>
+		public T GetFeature<T>(LocationFeature.Types.FeatureType type) where T : LocationFeatureIntegrator
+		{
+			if (!IsInitialized())
+			{
+				return null;
+			}
+			Action<LocationFeature.Types.FeatureType> none = featureType => { };
+			var integrator = (T)Activator.CreateInstance(typeof(T), type, none, none);
+			foreach (LocationFeature feature in _premiumAccount.FeaturesList.Where(feature => feature.Type == type))
+			{
+				// Premium features last as long as premium does: no end time.
+				integrator.AddFeature(feature, 0);
+			}
+			return integrator;
 		}
 	}
 }

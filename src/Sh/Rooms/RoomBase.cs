@@ -1,3 +1,4 @@
+using Sh.Rooms.SpellFactory;
 using Sh.Settings;
 using UnityEngine;
 
@@ -9,9 +10,20 @@ namespace Sh.Rooms
     /// </summary>
     public class RoomBase : MonoBehaviour
     {
+        // The size of one room block on the location, in meters; a room is StackSize blocks wide.
+        private const float BlockWidth = 3f;
+        private const float BlockHeight = 3f;
+
         private BuildState _buildState;
+        private WorkersContainer _workers;
+        private RoomResourceProducer _producer;
 
         public Room Room { get; private set; }
+
+        public int Id
+        {
+            get { return Room.Id; }
+        }
 
         public void InitWithRoomProto(Room roomProto)
         {
@@ -46,6 +58,45 @@ namespace Sh.Rooms
         public WorkshopRoomStateHolder GetWorkshop()
         {
             return GetComponent<WorkshopRoomStateHolder>();
+        }
+
+        public TrainingRoomStateHolder GetTraining()
+        {
+            return GetComponent<TrainingRoomStateHolder>();
+        }
+
+        public SpellFactoryRoom GetSpellFactory()
+        {
+            return this as SpellFactoryRoom;
+        }
+
+        /// <summary>
+        /// The units working in the room.
+        /// </summary>
+        public WorkersContainer GetWorkers()
+        {
+            return _workers ?? (_workers = new WorkersContainer(gameObject));
+        }
+
+        /// <summary>
+        /// Production counts from the first time it is asked for.
+        /// </summary>
+        public RoomResourceProducer GetResourceProducer()
+        {
+            return _producer ?? (_producer = new RoomResourceProducer(Room, GameTime.ServerTime));
+        }
+
+        /// <summary>
+        /// The room spans from its position up and to the right.
+        /// </summary>
+        public Vector3 GetSizeInMeters()
+        {
+            return new Vector3(BlockWidth * Mathf.Max(1, Room.StackSize), BlockHeight, 0);
+        }
+
+        public Vector3 GetCenter()
+        {
+            return transform.position + GetSizeInMeters() / 2;
         }
     }
 }

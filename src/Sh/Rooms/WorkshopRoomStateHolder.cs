@@ -13,10 +13,11 @@ using static Sh.Settings.LocationFeature.Types;
 using static Sh.Settings.ProcessTimeCost.Types;
 using Sh.Storage;
 using Sh.UI;
+using Sh.UI.Windows;
 using Sh.UnityUI.GuiSystem;
 using Sh.Units;
 using UnityEngine.Assertions;
-using Sh.Utils.Log;
+using Log = Sh.Utils.Log;
 
 namespace Sh.Rooms
 {

@@ -13,17 +13,24 @@ namespace Sh.ServerInteraction {
     private int shopGoodId_;
     private int watchCount_;
     private bool hasWatchCount;
+    private int lastWatchTime_;
+    private bool hasLastWatchTime;
 
     private AdsChestGoodEntry() {
     }
 
     public AdsChestGoodEntry(
         int shopGoodId = 0,
-        int? watchCount = null) {
+        int? watchCount = null,
+        int? lastWatchTime = null) {
       this.shopGoodId_ = shopGoodId;
       if (watchCount != null) {
         this.watchCount_ = watchCount.Value;
         this.hasWatchCount = true;
+      }
+      if (lastWatchTime != null) {
+        this.lastWatchTime_ = lastWatchTime.Value;
+        this.hasLastWatchTime = true;
       }
     }
 
@@ -43,6 +50,7 @@ namespace Sh.ServerInteraction {
           }
           case 8: { input.ReadInt32(out shopGoodId_); break; }
           case 16: { hasWatchCount = input.ReadInt32(out watchCount_); break; }
+          case 24: { hasLastWatchTime = input.ReadInt32(out lastWatchTime_); break; }
         }
       }
     }
@@ -57,10 +65,13 @@ namespace Sh.ServerInteraction {
     public int ShopGoodId { get { return shopGoodId_; } }
     public bool HasWatchCount { get { return hasWatchCount; } }
     public int WatchCount { get { return watchCount_; } }
+    public bool HasLastWatchTime { get { return hasLastWatchTime; } }
+    public int LastWatchTime { get { return lastWatchTime_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       output.WriteInt32(1, shopGoodId_);
       if (hasWatchCount) { output.WriteInt32(2, watchCount_); }
+      if (hasLastWatchTime) { output.WriteInt32(3, lastWatchTime_); }
     }
 
     public override int SerializedSize { get { return CalcSerializedSize(); } }
@@ -69,6 +80,7 @@ namespace Sh.ServerInteraction {
       int size = 0;
       size += pb::CodedOutputStream.ComputeInt32Size(1, shopGoodId_);
       if (hasWatchCount) { size += pb::CodedOutputStream.ComputeInt32Size(2, watchCount_); }
+      if (hasLastWatchTime) { size += pb::CodedOutputStream.ComputeInt32Size(3, lastWatchTime_); }
       return size;
     }
 
@@ -79,12 +91,14 @@ namespace Sh.ServerInteraction {
       if (other == null) return false;
       if (!shopGoodId_.Equals(other.shopGoodId_)) return false;
       if (hasWatchCount != other.hasWatchCount || hasWatchCount && !watchCount_.Equals(other.watchCount_)) return false;
+      if (hasLastWatchTime != other.hasLastWatchTime || hasLastWatchTime && !lastWatchTime_.Equals(other.lastWatchTime_)) return false;
       return true;
     }
 
     public override void PrintTo(global::System.IO.TextWriter writer) {
       PrintField("shop_good_id", true, shopGoodId_, writer);
       PrintField("watch_count", hasWatchCount, watchCount_, writer);
+      PrintField("last_watch_time", hasLastWatchTime, lastWatchTime_, writer);
     }
   }
 }

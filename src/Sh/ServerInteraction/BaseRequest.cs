@@ -122,6 +122,19 @@ namespace Sh.ServerInteraction {
         LEAVE_CLAN = 51,
         SEND_PRESENT = 52,
         REMOVE_PRESENT = 53,
+        CLAIM_QUEST_REWARD = 54,
+        CLAIM_CHAPTER_REWARD = 55,
+        CLAIM_DAILY_QUEST_POINTS = 56,
+        GET_QUEST_STATE = 57,
+        OPEN_ADS_CHEST = 58,
+        START_CRAFT = 59,
+        COMPLETE_CRAFT = 60,
+        SEND_CHAT_MESSAGE = 61,
+        REQUEST_DONATE = 62,
+        GET_PORTAL_STATE = 63,
+        SET_CLAN_MESSAGE_OF_THE_DAY = 64,
+        GET_FESTIVAL_CONTENT_STATE = 65,
+        GO_TO_TRAVEL_POINT = 66,
       }
 
     }

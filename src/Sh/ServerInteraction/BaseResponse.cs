@@ -89,6 +89,8 @@ namespace Sh.ServerInteraction {
         GIFTS_STATE = 26,
         NEW_GIFT_WAS_DELIVERED = 27,
         RATE_ME_STATE = 28,
+        QUEST_STATE = 29,
+        NEW_DEFENDS = 30,
       }
 
     }

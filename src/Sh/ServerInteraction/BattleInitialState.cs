@@ -15,6 +15,8 @@ namespace Sh.ServerInteraction {
     private sco::ReadOnlyCollection<global::Sh.Settings.BattleModifier> modifiers_;
     private global::Sh.ServerInteraction.BattleInitialState.Types.Participant attacker_;
     private global::Sh.ServerInteraction.BattleInitialState.Types.Participant defender_;
+    private int travelPointId_;
+    private bool hasTravelPointId;
 
     private BattleInitialState() {
       objects_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.BattleObject>();
@@ -26,12 +28,17 @@ namespace Sh.ServerInteraction {
         scg::IList<global::Sh.ServerInteraction.BattleObject> objects = null,
         scg::IList<global::Sh.Settings.BattleModifier> modifiers = null,
         global::Sh.ServerInteraction.BattleInitialState.Types.Participant attacker = null,
-        global::Sh.ServerInteraction.BattleInitialState.Types.Participant defender = null) {
+        global::Sh.ServerInteraction.BattleInitialState.Types.Participant defender = null,
+        int? travelPointId = null) {
       this.battleType_ = battleType;
       this.objects_ = objects == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.BattleObject>() : new sco::ReadOnlyCollection<global::Sh.ServerInteraction.BattleObject>(objects);
       this.modifiers_ = modifiers == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.BattleModifier>() : new sco::ReadOnlyCollection<global::Sh.Settings.BattleModifier>(modifiers);
       this.attacker_ = attacker;
       this.defender_ = defender;
+      if (travelPointId != null) {
+        this.travelPointId_ = travelPointId.Value;
+        this.hasTravelPointId = true;
+      }
     }
 
     public BattleInitialState(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -53,6 +60,7 @@ namespace Sh.ServerInteraction {
           case 26: { modifiers_ = input.ReadMessageArray<global::Sh.Settings.BattleModifier>(tag, global::Sh.Settings.BattleModifier.DefaultInstance, extensionRegistry); break; }
           case 34: { attacker_ = input.ReadMessage(global::Sh.ServerInteraction.BattleInitialState.Types.Participant.DefaultInstance, extensionRegistry); break; }
           case 42: { defender_ = input.ReadMessage(global::Sh.ServerInteraction.BattleInitialState.Types.Participant.DefaultInstance, extensionRegistry); break; }
+          case 48: { hasTravelPointId = input.ReadInt32(out travelPointId_); break; }
         }
       }
       if (objects_ == null) {
@@ -170,6 +178,8 @@ namespace Sh.ServerInteraction {
     public sco::ReadOnlyCollection<global::Sh.Settings.BattleModifier> ModifiersList { get { return modifiers_; } }
     public global::Sh.ServerInteraction.BattleInitialState.Types.Participant Attacker { get { return attacker_; } }
     public global::Sh.ServerInteraction.BattleInitialState.Types.Participant Defender { get { return defender_; } }
+    public bool HasTravelPointId { get { return hasTravelPointId; } }
+    public int TravelPointId { get { return travelPointId_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       output.WriteEnum(1, (int) battleType_, battleType_);
@@ -177,6 +187,7 @@ namespace Sh.ServerInteraction {
       if (modifiers_.Count > 0) { output.WriteMessageArray(3, modifiers_); }
       if (attacker_ != null) { output.WriteMessage(4, attacker_); }
       if (defender_ != null) { output.WriteMessage(5, defender_); }
+      if (hasTravelPointId) { output.WriteInt32(6, travelPointId_); }
     }
 
     public override int SerializedSize { get { return CalcSerializedSize(); } }
@@ -188,6 +199,7 @@ namespace Sh.ServerInteraction {
       foreach (global::Sh.Settings.BattleModifier element in modifiers_) { size += pb::CodedOutputStream.ComputeMessageSize(3, element); }
       if (attacker_ != null) { size += pb::CodedOutputStream.ComputeMessageSize(4, attacker_); }
       if (defender_ != null) { size += pb::CodedOutputStream.ComputeMessageSize(5, defender_); }
+      if (hasTravelPointId) { size += pb::CodedOutputStream.ComputeInt32Size(6, travelPointId_); }
       return size;
     }
 
@@ -203,6 +215,7 @@ namespace Sh.ServerInteraction {
       for (int ix = 0; ix < modifiers_.Count; ix++) { if (!object.Equals(modifiers_[ix], other.modifiers_[ix])) return false; }
       if (!object.Equals(attacker_, other.attacker_)) return false;
       if (!object.Equals(defender_, other.defender_)) return false;
+      if (hasTravelPointId != other.hasTravelPointId || hasTravelPointId && !travelPointId_.Equals(other.travelPointId_)) return false;
       return true;
     }
 
@@ -212,6 +225,7 @@ namespace Sh.ServerInteraction {
       PrintField("modifiers", modifiers_, writer);
       PrintField("attacker", attacker_ != null, attacker_, writer);
       PrintField("defender", defender_ != null, defender_, writer);
+      PrintField("travel_point_id", hasTravelPointId, travelPointId_, writer);
     }
   }
 }

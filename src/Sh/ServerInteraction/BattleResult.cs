@@ -17,6 +17,7 @@ namespace Sh.ServerInteraction {
     private global::Sh.ServerInteraction.BattleInitialState initialState_;
     private global::Sh.ServerInteraction.BattleChanges attackerChanges_;
     private sco::ReadOnlyCollection<global::Sh.ServerInteraction.BattleTurn> turns_;
+    private global::Sh.ServerInteraction.BattleStats stats_;
 
     private BattleResult() {
       turns_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.BattleTurn>();
@@ -26,11 +27,13 @@ namespace Sh.ServerInteraction {
         global::Sh.Settings.BattleResultType result = global::Sh.Settings.BattleResultType.WIN,
         global::Sh.ServerInteraction.BattleInitialState initialState = null,
         global::Sh.ServerInteraction.BattleChanges attackerChanges = null,
-        scg::IList<global::Sh.ServerInteraction.BattleTurn> turns = null) {
+        scg::IList<global::Sh.ServerInteraction.BattleTurn> turns = null,
+        global::Sh.ServerInteraction.BattleStats stats = null) {
       this.result_ = result;
       this.initialState_ = initialState;
       this.attackerChanges_ = attackerChanges;
       this.turns_ = turns == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.BattleTurn>() : new sco::ReadOnlyCollection<global::Sh.ServerInteraction.BattleTurn>(turns);
+      this.stats_ = stats;
     }
 
     public BattleResult(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -51,6 +54,7 @@ namespace Sh.ServerInteraction {
           case 18: { initialState_ = input.ReadMessage(global::Sh.ServerInteraction.BattleInitialState.DefaultInstance, extensionRegistry); break; }
           case 26: { attackerChanges_ = input.ReadMessage(global::Sh.ServerInteraction.BattleChanges.DefaultInstance, extensionRegistry); break; }
           case 34: { turns_ = input.ReadMessageArray<global::Sh.ServerInteraction.BattleTurn>(tag, global::Sh.ServerInteraction.BattleTurn.DefaultInstance, extensionRegistry); break; }
+          case 42: { stats_ = input.ReadMessage(global::Sh.ServerInteraction.BattleStats.DefaultInstance, extensionRegistry); break; }
         }
       }
       if (turns_ == null) {
@@ -71,12 +75,15 @@ namespace Sh.ServerInteraction {
     public global::Sh.ServerInteraction.BattleChanges AttackerChanges { get { return attackerChanges_; } }
     public bool TurnsNullOrEmpty { get { return turns_.Count == 0; } }
     public sco::ReadOnlyCollection<global::Sh.ServerInteraction.BattleTurn> TurnsList { get { return turns_; } }
+    public bool HasStats { get { return stats_ != null; } }
+    public global::Sh.ServerInteraction.BattleStats Stats { get { return stats_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       output.WriteEnum(1, (int) result_, result_);
       if (initialState_ != null) { output.WriteMessage(2, initialState_); }
       if (attackerChanges_ != null) { output.WriteMessage(3, attackerChanges_); }
       if (turns_.Count > 0) { output.WriteMessageArray(4, turns_); }
+      if (stats_ != null) { output.WriteMessage(5, stats_); }
     }
 
     public override int SerializedSize { get { return CalcSerializedSize(); } }
@@ -87,6 +94,7 @@ namespace Sh.ServerInteraction {
       if (initialState_ != null) { size += pb::CodedOutputStream.ComputeMessageSize(2, initialState_); }
       if (attackerChanges_ != null) { size += pb::CodedOutputStream.ComputeMessageSize(3, attackerChanges_); }
       foreach (global::Sh.ServerInteraction.BattleTurn element in turns_) { size += pb::CodedOutputStream.ComputeMessageSize(4, element); }
+      if (stats_ != null) { size += pb::CodedOutputStream.ComputeMessageSize(5, stats_); }
       return size;
     }
 
@@ -100,6 +108,7 @@ namespace Sh.ServerInteraction {
       if (!object.Equals(attackerChanges_, other.attackerChanges_)) return false;
       if (turns_.Count != other.turns_.Count) return false;
       for (int ix = 0; ix < turns_.Count; ix++) { if (!object.Equals(turns_[ix], other.turns_[ix])) return false; }
+      if (!object.Equals(stats_, other.stats_)) return false;
       return true;
     }
 
@@ -108,6 +117,7 @@ namespace Sh.ServerInteraction {
       PrintField("initial_state", initialState_ != null, initialState_, writer);
       PrintField("attacker_changes", attackerChanges_ != null, attackerChanges_, writer);
       PrintField("turns", turns_, writer);
+      PrintField("stats", stats_ != null, stats_, writer);
     }
   }
 }

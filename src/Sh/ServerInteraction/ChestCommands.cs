@@ -11,6 +11,7 @@ namespace Sh.ServerInteraction {
     public static void RegisterAllExtensions(pb::ExtensionRegistry registry) {
       registry.Add(global::Sh.ServerInteraction.OpenChestRequest.Cmd);
       registry.Add(global::Sh.ServerInteraction.OpenPeriodicChestRequest.Cmd);
+      registry.Add(global::Sh.ServerInteraction.OpenAdsChestRequest.Cmd);
       registry.Add(global::Sh.ServerInteraction.OpenChestResponse.Cmd);
     }
     #endregion
@@ -21,6 +22,7 @@ namespace Sh.ServerInteraction {
       Descriptor = null;
       global::Sh.ServerInteraction.OpenChestRequest.Cmd = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseRequest, global::Sh.ServerInteraction.OpenChestRequest>("Sh.ServerInteraction.OpenChestRequest.cmd", global::Sh.ServerInteraction.BaseRequest.DefaultInstance, null, global::Sh.ServerInteraction.OpenChestRequest.DefaultInstance, null, 1001, pbd::FieldType.Message);
       global::Sh.ServerInteraction.OpenPeriodicChestRequest.Cmd = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseRequest, global::Sh.ServerInteraction.OpenPeriodicChestRequest>("Sh.ServerInteraction.OpenPeriodicChestRequest.cmd", global::Sh.ServerInteraction.BaseRequest.DefaultInstance, null, global::Sh.ServerInteraction.OpenPeriodicChestRequest.DefaultInstance, null, 1002, pbd::FieldType.Message);
+      global::Sh.ServerInteraction.OpenAdsChestRequest.Cmd = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseRequest, global::Sh.ServerInteraction.OpenAdsChestRequest>("Sh.ServerInteraction.OpenAdsChestRequest.cmd", global::Sh.ServerInteraction.BaseRequest.DefaultInstance, null, global::Sh.ServerInteraction.OpenAdsChestRequest.DefaultInstance, null, 1003, pbd::FieldType.Message);
       global::Sh.ServerInteraction.OpenChestResponse.Cmd = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseResponse, global::Sh.ServerInteraction.OpenChestResponse>("Sh.ServerInteraction.OpenChestResponse.cmd", global::Sh.ServerInteraction.BaseResponse.DefaultInstance, null, global::Sh.ServerInteraction.OpenChestResponse.DefaultInstance, null, 1001, pbd::FieldType.Message);
     }
     #endregion

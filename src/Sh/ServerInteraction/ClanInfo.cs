@@ -22,6 +22,7 @@ namespace Sh.ServerInteraction {
     private int localeId_;
     private int clanWarRating_;
     private bool hasClanWarRating;
+    private string messageOfTheDay_;
 
     private ClanInfo() {
     }
@@ -36,7 +37,8 @@ namespace Sh.ServerInteraction {
         int minRatingToJoin = 0,
         int? membersCount = null,
         int localeId = 0,
-        int? clanWarRating = null) {
+        int? clanWarRating = null,
+        string messageOfTheDay = null) {
       this.id_ = id;
       this.name_ = name;
       this.rating_ = rating;
@@ -53,6 +55,7 @@ namespace Sh.ServerInteraction {
         this.clanWarRating_ = clanWarRating.Value;
         this.hasClanWarRating = true;
       }
+      this.messageOfTheDay_ = messageOfTheDay;
     }
 
     public ClanInfo(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -79,6 +82,7 @@ namespace Sh.ServerInteraction {
           case 64: { hasMembersCount = input.ReadInt32(out membersCount_); break; }
           case 72: { input.ReadInt32(out localeId_); break; }
           case 80: { hasClanWarRating = input.ReadInt32(out clanWarRating_); break; }
+          case 90: { input.ReadString(out messageOfTheDay_); break; }
         }
       }
     }
@@ -209,6 +213,8 @@ namespace Sh.ServerInteraction {
     public int LocaleId { get { return localeId_; } }
     public bool HasClanWarRating { get { return hasClanWarRating; } }
     public int ClanWarRating { get { return clanWarRating_; } }
+    public bool HasMessageOfTheDay { get { return messageOfTheDay_ != null; } }
+    public string MessageOfTheDay { get { return messageOfTheDay_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       output.WriteInt32(1, id_);
@@ -221,6 +227,7 @@ namespace Sh.ServerInteraction {
       if (hasMembersCount) { output.WriteInt32(8, membersCount_); }
       output.WriteInt32(9, localeId_);
       if (hasClanWarRating) { output.WriteInt32(10, clanWarRating_); }
+      if (messageOfTheDay_ != null) { output.WriteString(11, messageOfTheDay_); }
     }
 
     public override int SerializedSize { get { return CalcSerializedSize(); } }
@@ -237,6 +244,7 @@ namespace Sh.ServerInteraction {
       if (hasMembersCount) { size += pb::CodedOutputStream.ComputeInt32Size(8, membersCount_); }
       size += pb::CodedOutputStream.ComputeInt32Size(9, localeId_);
       if (hasClanWarRating) { size += pb::CodedOutputStream.ComputeInt32Size(10, clanWarRating_); }
+      if (messageOfTheDay_ != null) { size += pb::CodedOutputStream.ComputeStringSize(11, messageOfTheDay_); }
       return size;
     }
 
@@ -255,6 +263,7 @@ namespace Sh.ServerInteraction {
       if (hasMembersCount != other.hasMembersCount || hasMembersCount && !membersCount_.Equals(other.membersCount_)) return false;
       if (!localeId_.Equals(other.localeId_)) return false;
       if (hasClanWarRating != other.hasClanWarRating || hasClanWarRating && !clanWarRating_.Equals(other.clanWarRating_)) return false;
+      if (!object.Equals(messageOfTheDay_, other.messageOfTheDay_)) return false;
       return true;
     }
 
@@ -269,6 +278,7 @@ namespace Sh.ServerInteraction {
       PrintField("members_count", hasMembersCount, membersCount_, writer);
       PrintField("locale_id", true, localeId_, writer);
       PrintField("clan_war_rating", hasClanWarRating, clanWarRating_, writer);
+      PrintField("message_of_the_day", messageOfTheDay_ != null, messageOfTheDay_, writer);
     }
   }
 }

@@ -46,6 +46,7 @@ namespace Sh.ServerInteraction
 			this.Add(BaseResponse.Types.Type.TUTORIAL_STEP_REWARD, TutorialCommand.ProcessTutorialStepReward);
 			this.Add(BaseResponse.Types.Type.TUTORIAL_ASSISTANTS_STATE, TutorialCommand.ProcessTutorialAssistantsState);
 			this.Add(BaseResponse.Types.Type.SHOW_WINDOW, ShowWindowCommand.Process);
+			this.Add(BaseResponse.Types.Type.NEW_DEFENDS, AttackLogCommand.ProcessNewDefends);
 		}
 
 		public void Add(BaseResponse.Types.Type type, Action<BaseResponse> process)

@@ -10,6 +10,7 @@ namespace Sh.ServerInteraction {
     #region Extension registration
     public static void RegisterAllExtensions(pb::ExtensionRegistry registry) {
       registry.Add(global::Sh.ServerInteraction.ReserveRealPurchaseGoodRequest.Cmd);
+      registry.Add(global::Sh.ServerInteraction.GetFestivalContentStateRequest.Cmd);
       registry.Add(global::Sh.ServerInteraction.FestivalAdsState.Ext);
       registry.Add(global::Sh.ServerInteraction.FestivalShopContentState.Ext);
     }
@@ -20,6 +21,7 @@ namespace Sh.ServerInteraction {
     static FestivalRequests() {
       Descriptor = null;
       global::Sh.ServerInteraction.ReserveRealPurchaseGoodRequest.Cmd = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseRequest, global::Sh.ServerInteraction.ReserveRealPurchaseGoodRequest>("Sh.ServerInteraction.ReserveRealPurchaseGoodRequest.cmd", global::Sh.ServerInteraction.BaseRequest.DefaultInstance, null, global::Sh.ServerInteraction.ReserveRealPurchaseGoodRequest.DefaultInstance, null, 351, pbd::FieldType.Message);
+      global::Sh.ServerInteraction.GetFestivalContentStateRequest.Cmd = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseRequest, global::Sh.ServerInteraction.GetFestivalContentStateRequest>("Sh.ServerInteraction.GetFestivalContentStateRequest.cmd", global::Sh.ServerInteraction.BaseRequest.DefaultInstance, null, global::Sh.ServerInteraction.GetFestivalContentStateRequest.DefaultInstance, null, 352, pbd::FieldType.Message);
       global::Sh.ServerInteraction.FestivalAdsState.Ext = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.FestivalContentState, global::Sh.ServerInteraction.FestivalAdsState>("Sh.ServerInteraction.FestivalAdsState.ext", global::Sh.ServerInteraction.FestivalContentState.DefaultInstance, null, global::Sh.ServerInteraction.FestivalAdsState.DefaultInstance, null, 101, pbd::FieldType.Message);
       global::Sh.ServerInteraction.FestivalShopContentState.Ext = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.FestivalContentState, global::Sh.ServerInteraction.FestivalShopContentState>("Sh.ServerInteraction.FestivalShopContentState.ext", global::Sh.ServerInteraction.FestivalContentState.DefaultInstance, null, global::Sh.ServerInteraction.FestivalShopContentState.DefaultInstance, null, 100, pbd::FieldType.Message);
     }

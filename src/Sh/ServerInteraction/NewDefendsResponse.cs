@@ -9,6 +9,11 @@ namespace Sh.ServerInteraction {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class NewDefendsResponse : pb::GeneratedMessageLite<NewDefendsResponse> {
     private static readonly NewDefendsResponse defaultInstance = new NewDefendsResponse();
+    public const int CmdFieldNumber = 1221;
+    public static pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseResponse, global::Sh.ServerInteraction.NewDefendsResponse> Cmd;
+    static NewDefendsResponse() {
+      object.ReferenceEquals(global::Sh.ServerInteraction.AttackLog.Descriptor, null);
+    }
 
     private sco::ReadOnlyCollection<global::Sh.ServerInteraction.NewDefendsResponse.Types.Defend> defends_;
 
@@ -56,6 +61,9 @@ namespace Sh.ServerInteraction {
       [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
       public sealed class Defend : pb::GeneratedMessageLite<Defend> {
         private static readonly Defend defaultInstance = new Defend();
+        static Defend() {
+          object.ReferenceEquals(global::Sh.ServerInteraction.AttackLog.Descriptor, null);
+        }
 
         private global::Sh.ServerInteraction.Character attacker_;
         private global::Sh.Settings.BattleResultType result_ = global::Sh.Settings.BattleResultType.WIN;

@@ -30,6 +30,14 @@ namespace Sh.ServerInteraction
 		}
 
 		/// <summary>
+		/// Claims the chest of an ads chest good once its ads are watched.
+		/// </summary>
+		public static void SendAds(int goodId)
+		{
+			Send(BaseRequest.Types.Type.OPEN_ADS_CHEST, OpenAdsChestRequest.Cmd, new OpenAdsChestRequest(goodId), null, null);
+		}
+
+		/// <summary>
 		/// Stored chests (with an item index) may go on to the next chest from the dialog.
 		/// </summary>
 		private static void Send<T>(BaseRequest.Types.Type type, Google.ProtocolBuffers.GeneratedExtensionLite<BaseRequest, T> cmd, T data,

@@ -14,13 +14,27 @@ namespace Sh.ServerInteraction {
     }
 
     private int id_;
+    private int progress_;
+    private bool hasProgress;
+    private bool rewardClaimed_;
+    private bool hasRewardClaimed;
 
     private QuestEntry() {
     }
 
     public QuestEntry(
-        int id = 0) {
+        int id = 0,
+        int? progress = null,
+        bool? rewardClaimed = null) {
       this.id_ = id;
+      if (progress != null) {
+        this.progress_ = progress.Value;
+        this.hasProgress = true;
+      }
+      if (rewardClaimed != null) {
+        this.rewardClaimed_ = rewardClaimed.Value;
+        this.hasRewardClaimed = true;
+      }
     }
 
     public QuestEntry(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -38,6 +52,8 @@ namespace Sh.ServerInteraction {
             break;
           }
           case 8: { input.ReadInt32(out id_); break; }
+          case 16: { hasProgress = input.ReadInt32(out progress_); break; }
+          case 24: { hasRewardClaimed = input.ReadBool(out rewardClaimed_); break; }
         }
       }
     }
@@ -50,9 +66,15 @@ namespace Sh.ServerInteraction {
     public override QuestEntry DefaultInstanceForType { get { return DefaultInstance; } }
 
     public int Id { get { return id_; } }
+    public bool HasProgress { get { return hasProgress; } }
+    public int Progress { get { return progress_; } }
+    public bool HasRewardClaimed { get { return hasRewardClaimed; } }
+    public bool RewardClaimed { get { return rewardClaimed_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       output.WriteInt32(1, id_);
+      if (hasProgress) { output.WriteInt32(2, progress_); }
+      if (hasRewardClaimed) { output.WriteBool(3, rewardClaimed_); }
     }
 
     public override int SerializedSize { get { return CalcSerializedSize(); } }
@@ -60,6 +82,8 @@ namespace Sh.ServerInteraction {
     private int CalcSerializedSize() {
       int size = 0;
       size += pb::CodedOutputStream.ComputeInt32Size(1, id_);
+      if (hasProgress) { size += pb::CodedOutputStream.ComputeInt32Size(2, progress_); }
+      if (hasRewardClaimed) { size += pb::CodedOutputStream.ComputeBoolSize(3, rewardClaimed_); }
       return size;
     }
 
@@ -69,11 +93,15 @@ namespace Sh.ServerInteraction {
       QuestEntry other = obj as QuestEntry;
       if (other == null) return false;
       if (!id_.Equals(other.id_)) return false;
+      if (hasProgress != other.hasProgress || hasProgress && !progress_.Equals(other.progress_)) return false;
+      if (hasRewardClaimed != other.hasRewardClaimed || hasRewardClaimed && !rewardClaimed_.Equals(other.rewardClaimed_)) return false;
       return true;
     }
 
     public override void PrintTo(global::System.IO.TextWriter writer) {
       PrintField("id", true, id_, writer);
+      PrintField("progress", hasProgress, progress_, writer);
+      PrintField("reward_claimed", hasRewardClaimed, rewardClaimed_, writer);
     }
   }
 }

@@ -16,13 +16,20 @@ namespace Sh.ServerInteraction {
     }
 
     private int currentTime_;
+    private int pointId_;
+    private bool hasPointId;
 
     private ScoutPlayerResponse() {
     }
 
     public ScoutPlayerResponse(
-        int currentTime = 0) {
+        int currentTime = 0,
+        int? pointId = null) {
       this.currentTime_ = currentTime;
+      if (pointId != null) {
+        this.pointId_ = pointId.Value;
+        this.hasPointId = true;
+      }
     }
 
     public ScoutPlayerResponse(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -40,6 +47,7 @@ namespace Sh.ServerInteraction {
             break;
           }
           case 8: { input.ReadInt32(out currentTime_); break; }
+          case 16: { hasPointId = input.ReadInt32(out pointId_); break; }
         }
       }
     }
@@ -52,9 +60,12 @@ namespace Sh.ServerInteraction {
     public override ScoutPlayerResponse DefaultInstanceForType { get { return DefaultInstance; } }
 
     public int CurrentTime { get { return currentTime_; } }
+    public bool HasPointId { get { return hasPointId; } }
+    public int PointId { get { return pointId_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       output.WriteInt32(1, currentTime_);
+      if (hasPointId) { output.WriteInt32(2, pointId_); }
     }
 
     public override int SerializedSize { get { return CalcSerializedSize(); } }
@@ -62,6 +73,7 @@ namespace Sh.ServerInteraction {
     private int CalcSerializedSize() {
       int size = 0;
       size += pb::CodedOutputStream.ComputeInt32Size(1, currentTime_);
+      if (hasPointId) { size += pb::CodedOutputStream.ComputeInt32Size(2, pointId_); }
       return size;
     }
 
@@ -71,11 +83,13 @@ namespace Sh.ServerInteraction {
       ScoutPlayerResponse other = obj as ScoutPlayerResponse;
       if (other == null) return false;
       if (!currentTime_.Equals(other.currentTime_)) return false;
+      if (hasPointId != other.hasPointId || hasPointId && !pointId_.Equals(other.pointId_)) return false;
       return true;
     }
 
     public override void PrintTo(global::System.IO.TextWriter writer) {
       PrintField("current_time", true, currentTime_, writer);
+      PrintField("point_id", hasPointId, pointId_, writer);
     }
   }
 }

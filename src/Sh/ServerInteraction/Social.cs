@@ -45,6 +45,8 @@ namespace Sh.ServerInteraction {
       registry.Add(global::Sh.ServerInteraction.ClanInfoResponse.Cmd);
       registry.Add(global::Sh.ServerInteraction.SendPresentRequest.Cmd);
       registry.Add(global::Sh.ServerInteraction.RemovePresentRequest.Cmd);
+      registry.Add(global::Sh.ServerInteraction.SendChatMessageRequest.Cmd);
+      registry.Add(global::Sh.ServerInteraction.RequestDonateRequest.Cmd);
     }
     #endregion
     #region Static variables
@@ -88,6 +90,8 @@ namespace Sh.ServerInteraction {
       global::Sh.ServerInteraction.ClanInfoResponse.Cmd = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseResponse, global::Sh.ServerInteraction.ClanInfoResponse>("Sh.ServerInteraction.ClanInfoResponse.cmd", global::Sh.ServerInteraction.BaseResponse.DefaultInstance, null, global::Sh.ServerInteraction.ClanInfoResponse.DefaultInstance, null, 805, pbd::FieldType.Message);
       global::Sh.ServerInteraction.SendPresentRequest.Cmd = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseRequest, global::Sh.ServerInteraction.SendPresentRequest>("Sh.ServerInteraction.SendPresentRequest.cmd", global::Sh.ServerInteraction.BaseRequest.DefaultInstance, null, global::Sh.ServerInteraction.SendPresentRequest.DefaultInstance, null, 808, pbd::FieldType.Message);
       global::Sh.ServerInteraction.RemovePresentRequest.Cmd = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseRequest, global::Sh.ServerInteraction.RemovePresentRequest>("Sh.ServerInteraction.RemovePresentRequest.cmd", global::Sh.ServerInteraction.BaseRequest.DefaultInstance, null, global::Sh.ServerInteraction.RemovePresentRequest.DefaultInstance, null, 809, pbd::FieldType.Message);
+      global::Sh.ServerInteraction.SendChatMessageRequest.Cmd = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseRequest, global::Sh.ServerInteraction.SendChatMessageRequest>("Sh.ServerInteraction.SendChatMessageRequest.cmd", global::Sh.ServerInteraction.BaseRequest.DefaultInstance, null, global::Sh.ServerInteraction.SendChatMessageRequest.DefaultInstance, null, 810, pbd::FieldType.Message);
+      global::Sh.ServerInteraction.RequestDonateRequest.Cmd = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseRequest, global::Sh.ServerInteraction.RequestDonateRequest>("Sh.ServerInteraction.RequestDonateRequest.cmd", global::Sh.ServerInteraction.BaseRequest.DefaultInstance, null, global::Sh.ServerInteraction.RequestDonateRequest.DefaultInstance, null, 811, pbd::FieldType.Message);
     }
     #endregion
   }

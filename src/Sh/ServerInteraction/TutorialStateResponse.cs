@@ -15,8 +15,18 @@ namespace Sh.ServerInteraction {
       object.ReferenceEquals(global::Sh.ServerInteraction.CommandResponses.Descriptor, null);
     }
 
+    private bool mainTutorialActive_;
+    private bool hasMainTutorialActive;
 
-    public TutorialStateResponse() {
+    private TutorialStateResponse() {
+    }
+
+    public TutorialStateResponse(
+        bool? mainTutorialActive = null) {
+      if (mainTutorialActive != null) {
+        this.mainTutorialActive_ = mainTutorialActive.Value;
+        this.hasMainTutorialActive = true;
+      }
     }
 
     public TutorialStateResponse(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -33,6 +43,7 @@ namespace Sh.ServerInteraction {
             ParseUnknownField(input, extensionRegistry, tag);
             break;
           }
+          case 8: { hasMainTutorialActive = input.ReadBool(out mainTutorialActive_); break; }
         }
       }
     }
@@ -44,14 +55,18 @@ namespace Sh.ServerInteraction {
     public static TutorialStateResponse DefaultInstance { get { return defaultInstance; } }
     public override TutorialStateResponse DefaultInstanceForType { get { return DefaultInstance; } }
 
+    public bool HasMainTutorialActive { get { return hasMainTutorialActive; } }
+    public bool MainTutorialActive { get { return mainTutorialActive_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
+      if (hasMainTutorialActive) { output.WriteBool(1, mainTutorialActive_); }
     }
 
     public override int SerializedSize { get { return CalcSerializedSize(); } }
 
     private int CalcSerializedSize() {
       int size = 0;
+      if (hasMainTutorialActive) { size += pb::CodedOutputStream.ComputeBoolSize(1, mainTutorialActive_); }
       return size;
     }
 
@@ -60,10 +75,12 @@ namespace Sh.ServerInteraction {
     public override bool Equals(object obj) {
       TutorialStateResponse other = obj as TutorialStateResponse;
       if (other == null) return false;
+      if (hasMainTutorialActive != other.hasMainTutorialActive || hasMainTutorialActive && !mainTutorialActive_.Equals(other.mainTutorialActive_)) return false;
       return true;
     }
 
     public override void PrintTo(global::System.IO.TextWriter writer) {
+      PrintField("main_tutorial_active", hasMainTutorialActive, mainTutorialActive_, writer);
     }
   }
 }

@@ -15,6 +15,9 @@ namespace Sh.ServerInteraction {
     private sco::ReadOnlyCollection<global::Sh.ServerInteraction.UnitEntry.Types.Slot> slots_;
     private int grownUpTime_;
     private bool hasGrownUpTime;
+    private int id_;
+    private bool hasId;
+    private string name_;
 
     private UnitEntry() {
       stats_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.UnitStatValue>();
@@ -26,7 +29,9 @@ namespace Sh.ServerInteraction {
         scg::IList<global::Sh.Settings.UnitStatValue> stats = null,
         scg::IList<global::Sh.Settings.EquipmentEntry> baseEquipments = null,
         scg::IList<global::Sh.ServerInteraction.UnitEntry.Types.Slot> slots = null,
-        int? grownUpTime = null) {
+        int? grownUpTime = null,
+        int? id = null,
+        string name = null) {
       this.stats_ = stats == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.UnitStatValue>() : new sco::ReadOnlyCollection<global::Sh.Settings.UnitStatValue>(stats);
       this.baseEquipments_ = baseEquipments == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.EquipmentEntry>() : new sco::ReadOnlyCollection<global::Sh.Settings.EquipmentEntry>(baseEquipments);
       this.slots_ = slots == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.UnitEntry.Types.Slot>() : new sco::ReadOnlyCollection<global::Sh.ServerInteraction.UnitEntry.Types.Slot>(slots);
@@ -34,6 +39,11 @@ namespace Sh.ServerInteraction {
         this.grownUpTime_ = grownUpTime.Value;
         this.hasGrownUpTime = true;
       }
+      if (id != null) {
+        this.id_ = id.Value;
+        this.hasId = true;
+      }
+      this.name_ = name;
     }
 
     public UnitEntry(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -54,6 +64,8 @@ namespace Sh.ServerInteraction {
           case 18: { baseEquipments_ = input.ReadMessageArray<global::Sh.Settings.EquipmentEntry>(tag, global::Sh.Settings.EquipmentEntry.DefaultInstance, extensionRegistry); break; }
           case 26: { slots_ = input.ReadMessageArray<global::Sh.ServerInteraction.UnitEntry.Types.Slot>(tag, global::Sh.ServerInteraction.UnitEntry.Types.Slot.DefaultInstance, extensionRegistry); break; }
           case 32: { hasGrownUpTime = input.ReadInt32(out grownUpTime_); break; }
+          case 40: { hasId = input.ReadInt32(out id_); break; }
+          case 50: { input.ReadString(out name_); break; }
         }
       }
       if (stats_ == null) {
@@ -335,12 +347,18 @@ namespace Sh.ServerInteraction {
     public sco::ReadOnlyCollection<global::Sh.ServerInteraction.UnitEntry.Types.Slot> SlotsList { get { return slots_; } }
     public bool HasGrownUpTime { get { return hasGrownUpTime; } }
     public int GrownUpTime { get { return grownUpTime_; } }
+    public bool HasId { get { return hasId; } }
+    public int Id { get { return id_; } }
+    public bool HasName { get { return name_ != null; } }
+    public string Name { get { return name_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       if (stats_.Count > 0) { output.WriteMessageArray(1, stats_); }
       if (baseEquipments_.Count > 0) { output.WriteMessageArray(2, baseEquipments_); }
       if (slots_.Count > 0) { output.WriteMessageArray(3, slots_); }
       if (hasGrownUpTime) { output.WriteInt32(4, grownUpTime_); }
+      if (hasId) { output.WriteInt32(5, id_); }
+      if (name_ != null) { output.WriteString(6, name_); }
     }
 
     public override int SerializedSize { get { return CalcSerializedSize(); } }
@@ -351,6 +369,8 @@ namespace Sh.ServerInteraction {
       foreach (global::Sh.Settings.EquipmentEntry element in baseEquipments_) { size += pb::CodedOutputStream.ComputeMessageSize(2, element); }
       foreach (global::Sh.ServerInteraction.UnitEntry.Types.Slot element in slots_) { size += pb::CodedOutputStream.ComputeMessageSize(3, element); }
       if (hasGrownUpTime) { size += pb::CodedOutputStream.ComputeInt32Size(4, grownUpTime_); }
+      if (hasId) { size += pb::CodedOutputStream.ComputeInt32Size(5, id_); }
+      if (name_ != null) { size += pb::CodedOutputStream.ComputeStringSize(6, name_); }
       return size;
     }
 
@@ -366,6 +386,8 @@ namespace Sh.ServerInteraction {
       if (slots_.Count != other.slots_.Count) return false;
       for (int ix = 0; ix < slots_.Count; ix++) { if (!object.Equals(slots_[ix], other.slots_[ix])) return false; }
       if (hasGrownUpTime != other.hasGrownUpTime || hasGrownUpTime && !grownUpTime_.Equals(other.grownUpTime_)) return false;
+      if (hasId != other.hasId || hasId && !id_.Equals(other.id_)) return false;
+      if (!object.Equals(name_, other.name_)) return false;
       return true;
     }
 
@@ -374,6 +396,8 @@ namespace Sh.ServerInteraction {
       PrintField("base_equipments", baseEquipments_, writer);
       PrintField("slots", slots_, writer);
       PrintField("grown_up_time", hasGrownUpTime, grownUpTime_, writer);
+      PrintField("id", hasId, id_, writer);
+      PrintField("name", name_ != null, name_, writer);
     }
   }
 }

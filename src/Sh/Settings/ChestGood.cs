@@ -16,13 +16,20 @@ namespace Sh.Settings {
     }
 
     private int chestId_;
+    private int animalId_;
+    private bool hasAnimalId;
 
     private ChestGood() {
     }
 
     public ChestGood(
-        int chestId = 0) {
+        int chestId = 0,
+        int? animalId = null) {
       this.chestId_ = chestId;
+      if (animalId != null) {
+        this.animalId_ = animalId.Value;
+        this.hasAnimalId = true;
+      }
     }
 
     public ChestGood(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -40,6 +47,7 @@ namespace Sh.Settings {
             break;
           }
           case 8: { input.ReadInt32(out chestId_); break; }
+          case 16: { hasAnimalId = input.ReadInt32(out animalId_); break; }
         }
       }
     }
@@ -52,9 +60,12 @@ namespace Sh.Settings {
     public override ChestGood DefaultInstanceForType { get { return DefaultInstance; } }
 
     public int ChestId { get { return chestId_; } }
+    public bool HasAnimalId { get { return hasAnimalId; } }
+    public int AnimalId { get { return animalId_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       output.WriteInt32(1, chestId_);
+      if (hasAnimalId) { output.WriteInt32(2, animalId_); }
     }
 
     public override int SerializedSize { get { return CalcSerializedSize(); } }
@@ -62,6 +73,7 @@ namespace Sh.Settings {
     private int CalcSerializedSize() {
       int size = 0;
       size += pb::CodedOutputStream.ComputeInt32Size(1, chestId_);
+      if (hasAnimalId) { size += pb::CodedOutputStream.ComputeInt32Size(2, animalId_); }
       return size;
     }
 
@@ -71,11 +83,13 @@ namespace Sh.Settings {
       ChestGood other = obj as ChestGood;
       if (other == null) return false;
       if (!chestId_.Equals(other.chestId_)) return false;
+      if (hasAnimalId != other.hasAnimalId || hasAnimalId && !animalId_.Equals(other.animalId_)) return false;
       return true;
     }
 
     public override void PrintTo(global::System.IO.TextWriter writer) {
       PrintField("chest_id", true, chestId_, writer);
+      PrintField("animal_id", hasAnimalId, animalId_, writer);
     }
   }
 }

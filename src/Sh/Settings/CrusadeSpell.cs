@@ -12,15 +12,18 @@ namespace Sh.Settings {
 
     private int id_;
     private int abilityId_;
+    private string name_;
 
     private CrusadeSpell() {
     }
 
     public CrusadeSpell(
         int id = 0,
-        int abilityId = 0) {
+        int abilityId = 0,
+        string name = null) {
       this.id_ = id;
       this.abilityId_ = abilityId;
+      this.name_ = name;
     }
 
     public CrusadeSpell(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -39,6 +42,7 @@ namespace Sh.Settings {
           }
           case 8: { input.ReadInt32(out id_); break; }
           case 16: { input.ReadInt32(out abilityId_); break; }
+          case 26: { input.ReadString(out name_); break; }
         }
       }
     }
@@ -52,10 +56,12 @@ namespace Sh.Settings {
 
     public int Id { get { return id_; } }
     public int AbilityId { get { return abilityId_; } }
+    public string Name { get { return name_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       output.WriteInt32(1, id_);
       output.WriteInt32(2, abilityId_);
+      if (name_ != null) { output.WriteString(3, name_); }
     }
 
     public override int SerializedSize { get { return CalcSerializedSize(); } }
@@ -64,6 +70,7 @@ namespace Sh.Settings {
       int size = 0;
       size += pb::CodedOutputStream.ComputeInt32Size(1, id_);
       size += pb::CodedOutputStream.ComputeInt32Size(2, abilityId_);
+      if (name_ != null) { size += pb::CodedOutputStream.ComputeStringSize(3, name_); }
       return size;
     }
 
@@ -74,12 +81,14 @@ namespace Sh.Settings {
       if (other == null) return false;
       if (!id_.Equals(other.id_)) return false;
       if (!abilityId_.Equals(other.abilityId_)) return false;
+      if (!object.Equals(name_, other.name_)) return false;
       return true;
     }
 
     public override void PrintTo(global::System.IO.TextWriter writer) {
       PrintField("id", true, id_, writer);
       PrintField("ability_id", true, abilityId_, writer);
+      PrintField("name", name_ != null, name_, writer);
     }
   }
 }

@@ -15,15 +15,18 @@ namespace Sh.Settings {
 
     private int id_;
     private global::Sh.Settings.Offer.Types.Type type_ = global::Sh.Settings.Offer.Types.Type.TRAIN_UNIT_FOR_EQUIPMENT;
+    private global::Sh.Settings.OfferDisplay display_;
 
     private Offer() {
     }
 
     public Offer(
         int id = 0,
-        global::Sh.Settings.Offer.Types.Type type = global::Sh.Settings.Offer.Types.Type.TRAIN_UNIT_FOR_EQUIPMENT) {
+        global::Sh.Settings.Offer.Types.Type type = global::Sh.Settings.Offer.Types.Type.TRAIN_UNIT_FOR_EQUIPMENT,
+        global::Sh.Settings.OfferDisplay display = null) {
       this.id_ = id;
       this.type_ = type;
+      this.display_ = display;
     }
 
     public Offer(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -42,6 +45,7 @@ namespace Sh.Settings {
           }
           case 8: { input.ReadInt32(out id_); break; }
           case 16: { input.ReadEnum(ref type_); break; }
+          case 26: { display_ = input.ReadMessage(global::Sh.Settings.OfferDisplay.DefaultInstance, extensionRegistry); break; }
         }
       }
     }
@@ -66,10 +70,12 @@ namespace Sh.Settings {
 
     public int Id { get { return id_; } }
     public global::Sh.Settings.Offer.Types.Type Type { get { return type_; } }
+    public global::Sh.Settings.OfferDisplay Display { get { return display_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       output.WriteInt32(1, id_);
       output.WriteEnum(2, (int) type_, type_);
+      if (display_ != null) { output.WriteMessage(3, display_); }
     }
 
     public override int SerializedSize { get { return CalcSerializedSize(); } }
@@ -78,6 +84,7 @@ namespace Sh.Settings {
       int size = 0;
       size += pb::CodedOutputStream.ComputeInt32Size(1, id_);
       size += pb::CodedOutputStream.ComputeEnumSize(2, (int) type_);
+      if (display_ != null) { size += pb::CodedOutputStream.ComputeMessageSize(3, display_); }
       return size;
     }
 
@@ -88,12 +95,14 @@ namespace Sh.Settings {
       if (other == null) return false;
       if (!id_.Equals(other.id_)) return false;
       if (!type_.Equals(other.type_)) return false;
+      if (!object.Equals(display_, other.display_)) return false;
       return true;
     }
 
     public override void PrintTo(global::System.IO.TextWriter writer) {
       PrintField("id", true, id_, writer);
       PrintField("type", true, type_, writer);
+      PrintField("display", display_ != null, display_, writer);
     }
   }
 }

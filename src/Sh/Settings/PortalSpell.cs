@@ -13,6 +13,7 @@ namespace Sh.Settings {
     private int id_;
     private int abilityId_;
     private string icon_;
+    private string name_;
 
     private PortalSpell() {
     }
@@ -20,10 +21,12 @@ namespace Sh.Settings {
     public PortalSpell(
         int id = 0,
         int abilityId = 0,
-        string icon = null) {
+        string icon = null,
+        string name = null) {
       this.id_ = id;
       this.abilityId_ = abilityId;
       this.icon_ = icon;
+      this.name_ = name;
     }
 
     public PortalSpell(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -43,6 +46,7 @@ namespace Sh.Settings {
           case 8: { input.ReadInt32(out id_); break; }
           case 16: { input.ReadInt32(out abilityId_); break; }
           case 26: { input.ReadString(out icon_); break; }
+          case 34: { input.ReadString(out name_); break; }
         }
       }
     }
@@ -57,11 +61,13 @@ namespace Sh.Settings {
     public int Id { get { return id_; } }
     public int AbilityId { get { return abilityId_; } }
     public string Icon { get { return icon_; } }
+    public string Name { get { return name_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       output.WriteInt32(1, id_);
       output.WriteInt32(2, abilityId_);
       if (icon_ != null) { output.WriteString(3, icon_); }
+      if (name_ != null) { output.WriteString(4, name_); }
     }
 
     public override int SerializedSize { get { return CalcSerializedSize(); } }
@@ -71,6 +77,7 @@ namespace Sh.Settings {
       size += pb::CodedOutputStream.ComputeInt32Size(1, id_);
       size += pb::CodedOutputStream.ComputeInt32Size(2, abilityId_);
       if (icon_ != null) { size += pb::CodedOutputStream.ComputeStringSize(3, icon_); }
+      if (name_ != null) { size += pb::CodedOutputStream.ComputeStringSize(4, name_); }
       return size;
     }
 
@@ -82,6 +89,7 @@ namespace Sh.Settings {
       if (!id_.Equals(other.id_)) return false;
       if (!abilityId_.Equals(other.abilityId_)) return false;
       if (!object.Equals(icon_, other.icon_)) return false;
+      if (!object.Equals(name_, other.name_)) return false;
       return true;
     }
 
@@ -89,6 +97,7 @@ namespace Sh.Settings {
       PrintField("id", true, id_, writer);
       PrintField("ability_id", true, abilityId_, writer);
       PrintField("icon", icon_ != null, icon_, writer);
+      PrintField("name", name_ != null, name_, writer);
     }
   }
 }

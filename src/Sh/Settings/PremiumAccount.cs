@@ -14,20 +14,24 @@ namespace Sh.Settings {
     private sco::ReadOnlyCollection<string> descriptions_;
     private int restTimeShowHintToBuy_;
     private bool showPremiumInfo_;
+    private sco::ReadOnlyCollection<global::Sh.Settings.LocationFeature> features_;
 
     private PremiumAccount() {
       descriptions_ = pb::ReadOnlyCollectionsCache.Get<string>();
+      features_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.LocationFeature>();
     }
 
     public PremiumAccount(
         int id = 0,
         scg::IList<string> descriptions = null,
         int restTimeShowHintToBuy = 0,
-        bool showPremiumInfo = false) {
+        bool showPremiumInfo = false,
+        scg::IList<global::Sh.Settings.LocationFeature> features = null) {
       this.id_ = id;
       this.descriptions_ = descriptions == null ? pb::ReadOnlyCollectionsCache.Get<string>() : new sco::ReadOnlyCollection<string>(descriptions);
       this.restTimeShowHintToBuy_ = restTimeShowHintToBuy;
       this.showPremiumInfo_ = showPremiumInfo;
+      this.features_ = features == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.LocationFeature>() : new sco::ReadOnlyCollection<global::Sh.Settings.LocationFeature>(features);
     }
 
     public PremiumAccount(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -48,10 +52,14 @@ namespace Sh.Settings {
           case 18: { descriptions_ = input.ReadStringArray(tag); break; }
           case 24: { input.ReadInt32(out restTimeShowHintToBuy_); break; }
           case 32: { input.ReadBool(out showPremiumInfo_); break; }
+          case 42: { features_ = input.ReadMessageArray<global::Sh.Settings.LocationFeature>(tag, global::Sh.Settings.LocationFeature.DefaultInstance, extensionRegistry); break; }
         }
       }
       if (descriptions_ == null) {
         descriptions_ = pb::ReadOnlyCollectionsCache.Get<string>();
+      }
+      if (features_ == null) {
+        features_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.LocationFeature>();
       }
     }
 
@@ -67,12 +75,15 @@ namespace Sh.Settings {
     public sco::ReadOnlyCollection<string> DescriptionsList { get { return descriptions_; } }
     public int RestTimeShowHintToBuy { get { return restTimeShowHintToBuy_; } }
     public bool ShowPremiumInfo { get { return showPremiumInfo_; } }
+    public bool FeaturesNullOrEmpty { get { return features_.Count == 0; } }
+    public sco::ReadOnlyCollection<global::Sh.Settings.LocationFeature> FeaturesList { get { return features_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       output.WriteInt32(1, id_);
       if (descriptions_.Count > 0) { output.WriteStringArray(2, descriptions_); }
       output.WriteInt32(3, restTimeShowHintToBuy_);
       output.WriteBool(4, showPremiumInfo_);
+      if (features_.Count > 0) { output.WriteMessageArray(5, features_); }
     }
 
     public override int SerializedSize { get { return CalcSerializedSize(); } }
@@ -83,6 +94,7 @@ namespace Sh.Settings {
       foreach (string element in descriptions_) { size += pb::CodedOutputStream.ComputeStringSize(2, element); }
       size += pb::CodedOutputStream.ComputeInt32Size(3, restTimeShowHintToBuy_);
       size += pb::CodedOutputStream.ComputeBoolSize(4, showPremiumInfo_);
+      foreach (global::Sh.Settings.LocationFeature element in features_) { size += pb::CodedOutputStream.ComputeMessageSize(5, element); }
       return size;
     }
 
@@ -96,6 +108,8 @@ namespace Sh.Settings {
       for (int ix = 0; ix < descriptions_.Count; ix++) { if (!object.Equals(descriptions_[ix], other.descriptions_[ix])) return false; }
       if (!restTimeShowHintToBuy_.Equals(other.restTimeShowHintToBuy_)) return false;
       if (!showPremiumInfo_.Equals(other.showPremiumInfo_)) return false;
+      if (features_.Count != other.features_.Count) return false;
+      for (int ix = 0; ix < features_.Count; ix++) { if (!object.Equals(features_[ix], other.features_[ix])) return false; }
       return true;
     }
 
@@ -104,6 +118,7 @@ namespace Sh.Settings {
       PrintField("descriptions", descriptions_, writer);
       PrintField("rest_time_show_hint_to_buy", true, restTimeShowHintToBuy_, writer);
       PrintField("show_premium_info", true, showPremiumInfo_, writer);
+      PrintField("features", features_, writer);
     }
   }
 }

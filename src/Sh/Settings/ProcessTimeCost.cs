@@ -10,8 +10,17 @@ namespace Sh.Settings {
   public sealed class ProcessTimeCost : pb::GeneratedMessageLite<ProcessTimeCost> {
     private static readonly ProcessTimeCost defaultInstance = new ProcessTimeCost();
 
+    private global::Sh.Settings.ProcessTimeCost.Types.ProcessType type_ = global::Sh.Settings.ProcessTimeCost.Types.ProcessType.CRAFT_PROCESS;
+    private int secondsPerDiamond_;
 
-    public ProcessTimeCost() {
+    private ProcessTimeCost() {
+    }
+
+    public ProcessTimeCost(
+        global::Sh.Settings.ProcessTimeCost.Types.ProcessType type = global::Sh.Settings.ProcessTimeCost.Types.ProcessType.CRAFT_PROCESS,
+        int secondsPerDiamond = 0) {
+      this.type_ = type;
+      this.secondsPerDiamond_ = secondsPerDiamond;
     }
 
     public ProcessTimeCost(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -28,6 +37,8 @@ namespace Sh.Settings {
             ParseUnknownField(input, extensionRegistry, tag);
             break;
           }
+          case 8: { input.ReadEnum(ref type_); break; }
+          case 16: { input.ReadInt32(out secondsPerDiamond_); break; }
         }
       }
     }
@@ -49,14 +60,20 @@ namespace Sh.Settings {
     }
     #endregion
 
+    public global::Sh.Settings.ProcessTimeCost.Types.ProcessType Type { get { return type_; } }
+    public int SecondsPerDiamond { get { return secondsPerDiamond_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
+      output.WriteEnum(1, (int) type_, type_);
+      output.WriteInt32(2, secondsPerDiamond_);
     }
 
     public override int SerializedSize { get { return CalcSerializedSize(); } }
 
     private int CalcSerializedSize() {
       int size = 0;
+      size += pb::CodedOutputStream.ComputeEnumSize(1, (int) type_);
+      size += pb::CodedOutputStream.ComputeInt32Size(2, secondsPerDiamond_);
       return size;
     }
 
@@ -65,10 +82,14 @@ namespace Sh.Settings {
     public override bool Equals(object obj) {
       ProcessTimeCost other = obj as ProcessTimeCost;
       if (other == null) return false;
+      if (!type_.Equals(other.type_)) return false;
+      if (!secondsPerDiamond_.Equals(other.secondsPerDiamond_)) return false;
       return true;
     }
 
     public override void PrintTo(global::System.IO.TextWriter writer) {
+      PrintField("type", true, type_, writer);
+      PrintField("seconds_per_diamond", true, secondsPerDiamond_, writer);
     }
   }
 }

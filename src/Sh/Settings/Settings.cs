@@ -69,6 +69,7 @@ namespace Sh.Settings
         CLAN_BATTLE_TYPE = 7,
         CRUSADE_BATTLE_TYPE = 8,
         PVE_WITH_WAVES_BATTLE_TYPE = 9,
+        NOT_BATTLE_TYPE = 10,
     }
 
     public enum BonusEffectType {

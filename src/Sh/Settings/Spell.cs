@@ -16,6 +16,7 @@ namespace Sh.Settings {
     private int factoryRoomGrade_;
     private int upgradeRoomId_;
     private string icon_;
+    private string name_;
 
     private Spell() {
     }
@@ -26,13 +27,15 @@ namespace Sh.Settings {
         int factoryRoomId = 0,
         int factoryRoomGrade = 0,
         int upgradeRoomId = 0,
-        string icon = null) {
+        string icon = null,
+        string name = null) {
       this.id_ = id;
       this.abilityId_ = abilityId;
       this.factoryRoomId_ = factoryRoomId;
       this.factoryRoomGrade_ = factoryRoomGrade;
       this.upgradeRoomId_ = upgradeRoomId;
       this.icon_ = icon;
+      this.name_ = name;
     }
 
     public Spell(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -55,6 +58,7 @@ namespace Sh.Settings {
           case 32: { input.ReadInt32(out factoryRoomGrade_); break; }
           case 40: { input.ReadInt32(out upgradeRoomId_); break; }
           case 50: { input.ReadString(out icon_); break; }
+          case 58: { input.ReadString(out name_); break; }
         }
       }
     }
@@ -72,6 +76,7 @@ namespace Sh.Settings {
     public int FactoryRoomGrade { get { return factoryRoomGrade_; } }
     public int UpgradeRoomId { get { return upgradeRoomId_; } }
     public string Icon { get { return icon_; } }
+    public string Name { get { return name_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       output.WriteInt32(1, id_);
@@ -80,6 +85,7 @@ namespace Sh.Settings {
       output.WriteInt32(4, factoryRoomGrade_);
       output.WriteInt32(5, upgradeRoomId_);
       if (icon_ != null) { output.WriteString(6, icon_); }
+      if (name_ != null) { output.WriteString(7, name_); }
     }
 
     public override int SerializedSize { get { return CalcSerializedSize(); } }
@@ -92,6 +98,7 @@ namespace Sh.Settings {
       size += pb::CodedOutputStream.ComputeInt32Size(4, factoryRoomGrade_);
       size += pb::CodedOutputStream.ComputeInt32Size(5, upgradeRoomId_);
       if (icon_ != null) { size += pb::CodedOutputStream.ComputeStringSize(6, icon_); }
+      if (name_ != null) { size += pb::CodedOutputStream.ComputeStringSize(7, name_); }
       return size;
     }
 
@@ -106,6 +113,7 @@ namespace Sh.Settings {
       if (!factoryRoomGrade_.Equals(other.factoryRoomGrade_)) return false;
       if (!upgradeRoomId_.Equals(other.upgradeRoomId_)) return false;
       if (!object.Equals(icon_, other.icon_)) return false;
+      if (!object.Equals(name_, other.name_)) return false;
       return true;
     }
 
@@ -116,6 +124,7 @@ namespace Sh.Settings {
       PrintField("factory_room_grade", true, factoryRoomGrade_, writer);
       PrintField("upgrade_room_id", true, upgradeRoomId_, writer);
       PrintField("icon", icon_ != null, icon_, writer);
+      PrintField("name", name_ != null, name_, writer);
     }
   }
 }

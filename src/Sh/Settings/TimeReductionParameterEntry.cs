@@ -15,8 +15,14 @@ namespace Sh.Settings {
       object.ReferenceEquals(global::Sh.Settings.Proto.EquipmentParameters.Descriptor, null);
     }
 
+    private float reduction_;
 
-    public TimeReductionParameterEntry() {
+    private TimeReductionParameterEntry() {
+    }
+
+    public TimeReductionParameterEntry(
+        float reduction = 0F) {
+      this.reduction_ = reduction;
     }
 
     public TimeReductionParameterEntry(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -33,6 +39,7 @@ namespace Sh.Settings {
             ParseUnknownField(input, extensionRegistry, tag);
             break;
           }
+          case 13: { input.ReadFloat(out reduction_); break; }
         }
       }
     }
@@ -44,14 +51,17 @@ namespace Sh.Settings {
     public static TimeReductionParameterEntry DefaultInstance { get { return defaultInstance; } }
     public override TimeReductionParameterEntry DefaultInstanceForType { get { return DefaultInstance; } }
 
+    public float Reduction { get { return reduction_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
+      output.WriteFloat(1, reduction_);
     }
 
     public override int SerializedSize { get { return CalcSerializedSize(); } }
 
     private int CalcSerializedSize() {
       int size = 0;
+      size += pb::CodedOutputStream.ComputeFloatSize(1, reduction_);
       return size;
     }
 
@@ -60,10 +70,12 @@ namespace Sh.Settings {
     public override bool Equals(object obj) {
       TimeReductionParameterEntry other = obj as TimeReductionParameterEntry;
       if (other == null) return false;
+      if (!reduction_.Equals(other.reduction_)) return false;
       return true;
     }
 
     public override void PrintTo(global::System.IO.TextWriter writer) {
+      PrintField("reduction", true, reduction_, writer);
     }
   }
 }

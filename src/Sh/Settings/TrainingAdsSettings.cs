@@ -13,6 +13,7 @@ namespace Sh.Settings {
     private global::Sh.Settings.UnitStat trainedStat_ = global::Sh.Settings.UnitStat.UNKNOWN_UNIT_STAT;
     private string adsPlacement_;
     private sco::ReadOnlyCollection<global::Sh.Settings.TrainingAdsSettings.Types.TrainTimeReduction> trainTimeReduction_;
+    private int cooldown_;
 
     private TrainingAdsSettings() {
       trainTimeReduction_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.TrainingAdsSettings.Types.TrainTimeReduction>();
@@ -21,10 +22,12 @@ namespace Sh.Settings {
     public TrainingAdsSettings(
         global::Sh.Settings.UnitStat trainedStat = global::Sh.Settings.UnitStat.UNKNOWN_UNIT_STAT,
         string adsPlacement = null,
-        scg::IList<global::Sh.Settings.TrainingAdsSettings.Types.TrainTimeReduction> trainTimeReduction = null) {
+        scg::IList<global::Sh.Settings.TrainingAdsSettings.Types.TrainTimeReduction> trainTimeReduction = null,
+        int cooldown = 0) {
       this.trainedStat_ = trainedStat;
       this.adsPlacement_ = adsPlacement;
       this.trainTimeReduction_ = trainTimeReduction == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.TrainingAdsSettings.Types.TrainTimeReduction>() : new sco::ReadOnlyCollection<global::Sh.Settings.TrainingAdsSettings.Types.TrainTimeReduction>(trainTimeReduction);
+      this.cooldown_ = cooldown;
     }
 
     public TrainingAdsSettings(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -44,6 +47,7 @@ namespace Sh.Settings {
           case 8: { input.ReadEnum(ref trainedStat_); break; }
           case 18: { input.ReadString(out adsPlacement_); break; }
           case 26: { trainTimeReduction_ = input.ReadMessageArray<global::Sh.Settings.TrainingAdsSettings.Types.TrainTimeReduction>(tag, global::Sh.Settings.TrainingAdsSettings.Types.TrainTimeReduction.DefaultInstance, extensionRegistry); break; }
+          case 32: { input.ReadInt32(out cooldown_); break; }
         }
       }
       if (trainTimeReduction_ == null) {
@@ -145,11 +149,13 @@ namespace Sh.Settings {
     public string AdsPlacement { get { return adsPlacement_; } }
     public bool TrainTimeReductionNullOrEmpty { get { return trainTimeReduction_.Count == 0; } }
     public sco::ReadOnlyCollection<global::Sh.Settings.TrainingAdsSettings.Types.TrainTimeReduction> TrainTimeReductionList { get { return trainTimeReduction_; } }
+    public int Cooldown { get { return cooldown_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       output.WriteEnum(1, (int) trainedStat_, trainedStat_);
       if (adsPlacement_ != null) { output.WriteString(2, adsPlacement_); }
       if (trainTimeReduction_.Count > 0) { output.WriteMessageArray(3, trainTimeReduction_); }
+      output.WriteInt32(4, cooldown_);
     }
 
     public override int SerializedSize { get { return CalcSerializedSize(); } }
@@ -159,6 +165,7 @@ namespace Sh.Settings {
       size += pb::CodedOutputStream.ComputeEnumSize(1, (int) trainedStat_);
       if (adsPlacement_ != null) { size += pb::CodedOutputStream.ComputeStringSize(2, adsPlacement_); }
       foreach (global::Sh.Settings.TrainingAdsSettings.Types.TrainTimeReduction element in trainTimeReduction_) { size += pb::CodedOutputStream.ComputeMessageSize(3, element); }
+      size += pb::CodedOutputStream.ComputeInt32Size(4, cooldown_);
       return size;
     }
 
@@ -171,6 +178,7 @@ namespace Sh.Settings {
       if (!object.Equals(adsPlacement_, other.adsPlacement_)) return false;
       if (trainTimeReduction_.Count != other.trainTimeReduction_.Count) return false;
       for (int ix = 0; ix < trainTimeReduction_.Count; ix++) { if (!object.Equals(trainTimeReduction_[ix], other.trainTimeReduction_[ix])) return false; }
+      if (!cooldown_.Equals(other.cooldown_)) return false;
       return true;
     }
 
@@ -178,6 +186,7 @@ namespace Sh.Settings {
       PrintField("trained_stat", true, trainedStat_, writer);
       PrintField("ads_placement", adsPlacement_ != null, adsPlacement_, writer);
       PrintField("train_time_reduction", trainTimeReduction_, writer);
+      PrintField("cooldown", true, cooldown_, writer);
     }
   }
 }

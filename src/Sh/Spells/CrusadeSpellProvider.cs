@@ -14,5 +14,9 @@ namespace Sh.Spells {
         public int GetId() {
             return _spell.Id;
         }
+
+        public string GetNameLid() {
+            return _spell.Name;
+        }
     }
 }

@@ -13,5 +13,12 @@ namespace Sh.Spells {
         public int GetId() {
             return _id;
         }
+
+        /// <summary>
+        /// A stand-in for a lookup has no name.
+        /// </summary>
+        public string GetNameLid() {
+            return string.Empty;
+        }
     }
 }

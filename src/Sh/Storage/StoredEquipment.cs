@@ -10,10 +10,16 @@ namespace Sh.Storage
     {
         private readonly EquipmentEntry _entry;
 
-        public StoredEquipment(EquipmentEntry entry)
+        public StoredEquipment(EquipmentEntry entry, int count = 1)
         {
             _entry = entry;
+            Count = count;
         }
+
+        /// <summary>
+        /// How many identical items this stack holds.
+        /// </summary>
+        public int Count { get; set; }
 
         public EquipmentEntry Entry
         {

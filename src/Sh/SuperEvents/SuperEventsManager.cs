@@ -1,3 +1,7 @@
+using System.Collections.Generic;
+using System.Linq;
+using Sh.ServerInteraction;
+
 namespace Sh.SuperEvents
 {
 	/// <summary>
@@ -5,6 +9,20 @@ namespace Sh.SuperEvents
 	/// </summary>
 	public class SuperEventsManager : ITimeDependentBehaviour
 	{
+		private readonly List<SuperEvent> _events = new List<SuperEvent>();
+
+		/// <summary>
+		/// A new event (by id) is kept and announced with its character's name.
+		/// </summary>
+		public void AddNewEvent(SuperEventResponse response)
+		{
+			SuperEvent superEvent = response.SuperEvent;
+			if (superEvent == null || _events.Any(item => item.Id == superEvent.Id))
+				return;
+			_events.Add(superEvent);
+			Main.Instance.GuiManager.ShowMessage(Localization.Get("LID.SuperEvent." + superEvent.Type, superEvent.Character.Character.Name));
+		}
+
 		public void UpdateGameTime()
 		{
 		}
@@ -21,6 +39,7 @@ namespace Sh.SuperEvents
 
 		public void Dispose()
 		{
+			_events.Clear();
 		}
 	}
 }

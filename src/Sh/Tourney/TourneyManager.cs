@@ -1,3 +1,6 @@
+using Sh.ServerInteraction;
+using Sh.Tourney.States;
+
 namespace Sh.Tourney
 {
 	/// <summary>
@@ -5,6 +8,66 @@ namespace Sh.Tourney
 	/// </summary>
 	public class TourneyManager : ITimeDependentBehaviour
 	{
+		private ITourneyState _state = new TourneyStateAvailable();
+
+		public TourneyCommonState Common { get; private set; }
+
+		public TourneyDataHolder<TourneySeasonTopResponse> FullTops { get; private set; }
+
+		public TourneyDataHolder<CurrentTourneySeasonInfo> CurrentSeasonState { get; private set; }
+
+		public TourneyDataHolder<TourneySeasonsHistoryResponse> History { get; private set; }
+
+		private readonly TourneyDataHolder<TourneyShopEntry> _shop = new TourneyDataHolder<TourneyShopEntry>();
+
+		public TourneyManager()
+		{
+			Common = new TourneyCommonState();
+			FullTops = new TourneyDataHolder<TourneySeasonTopResponse>();
+			CurrentSeasonState = new TourneyDataHolder<CurrentTourneySeasonInfo>();
+			History = new TourneyDataHolder<TourneySeasonsHistoryResponse>();
+		}
+
+		public ITourneyState GetState()
+		{
+			return _state;
+		}
+
+		public void ProcessFullInfo(FullTourneyInfoResponse response)
+		{
+			ProcessState(response.PlayerTourneyState);
+			CurrentSeasonState.Process(response.CurrentSeasonInfo);
+			if (response.HasShopEntry)
+			{
+				ProcessShop(response.ShopEntry);
+			}
+		}
+
+		/// <summary>
+		/// A state with an unavailability reason closes the tourney; any other opens it.
+		/// </summary>
+		public void ProcessState(TourneyState state)
+		{
+			if (state == null)
+			{
+				return;
+			}
+			Common.Process(state);
+			_state = state.HasUnavailable
+				? new States.TourneyStateUnavailable(state.Unavailable.Reason)
+				: new TourneyStateAvailable();
+		}
+
+		public void ProcessShop(TourneyShopEntry shopEntry)
+		{
+			_shop.Process(shopEntry);
+		}
+
+		public void TryOpenUi()
+		{
+			_state.GetUiHelper().TryOpenUi();
+		}
+
 		public void UpdateGameTime()
 		{
 		}
@@ -21,6 +84,7 @@ namespace Sh.Tourney
 
 		public void Dispose()
 		{
+			_state = new TourneyStateAvailable();
 		}
 	}
 }

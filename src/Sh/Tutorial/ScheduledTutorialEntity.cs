@@ -86,6 +86,14 @@ namespace Sh.Tutorial
             return false;
         }
 
+        /// <summary>
+        /// Called when the tutorial view stops. Scheduled entities run no coroutines of their own
+        /// here, so there is nothing left running to stop.
+        /// </summary>
+        public static void StopCoroutineWorkaround()
+        {
+        }
+
         private static void RemoveCompleted()
         {
             while (Scheduled.Count > 0 && Scheduled[0].IsComplete())

@@ -1,3 +1,8 @@
+using System.Collections.Generic;
+using System.Linq;
+using Sh.ServerInteraction;
+using Sh.ServerInteraction.Commands;
+using Sh.Tutorial.Assistant;
 using Sh.UnityUI.GuiSystem;
 
 namespace Sh.Tutorial
@@ -13,6 +18,8 @@ namespace Sh.Tutorial
 		private bool _isMainTutorialActive;
 
 		private bool _isSubtutorialActive;
+
+		private List<AssistantEntity> _assistants = new List<AssistantEntity>();
 
 		public TutorialManager(IMutableScreenManager screenManager)
 		{
@@ -32,6 +39,27 @@ namespace Sh.Tutorial
 		/// <summary>
 		/// Queues a subtutorial step; it plays when the steps scheduled before it have ended.
 		/// </summary>
+		public void InitFromResponse(TutorialStateResponse response)
+		{
+			this._isMainTutorialActive = response.MainTutorialActive;
+		}
+
+		public void InitTutorialAssistantsState(IList<TutorialAssistantEntry> assistants)
+		{
+			this._assistants = assistants.Select(entry => new AssistantEntity(entry.Id)).ToList();
+		}
+
+		/// <summary>
+		/// Under a tutorial, the assistants' pending changes go to the server ahead of the request.
+		/// </summary>
+		public void OnPrepareTutorialDependedGameRequest(GameRequest request)
+		{
+			if (IsUnderAnyTutorial())
+			{
+				TutorialCommand.SendTutorialAssistantsChanges();
+			}
+		}
+
 		public void ScheduleSubtutorial(TutorialStep step)
 		{
 			step.Schedule();

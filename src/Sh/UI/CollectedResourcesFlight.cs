@@ -20,7 +20,7 @@ namespace Sh.UI {
         public static void AddExplosion(Vector3 center) {
             var gObject =
                 UnityEngine.Object.Instantiate(
-                    Resources.Load<GameObject>("Prefabs/Effects/ResourceCollect"));
+                    UnityEngine.Resources.Load<GameObject>("Prefabs/Effects/ResourceCollect"));
 
             gObject.transform.position = center;
             gObject.transform.rotation = Quaternion.identity;

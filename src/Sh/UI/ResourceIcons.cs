@@ -25,6 +25,11 @@ namespace Sh.UI
             return sprite;
         }
 
+        public Sprite GetGameResourceSprite(Welrevel.Settings.ResourceType type)
+        {
+            return GetGameResourceSprite((ResourceType) type);
+        }
+
         /// <summary>
         /// The picture of an amount of the resource (Icons/Resources/Quantity/<type>), or its icon
         /// when there is none.
@@ -32,6 +37,16 @@ namespace Sh.UI
         public Sprite GetQuantityResourceSprite(ResourceType type)
         {
             Sprite sprite = UnityEngine.Resources.Load<Sprite>("Icons/Resources/Quantity/" + type.ToString().ToLower());
+            return sprite != null ? sprite : GetGameResourceSprite(type);
+        }
+
+        /// <summary>
+        /// The picture of the resource's storage (Icons/Resources/Storage/<type>), or its icon when
+        /// there is none.
+        /// </summary>
+        public Sprite GetStorageResourceSprite(ResourceType type)
+        {
+            Sprite sprite = UnityEngine.Resources.Load<Sprite>("Icons/Resources/Storage/" + type.ToString().ToLower());
             return sprite != null ? sprite : GetGameResourceSprite(type);
         }
     }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using Sh.Animations;
 using Sh.ServerInteraction;
 using Sh.Units.Stats;
 using UnityEngine;
@@ -16,6 +17,37 @@ namespace Sh.Units
         private List<EquippedItem> _equipment = new List<EquippedItem>();
         private UnitStats _stats;
         private int? _grownUpTime;
+        private UnitTrainInfo _trainInfo;
+        private UnitMovementStrategy _movement = new UnitMovementStrategy(UnitMovementStrategy.Type.WALK);
+
+        // The height of a unit's head above its position, in meters.
+        private const float HeadHeight = 1.5f;
+
+        public int Id { get; private set; }
+
+        public string UnitName { get; set; }
+
+        /// <summary>
+        /// A worker is inactive while its room has nothing for it to do.
+        /// </summary>
+        public bool IsInactive { get; private set; }
+
+        public UnitTrainInfo TrainInfo
+        {
+            get { return _trainInfo ?? (_trainInfo = new UnitTrainInfo(this)); }
+        }
+
+        public Sh.Settings.Sex Sex { get; set; }
+
+        public UnitVisualController VisualController
+        {
+            get { return GetComponent<UnitVisualController>() ?? gameObject.AddComponent<UnitVisualController>(); }
+        }
+
+        public SkeletonAnimationComponent SkeletonAnimation
+        {
+            get { return GetComponent<SkeletonAnimationComponent>() ?? gameObject.AddComponent<SkeletonAnimationComponent>(); }
+        }
 
         public void Init(UnitEntry entry, DataHelperStat statData)
         {
@@ -23,6 +55,28 @@ namespace Sh.Units
             _equipment = entry.SlotsList.Select(slot => new EquippedItem(slot.Equipment)).ToList();
             _stats = UnitStats.CreateFromEntry(entry, statData);
             _grownUpTime = entry.HasGrownUpTime ? entry.GrownUpTime : (int?)null;
+            Id = entry.Id;
+            UnitName = entry.Name;
+        }
+
+        public void SetInactive(bool inactive)
+        {
+            IsInactive = inactive;
+        }
+
+        public bool IsTraining()
+        {
+            return TrainInfo.IsTraining;
+        }
+
+        public UnitMovementStrategy GetMovement()
+        {
+            return _movement;
+        }
+
+        public Vector3 GetHeadPos()
+        {
+            return transform.position + new Vector3(0, HeadHeight, 0);
         }
 
         public IList<EquippedItem> GetDefaultEquipmentContainer()

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using Sh.Animations;
 using UnityEngine;
 
 namespace Sh.Units
@@ -15,6 +17,16 @@ namespace Sh.Units
         /// True while the selection mark shows.
         /// </summary>
         public bool IsSelected => _selectionMark != null && _selectionMark.activeSelf;
+
+        /// <summary>
+        /// The looks the unit's skin shows in place of its equipment's own, empty for none.
+        /// </summary>
+        public List<IEquipmentVisual> EquipmentView { get; private set; } = new List<IEquipmentVisual>();
+
+        public void RefreshSkinWithEquipmentView(List<IEquipmentVisual> visual)
+        {
+            EquipmentView = visual ?? new List<IEquipmentVisual>();
+        }
 
         public void Select()
         {

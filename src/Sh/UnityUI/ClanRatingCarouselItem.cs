@@ -1,3 +1,4 @@
+using Sh.ClientCore.Utility;
 using Sh.ServerInteraction;
 using Sh.UnityUI.GuiSystem;
 using Sh.Utils;

@@ -24,6 +24,9 @@ namespace Sh.UnityUI
         [SerializeField]
         private GameObject _unitOnLocationInfo;
 
+        [SerializeField]
+        private Text _resourcesLabel;
+
         private readonly Dictionary<ButtonType, Button> _buttons = new Dictionary<ButtonType, Button>();
 
         /// <summary>
@@ -87,6 +90,16 @@ namespace Sh.UnityUI
                 return new ContextButton(button);
             }
             return null;
+        }
+
+        /// <summary>
+        /// Rewrites the resource counters from the player's current resources on the location.
+        /// </summary>
+        public void ForceUpdateResources()
+        {
+            if (Game.Instance.Location == null) return;
+            _resourcesLabel.text = string.Join("  ",
+                Game.Instance.Location.OurResources.Current.Select(value => value.Key + " " + value.Value));
         }
 
         public void SetUnitOnLocationInfoVisible(bool visible)

@@ -1,4 +1,5 @@
 using Sh.Clans;
+using Sh.UnityUI.GuiSystem;
 using UnityEngine;
 using UnityEngine.UI;
 

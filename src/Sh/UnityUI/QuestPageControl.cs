@@ -75,8 +75,7 @@ namespace Sh.UnityUI
             var quests = Game.Instance.Location.Quests;
             SetCounter(_chapterCounter, quests.ChapterQuests.GetSortedQuestInfoList(false)
                 .Count(info => quests.GetRewardCollectState(info) == RewardCollectState.Available));
-            SetCounter(_dailyCounter, quests.DailyQuests.GetSortedQuestInfoList()
-                .Count(info => quests.GetRewardCollectState(info) == RewardCollectState.Available));
+            SetCounter(_dailyCounter, quests.DailyQuests.GetNewQuestCount());
             SetCounter(_socialCounter, FakeSocialNetworkState.GetUnreadWallpostCount());
         }
 

@@ -1,4 +1,6 @@
+using System.Linq;
 using Sh.UnityUI.GuiSystem;
+using UnityEngine;
 
 namespace Sh.UnityUI
 {
@@ -12,6 +14,38 @@ namespace Sh.UnityUI
             Players,
             Clans,
             Friends
+        }
+
+        [SerializeField] private AbstractRatingPage[] _pages = new AbstractRatingPage[0];
+
+        private static PageType _lastPage;
+
+        public override void Hide(bool immediate = false)
+        {
+            var visiblePage = _pages.FirstOrDefault(page => page.IsVisible());
+            if (visiblePage != null)
+            {
+                _lastPage = visiblePage.PageType;
+            }
+            base.Hide(immediate);
+        }
+
+        /// <summary>
+        /// Shows again the page that was open when the dialog was last hidden.
+        /// </summary>
+        public void RestoreLastState()
+        {
+            foreach (var page in _pages)
+            {
+                if (page.PageType == _lastPage)
+                {
+                    page.Show();
+                }
+                else
+                {
+                    page.Hide();
+                }
+            }
         }
     }
 }

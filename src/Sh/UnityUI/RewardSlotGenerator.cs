@@ -19,7 +19,7 @@ namespace Sh.UnityUI
     /// </summary>
     public static class RewardSlotGenerator
     {
-        public static List<BaseRewardSlot> CreateRewards(IList<Reward> rewards, bool received)
+        public static List<BaseRewardSlot> CreateRewards(IList<Reward> rewards, bool received = false)
         {
             // The flag only selects the received or non-received back; all other options stay at
             // their defaults.
@@ -164,7 +164,7 @@ namespace Sh.UnityUI
         /// expected to carry the ResourcesReward extension.
         /// </summary>
         public static List<BaseRewardSlot> CreateResourceMultiplierSlots(IList<Reward> rewards, float multiplier,
-            bool received)
+            bool received = false)
         {
             var slotList = new List<BaseRewardSlot>();
             foreach (var reward in rewards)

@@ -19,6 +19,7 @@ namespace Sh.UnityUI
         [SerializeField] private Button _noButton;
         [SerializeField] private Text _noText;
         [SerializeField] private Button _resetGameButton;
+        [SerializeField] private Button _closeButton;
 
         public Action OnOk;
 
@@ -31,6 +32,7 @@ namespace Sh.UnityUI
             _noButton.onClick.AddListener(() => OnAnswer(false));
             _resetGameButton.onClick.AddListener(OnResetGameClick);
             _resetGameButton.gameObject.SetActive(false);
+            _closeButton.onClick.AddListener(() => Hide());
         }
 
         public void InitOkDialog(string caption, string message, string okText)
@@ -53,6 +55,11 @@ namespace Sh.UnityUI
             _resetGameButton.gameObject.SetActive(true);
         }
 
+        public void EnableCloseButton(bool enable)
+        {
+            _closeButton.gameObject.SetActive(enable);
+        }
+
         private void SetTexts(string caption, string message)
         {
             _caption.text = caption;
@@ -64,6 +71,7 @@ namespace Sh.UnityUI
             _okButton.gameObject.SetActive(ok);
             _yesButton.gameObject.SetActive(!ok);
             _noButton.gameObject.SetActive(!ok);
+            _closeButton.gameObject.SetActive(false);
         }
 
         private void OnOkClick()

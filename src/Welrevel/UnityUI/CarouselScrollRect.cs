@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Sh.UI;
 using Sh.UnityUI;
 using UnityEngine;
 using UnityEngine.Events;

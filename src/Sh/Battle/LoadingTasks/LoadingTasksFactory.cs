@@ -30,6 +30,11 @@ namespace Sh.Battle.LoadingTasks
             return tasks;
         }
 
+        public static GoToBattleTask CreateGoToTravelPointTask(int pointId, ResourcesCollection travelPrice)
+        {
+            return new GoToTravelPointTask(pointId, travelPrice);
+        }
+
         /// <summary>
         /// Loads the battle scene for the battle the first half of the way has got.
         /// </summary>

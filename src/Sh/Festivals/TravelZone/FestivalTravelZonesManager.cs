@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Sh.Festivals.TravelZone
 {
@@ -9,11 +10,42 @@ namespace Sh.Festivals.TravelZone
 	/// </summary>
 	public class FestivalTravelZonesManager : IDisposable
 	{
-		private readonly HashSet<int> _activeZoneIds = new HashSet<int>();
+		private readonly List<FestivalContentTravelZoneProvider> _zones = new List<FestivalContentTravelZoneProvider>();
+
+		public void Add(FestivalContentTravelZoneProvider zone)
+		{
+			if (!_zones.Contains(zone))
+			{
+				_zones.Add(zone);
+			}
+		}
+
+		public void Remove(FestivalContentTravelZoneProvider zone)
+		{
+			_zones.Remove(zone);
+		}
+
+		public bool HasActive()
+		{
+			return _zones.Count > 0;
+		}
+
+		/// <summary>
+		/// The first enabled zone; a zone of a restricted festival only when no other is running.
+		/// </summary>
+		public FestivalContentTravelZoneProvider GetFirstAvailable()
+		{
+			return _zones.FirstOrDefault(zone => zone.IsEnabled) ?? _zones.FirstOrDefault();
+		}
+
+		public IList<FestivalContentTravelZoneProvider> GetFestivalZones()
+		{
+			return _zones.ToList();
+		}
 
 		public void Dispose()
 		{
-			_activeZoneIds.Clear();
+			_zones.Clear();
 		}
 	}
 }

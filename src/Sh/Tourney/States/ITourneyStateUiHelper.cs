@@ -21,5 +21,7 @@ namespace Sh.Tourney.States
         void DisplayUiUnavailableMessage();
         bool ChatAvailable();
         bool CanSendChatMessages();
+        bool IsUiAvailable();
+        string GetUiUnavailableMessage();
     }
 }

@@ -15,6 +15,7 @@ namespace Sh.Units.Stats
         private readonly Dictionary<UnitStat, float> _baseValues = new Dictionary<UnitStat, float>();
         private readonly List<UnitStatModifier> _defaultEquipmentModifiers = new List<UnitStatModifier>();
         private readonly List<UnitStatModifier> _equipmentModifiers = new List<UnitStatModifier>();
+        private readonly Dictionary<UnitStat, float> _currentValues = new Dictionary<UnitStat, float>();
 
         /// <summary>
         /// Base values come from the entry's stats, with health raised by what its fighter level
@@ -84,6 +85,22 @@ namespace Sh.Units.Stats
             AddModifiers(_defaultEquipmentModifiers, stat, ref absolute, ref relative);
             AddModifiers(_equipmentModifiers, stat, ref absolute, ref relative);
             return new UnitStatValue(stat, (GetBase(stat).AsFloat() + absolute) * (1 + relative));
+        }
+
+        /// <summary>
+        /// Changes the current value of a stat (full, base with modifiers, until first changed), never below 0;
+        /// limited keeps it at most the base with modifiers.
+        /// </summary>
+        public void DeltaCurrent(UnitStat stat, UnitStatValue delta, bool limited)
+        {
+            float max = GetBaseWithModifiers(stat).AsFloat();
+            float current;
+            if (!_currentValues.TryGetValue(stat, out current))
+            {
+                current = max;
+            }
+            current = System.Math.Max(0, current + delta.AsFloat());
+            _currentValues[stat] = limited ? System.Math.Min(current, max) : current;
         }
 
         private static void AddModifiers(List<UnitStatModifier> modifiers, UnitStat stat, ref float absolute, ref float relative)

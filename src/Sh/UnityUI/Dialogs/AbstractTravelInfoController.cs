@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Sh.Battle.LoadingTasks;
 using Sh.ServerInteraction;
 using Sh.Settings;
 using Sh.UnityUI.Dialogs.Components;

@@ -1,3 +1,4 @@
+using Sh.ClientCore.Utility;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;

@@ -6,5 +6,7 @@ namespace Sh.UnityUI.GuiSystem
         /// Shows a short message over the screen that goes away by itself.
         /// </summary>
         void ShowMessage(string message);
+
+        void ShowMessage(string message, UnityEngine.Color color);
     }
 }

@@ -7,5 +7,7 @@ namespace Sh.UnityUI.GuiSystem
         T ShowTooltip<T>(GuiBase owner, Vector3 position) where T : BaseTooltip;
 
         T ShowTooltipWithOverridenBehaviour<T>(GuiBase owner, Vector3 position, BaseTooltip.HideBehavior behavior) where T : BaseTooltip;
+
+        void HideTooltips(GuiBase owner);
     }
 }

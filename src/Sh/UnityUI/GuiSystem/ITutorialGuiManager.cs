@@ -6,5 +6,10 @@ namespace Sh.UnityUI.GuiSystem
         /// Hides the tutorial view, if one is shown.
         /// </summary>
         void StopTutorialView();
+
+        /// <summary>
+        /// The shown tutorial view, or null.
+        /// </summary>
+        Sh.UnityUI.Tutorial.TutorialViewController GetTutorialView();
     }
 }

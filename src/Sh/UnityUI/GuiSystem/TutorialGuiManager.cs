@@ -16,6 +16,11 @@ namespace Sh.UnityUI.GuiSystem
             _tutorialView = view;
         }
 
+        public Sh.UnityUI.Tutorial.TutorialViewController GetTutorialView()
+        {
+            return _tutorialView as Sh.UnityUI.Tutorial.TutorialViewController;
+        }
+
         public void StopTutorialView()
         {
             if (_tutorialView != null)

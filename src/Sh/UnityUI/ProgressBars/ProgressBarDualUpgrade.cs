@@ -12,6 +12,7 @@ namespace Sh.UnityUI.ProgressBars
         [SerializeField] private Image _nextFill;
         [SerializeField] private Image _icon;
         [SerializeField] private Text _value;
+        [SerializeField] private SpriteStorage _icons;
 
         private int _max;
 
@@ -19,6 +20,14 @@ namespace Sh.UnityUI.ProgressBars
         {
             _max = max;
             _icon.sprite = icon;
+        }
+
+        /// <summary>
+        /// The icon named in the settings, from the bar's sprite storage.
+        /// </summary>
+        public void Init(int max, string icon)
+        {
+            Init(max, _icons.GetSprite(icon));
         }
 
         public void SetProgress(int current, int next)

@@ -317,7 +317,7 @@ namespace Sh.UnityUI.Tutorial
             _circle.gameObject.SetActive(false);
 
             _tutorialFinger =
-                Instantiate(Resources.Load<TutorialFinger>("Gui/TutorialFinger/Baked/tutorialHand (default)"));
+                Instantiate(UnityEngine.Resources.Load<TutorialFinger>("Gui/TutorialFinger/Baked/tutorialHand (default)"));
             _tutorialFinger.Init(unit, targetRoom);
             var roomSizeInMeters = targetRoom.GetSizeInMeters();
             _selectionFrame = Main.Instance.GuiFactory.CreateAnchoredUiObject<SelectedRoomGraphicsHolder>();

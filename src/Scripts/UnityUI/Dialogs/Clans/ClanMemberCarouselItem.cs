@@ -1,3 +1,4 @@
+using Sh.ClientCore.Utility;
 using Sh;
 using Sh.Clans;
 using Sh.UnityUI;

@@ -63,7 +63,7 @@ namespace Scripts.UnityUI.Dialogs.RateMe
 				_delayClickedAction();
 			}
 			// Hides even when no callback was given.
-			Hide(animated: false);
+			Hide(immediate: true);
 		}
 
 		public void OnRateButtonClicked()
@@ -75,7 +75,7 @@ namespace Scripts.UnityUI.Dialogs.RateMe
 				// until a star is clicked.
 				_rateClickedAction(_selectedRating);
 			}
-			Hide(animated: false);
+			Hide(immediate: true);
 		}
 
 		public void OnRateStarClicked(int id)

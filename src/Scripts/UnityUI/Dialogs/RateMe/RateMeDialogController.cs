@@ -3,6 +3,7 @@ using Sh;
 using Sh.ServerInteraction;
 using Sh.Settings;
 using Sh.UnityUI;
+using Sh.UnityUI.GuiSystem;
 
 namespace Scripts.UnityUI.Dialogs.RateMe
 {

@@ -224,7 +224,7 @@ namespace Sh.UnityUI.Dialogs.Chests
                     _good.StartWaitingForNotification(GameTime.ServerTime);
                     ChangeState();
                     var placementId = _good.GetPlacementId();
-                    Ad.AdPiligrimIronSourceVideoManager.Instance.Show(placementId);
+                    Ad.AdBrirolorIronSourceVideoManager.Instance.Show(placementId);
                 }
                     break;
                 case AdsChestGoodEntity.AdsChestState.CanClaimChest:

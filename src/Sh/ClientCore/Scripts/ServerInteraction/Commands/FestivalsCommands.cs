@@ -2,6 +2,7 @@ namespace Sh.ClientCore.Scripts.ServerInteraction.Commands
 {
     using System;
     using Sh.ServerInteraction;
+    using Sh.Settings;
 
     /// <summary>
     /// Requests of the festivals to the server.
@@ -18,6 +19,19 @@ namespace Sh.ClientCore.Scripts.ServerInteraction.Commands
                 BaseRequest.Types.Type.RESERVE_FESTIVAL_REAL_PURCHASE_GOOD, ReserveRealPurchaseGoodRequest.Cmd,
                 new ReserveRealPurchaseGoodRequest(shopGoodId, sku));
             request.SetAnyResponseCompleteDelegate(onResponse, onError);
+            ServerConnector.Instance.Send(request);
+        }
+
+        /// <summary>
+        /// Asks the server for the state of one content of the festival; the state comes back with
+        /// the server's festival updates.
+        /// </summary>
+        public static void RequestContentState(int festivalId, FestivalContentType contentType)
+        {
+            var request = new ExtendedGameRequest<GetFestivalContentStateRequest>(
+                BaseRequest.Types.Type.GET_FESTIVAL_CONTENT_STATE, GetFestivalContentStateRequest.Cmd,
+                new GetFestivalContentStateRequest(festivalId, contentType));
+            request.SetAnyResponseCompleteDelegate(null, error => Sh.Utils.Log.Logger.Warning("FestivalsCommands.RequestContentState: " + error));
             ServerConnector.Instance.Send(request);
         }
     }

@@ -1,3 +1,4 @@
+using Sh.ClientCore.Utility;
 using Scripts.UnityUI.Dialogs.Clans;
 using Sh.Utils;
 using UnityEngine;

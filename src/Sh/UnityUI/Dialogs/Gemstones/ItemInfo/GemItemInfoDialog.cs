@@ -20,6 +20,12 @@ namespace Sh.UnityUI.Dialogs.Gemstones.ItemInfo
             _countLabel.text = data.Count.ToString();
         }
 
+        public void Init(Sh.Storage.StoredGemstone gemstone)
+        {
+            _nameLabel.text = gemstone.GetName();
+            _countLabel.text = gemstone.Count.ToString();
+        }
+
         public void HideShareToChatButton()
         {
             _shareToChatButton.SetActive(false);

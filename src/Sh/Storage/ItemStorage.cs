@@ -1,0 +1,113 @@
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Sh.Storage
+{
+    /// <summary>
+    /// The location's inventory: stacks of stored items, each at a fixed position.
+    /// </summary>
+    public class ItemStorage : IItemStorage
+    {
+        // A removed stack leaves an empty slot, so the positions of the others stay valid.
+        private readonly List<StoredItem> _items = new List<StoredItem>();
+
+        public readonly LockableVoidEvent OnItemsChanged = new LockableVoidEvent();
+
+        public IEnumerable<StoredChest> Chests
+        {
+            get { return this.OfType<StoredChest>(); }
+        }
+
+        public IEnumerable<StoredCraftPiece> CraftPieces
+        {
+            get { return this.OfType<StoredCraftPiece>(); }
+        }
+
+        public IEnumerable<StoredEquipment> Equipments
+        {
+            get { return this.OfType<StoredEquipment>(); }
+        }
+
+        /// <summary>
+        /// A new location starts with an empty storage.
+        /// </summary>
+        public void Load(Location.LocationData location)
+        {
+            _items.Clear();
+            OnItemsChanged.Call();
+        }
+
+        public StoredItem Add(StoredItem item)
+        {
+            StoredItem stack = this.FirstOrDefault(stored => IsStackable(stored, item));
+            if (stack != null)
+            {
+                SetCount(stack, GetCount(stack) + GetCount(item));
+            }
+            else
+            {
+                var piece = item as StoredCraftPiece;
+                stack = piece != null ? new StoredCraftPiece(piece.Description, piece.Count, new StoredItemIndex(_items.Count)) : item;
+                _items.Add(stack);
+            }
+            OnItemsChanged.Call();
+            return stack;
+        }
+
+        public bool Remove(StoredItemIndex index, int count)
+        {
+            if (index.Position < 0 || index.Position >= _items.Count || _items[index.Position] == null)
+                return false;
+            StoredItem stack = _items[index.Position];
+            int left = GetCount(stack) - count;
+            if (left < 0)
+                return false;
+            if (left == 0)
+                _items[index.Position] = null;
+            else
+                SetCount(stack, left);
+            OnItemsChanged.Call();
+            return true;
+        }
+
+        public bool IsStackable(StoredItem lhs, StoredItem rhs)
+        {
+            if (lhs == null || rhs == null || lhs.GetType() != rhs.GetType())
+                return false;
+            var equipment = lhs as StoredEquipment;
+            if (equipment != null)
+                return StoredItemFactory.IsStackable(equipment.Entry, ((StoredEquipment) rhs).Entry);
+            return lhs.GetItemId() == rhs.GetItemId();
+        }
+
+        private static int GetCount(StoredItem item)
+        {
+            if (item is StoredChest chest) return chest.Count;
+            if (item is StoredCraftPiece piece) return piece.Count;
+            if (item is StoredEquipment equipment) return equipment.Count;
+            if (item is StoredEquipmentView view) return view.Count;
+            if (item is StoredGemstone gemstone) return gemstone.Count;
+            return 1;
+        }
+
+        private static void SetCount(StoredItem item, int count)
+        {
+            if (item is StoredChest chest) chest.Count = count;
+            else if (item is StoredCraftPiece piece) piece.Count = count;
+            else if (item is StoredEquipment equipment) equipment.Count = count;
+            else if (item is StoredEquipmentView view) view.Count = count;
+            else if (item is StoredGemstone gemstone) gemstone.Count = count;
+        }
+
+        public IEnumerator<StoredItem> GetEnumerator()
+        {
+            return _items.Where(item => item != null).GetEnumerator();
+        }
+
+        IEnumerator IEnumerable.GetEnumerator()
+        {
+            return GetEnumerator();
+        }
+    }
+}
