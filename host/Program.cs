@@ -14,7 +14,7 @@ namespace Host
             using (GameServer server = StartServerStandIn())
             {
                 SceneManager.LoadScene("Location");
-                new GameObject("Main");
+                new GameObject("Main", typeof(Sh.Main));
                 EngineLoop.Run(() => true);
             }
         }

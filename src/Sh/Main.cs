@@ -56,7 +56,7 @@ namespace Sh
 		public ResourcesVersions ResourcesVersions { get; private set; }
 
 		/// <summary>
-		/// Null until the reload task has authorized the player and called InitSession.
+		/// Replaced by InitSession once the reload task has authorized the player.
 		/// </summary>
 		public Session Session { get; private set; }
 
@@ -102,6 +102,8 @@ namespace Sh
 			BattleState = new BattleState();
 			MaterialsManager = new MaterialsManager();
 			ChestResourcesManager = new ChestResourcesManager();
+			// Until the reload task authorizes the player, the session belongs to no character.
+			InitSession(AuthorizationResponse.DefaultInstance);
 		}
 
 		private void Start()

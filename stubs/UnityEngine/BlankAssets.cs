@@ -115,7 +115,9 @@ namespace UnityEngine
                 {
                     return null;
                 }
-                if (isPrefab || owner is null)
+                // A prefab's field of a game script type points at another prefab, as a scene's
+                // templates do; engine components (texts, images, buttons) are its own children.
+                if (isPrefab || owner is null || (owner.m_IsAsset && type.Assembly != typeof(Object).Assembly))
                 {
                     return SharedPrefab(type);
                 }

@@ -10,6 +10,8 @@ namespace UnityEngine
         internal Transform m_Transform;
         internal bool m_ActiveSelf = true;
         internal bool m_IsAsset;
+        // A blank placeholder prefab from Resources (or its clone): it has the game's script components that are asked of it.
+        internal bool m_Placeholder;
         internal bool m_DontDestroyOnLoad;
         private string m_Tag = "Untagged";
 
@@ -110,7 +112,7 @@ namespace UnityEngine
                     return found;
                 }
             }
-            return default(T);
+            return (T)(object)PlaceholderComponent(typeof(T));
         }
 
         public Component GetComponent(Type type)
@@ -122,7 +124,19 @@ namespace UnityEngine
                     return c;
                 }
             }
-            return null;
+            return PlaceholderComponent(type);
+        }
+
+        private Component PlaceholderComponent(Type type)
+        {
+            if (!m_Placeholder || type.IsAbstract || !typeof(Component).IsAssignableFrom(type) || type.Assembly == typeof(Object).Assembly)
+            {
+                return null;
+            }
+            m_Placeholder = false;
+            Component component = BlankAssets.AddBlank(this, type);
+            m_Placeholder = true;
+            return component;
         }
 
         public T[] GetComponents<T>()

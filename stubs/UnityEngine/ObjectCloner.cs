@@ -52,6 +52,7 @@ namespace UnityEngine
             Vector3 worldScale = sourceTransform.lossyScale;
 
             GameObject root = CreateCopy(source, null, map, pairs);
+            root.m_Placeholder = source.m_Placeholder;
             root.name = source.name + "(Clone)";
             foreach (KeyValuePair<Component, Component> pair in pairs)
             {

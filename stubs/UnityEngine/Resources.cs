@@ -70,6 +70,7 @@ namespace UnityEngine
             if (!s_Prefabs.TryGetValue(path, out GameObject go) || !Object.IsAlive(go))
             {
                 go = BlankAssets.CreatePrefab(FileName(path));
+                go.m_Placeholder = true;
                 s_Prefabs[path] = go;
             }
             return go;

@@ -175,7 +175,15 @@ namespace UnityEngine
                 }
                 if (next is null)
                 {
-                    return null;
+                    if (!current.gameObject.m_Placeholder)
+                    {
+                        return null;
+                    }
+                    // A placeholder prefab has the children its code looks up, blank placeholders too.
+                    GameObject child = new GameObject(part, current.gameObject.m_IsAsset, typeof(RectTransform));
+                    child.m_Placeholder = true;
+                    Engine.Reparent(child.transform, current);
+                    next = child.transform;
                 }
                 current = next;
             }
