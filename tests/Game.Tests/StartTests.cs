@@ -1,0 +1,41 @@
+using System;
+using System.Diagnostics;
+using System.Threading;
+using ServerStandIn;
+using Sh;
+using Sh.LocationState;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+
+namespace Game.Tests
+{
+    [Collection("Engine")]
+    public class StartTests
+    {
+        private static readonly TimeSpan Limit = TimeSpan.FromSeconds(30);
+
+        [Fact]
+        public void MainAuthorizesLoadsTheSettingsAndEntersTheLocation()
+        {
+            EngineLoop.Reset();
+            using (GameServer server = GameServer.Start(0))
+            {
+                Environment.SetEnvironmentVariable("GAME_SERVER_URL", server.Url);
+                SceneManager.LoadScene("Location");
+                new GameObject("Main", typeof(Main));
+
+                Stopwatch clock = Stopwatch.StartNew();
+                while (Sh.Game.Instance == null || !(Sh.Game.Instance.Location.GetState() is MainStateDefault))
+                {
+                    Assert.True(clock.Elapsed < Limit, "the location's default state was not entered");
+                    EngineLoop.RunFrame(0.02f);
+                    Thread.Sleep(2);
+                }
+
+                Assert.Equal(server.State.CharacterId, Main.Instance.Session.Owner.Id);
+                Assert.Equal(SettingsPackage.ThroneRoomId, DataHelper.GetRoom(SettingsPackage.ThroneRoomId, 1, 1).Id);
+            }
+        }
+    }
+}
