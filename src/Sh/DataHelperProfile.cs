@@ -24,10 +24,11 @@ namespace Sh
 		public int KillsAndDeathsHistoryMaxLength { get; private set; }
 
 		/// <summary>
-		/// SetData only appends to _aggressions, so calling it again stacks duplicate ranges.
+		/// A reload replaces the tiers of the previous package.
 		/// </summary>
 		public void SetData(ProfileSettings data)
 		{
+			this._aggressions.Clear();
 			this._aggressionHistoryMaxLength = data.AggressionHistoryMaxLength;
 			KillsAndDeathsHistoryMaxLength = data.KillsAndDeathsHistoryMaxLength;
 
