@@ -19,6 +19,7 @@ namespace ServerStandIn
     {
         private readonly HttpListener _listener = new HttpListener();
         private readonly Responder _responder;
+        private readonly System.Collections.Generic.List<Post> _posts = new System.Collections.Generic.List<Post>();
         private Task _loop;
 
         public GameServer() : this(new PlayerState())
@@ -34,6 +35,12 @@ namespace ServerStandIn
         public PlayerState State { get; private set; }
 
         public int Port { get; private set; }
+
+        /// <summary>Every POST received so far, oldest first.</summary>
+        public Post[] Posts
+        {
+            get { lock (_posts) { return _posts.ToArray(); } }
+        }
 
         /// <summary>http://127.0.0.1:&lt;port&gt;/</summary>
         public string Url
@@ -150,6 +157,11 @@ namespace ServerStandIn
                 int.TryParse(request.QueryString["season"], out season);
                 return _responder.AnswerGet(path, season);
             }
+            Post post = new Post { Path = path };
+            lock (_posts)
+            {
+                _posts.Add(post);
+            }
             if (path.Trim('/').Length != 0)
             {
                 return null;
@@ -164,9 +176,19 @@ namespace ServerStandIn
             if (encoding != null && encoding.IndexOf("gzip", StringComparison.OrdinalIgnoreCase) >= 0)
             {
                 bytes = Ionic.Zlib.GZipStream.UncompressBuffer(bytes);
+                post.Gzipped = true;
             }
             BaseRequest baseRequest = new BaseRequest(CodedInputStream.CreateInstance(bytes), SharedProtoRegistry.instance);
+            post.Request = baseRequest;
             return _responder.Answer(baseRequest);
         }
+    }
+
+    /// <summary>One POST the stand-in received: its path, whether its body came gzipped, and its BaseRequest (null on a path other than /).</summary>
+    public class Post
+    {
+        public string Path;
+        public bool Gzipped;
+        public BaseRequest Request;
     }
 }
