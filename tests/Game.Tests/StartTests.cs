@@ -21,7 +21,7 @@ namespace Game.Tests
             EngineLoop.Reset();
             using (GameServer server = GameServer.Start(0))
             {
-                Environment.SetEnvironmentVariable("GAME_SERVER_URL", server.Url);
+                GameSettings.GameUrls = new GameUrls(server.Url);
                 SceneManager.LoadScene("Location");
                 new GameObject("Main", typeof(Main));
 
