@@ -101,7 +101,7 @@ namespace ServerStandIn
                 case RequestType.CHANGE_PVP_OPPONENT:
                     return PvpPointInfo(request);
                 case RequestType.SCOUT_PLAYER:
-                    return Extended(ResponseType.SCOUT_PLAYER, number, ScoutPlayerResponse.Cmd, new ScoutPlayerResponse(ServerTime));
+                    return ScoutPlayer(request);
                 case RequestType.GET_ACTIVE_SEASON_EVENT:
                     return Extended(ResponseType.ACTIVE_SEASON_EVENT, number, ActiveSeasonEventResponse.Cmd, new ActiveSeasonEventResponse(new SeasonEventState()));
                 case RequestType.GET_TROPHY_STATE:
@@ -317,6 +317,17 @@ namespace ServerStandIn
             }
             PvpPointInfo info = new PvpPointInfo(data.PointId, new CharacterWithClanInfo());
             return Extended(ResponseType.PVP_POINT_INFO, request.Number, PvpPointInfoResponse.Cmd, new PvpPointInfoResponse(info));
+        }
+
+        /// <summary>The location of the opponent on the PvP point, named by its point; an empty point cannot be scouted.</summary>
+        private BaseResponse ScoutPlayer(BaseRequest request)
+        {
+            TravelPointRequest data = request.GetExtension(TravelPointRequest.Cmd);
+            if (data == null || !_state.PvpOpponents.ContainsKey(data.PointId))
+            {
+                return Plain(ResponseType.ERROR, request.Number);
+            }
+            return Extended(ResponseType.SCOUT_PLAYER, request.Number, ScoutPlayerResponse.Cmd, new ScoutPlayerResponse(ServerTime, data.PointId));
         }
 
         private static BaseResponse SeasonTop(int number, int season)
