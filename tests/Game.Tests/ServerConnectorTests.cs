@@ -27,9 +27,13 @@ namespace Game.Tests
         {
             EngineLoop.Reset();
             GameSettings.GameUrls = new GameUrls(Server.Url + "down," + Server.Url);
+            bool travelMap = false;
+            Action onTravelMap = () => travelMap = true;
+            TravelMapCommand.OnTravelMapDataInitialized += onTravelMap;
             SceneManager.LoadScene("Location");
             new GameObject("Main", typeof(Main));
-            RunUntil(() => Sh.Game.Instance != null && Sh.Game.Instance.Location.GetState() is MainStateDefault, "the location's default state");
+            RunUntil(() => Sh.Game.Instance != null && Sh.Game.Instance.Location.GetState() is MainStateDefault && travelMap, "the location's default state and travel map");
+            TravelMapCommand.OnTravelMapDataInitialized -= onTravelMap;
         }
 
         /// <summary>Every request the stand-in received, the commands of a pack one by one.</summary>

@@ -3,6 +3,7 @@ using Sh.Battle.LoadingTasks;
 using Sh.Location;
 using Sh.LocationState;
 using Sh.ServerInteraction;
+using Sh.ServerInteraction.Commands;
 using Sh.Utils.Log;
 
 namespace Sh.Loading.Tasks
@@ -38,6 +39,8 @@ namespace Sh.Loading.Tasks
             // The location has no factory of its own yet: it is built from its data alone.
             Main.Instance.InitGameInstance(null, new LocationData(_authorization.FullResponse), new CustomizeCastleManager());
             Game.Instance.Location.SetState(MainStateDefault.Instance);
+            // The travel map (points, opponents, passed points) comes with every load of the location.
+            TravelMapCommand.GetTravelMap();
             Logger.LogFormat("LoadLocationTask: location loaded after reload {0}", _reason);
             if (_reason == SceneController.ReloadReason.GameStart)
             {
