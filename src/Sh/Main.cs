@@ -39,6 +39,7 @@ namespace Sh
 
 		private bool _inputTimerActive;
 		private float _lastInputTime;
+		private bool _applicationPaused;
 
 		public static Main Instance { get; private set; }
 
@@ -128,6 +129,29 @@ namespace Sh
 				_timeUpdater.Update();
 			}
 			UpdateUserInactivity();
+		}
+
+		/// <summary>
+		/// Back from the background the server connection can no longer be trusted: the game
+		/// reloads from pause, which resets the connection and authorizes again.
+		/// </summary>
+		private void OnApplicationPause(bool paused)
+		{
+			if (Instance != this)
+			{
+				return;
+			}
+			if (paused)
+			{
+				_applicationPaused = true;
+				return;
+			}
+			// Unity also reports "not paused" at the start, which is no return from a pause.
+			if (_applicationPaused)
+			{
+				_applicationPaused = false;
+				SceneController.Reload(SceneController.ReloadReason.FromPause);
+			}
 		}
 
 		private void OnApplicationQuit()

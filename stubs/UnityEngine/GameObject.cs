@@ -133,8 +133,12 @@ namespace UnityEngine
             {
                 return null;
             }
+            // Asked for a base script, the prefab carries the script it is named after (a screen
+            // prefab "BattleMapScreen" asked for its GuiBase), as the prefab in the project would.
+            string scriptName = name.Replace("(Clone)", "").Trim();
+            Type named = Array.Find(type.Assembly.GetTypes(), t => t.Name == scriptName && !t.IsAbstract && type.IsAssignableFrom(t));
             m_Placeholder = false;
-            Component component = BlankAssets.AddBlank(this, type);
+            Component component = BlankAssets.AddBlank(this, named ?? type);
             m_Placeholder = true;
             return component;
         }

@@ -33,6 +33,14 @@ namespace UnityEngine
             }
             if (!s_Assets.TryGetValue((path, type), out Object asset) || !Object.IsAlive(asset))
             {
+                // Blank art has one page of a numbered texture series ("x", "x_1", "x_2", ...):
+                // a code that loads pages until one is missing stops after the first.
+                int underscore = path.LastIndexOf('_');
+                if (typeof(Texture).IsAssignableFrom(type) && underscore > 0 && int.TryParse(path.Substring(underscore + 1), out _)
+                    && s_Assets.ContainsKey((path.Substring(0, underscore), type)))
+                {
+                    return null;
+                }
                 asset = BlankAssets.CreateAsset(type, FileName(path));
                 s_Assets[(path, type)] = asset;
             }
