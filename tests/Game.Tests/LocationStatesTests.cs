@@ -1,0 +1,55 @@
+using System.Collections.Generic;
+using Sh;
+using Sh.LocationState;
+using Sh.UnityUI;
+using Sh.UnityUI.Screens;
+using Sh.UnityUI.Screens.MainScreen;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>One running game for the class (a second game in one process is not started); each reload leaves it in the default state.</summary>
+    [Collection("Engine")]
+    public class LocationStatesTests : IClassFixture<RunningGame>
+    {
+        private readonly RunningGame _game;
+
+        public LocationStatesTests(RunningGame game)
+        {
+            _game = game;
+        }
+
+        [Fact]
+        public void ResumingFromAPauseReloadsTheLocationWithANewSession()
+        {
+            string session = Sh.ServerInteraction.ServerConnector.Instance.GetSessionId();
+            ReloadAndWait("FromPause", () =>
+            {
+                EngineLoop.SendApplicationPause(true);
+                EngineLoop.RunFrame(0.02f);
+                EngineLoop.SendApplicationPause(false);
+            });
+            Assert.NotEqual(session, Sh.ServerInteraction.ServerConnector.Instance.GetSessionId());
+        }
+
+        [Fact]
+        public void GoingHomeFromTheBattleEndScreenReloadsTheLocation()
+        {
+            ReloadAndWait("ReturnFromBattle", () => Main.Instance.ScreenManager.ShowScreen<BattleEndScreen>().HandleBack());
+        }
+
+        private void ReloadAndWait(string reason, System.Action start)
+        {
+            List<string> logs = new List<string>();
+            Application.LogCallback onLog = (text, stack, type) => logs.Add(text);
+            Application.logMessageReceived += onLog;
+            start();
+            _game.RunUntil(() => logs.Contains("LoadLocationTask: location loaded after reload " + reason), "the reload " + reason);
+            Application.logMessageReceived -= onLog;
+
+            Assert.Same(MainStateDefault.Instance, Sh.Game.Instance.Location.GetState());
+            Assert.True(Main.Instance.ScreenManager.IsCurrentScreen<MainScreen>());
+        }
+    }
+}
