@@ -26,9 +26,9 @@ namespace Sh.Location
 
         public LocationResources()
         {
-            Current = new ResourcesCollection(new KeyValuePair<ResourceType, int>[0]);
-            Max = new ResourcesCollection(new KeyValuePair<ResourceType, int>[0]);
-            SafeDeposit = new ResourcesCollection(new KeyValuePair<ResourceType, int>[0]);
+            Current = ResourcesCollection.CreateEmpty();
+            Max = ResourcesCollection.CreateEmpty();
+            SafeDeposit = ResourcesCollection.CreateEmpty();
         }
 
         public bool HasEnoughResources(ResourcesCollection price)

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Sh.ClientCore.Utility;
 using Sh.Settings;
 
 namespace Sh.Rewards.Helpers
@@ -32,17 +33,13 @@ namespace Sh.Rewards.Helpers
         /// </summary>
         public static string GetMinAndMaxCardsStringFromPacks(IList<Reward> rewards)
         {
-            return FormatRange(GetMinAndMaxCardsCountFromPacks(rewards));
+            IntRange range = GetMinAndMaxCardsCountFromPacks(rewards);
+            return StringUtils.FormatRange(range.Min, range.Max);
         }
 
         public static void ShowInfoDialog(int min, int max)
         {
-            Main.Instance.GuiManager.ShowMessage(Localization.Get("LID.CollectionsDialog.CardsPack.Info", FormatRange(new IntRange(min, max))));
-        }
-
-        private static string FormatRange(IntRange range)
-        {
-            return range.Min == range.Max ? range.Max.ToString() : range.Min + "-" + range.Max;
+            Main.Instance.GuiManager.ShowMessage(Localization.Get("LID.CollectionsDialog.CardsPack.Info", StringUtils.FormatRange(min, max)));
         }
 
         public void TryShowInfoDialog(Reward reward, ShowRewardDialogContext context)
