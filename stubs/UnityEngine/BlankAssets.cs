@@ -9,6 +9,8 @@ namespace UnityEngine
     {
         internal const int TextureSize = 64;
         private const int MaxDepth = 6;
+        // A scene object's array of objects holds more blank entries than the game reads by index.
+        private const int BlankArrayLength = 16;
         private static readonly Dictionary<Type, Component> s_SharedPrefabs = new Dictionary<Type, Component>();
 
         internal static GameObject CreatePrefab(string name)
@@ -94,7 +96,14 @@ namespace UnityEngine
             }
             if (type.IsArray)
             {
-                return Array.CreateInstance(type.GetElementType(), 0);
+                Type element = type.GetElementType();
+                bool objects = !(owner is null) && (element == typeof(GameObject) || (typeof(Component).IsAssignableFrom(element) && !element.IsAbstract));
+                Array array = Array.CreateInstance(element, objects ? BlankArrayLength : 0);
+                for (int i = 0; i < array.Length; i++)
+                {
+                    array.SetValue(Blank(element, fieldName + i, owner, depth, path), i);
+                }
+                return array;
             }
             if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>))
             {
@@ -149,7 +158,7 @@ namespace UnityEngine
         private static GameObject Child(GameObject owner, string fieldName)
         {
             string name = fieldName.StartsWith("m_", StringComparison.Ordinal) ? fieldName.Substring(2) : fieldName.TrimStart('_');
-            GameObject child = new GameObject(name, owner.m_IsAsset, typeof(RectTransform));
+            GameObject child = new GameObject(name, owner.m_IsAsset, typeof(RectTransform)) { m_Placeholder = true };
             Engine.Reparent(child.transform, owner.transform);
             return child;
         }

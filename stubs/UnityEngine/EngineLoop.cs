@@ -106,6 +106,12 @@ namespace UnityEngine
             Input.SetTouches(touches);
         }
 
+        /// <summary>Presses a key (the device's back key is Escape) during the next frame only.</summary>
+        public static void PressKey(KeyCode key)
+        {
+            Input.PressKey(key);
+        }
+
         /// <summary>Forgets every object, coroutine, scene, cached resource and the clock; for tests.</summary>
         public static void Reset()
         {

@@ -129,7 +129,8 @@ namespace UnityEngine
 
         private Component PlaceholderComponent(Type type)
         {
-            if (!m_Placeholder || type.IsAbstract || !typeof(Component).IsAssignableFrom(type) || type.Assembly == typeof(Object).Assembly)
+            // Blank art has a blank collider too, with empty bounds.
+            if (!m_Placeholder || type.IsAbstract || !typeof(Component).IsAssignableFrom(type) || (type.Assembly == typeof(Object).Assembly && type != typeof(Collider)))
             {
                 return null;
             }

@@ -12,6 +12,8 @@ namespace UnityEngine
         private static readonly bool[] s_Up = new bool[Buttons];
         private static Touch[] s_Touches = new Touch[0];
         private static Touch[] s_NextTouches = new Touch[0];
+        private static KeyCode s_Key;
+        private static KeyCode s_NextKey;
 
         public static Vector3 mousePosition
         {
@@ -53,6 +55,16 @@ namespace UnityEngine
             return button >= 0 && button < Buttons && s_Up[button];
         }
 
+        public static bool GetKeyDown(KeyCode key)
+        {
+            return key != KeyCode.None && s_Key == key;
+        }
+
+        internal static void PressKey(KeyCode key)
+        {
+            s_NextKey = key;
+        }
+
         internal static void SetMouse(Vector3 position, bool[] buttons)
         {
             s_NextMousePosition = position;
@@ -78,6 +90,8 @@ namespace UnityEngine
             }
             s_Touches = s_NextTouches;
             s_NextTouches = new Touch[0];
+            s_Key = s_NextKey;
+            s_NextKey = KeyCode.None;
         }
 
         internal static void Reset()
@@ -88,6 +102,7 @@ namespace UnityEngine
                 s_Held[i] = s_Next[i] = s_Down[i] = s_Up[i] = false;
             }
             s_Touches = s_NextTouches = new Touch[0];
+            s_Key = s_NextKey = KeyCode.None;
         }
     }
 }

@@ -1,4 +1,4 @@
-// Part of the engine stand-in: the phases and kinds of touches.
+// Part of the engine stand-in: the phases and kinds of touches, and the keys.
 namespace UnityEngine
 {
     public enum TouchPhase
@@ -15,5 +15,11 @@ namespace UnityEngine
         Direct = 0,
         Indirect = 1,
         Stylus = 2
+    }
+
+    public enum KeyCode
+    {
+        None = 0,
+        Escape = 27
     }
 }

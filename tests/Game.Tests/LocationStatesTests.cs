@@ -39,6 +39,19 @@ namespace Game.Tests
             ReloadAndWait("ReturnFromBattle", () => Main.Instance.ScreenManager.ShowScreen<BattleEndScreen>().HandleBack());
         }
 
+        [Fact]
+        public void ToBattleOpensTheBattleMapAndTheBackKeyReturnsToTheDefaultState()
+        {
+            Sh.Game.Instance.GetMainScreen().GetContextButton(ButtonType.ToBattle).Value.button.onClick.Invoke();
+            Assert.IsType<MainStateBattleMap>(Sh.Game.Instance.Location.GetState());
+            Assert.True(Main.Instance.ScreenManager.IsCurrentScreen<BattleMapScreen>());
+
+            EngineLoop.PressKey(KeyCode.Escape);
+            EngineLoop.RunFrame(0.02f);
+            Assert.Same(MainStateDefault.Instance, Sh.Game.Instance.Location.GetState());
+            Assert.True(Main.Instance.ScreenManager.IsCurrentScreen<MainScreen>());
+        }
+
         private void ReloadAndWait(string reason, System.Action start)
         {
             List<string> logs = new List<string>();

@@ -47,6 +47,22 @@ namespace Sh.UnityUI.GuiSystem
             _styles = new StyleController();
         }
 
+        /// <summary>
+        /// The device's back key goes to the topmost dialog, or to the current screen when none is shown.
+        /// </summary>
+        private void Update()
+        {
+            if (!Input.GetKeyDown(KeyCode.Escape))
+            {
+                return;
+            }
+            GuiBase gui = _dialogs.Count > 0 ? _dialogs[_dialogs.Count - 1] : (GuiBase)_screenManager.CurrentScreen;
+            if (gui != null)
+            {
+                gui.HandleBack();
+            }
+        }
+
         #region Screens
 
         public T ShowScreen<T>() where T : BaseScreen
