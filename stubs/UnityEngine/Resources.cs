@@ -1,6 +1,8 @@
-// Part of the engine stand-in: loads assets by path; with no asset files, every path gives a blank placeholder.
+// Part of the engine stand-in: loads assets by path; with no asset files, every path gives a blank placeholder
+// (text data of the build excepted).
 using System;
 using System.Collections.Generic;
+using System.IO;
 
 namespace UnityEngine
 {
@@ -41,7 +43,7 @@ namespace UnityEngine
                 {
                     return null;
                 }
-                asset = BlankAssets.CreateAsset(type, FileName(path));
+                asset = BuiltinText(path, type) ?? BlankAssets.CreateAsset(type, FileName(path));
                 s_Assets[(path, type)] = asset;
             }
             return asset;
@@ -82,6 +84,15 @@ namespace UnityEngine
                 s_Prefabs[path] = go;
             }
             return go;
+        }
+
+        // The text data of the build (a Resources/ folder beside the program, as in a Unity
+        // project) is read from its file, whatever the extension; other assets are blank.
+        private static Object BuiltinText(string path, Type type)
+        {
+            string folder = Path.Combine(AppContext.BaseDirectory, "Resources", Path.GetDirectoryName(path) ?? "");
+            string[] files = type == typeof(TextAsset) && Directory.Exists(folder) ? Directory.GetFiles(folder, FileName(path) + ".*") : new string[0];
+            return files.Length > 0 ? new TextAsset(File.ReadAllBytes(files[0])) { name = FileName(path) } : null;
         }
 
         private static string FileName(string path)

@@ -13,15 +13,31 @@ namespace Sh.Audio
 		private readonly Dictionary<string, AudioClip> _cachedSounds = new Dictionary<string, AudioClip>();
 
 		/// <summary>
-		/// Plays a sound once; its clip is loaded from Resources/Sounds on first use.
+		/// Plays a sound once, at the volume of its audio data; its clip is loaded from
+		/// Resources/Sounds on first use. An id without audio data plays nothing.
 		/// </summary>
 		public void PlaySound(string soundId)
 		{
+			Play(soundId, false);
+		}
+
+		/// <summary>
+		/// Plays a music in a loop, at the volume of its audio data, after the music before it.
+		/// </summary>
+		public void PlayMusic(string musicId)
+		{
+			SwitchOffMusic();
+			Play(musicId, true);
+		}
+
+		private void Play(string id, bool loop)
+		{
+			AudioData data = AudioDataCollection.Instance.Find(id);
 			AudioClip clip;
-			if (!_cachedSounds.TryGetValue(soundId, out clip))
+			if (!_cachedSounds.TryGetValue(id, out clip))
 			{
-				clip = Resources.Load<AudioClip>("Sounds/" + soundId);
-				_cachedSounds[soundId] = clip;
+				clip = data.IsFake ? null : Resources.Load<AudioClip>("Sounds/" + data.FileWithoutExtension);
+				_cachedSounds[id] = clip;
 			}
 			if (clip == null)
 			{
@@ -29,6 +45,8 @@ namespace Sh.Audio
 			}
 			AudioSource source = gameObject.AddComponent<AudioSource>();
 			source.clip = clip;
+			source.loop = loop;
+			source.volume = data.Volume / 100f;
 			source.Play();
 		}
 

@@ -1,4 +1,5 @@
 using System.Collections;
+using Sh.Audio;
 using Sh.Battle.LoadingTasks;
 using Sh.Location;
 using Sh.LocationState;
@@ -9,8 +10,9 @@ using Sh.Utils.Log;
 namespace Sh.Loading.Tasks
 {
     /// <summary>
-    /// Opens the session of the authorized player, loads the location scene, builds the location
-    /// from the authorization answer and enters the default state, which shows the main screen.
+    /// Opens the session of the authorized player, reads the audio data, loads the location scene,
+    /// builds the location from the authorization answer and enters the default state, which shows
+    /// the main screen, to the main theme.
     /// </summary>
     public class LoadLocationTask : LoadingBaseTask
     {
@@ -31,6 +33,7 @@ namespace Sh.Loading.Tasks
         private IEnumerator Load()
         {
             Main.Instance.InitSession(_authorization.Response);
+            AudioDataCollection.Instance.Initialize();
             SetProgress(0.2f);
 
             yield return Main.Instance.SceneController.SwitchScene(SceneController.LocationSceneName);
@@ -39,6 +42,7 @@ namespace Sh.Loading.Tasks
             // The location has no factory of its own yet: it is built from its data alone.
             Main.Instance.InitGameInstance(null, new LocationData(_authorization.FullResponse), new CustomizeCastleManager());
             Game.Instance.Location.SetState(MainStateDefault.Instance);
+            Main.Instance.Audio.PlayMusic(MusicIds.MainTheme);
             // The travel map (points, opponents, passed points) comes with every load of the location.
             TravelMapCommand.GetTravelMap();
             Logger.LogFormat("LoadLocationTask: location loaded after reload {0}", _reason);

@@ -1,0 +1,69 @@
+using System.Linq;
+using System.Reflection;
+using Sh;
+using Sh.Audio;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>The audio data comes with the build (src/Resources/assets/audio); clips are blank.</summary>
+    [Collection("Engine")]
+    public class AudioTests : IClassFixture<RunningGame>
+    {
+        private readonly RunningGame _game;
+
+        public AudioTests(RunningGame game)
+        {
+            _game = game;
+        }
+
+        [Fact]
+        public void TheLoadedLocationPlaysTheMainThemeInALoopAtItsVolume()
+        {
+            AudioSource music = Main.Instance.Audio.GetComponents<AudioSource>().Single(source => source.loop);
+
+            Assert.Equal("ambience", music.clip.name);
+            Assert.Equal(0.4f, music.volume);
+            Assert.True(music.isPlaying);
+        }
+
+        /// <summary>The volume of the audio data is in percent, 100 when not given.</summary>
+        [Theory]
+        [InlineData("click", "click", 0.8f)]
+        [InlineData("UI_Battle_Win", "battle_win", 1f)]
+        public void ASoundPlaysOnceItsFileAtTheVolumeOfItsAudioData(string soundId, string clip, float volume)
+        {
+            Main.Instance.Audio.PlaySound(soundId);
+
+            AudioSource sound = Main.Instance.Audio.GetComponents<AudioSource>().Last();
+            Assert.Equal((clip, false, volume, true), (sound.clip.name, sound.loop, sound.volume, sound.isPlaying));
+        }
+
+        /// <summary>
+        /// Radius 10: at 2.5 from the camera the eased volume is 0.9375 (a fifth of it muffled); at the radius it stops.
+        /// The camera is the Location scene's, which the running game lacks (the scene's root objects are Main alone).
+        /// </summary>
+        [Theory]
+        [InlineData(2.5f, false, 0.9375f, true)]
+        [InlineData(2.5f, true, 0.1875f, true)]
+        [InlineData(10f, false, 1f, false)]
+        public void APositionedSourceSetsItsVolumeFromItsDistanceToTheCamera(float distance, bool muffled, float volume, bool playing)
+        {
+            AudioSource2DPositioned positioned = Object.Instantiate(Resources.Load<AudioSource2DPositioned>("Location/AmbientSound"));
+            typeof(AudioSource2DPositioned).GetField("_radius", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(positioned, 10f);
+            AudioSource source = (AudioSource)typeof(AudioSource2DPositioned).GetField("_audioSource", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(positioned);
+            GameObject camera = new GameObject("Main Camera", typeof(Camera)) { tag = "MainCamera" };
+            camera.transform.localPosition = new Vector3(3f, 4f, -10f);
+            positioned.transform.localPosition = new Vector3(3f + distance, 4f, 0f);
+            positioned.SetupSound("ambience_fire");
+
+            EngineLoop.RunFrame(0.1f);
+            positioned.SetMuffled(muffled);
+
+            Assert.Equal((volume, playing), (source.volume, source.isPlaying));
+            Object.Destroy(positioned.gameObject);
+            Object.Destroy(camera);
+        }
+    }
+}
