@@ -80,7 +80,7 @@ namespace Sh
 			DontDestroyOnLoad(gameObject);
 
 			_materialsCollection = GetOrAddComponent(_materialsCollection);
-			_spriteStorages = GetOrAddComponent(_spriteStorages);
+			_spriteStorages = _spriteStorages != null ? _spriteStorages : Instantiate(Resources.Load<SpriteStoragesCollection>("Prefabs/SpriteStorages"), transform);
 			_inputModuleImpl = GetOrAddComponent(_inputModuleImpl);
 
 			gameObject.AddComponent<ServerConnector>();

@@ -1,0 +1,171 @@
+using System.Collections.Generic;
+using System.Linq;
+using BattleEmulation;
+using ServerStandIn;
+using Sh;
+using Sh.ServerInteraction;
+using Sh.Settings;
+using Sh.UnityUI.Dialogs;
+using Sh.UnityUI.Screens;
+using Xunit;
+using AbilityType = Sh.Settings.Ability.Types.Type;
+using BattleObject = Sh.ServerInteraction.BattleObject;
+using Side = Sh.ServerInteraction.BattleObject.Types.Side;
+using BattleType = Sh.Settings.BattleType;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// Armies built from the running game's settings (the stand-in's package and a section of battle abilities)
+    /// fight in BattleCalculator; the end screen and the attack fail dialog open through the GUI system.
+    /// </summary>
+    [Collection("Engine")]
+    public class BattleEmulationTests : IClassFixture<RunningGame>
+    {
+        private const int Attack = 10;
+        private readonly RunningGame _game;
+        private readonly Events _events = new Events();
+
+        public BattleEmulationTests(RunningGame game)
+        {
+            _game = game;
+            Ability attack = new Ability(Attack, AbilityType.DEFAULT_ATTACK, useChance: 1f, cooldown: 1f, distance: 1.5f, targetSettings: new[] { Targets(TargetTypeTeam.ENEMY) });
+            attack.SetExtension(DefaultAttackAbility.Ext, new DefaultAttackAbility());
+            Ability buff = new Ability(14, AbilityType.BUFF, useChance: 1f, cooldown: 9f, targetSettings: new[] { Targets(TargetTypeTeam.TEAMMATES) });
+            buff.SetExtension(BuffAbility.Ext, new BuffAbility(buffDuration: 5f));
+            Ability damage = new Ability(11, AbilityType.CHANGE_HEALTH, useChance: 1f, cooldown: 9f, targetSettings: new[] { Targets(TargetTypeTeam.ENEMY) });
+            damage.SetExtension(ChangeHealthAbility.Ext, new ChangeHealthAbility());
+            Ability heal = new Ability(12, AbilityType.CHANGE_HEALTH, useChance: 1f, cooldown: 9f, targetSettings: new[] { Targets(TargetTypeTeam.TEAMMATES) });
+            heal.SetExtension(ChangeHealthAbility.Ext, new ChangeHealthAbility());
+            Sh.Settings.Settings abilities = new Sh.Settings.Settings(abilities: new[] { attack, buff, damage, heal,
+                new Ability(13, AbilityType.DISABLE, useChance: 1f, cooldown: 9f, targetSettings: new[] { Targets(TargetTypeTeam.ENEMY) }) });
+            DataHelper.LoadSettings(SettingsPackage.Build().ToByteArray().Concat(abilities.ToByteArray()).ToArray());
+        }
+
+        [Fact]
+        public void TwoSmallArmiesFightUntilOneSideIsDead()
+        {
+            BattleCalculator battle = new BattleCalculator(DataHelper.BattleDataProvider, _events, 7, null, null);
+            BattleUnit[] attackers = { Unit(battle, 1, Side.ATTACKER, -3, 100, 100, true, AttackEntry(20)), Unit(battle, 2, Side.ATTACKER, -3.5, 100, 100, true, AttackEntry(20)) };
+            BattleUnit[] defenders = { Unit(battle, 3, Side.DEFENDER, 3, 20, 20, true, AttackEntry(5)), Unit(battle, 4, Side.DEFENDER, 3.5, 20, 20, true, AttackEntry(5)) };
+
+            double time = 0;
+            while (defenders.Any(unit => !unit.IsDead()) && time < 120)
+            {
+                battle.Process(time += 0.1);
+            }
+
+            Assert.All(defenders, unit => Assert.True(unit.IsDead()));
+            Assert.All(attackers, unit => Assert.True(unit.IsAlive()));
+            Assert.Equal(new[] { 3, 4 }, _events.Dead.OrderBy(id => id));
+        }
+
+        /// <summary>A unit that cannot reach anyone with its attack casts its ability on the nearest unit of the ability's team.</summary>
+        [Theory]
+        [InlineData(11, false)]
+        [InlineData(12, true)]
+        [InlineData(13, false)]
+        [InlineData(14, true)]
+        public void AbilityActsOnTheNearestUnitOfItsTeam(int abilityId, bool onTeammate)
+        {
+            BattleCalculator battle = new BattleCalculator(DataHelper.BattleDataProvider, _events, 7, null, null);
+            AbilityEntry entry = new AbilityEntry(abilityId);
+            entry.SetExtension(ChangeHealthAbilityEntry.Ext, new ChangeHealthAbilityEntry(new[] { new DamageValueModifier(DamageType.MAGICAL, new ValueModifier(absolute: 30)) }, new ValueModifier(absolute: 30)));
+            entry.SetExtension(DisableAbilityEntry.Ext, new DisableAbilityEntry(5f));
+            entry.SetExtension(BuffAbilityEntry.Ext, new BuffAbilityEntry(new[] { new StatValueModifier(UnitStat.PHYSICAL_ARMOR, new ValueModifier(absolute: 5)) }));
+            Unit(battle, 1, Side.ATTACKER, 0, 100, 100, false, AttackEntry(1), new BattleObject.Types.ObjectAbility(2, null, entry));
+            BattleUnit teammate = Unit(battle, 3, Side.ATTACKER, -4, 50, 100, false, AttackEntry(1));
+            BattleUnit enemy = Unit(battle, 4, Side.DEFENDER, 5, 100, 100, false, AttackEntry(1));
+            BattleUnit target = onTeammate ? teammate : enemy;
+
+            for (double time = 0.1; time < 2; time += 0.1)
+            {
+                battle.Process(time);
+            }
+
+            Assert.Contains((1, target.Id, abilityId), _events.Results);
+            switch (abilityId)
+            {
+                case 11: Assert.True(target.GetCurStat(UnitStat.HEALTH) < 100); break;
+                case 12: Assert.True(target.GetCurStat(UnitStat.HEALTH) > 50); break;
+                case 13: Assert.True(target.IsDisabled()); break;
+                case 14: Assert.Equal(5, target.GetCurStat(UnitStat.PHYSICAL_ARMOR)); break;
+            }
+        }
+
+        [Theory]
+        [InlineData(BattleResultType.WIN, "LID.Window.BattleEnd.Victory")]
+        [InlineData(BattleResultType.DEFEAT, "LID.Window.BattleEnd.Defeat")]
+        public void BattleEndScreenShowsTheResult(BattleResultType result, string label)
+        {
+            Reward gold = new Reward(Reward.Types.Type.RESOURCES_REWARD);
+            gold.SetExtension(ResourcesReward.Ext, new ResourcesReward(new Resources(new[] { new Resources.Types.ResourceValue(ResourceType.GOLD, 40) })));
+            BattleInitialState state = new BattleInitialState(BattleType.PVE_BATTLE_TYPE, new[] { new BattleObject(1, Side.ATTACKER), new BattleObject(3, Side.DEFENDER) });
+            BattleCalculator battle = new BattleCalculator(DataHelper.BattleDataProvider, _events, 7, null, null);
+            BattleUnit[] units = { Unit(battle, 1, Side.ATTACKER, 0, 100, 100, false, AttackEntry(1)), Unit(battle, 3, Side.DEFENDER, 1, 100, 100, false, AttackEntry(1)) };
+
+            BattleEndScreen screen = Main.Instance.ScreenManager.ShowScreen<BattleEndScreen>();
+            screen.Init(new BattleResult(result, state, new BattleChanges(new[] { gold })), units, Side.ATTACKER, null);
+
+            Assert.Equal(label, Field<UnityEngine.UI.Text>(screen, "_resultLabel").text);
+        }
+
+        [Theory]
+        [InlineData(EAttackFailReason.PLAYER_ONLINE, "LID.Attack.Fail.Reason.Player.Online", "LID.Ok")]
+        [InlineData(EAttackFailReason.CONCURRENT_MODIFICATIONS, "LID.Attack.Fail.Reason.Concurent.Modifications.Description", "LID.Attack.Fail.Reason.Concurent.Modifications.Ok")]
+        [InlineData(EAttackFailReason.UNKNOWN_FAIL, "LID.Attack.Fail.Reason.Player.Unknown.Error", "LID.Ok")]
+        public void PvpFailDialogShowsWhyTheAttackFailed(EAttackFailReason reason, string description, string button)
+        {
+            PvpFailDialog dialog = Main.Instance.GuiManager.ShowDialog<PvpFailDialog>();
+            dialog.Init(reason);
+
+            Assert.Equal(description, Field<UnityEngine.UI.Text>(dialog, "_description").text);
+            Assert.Equal(button, Field<UnityEngine.UI.Text>(dialog, "_buttonLabel").text);
+            dialog.Hide(false);
+        }
+
+        private static TargetSettings Targets(TargetTypeTeam team)
+        {
+            return new TargetSettings(TargetType.DEFAULT, team);
+        }
+
+        private static BattleObject.Types.ObjectAbility AttackEntry(int damage)
+        {
+            AbilityEntry entry = new AbilityEntry(Attack);
+            entry.SetExtension(DefaultAttackAbilityEntry.Ext, new DefaultAttackAbilityEntry(new[] { new VariableDamage(DamageType.PHYSICAL, new IntRange(damage, damage)) }));
+            return new BattleObject.Types.ObjectAbility(1, null, entry);
+        }
+
+        private static BattleUnit Unit(BattleCalculator battle, int id, Side side, double x, int health, int maxHealth, bool canMove, params BattleObject.Types.ObjectAbility[] abilities)
+        {
+            BattleUnit unit = new BattleUnit(battle);
+            unit.Init(id, id, 0, side, abilities, 0, WeaponRole.UNKNOWN_ROLE, maxHealth, new[] { new UnitStatValue(UnitStat.HEALTH, health), new UnitStatValue(UnitStat.SPEED, 2) }, new VariableDamage[0], canMove, true, true);
+            unit.SetPos(new Vector2d(x, 0));
+            battle.AddObject(unit);
+            return unit;
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(owner);
+        }
+
+        /// <summary>What the battle view would play: deaths and the results of abilities.</summary>
+        private sealed class Events : IBattleEvents
+        {
+            public readonly List<int> Dead = new List<int>();
+            public readonly List<(int, int, int)> Results = new List<(int, int, int)>();
+            public void MoveBegin(int objectId, Vector2d pos, Vector2d moveDir, double moveSpeed, bool teleport) { }
+            public void MoveEnd(int objectId, Vector2d pos, bool teleport) { }
+            public void AbilityUse(int objectId, BattleTarget target, BattleAbilityData abilityData) { }
+            public void ApplyAbilityResultBegin(int objectId, BattleTarget target, BattleAbilityData abilityData) { }
+            public void ApplyAbilityResult(int sourceId, int targetId, BattleAbilityData abilityData) { Results.Add((sourceId, targetId, abilityData.Ability.Id)); }
+            public void ApplyDamageEffect(int sourceId, int targetId, BattleAbilityData abilityData, AbilityResultAction.Types.Result result, Damage damage) { }
+            public void ApplyHealEffect(int sourceId, int targetId, BattleAbilityData abilityData, int healValue) { }
+            public void UnitMaxHealthChanged(int objectId, int maxHealth) { }
+            public void UnitSummoned(int objectId, int summonerId, Vector2d pos) { }
+            public void UnitDie(int objectId) { Dead.Add(objectId); }
+            public void SpellRefunded(Side side, BattleAbilityData spellAbilityData) { }
+        }
+    }
+}
