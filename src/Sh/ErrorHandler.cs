@@ -1,4 +1,5 @@
 using System;
+using Sh.ErrorHandling;
 using Sh.Utils.Log;
 using UnityEngine;
 
@@ -13,6 +14,12 @@ namespace Sh
 		private static readonly ErrorHandler instance = new ErrorHandler();
 
 		private readonly ErrorHandlerState _state = new ErrorHandlerState();
+
+		private FileLogFlusher _logFile;
+		private ErrorLogSender _logSender;
+		private ILoggerToUI _loggerToUI;
+		private bool _handlingLog;
+		private float _nextFlushTime;
 
 		/// <summary>
 		/// The game's one error handler, for what it tracks of the running game: the subsession
@@ -36,9 +43,72 @@ namespace Sh
 		{
 		}
 
+		/// <summary>
+		/// The log file of this run, written while the game runs.
+		/// </summary>
+		public FileLogFlusher LogFile
+		{
+			get { return this._logFile; }
+		}
+
+		/// <summary>
+		/// Joins the engine's log: every message goes to the log file and to the log overlay, and
+		/// errors are reported to the server.
+		/// </summary>
+		public void Init(ILoggerToUI loggerToUI)
+		{
+			Application.logMessageReceived -= this.OnLogMessage;
+			// One log session a run: its files are named after the second it started.
+			if (this._logFile == null)
+			{
+				this._logFile = new FileLogFlusher();
+				this._logFile.StartNewSession();
+			}
+			this._logSender = new ErrorLogSender();
+			this._loggerToUI = loggerToUI;
+			this._nextFlushTime = 0f;
+			Application.logMessageReceived += this.OnLogMessage;
+		}
+
+		private void OnLogMessage(string text, string stackTrace, LogType type)
+		{
+			this._logFile.Log(text, stackTrace, type);
+			// What is logged while a message is handled (by the overlay, the report or the file)
+			// goes to the file only.
+			if (this._handlingLog)
+			{
+				return;
+			}
+			this._handlingLog = true;
+			try
+			{
+				LogMessage message = LogMessage.Create(text, stackTrace, ErrorType.Unhandled, type);
+				this._loggerToUI.Log(message);
+				if (message.ShouldSendReportToServer())
+				{
+					this._logSender.Send(message.GetTagForStatistics(), message.GetErrorType().GetUniqueId(), text, stackTrace,
+						this._state.GetCurrentTasksAsString(), this._logFile.GetSubsessionLog());
+				}
+				// Errors and warnings reach the file at once, other messages at most once a second.
+				if (type != LogType.Log || Time.realtimeSinceStartup >= this._nextFlushTime)
+				{
+					this._logFile.Flush();
+					this._nextFlushTime = Time.realtimeSinceStartup + 1f;
+				}
+			}
+			finally
+			{
+				this._handlingLog = false;
+			}
+		}
+
 		public void StartSubsession()
 		{
 			this.Subsession++;
+			if (this._logFile != null)
+			{
+				this._logFile.StartSubsession();
+			}
 			Logger.Log("ErrorHandler.StartSubsession " + this.Subsession);
 		}
 

@@ -3,6 +3,7 @@ using Scripts.UI.Helpers;
 using Sh.Audio;
 using Sh.Battle;
 using Sh.BattleMap;
+using Sh.ErrorHandling;
 using Sh.Location;
 using Sh.ResourceLoading;
 using Sh.ServerInteraction;
@@ -78,6 +79,8 @@ namespace Sh
 			Instance = this;
 			// Main outlives the scene switches between the loading scene, the location and battles.
 			DontDestroyOnLoad(gameObject);
+			// The log overlay is shown in development builds only.
+			ErrorHandler.Instance.Init(Debug.isDebugBuild ? (ILoggerToUI)new DebugLoggerToUI() : new EmptyLoggerToUI());
 
 			_materialsCollection = GetOrAddComponent(_materialsCollection);
 			_spriteStorages = GetOrAddComponent(_spriteStorages);

@@ -13,7 +13,7 @@ namespace ServerStandIn
     /// <summary>
     /// POST / carries a serialized BaseRequest (gzipped when sent with Content-Encoding: gzip) and is
     /// answered with a BaseResponse, gzipped when the client accepts gzip. GET /static/&lt;type&gt; answers
-    /// the client's SimpleGetRequests; POST /client_errors (the error log) is acknowledged empty.
+    /// the client's SimpleGetRequests; POST /client_errors (an error report) is kept and acknowledged empty.
     /// </summary>
     public class GameServer : IDisposable
     {
@@ -158,6 +158,14 @@ namespace ServerStandIn
                 return _responder.AnswerGet(path, season);
             }
             Post post = new Post { Path = path };
+            if (path.Trim('/') == "client_errors")
+            {
+                using (MemoryStream buffer = new MemoryStream())
+                {
+                    request.InputStream.CopyTo(buffer);
+                    post.ErrorReport = System.Text.Encoding.UTF8.GetString(Ionic.Zlib.DeflateStream.UncompressBuffer(buffer.ToArray()));
+                }
+            }
             lock (_posts)
             {
                 _posts.Add(post);
@@ -190,5 +198,7 @@ namespace ServerStandIn
         public string Path;
         public bool Gzipped;
         public BaseRequest Request;
+        /// <summary>The JSON of an error report POSTed to /client_errors (sent deflated), else null.</summary>
+        public string ErrorReport;
     }
 }

@@ -7,6 +7,12 @@ namespace UnityEngine
 {
     public static class Debug
     {
+        /// <summary>The game runs as a development build, as in the editor.</summary>
+        public static bool isDebugBuild
+        {
+            get { return true; }
+        }
+
         public static void Log(object message)
         {
             Write(LogType.Log, message, null);
