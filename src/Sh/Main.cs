@@ -29,6 +29,11 @@ namespace Sh
 		/// </summary>
 		private const string GuiFactoryPath = "Prefabs/Gui/GuiFactory";
 
+		/// <summary>
+		/// Where the sprite and template storages are loaded from when the scene left them unassigned.
+		/// </summary>
+		private const string SpriteStoragesPath = "Prefabs/SpriteStorages";
+
 		[SerializeField] private MaterialsCollection _materialsCollection;
 		[SerializeField] private SpriteStoragesCollection _spriteStorages;
 		[SerializeField] private StandaloneInputModuleImpl _inputModuleImpl;
@@ -80,6 +85,10 @@ namespace Sh
 			DontDestroyOnLoad(gameObject);
 
 			_materialsCollection = GetOrAddComponent(_materialsCollection);
+			if (_spriteStorages == null)
+			{
+				_spriteStorages = Resources.Load<SpriteStoragesCollection>(SpriteStoragesPath);
+			}
 			_spriteStorages = GetOrAddComponent(_spriteStorages);
 			_inputModuleImpl = GetOrAddComponent(_inputModuleImpl);
 

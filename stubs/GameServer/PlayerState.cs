@@ -31,6 +31,9 @@ namespace ServerStandIn
             SentGifts = new List<int>();
             InboundGifts = new Dictionary<int, int>();
             GiftTakesLeft = GiftTakesPerInterval;
+            StoredChests = new Dictionary<int, int> { { SettingsPackage.ChestId, 2 } };
+            ChestsOpenedAt = new Dictionary<int, int>();
+            AdsWatched = new Dictionary<int, int>();
         }
 
         public string SessionId { get; set; }
@@ -71,6 +74,15 @@ namespace ServerStandIn
         public int GiftsSentInAll { get; set; }
 
         public int GiftsIntervalStart { get; private set; }
+
+        /// <summary>Stored chests: the count by chest id (a stack's item id is its chest's id).</summary>
+        public Dictionary<int, int> StoredChests { get; private set; }
+
+        /// <summary>When each periodic chest good was last opened, by good id.</summary>
+        public Dictionary<int, int> ChestsOpenedAt { get; private set; }
+
+        /// <summary>Ads watched towards each ads chest good, by good id; none unless a test says so, the ad stand-in having no video.</summary>
+        public Dictionary<int, int> AdsWatched { get; private set; }
 
         /// <summary>Starts the gifts interval that holds the time when the current one is over (or none began yet), emptying the sent list and renewing the takes.</summary>
         public void RollGiftsInterval(int now)

@@ -1,6 +1,7 @@
 // The game server stand-in: computes the BaseResponse for each request type from the request and the player's state.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Google.ProtocolBuffers;
 using Sh.ServerInteraction;
 using RequestType = Sh.ServerInteraction.BaseRequest.Types.Type;
@@ -137,6 +138,10 @@ namespace ServerStandIn
                     return SendFriendGift(request);
                 case RequestType.TAKE_FRIEND_GIFT:
                     return TakeFriendGift(request);
+                case RequestType.OPEN_CHEST:
+                case RequestType.OPEN_PERIODIC_CHEST:
+                case RequestType.OPEN_ADS_CHEST:
+                    return OpenChest(request);
                 default:
                     return Plain(ResponseType.ERROR, number);
             }
@@ -333,6 +338,45 @@ namespace ServerStandIn
         private static BaseResponse SeasonTop(int number, int season)
         {
             return Extended(ResponseType.TOURNEY_SEASON_TOP, number, TourneySeasonTopResponse.Cmd, new TourneySeasonTopResponse(season, new TourneySeasonLeaders()));
+        }
+
+        /// <summary>
+        /// A stored chest (its item id is its chest's id) while the player has one; a periodic chest good once its period
+        /// passed; an ads chest good once its ads are watched. Gives the chest's reward pack, its resources credited.
+        /// </summary>
+        private BaseResponse OpenChest(BaseRequest request)
+        {
+            Sh.Settings.Settings settings = SettingsPackage.Build();
+            Sh.Settings.ShopGood good = null;
+            int chestId = 0, left;
+            switch (request.Type)
+            {
+                case RequestType.OPEN_CHEST:
+                    chestId = request.GetExtension(OpenChestRequest.Cmd).ItemId;
+                    if (!_state.StoredChests.TryGetValue(chestId, out left) || left == 0) return Plain(ResponseType.ERROR, request.Number);
+                    _state.StoredChests[chestId] = left - 1;
+                    break;
+                case RequestType.OPEN_PERIODIC_CHEST:
+                    good = settings.Shop.GoodsList.FirstOrDefault(g => g.Id == request.GetExtension(OpenPeriodicChestRequest.Cmd).GoodId && g.Type == Sh.Settings.ShopGood.Types.Type.PERIODIC_CHEST_GOOD);
+                    if (good == null || _state.ChestsOpenedAt.TryGetValue(good.Id, out left) && ServerTime < left + good.GetExtension(Sh.Settings.PeriodicChestGood.Ext).PeriodSeconds) return Plain(ResponseType.ERROR, request.Number);
+                    _state.ChestsOpenedAt[good.Id] = ServerTime;
+                    chestId = good.GetExtension(Sh.Settings.PeriodicChestGood.Ext).ChestId;
+                    break;
+                case RequestType.OPEN_ADS_CHEST:
+                    good = settings.Shop.GoodsList.FirstOrDefault(g => g.Id == request.GetExtension(OpenAdsChestRequest.Cmd).GoodId && g.Type == Sh.Settings.ShopGood.Types.Type.ADS_CHEST);
+                    if (good == null || !_state.AdsWatched.TryGetValue(good.Id, out left) || left < good.GetExtension(Sh.Settings.AdsChestGood.Ext).WatchCount) return Plain(ResponseType.ERROR, request.Number);
+                    _state.AdsWatched[good.Id] = 0;
+                    chestId = good.GetExtension(Sh.Settings.AdsChestGood.Ext).ChestId;
+                    break;
+            }
+            Sh.Settings.Chest chest = settings.ChestsList.First(c => c.Id == chestId);
+            List<Sh.Settings.Reward> rewards = settings.RewardPacksList.First(p => p.Id == chest.RewardPackId).RewardPack.ElementsList.Select(e => e.Reward).ToList();
+            foreach (Sh.Settings.Resources.Types.ResourceValue value in rewards.Where(r => r.Type == Sh.Settings.Reward.Types.Type.RESOURCES_REWARD).SelectMany(r => r.GetExtension(Sh.Settings.ResourcesReward.Ext).Resources.ValuesList))
+            {
+                string name = value.Type.ToString().ToLowerInvariant();
+                _state.Resources[name] = (_state.Resources.TryGetValue(name, out left) ? left : 0) + value.Value;
+            }
+            return Extended(ResponseType.STATUS, request.Number, OpenChestResponse.Cmd, new OpenChestResponse(chestId, rewards));
         }
 
         private static BaseResponse Plain(ResponseType type, int number)

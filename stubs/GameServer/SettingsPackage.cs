@@ -18,6 +18,9 @@ namespace ServerStandIn
         public const int StorageRoomId = 2;
         public const int BarracksRoomId = 3;
         public const int ChestRewardPackId = 1;
+        public const int ChestId = 1;
+        public const int PeriodicChestGoodId = 21;
+        public const int AdsChestGoodId = 22;
 
         public static Settings Build()
         {
@@ -31,7 +34,7 @@ namespace ServerStandIn
                 defaultEquipments: new[] { new Equipment(2, Equipment.Types.EquipmentType.ARMOR_EQUIPMENT, "sword", Sh.Settings.Rarity.COMMON) },
                 abilities: new[] { new Ability(1, Ability.Types.Type.DEFAULT_ATTACK, useChance: 1f, cooldown: 1f, distance: 1.5f) },
                 unitStats: new[] { new UnitStatDescription(UnitStat.FIGHTER, "fighter", "LID.Stats.Fighter"), new UnitStatDescription(UnitStat.HEALTH, "health", "LID.Stats.Health") },
-                chests: new[] { new Chest(1, "LID.Chests.Wooden", "wooden", null, ChestRewardPackId) },
+                chests: new[] { new Chest(ChestId, "LID.Chests.Wooden", "wooden", null, ChestRewardPackId) },
                 rewardPacks: new[] { new ReusableRewardPack(ChestRewardPackId, new RewardPack(new[] { new RewardElement(Gold(50)) })) },
                 locationBounds: new LocationBounds(-50f, 50f, -50f, 50f),
                 battleSettings: new BattleSettings(defaultBattleDuration: 90f),
@@ -40,7 +43,8 @@ namespace ServerStandIn
                 clanEmblemsAndColors: new ClanEmblemsAndColors(),
                 portal: new Portal(new Portal.Types.Shop()),
                 offers: new OffersSettings(),
-                shop: new Shop(),
+                shop: new Shop(null, new[] { Good(PeriodicChestGoodId, ShopGood.Types.Type.PERIODIC_CHEST_GOOD, PeriodicChestGood.Ext, new PeriodicChestGood(24 * 60 * 60, ChestId)),
+                    Good(AdsChestGoodId, ShopGood.Types.Type.ADS_CHEST, AdsChestGood.Ext, new AdsChestGood(ChestId, 2, 60, Amounts(10, 0, 0), "ads_chest")) }),
                 trophySettings: new TrophySettings(),
                 tourneySettings: new TourneySettings(shop: new TourneyShop()),
                 profileSettings: new ProfileSettings(10, 10, null, new ProfileSettings.Types.TourneyAchievementSettings("cup1", "cup2", "cup3")),
@@ -69,6 +73,14 @@ namespace ServerStandIn
         private static TravelPoint Point(int id, PointType type, float x)
         {
             return new TravelPoint(id, type, "LID.Points." + id, null, 5, false, null, new[] { new TravelPoint.Types.Waypoint(x, 0f, 0f) });
+        }
+
+        private static ShopGood Good<T>(int id, ShopGood.Types.Type type, Google.ProtocolBuffers.GeneratedExtensionLite<ShopGood, T> extension, T value)
+            where T : Google.ProtocolBuffers.IMessageLite
+        {
+            ShopGood good = new ShopGood(id, type);
+            good.SetExtension(extension, value);
+            return good;
         }
 
         private static Reward Gold(int amount)

@@ -37,6 +37,8 @@ namespace Sh.UnityUI.Inventory.Animation
 
         private IEnumerator Play()
         {
+            // A frame first, so the dialog hears the end even of a chest that shows no slot.
+            yield return null;
             if (!string.IsNullOrEmpty(_openChestSound))
             {
                 Main.Instance.Audio.PlaySound(_openChestSound);
