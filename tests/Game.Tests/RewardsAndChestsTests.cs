@@ -20,6 +20,9 @@ using Xunit;
 using RequestType = Sh.ServerInteraction.BaseRequest.Types.Type;
 using RewardType = Sh.Settings.Reward.Types.Type;
 using ResourceType = Sh.Settings.ResourceType;
+using Rarity = Sh.Settings.Rarity;
+using IntRange = Sh.Settings.IntRange;
+using Resources = UnityEngine.Resources;
 
 namespace Game.Tests
 {
@@ -105,5 +108,131 @@ namespace Game.Tests
             opened.ContinueClick();
             Assert.Null(Shown<OpenChestDialog>());
         }
-    }
+    
+        /// <summary>The stand-in opens a stored chest while one is left, a periodic one once its period passed, an ads one once its ads are watched.</summary>
+        [Theory]
+        [InlineData(RequestType.OPEN_CHEST, 1, true)]
+        [InlineData(RequestType.OPEN_CHEST, 0, false)]
+        [InlineData(RequestType.OPEN_PERIODIC_CHEST, 24 * 60 * 60, true)]
+        [InlineData(RequestType.OPEN_PERIODIC_CHEST, 60, false)]
+        [InlineData(RequestType.OPEN_ADS_CHEST, 2, true)]
+        [InlineData(RequestType.OPEN_ADS_CHEST, 1, false)]
+        public void ChestOpensOnlyWhenThePlayerMayOpenIt(RequestType type, int state, bool opens)
+        {
+            _game.Server.State.StoredChests[SettingsPackage.ChestId] = state;
+            _game.Server.State.ChestsOpenedAt[SettingsPackage.PeriodicChestGoodId] = Responder.ServerTime - state;
+            _game.Server.State.AdsWatched[SettingsPackage.AdsChestGoodId] = state;
+            StoredChest stored = new StoredChest(SettingsPackage.ChestId, DataHelper.GetChest(SettingsPackage.ChestId), 1, Rarity.COMMON);
+
+            _game.Deliver(() =>
+            {
+                if (type == RequestType.OPEN_CHEST) OpenChestCommand.Send(stored, new InventoryItemIndex(stored.GetItemId()));
+                else if (type == RequestType.OPEN_PERIODIC_CHEST) OpenChestCommand.SendPeriodic(SettingsPackage.PeriodicChestGoodId);
+                else OpenChestCommand.SendAds(SettingsPackage.AdsChestGoodId);
+            });
+
+            Assert.Equal(opens, Shown<OpenChestDialog>() != null);
+        }
+
+        /// <summary>With no video from the ad stand-in the dialog offers watching, and a click only tells that no ad is there.</summary>
+        [Fact]
+        public void AdsChestContentInfoDialogShowsTheChestAndSendsNothingWithoutAVideo()
+        {
+            AdsChestGoodEntity good = (AdsChestGoodEntity)DataHelper.Shop.GetShopGood(SettingsPackage.AdsChestGoodId);
+            good.TryPurchase();
+            AdsChestContentInfoDialog dialog = Shown<AdsChestContentInfoDialog>();
+            int requests = _game.Requests.Count();
+
+            _game.Deliver(dialog.OnButtonClick);
+
+            Assert.Equal(AdsChestGoodEntity.AdsChestState.NotAvailable, good.State);
+            Assert.Contains("LID.Chests.Wooden", Texts(dialog));
+            Assert.Equal(new[] { RequestType.PING }, _game.Requests.Skip(requests).Select(r => r.Type));
+            Assert.NotNull(Shown<AdsChestContentInfoDialog>());
+        }
+
+        [Fact]
+        public void ChestContentInfoDialogShowsARegularChestByName()
+        {
+            RewardsHelper.ShowForReward(Of(RewardType.CHEST_REWARD), ShowRewardDialogContext.CreateDefault());
+
+            ChestContentInfoDialog dialog = Shown<ChestContentInfoDialog>();
+            Assert.Contains("LID.Chests.Wooden", Texts(dialog));
+            Assert.Equal(new[] { false, true }, new[] { "chestContentPremiumBlock", "chestContentRegularBlock" }.Select(name =>
+                dialog.GetComponentsInChildren<RectTransform>(true).Single(t => t.name == name).gameObject.activeSelf));
+        }
+
+        /// <summary>A resource reward's provider shows its amount; the voting provider has none and colours the background.</summary>
+        [Theory]
+        [InlineData(RewardType.RESOURCES_REWARD, "LID.Resources.Gold", true)]
+        [InlineData(RewardType.VOTING, "LID.RewardInfo.Voting", false)]
+        public void RandomResourcesInfoDialogShowsWhatItsProviderTells(RewardType type, string name, bool amountShown)
+        {
+            RewardsHelper.ShowForReward(Of(type), ShowRewardDialogContext.CreateDefault());
+
+            RandomResourcesInfoDialog dialog = Shown<RandomResourcesInfoDialog>();
+            Text amount = dialog.GetComponentsInChildren<Text>(true).Single(text => text.name == "resourcesValueLabel");
+            Assert.Contains(name, Texts(dialog));
+            Assert.Equal(amountShown, amount.gameObject.activeSelf);
+            Assert.Equal(amountShown ? "50" : "", amount.text);
+        }
+
+        [Fact]
+        public void RandomUnitInfoDialogShowsTheUnitsPotentialRange()
+        {
+            ShopGood good = new ShopGood(30, ShopGood.Types.Type.RANDOM_REWARD_GOOD);
+            good.SetExtension(RandomRewardGood.Ext, new RandomRewardGood(potentialRange: new IntRange(3, 7), name: "LID.Random.Unit"));
+            Localization.Load(new System.Collections.Generic.Dictionary<string, string> { { "LID.Random.Unit.Potential", "Potential {0}" } });
+            RandomUnitInfoDialog dialog = Main.Instance.GuiManager.ShowDialog<RandomUnitInfoDialog>();
+
+            dialog.Init((RandomRewardGoodEntity)ShopGoodEntitiesFactory.CreateShopGoodEntity(good, null));
+
+            Assert.Contains("LID.Random.Unit", Texts(dialog));
+            Assert.Contains("Potential <color=#FFFB33FF>3-7</color>", Texts(dialog));
+            Assert.True(dialog.GetPurchaseButton().gameObject.activeSelf);
+        }
+
+        /// <summary>Amounts of one resource share a slot's builder; another resource gets its own.</summary>
+        [Theory]
+        [InlineData(ResourceType.GOLD, 1)]
+        [InlineData(ResourceType.FOOD, 2)]
+        public void SlotGeneratorMergesAmountsOfOneResource(ResourceType second, int builders)
+        {
+            var layout = RewardSlotGenerator.CreateRewardBuilders(new[] { Resource(ResourceType.GOLD, 50), Resource(second, 30) });
+
+            Assert.Equal(builders, layout.Count);
+            Assert.Equal(2, layout.Sum(builder => builder.GetAllRewards().Count));
+        }
+
+        [Fact]
+        public void SlotPoolReusesAReleasedSlotOfTheSameTypeForNewData()
+        {
+            var worker = (RewardSlotsPoolBase<RewardType, Sh.Settings.Reward>.IWorker)System.Activator.CreateInstance(
+                typeof(PresentsWithRewardPurchaseCarousel).GetNestedType("RewardSlotPoolWorker", System.Reflection.BindingFlags.NonPublic));
+            var pool = new RewardSlotsPoolBase<RewardType, Sh.Settings.Reward>(worker);
+            BaseRewardSlot slot = Object.Instantiate(Resources.Load<GameObject>("Prefabs/Rewards/ResourceRewardSlot")).GetComponent<BaseRewardSlot>();
+            slot.SetBuilder(new ResourceRewardBuilder(ResourceType.GOLD, 50));
+
+            pool.DetachFromParentAndRelease(slot);
+            BaseRewardSlot reused = pool.GetOrCreate(Resource(ResourceType.GOLD, 30), SlotVisualOptions.Default);
+
+            Assert.Same(slot, reused);
+            Assert.True(reused.gameObject.activeSelf);
+            Assert.Equal(30, reused.GetAllRewards().Single().GetExtension(ResourcesReward.Ext).Resources.ValuesList[0].Value);
+        }
+
+        [Fact]
+        public void RewardsSetPanelStartsCollapsedAndItsButtonTogglesTheCommonRewards()
+        {
+            RewardsSetPanel panel = Object.Instantiate(Resources.Load<GameObject>("Prefabs/Gui/RewardsSetPanel")).GetComponent<RewardsSetPanel>();
+            GameObject common = panel.GetComponentsInChildren<RectTransform>(true).Single(t => t.name == "commonRewardsPart").gameObject;
+
+            panel.Init(new InvasionProgressManager());
+            Assert.False(common.activeSelf);
+            panel.OnButtonClick();
+            Assert.True(common.activeSelf);
+            panel.OnButtonClick();
+            Assert.False(common.activeSelf);
+        }
+}
 }
