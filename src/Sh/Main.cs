@@ -30,6 +30,11 @@ namespace Sh
 		/// </summary>
 		private const string GuiFactoryPath = "Prefabs/Gui/GuiFactory";
 
+		/// <summary>
+		/// Where the sprite and template storages are loaded from when the scene left them unassigned.
+		/// </summary>
+		private const string SpriteStoragesPath = "Prefabs/SpriteStorages";
+
 		[SerializeField] private MaterialsCollection _materialsCollection;
 		[SerializeField] private SpriteStoragesCollection _spriteStorages;
 		[SerializeField] private StandaloneInputModuleImpl _inputModuleImpl;
@@ -83,7 +88,7 @@ namespace Sh
 			ErrorHandler.Instance.Init(Debug.isDebugBuild ? (ILoggerToUI)new DebugLoggerToUI() : new EmptyLoggerToUI());
 
 			_materialsCollection = GetOrAddComponent(_materialsCollection);
-			_spriteStorages = _spriteStorages != null ? _spriteStorages : Instantiate(Resources.Load<SpriteStoragesCollection>("Prefabs/SpriteStorages"), transform);
+			_spriteStorages = _spriteStorages != null ? _spriteStorages : Instantiate(Resources.Load<SpriteStoragesCollection>(SpriteStoragesPath), transform);
 			_inputModuleImpl = GetOrAddComponent(_inputModuleImpl);
 
 			gameObject.AddComponent<ServerConnector>();

@@ -1,0 +1,238 @@
+using System.Linq;
+using ServerStandIn;
+using Sh;
+using Sh.ClientCore.Scripts.UnityUI.Screens.BattleMap;
+using Sh.Rewards;
+using Sh.ServerInteraction;
+using Sh.Settings;
+using Sh.Storage;
+using Sh.UnityUI;
+using Sh.UnityUI.Dialogs.Chests;
+using Sh.UnityUI.Dialogs.Components.Rewards;
+using Sh.UnityUI.Dialogs.PveActionProgress;
+using Sh.UnityUI.GuiSystem;
+using Sh.UnityUI.Inventory;
+using Sh.UnityUI.Rewards;
+using UnityEngine;
+using UnityEngine.UI;
+using Welrevel.Settings;
+using Xunit;
+using RequestType = Sh.ServerInteraction.BaseRequest.Types.Type;
+using RewardType = Sh.Settings.Reward.Types.Type;
+using ResourceType = Sh.Settings.ResourceType;
+using Rarity = Sh.Settings.Rarity;
+using IntRange = Sh.Settings.IntRange;
+using Resources = UnityEngine.Resources;
+
+namespace Game.Tests
+{
+    [Collection("Engine")]
+    public class RewardsAndChestsTests : IClassFixture<RunningGame>
+    {
+        private readonly RunningGame _game;
+
+        public RewardsAndChestsTests(RunningGame game)
+        {
+            _game = game;
+            Main.Instance.GuiManager.CloseActiveDialogs();
+            _game.RunUntil(() => !Main.Instance.GuiManager.HasDialog<BaseDialog>(), "no dialog");
+        }
+
+        private static Sh.Settings.Reward Resource(ResourceType type, int value)
+        {
+            return ResourceRewardBuilder.CreateReward(type, value);
+        }
+
+        private static Sh.Settings.Reward Of(RewardType type)
+        {
+            if (type == RewardType.RESOURCES_REWARD)
+            {
+                return Resource(ResourceType.GOLD, 50);
+            }
+            Sh.Settings.Reward reward = new Sh.Settings.Reward(type);
+            if (type == RewardType.CHEST_REWARD)
+            {
+                reward.SetExtension(ChestReward.Ext, new ChestReward(SettingsPackage.ChestId));
+            }
+            return reward;
+        }
+
+        private static T Shown<T>() where T : BaseDialog
+        {
+            T shown = null;
+            Main.Instance.GuiManager.TryPerformActionOnActiveDialog<T>(dialog => shown = dialog);
+            return shown;
+        }
+
+        private static string[] Texts(Component root)
+        {
+            return root.GetComponentsInChildren<Text>(true).Select(text => text.text).ToArray();
+        }
+
+        /// <summary>Each type's helper names the reward, opens its dialog, and lists its chest entries, equal ones merged.</summary>
+        [Theory]
+        [InlineData(RewardType.RESOURCES_REWARD, "LID.Resources.Gold", "RandomResourcesInfoDialog", "100")]
+        [InlineData(RewardType.CHEST_REWARD, "LID.Chests.Wooden", "ChestContentInfoDialog", null)]
+        [InlineData(RewardType.VOTING, "LID.RewardInfo.Voting", "RandomResourcesInfoDialog", "2")]
+        [InlineData(RewardType.NO_REWARD, "LID.RewardInfo.Empty", null, null)]
+        public void RewardsHelperDescribesShowsAndMergesEachRewardType(RewardType type, string name, string dialog, string merged)
+        {
+            Sh.Settings.Reward reward = Of(type);
+            RewardsInfoData content = new RewardsInfoData();
+            content.AddRewardElement(new RewardElement(reward));
+            content.AddRewardElement(new RewardElement(reward));
+
+            RewardsHelper.ShowForReward(reward, ShowRewardDialogContext.CreateDefault());
+
+            Assert.Equal(name, RewardsHelper.GetLocalizedName(reward));
+            Assert.Equal(dialog, Shown<BaseDialog>()?.GetType().Name);
+            Assert.Equal(merged, content.definitelyRewards.SingleOrDefault()?.range.ToString());
+        }
+
+        [Fact]
+        public void OpenChestDialogOpensAPeriodicChestAndShowsWhatCameOut()
+        {
+            _game.Server.State.ChestsOpenedAt.Clear();
+            int gold = _game.Server.State.Resources[PlayerState.Gold];
+            ChestContentInfoDialog info = Main.Instance.GuiManager.ShowDialog<ChestContentInfoDialog>();
+            info.Init((PeriodicChestGoodEntity)DataHelper.Shop.GetShopGood(SettingsPackage.PeriodicChestGoodId));
+
+            _game.Deliver(info.OnOpenChest);
+            OpenChestDialog opened = Shown<OpenChestDialog>();
+            bool continueShown = false;
+            opened.OnContinueButtonEnabled += () => continueShown = true;
+            _game.RunUntil(() => continueShown, "the chest's opening");
+
+            Assert.Equal(SettingsPackage.PeriodicChestGoodId, _game.Requests.Last(r => r.Type == RequestType.OPEN_PERIODIC_CHEST).GetExtension(OpenPeriodicChestRequest.Cmd).GoodId);
+            Assert.Equal(gold + 50, _game.Server.State.Resources[PlayerState.Gold]);
+            opened.ContinueClick();
+            Assert.Null(Shown<OpenChestDialog>());
+        }
+    
+        /// <summary>The stand-in opens a stored chest while one is left, a periodic one once its period passed, an ads one once its ads are watched.</summary>
+        [Theory]
+        [InlineData(RequestType.OPEN_CHEST, 1, true)]
+        [InlineData(RequestType.OPEN_CHEST, 0, false)]
+        [InlineData(RequestType.OPEN_PERIODIC_CHEST, 24 * 60 * 60, true)]
+        [InlineData(RequestType.OPEN_PERIODIC_CHEST, 60, false)]
+        [InlineData(RequestType.OPEN_ADS_CHEST, 2, true)]
+        [InlineData(RequestType.OPEN_ADS_CHEST, 1, false)]
+        public void ChestOpensOnlyWhenThePlayerMayOpenIt(RequestType type, int state, bool opens)
+        {
+            _game.Server.State.StoredChests[SettingsPackage.ChestId] = state;
+            _game.Server.State.ChestsOpenedAt[SettingsPackage.PeriodicChestGoodId] = Responder.ServerTime - state;
+            _game.Server.State.AdsWatched[SettingsPackage.AdsChestGoodId] = state;
+            StoredChest stored = new StoredChest(SettingsPackage.ChestId, DataHelper.GetChest(SettingsPackage.ChestId), 1, Rarity.COMMON);
+
+            _game.Deliver(() =>
+            {
+                if (type == RequestType.OPEN_CHEST) OpenChestCommand.Send(stored, new InventoryItemIndex(stored.GetItemId()));
+                else if (type == RequestType.OPEN_PERIODIC_CHEST) OpenChestCommand.SendPeriodic(SettingsPackage.PeriodicChestGoodId);
+                else OpenChestCommand.SendAds(SettingsPackage.AdsChestGoodId);
+            });
+
+            Assert.Equal(opens, Shown<OpenChestDialog>() != null);
+        }
+
+        /// <summary>With no video from the ad stand-in the dialog offers watching, and a click only tells that no ad is there.</summary>
+        [Fact]
+        public void AdsChestContentInfoDialogShowsTheChestAndSendsNothingWithoutAVideo()
+        {
+            AdsChestGoodEntity good = (AdsChestGoodEntity)DataHelper.Shop.GetShopGood(SettingsPackage.AdsChestGoodId);
+            good.TryPurchase();
+            AdsChestContentInfoDialog dialog = Shown<AdsChestContentInfoDialog>();
+            int requests = _game.Requests.Count();
+
+            _game.Deliver(dialog.OnButtonClick);
+
+            Assert.Equal(AdsChestGoodEntity.AdsChestState.NotAvailable, good.State);
+            Assert.Contains("LID.Chests.Wooden", Texts(dialog));
+            Assert.Equal(new[] { RequestType.PING }, _game.Requests.Skip(requests).Select(r => r.Type));
+            Assert.NotNull(Shown<AdsChestContentInfoDialog>());
+        }
+
+        [Fact]
+        public void ChestContentInfoDialogShowsARegularChestByName()
+        {
+            RewardsHelper.ShowForReward(Of(RewardType.CHEST_REWARD), ShowRewardDialogContext.CreateDefault());
+
+            ChestContentInfoDialog dialog = Shown<ChestContentInfoDialog>();
+            Assert.Contains("LID.Chests.Wooden", Texts(dialog));
+            Assert.Equal(new[] { false, true }, new[] { "chestContentPremiumBlock", "chestContentRegularBlock" }.Select(name =>
+                dialog.GetComponentsInChildren<RectTransform>(true).Single(t => t.name == name).gameObject.activeSelf));
+        }
+
+        /// <summary>A resource reward's provider shows its amount; the voting provider has none and colours the background.</summary>
+        [Theory]
+        [InlineData(RewardType.RESOURCES_REWARD, "LID.Resources.Gold", true)]
+        [InlineData(RewardType.VOTING, "LID.RewardInfo.Voting", false)]
+        public void RandomResourcesInfoDialogShowsWhatItsProviderTells(RewardType type, string name, bool amountShown)
+        {
+            RewardsHelper.ShowForReward(Of(type), ShowRewardDialogContext.CreateDefault());
+
+            RandomResourcesInfoDialog dialog = Shown<RandomResourcesInfoDialog>();
+            Text amount = dialog.GetComponentsInChildren<Text>(true).Single(text => text.name == "resourcesValueLabel");
+            Assert.Contains(name, Texts(dialog));
+            Assert.Equal(amountShown, amount.gameObject.activeSelf);
+            Assert.Equal(amountShown ? "50" : "", amount.text);
+        }
+
+        [Fact]
+        public void RandomUnitInfoDialogShowsTheUnitsPotentialRange()
+        {
+            ShopGood good = new ShopGood(30, ShopGood.Types.Type.RANDOM_REWARD_GOOD);
+            good.SetExtension(RandomRewardGood.Ext, new RandomRewardGood(potentialRange: new IntRange(3, 7), name: "LID.Random.Unit"));
+            Localization.Load(new System.Collections.Generic.Dictionary<string, string> { { "LID.Random.Unit.Potential", "Potential {0}" } });
+            RandomUnitInfoDialog dialog = Main.Instance.GuiManager.ShowDialog<RandomUnitInfoDialog>();
+
+            dialog.Init((RandomRewardGoodEntity)ShopGoodEntitiesFactory.CreateShopGoodEntity(good, null));
+
+            Assert.Contains("LID.Random.Unit", Texts(dialog));
+            Assert.Contains("Potential <color=#FFFB33FF>3-7</color>", Texts(dialog));
+            Assert.True(dialog.GetPurchaseButton().gameObject.activeSelf);
+        }
+
+        /// <summary>Amounts of one resource share a slot's builder; another resource gets its own.</summary>
+        [Theory]
+        [InlineData(ResourceType.GOLD, 1)]
+        [InlineData(ResourceType.FOOD, 2)]
+        public void SlotGeneratorMergesAmountsOfOneResource(ResourceType second, int builders)
+        {
+            var layout = RewardSlotGenerator.CreateRewardBuilders(new[] { Resource(ResourceType.GOLD, 50), Resource(second, 30) });
+
+            Assert.Equal(builders, layout.Count);
+            Assert.Equal(2, layout.Sum(builder => builder.GetAllRewards().Count));
+        }
+
+        [Fact]
+        public void SlotPoolReusesAReleasedSlotOfTheSameTypeForNewData()
+        {
+            var worker = (RewardSlotsPoolBase<RewardType, Sh.Settings.Reward>.IWorker)System.Activator.CreateInstance(
+                typeof(PresentsWithRewardPurchaseCarousel).GetNestedType("RewardSlotPoolWorker", System.Reflection.BindingFlags.NonPublic));
+            var pool = new RewardSlotsPoolBase<RewardType, Sh.Settings.Reward>(worker);
+            BaseRewardSlot slot = Object.Instantiate(Resources.Load<GameObject>("Prefabs/Rewards/ResourceRewardSlot")).GetComponent<BaseRewardSlot>();
+            slot.SetBuilder(new ResourceRewardBuilder(ResourceType.GOLD, 50));
+
+            pool.DetachFromParentAndRelease(slot);
+            BaseRewardSlot reused = pool.GetOrCreate(Resource(ResourceType.GOLD, 30), SlotVisualOptions.Default);
+
+            Assert.Same(slot, reused);
+            Assert.True(reused.gameObject.activeSelf);
+            Assert.Equal(30, reused.GetAllRewards().Single().GetExtension(ResourcesReward.Ext).Resources.ValuesList[0].Value);
+        }
+
+        [Fact]
+        public void RewardsSetPanelStartsCollapsedAndItsButtonTogglesTheCommonRewards()
+        {
+            RewardsSetPanel panel = Object.Instantiate(Resources.Load<GameObject>("Prefabs/Gui/RewardsSetPanel")).GetComponent<RewardsSetPanel>();
+            GameObject common = panel.GetComponentsInChildren<RectTransform>(true).Single(t => t.name == "commonRewardsPart").gameObject;
+
+            panel.Init(new InvasionProgressManager());
+            Assert.False(common.activeSelf);
+            panel.OnButtonClick();
+            Assert.True(common.activeSelf);
+            panel.OnButtonClick();
+            Assert.False(common.activeSelf);
+        }
+}
+}
