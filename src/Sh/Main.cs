@@ -157,6 +157,18 @@ namespace Sh
 			}
 		}
 
+		/// <summary>
+		/// Back in focus, gift messages the player was sending through the social dialog are no
+		/// longer awaited.
+		/// </summary>
+		private void OnApplicationFocus(bool hasFocus)
+		{
+			if (Instance == this && hasFocus)
+			{
+				Session.GiftsManager.OnApplicationFocus();
+			}
+		}
+
 		private void OnApplicationQuit()
 		{
 			IsApplicationQuiting = true;

@@ -1,6 +1,7 @@
 // The game server stand-in: computes the BaseResponse for each request type from the request and the player's state.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Google.ProtocolBuffers;
 using Sh.ServerInteraction;
 using RequestType = Sh.ServerInteraction.BaseRequest.Types.Type;
@@ -137,6 +138,11 @@ namespace ServerStandIn
                     return SendFriendGift(request);
                 case RequestType.TAKE_FRIEND_GIFT:
                     return TakeFriendGift(request);
+                case RequestType.SEND_PRESENT:
+                    return SendPresent(request);
+                case RequestType.REMOVE_PRESENT:
+                    RemovePresentRequest removed = request.GetExtension(RemovePresentRequest.Cmd);
+                    return Plain(removed != null && removed.EntryId > 0 ? ResponseType.STATUS : ResponseType.ERROR, number);
                 default:
                     return Plain(ResponseType.ERROR, number);
             }
@@ -206,6 +212,18 @@ namespace ServerStandIn
             }
             _state.GiftTakesLeft--;
             return GiftsState(request.Number);
+        }
+
+        /// <summary>A present of the settings goes to another player; any other is reported unavailable.</summary>
+        private BaseResponse SendPresent(BaseRequest request)
+        {
+            SendPresentRequest data = request.GetExtension(SendPresentRequest.Cmd);
+            if (data == null)
+            {
+                return Plain(ResponseType.ERROR, request.Number);
+            }
+            bool sent = data.RecipientId != _state.CharacterId && SettingsPackage.Build().PresentsSettings.GroupsList.Any(group => group.PresentsList.Any(present => present.Id == data.PresentId));
+            return Extended(ResponseType.STATUS, request.Number, SendPresentResultResponse.Cmd, new SendPresentResultResponse(sent, sent ? null : new[] { data.PresentId }));
         }
 
         private BaseResponse GiftsState(int number)

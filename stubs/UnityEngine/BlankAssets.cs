@@ -120,6 +120,9 @@ namespace UnityEngine
             }
             if (typeof(Component).IsAssignableFrom(type))
             {
+                // A field of an abstract script type holds one of its scripts; the only one there is.
+                Type[] scripts = type.IsAbstract ? Array.FindAll(type.Assembly.GetTypes(), t => type.IsAssignableFrom(t) && !t.IsAbstract && !t.ContainsGenericParameters) : new[] { type };
+                type = scripts.Length == 1 ? scripts[0] : type;
                 if (type.IsAbstract || depth >= MaxDepth)
                 {
                     return null;

@@ -47,6 +47,8 @@ namespace Sh.ServerInteraction
 			this.Add(BaseResponse.Types.Type.TUTORIAL_ASSISTANTS_STATE, TutorialCommand.ProcessTutorialAssistantsState);
 			this.Add(BaseResponse.Types.Type.SHOW_WINDOW, ShowWindowCommand.Process);
 			this.Add(BaseResponse.Types.Type.NEW_DEFENDS, AttackLogCommand.ProcessNewDefends);
+			this.Add(BaseResponse.Types.Type.GIFTS_STATE, response => Main.Instance.Session.GiftsManager.Init(response.GetExtension(GiftsStateResponse.Cmd)));
+			this.Add(BaseResponse.Types.Type.NEW_GIFT_WAS_DELIVERED, response => Main.Instance.Session.GiftsManager.ReceivedGift(response.GetExtension(NewGiftWasDeliveredResponse.Cmd)));
 		}
 
 		public void Add(BaseResponse.Types.Type type, Action<BaseResponse> process)

@@ -45,6 +45,7 @@ namespace Sh.Loading.Tasks
             Main.Instance.Audio.PlayMusic(MusicIds.MainTheme);
             // The travel map (points, opponents, passed points) comes with every load of the location.
             TravelMapCommand.GetTravelMap();
+            Main.Instance.Session.FriendsManager.RequestFriends();
             Logger.LogFormat("LoadLocationTask: location loaded after reload {0}", _reason);
             if (_reason == SceneController.ReloadReason.GameStart)
             {

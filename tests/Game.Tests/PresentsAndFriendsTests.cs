@@ -1,0 +1,228 @@
+using System.Collections.Generic;
+using System.Linq;
+using Facebook.Unity;
+using ServerStandIn;
+using Sh;
+using Sh.ServerInteraction;
+using Sh.UI.Windows;
+using Sh.UnityUI;
+using Sh.UnityUI.Dialogs.News.CustomNews;
+using UnityEngine;
+using UnityEngine.UI;
+using Welrevel.UnityUI;
+using Xunit;
+using RequestType = Sh.ServerInteraction.BaseRequest.Types.Type;
+using ResourceType = Sh.Settings.ResourceType;
+using Visibility = Sh.ServerInteraction.ReceievedPresentEntry.Types.VisibilityState;
+
+namespace Game.Tests
+{
+    /// <summary>Presents, friends and their gifts in a running game; the social SDK is signed in only inside a test.</summary>
+    [Collection("Engine")]
+    public class PresentsAndFriendsTests : IClassFixture<RunningGame>
+    {
+        private const int Friend = 2;
+        private readonly RunningGame _game;
+
+        public PresentsAndFriendsTests(RunningGame game)
+        {
+            _game = game;
+        }
+
+        private static PresentController Presents
+        {
+            get { return (PresentController)Main.Instance.Session.Presents; }
+        }
+
+        private static int Gold
+        {
+            get { return Sh.Game.Instance.Location.OurResources.Current[ResourceType.GOLD]; }
+        }
+
+        private T LastRequest<T>(RequestType type, Google.ProtocolBuffers.GeneratedExtensionLite<BaseRequest, T> extension)
+        {
+            return _game.Requests.Last(request => request.Type == type).GetExtension(extension);
+        }
+
+        private static Transform Child(Component gui, string name)
+        {
+            return gui.GetComponentsInChildren<Transform>(true).First(child => child.name == name);
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            for (System.Type type = owner.GetType(); ; type = type.BaseType)
+            {
+                var field = type.GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                if (field != null) return (T)field.GetValue(owner);
+            }
+        }
+
+        private static IPresentData Received(int entryId, int presentId, int notificationId)
+        {
+            var entry = new ReceievedPresentEntry(entryId, presentId, new CharacterWithClanInfo(new Character(Friend, "Sender")), Visibility.ONLY_RECIPIENT, GameTime.ServerTime, "hello");
+            var present = new PresentData(DataHelper.Presents.GetPresent(presentId).ToProto(), entry);
+            Presents.AddReceivedPresentFromNotification(present, notificationId);
+            return present;
+        }
+
+        [Theory]
+        [InlineData(Friend, true)]
+        [InlineData(1, false)]
+        public void APresentForGoldIsPaidSentThroughTheServerAndListedWithTheRecipientItAccepted(int recipient, bool listed)
+        {
+            IPresentData rose = DataHelper.Presents.GetPresent(SettingsPackage.PresentForGoldId);
+            Sh.Game.Instance.Location.OurResources.DeltaResources(rose.GetResourcesPrice());
+            int gold = Gold;
+
+            _game.Deliver(() => Presents.TryBuyOrSendPresent(rose, recipient, Visibility.ONLY_RECIPIENT, "for you"));
+
+            SendPresentRequest sent = LastRequest(RequestType.SEND_PRESENT, SendPresentRequest.Cmd);
+            Assert.Equal((rose.GetId(), recipient, "for you"), (sent.PresentId, sent.RecipientId, sent.Description));
+            Assert.Equal(gold - 100, Gold);
+            Assert.Equal(listed, Presents.GetReceivedPresents(recipient).Any(present => present.GetId() == rose.GetId() && present.GetDescription() == "for you"));
+        }
+
+        [Fact]
+        public void ThePurchaseDialogSendsTheCentredPresentForGoldOnceConfirmed()
+        {
+            PresentsPurchasePresenter.ShowDialog(new Profile(Friend));
+            var dialog = Object.FindObjectOfType<PresentsPurchaseDialog>();
+            var carousel = Field<PresentsPurchaseCarousel>(dialog, "_resourcesPresentsCarousel");
+            IPresentData rose = Assert.Single(carousel.GetDataList());
+            Assert.Equal(("Player 2", true), (Child(dialog, "recipientNameLabel").GetComponent<Text>().text, Field<Component>(Field<PresentsPurchaseTabs>(dialog, "_tabs"), "_realPurchasePresentsTab").gameObject.activeSelf));
+            // The carousel's snap to its centred present, which blank art never lays out, selects it.
+            var scroller = Field<Component>(carousel, "_scroller");
+            scroller.GetType().GetMethod("SelectElement", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(scroller, new object[] { rose });
+            Assert.Equal("LID.Presents.Rose", Child(dialog, "currentPresentNameLabel").GetComponent<Text>().text);
+
+            Child(dialog, "sendCurrentPresentButton").GetComponent<Button>().onClick.Invoke();
+            _game.Deliver(Object.FindObjectOfType<BuyForResourceDialog>().OnBuyClick);
+
+            SendPresentRequest sent = LastRequest(RequestType.SEND_PRESENT, SendPresentRequest.Cmd);
+            Assert.Equal((SettingsPackage.PresentForGoldId, Friend), (sent.PresentId, sent.RecipientId));
+            Assert.True(dialog == null);
+        }
+
+        [Fact]
+        public void AReceivedPresentOpensItsDescriptionAsViewedAndIsRemovedThroughTheServer()
+        {
+            IPresentData rose = Received(7, SettingsPackage.PresentForGoldId, 70);
+            Assert.True(Presents.IsNotViewedPresent(Sh.Game.Id, rose));
+
+            _game.Deliver(new PresentPresenter(rose, new Profile(Sh.Game.Id)).HandleOpenPresentDescription);
+            var dialog = Object.FindObjectOfType<PresentDescriptionDialog>();
+            Assert.Equal(("hello", "Sender"), (Child(dialog, "descriptionLabel").GetComponent<Text>().text, Child(dialog, "senderNameLabel").GetComponent<Text>().text));
+            Assert.Equal(70, LastRequest(RequestType.APPLY_NOTIFICATION, ApplyNotificationRequest.Cmd).NotificationId);
+            Assert.False(Presents.IsNotViewedPresent(Sh.Game.Id, rose));
+
+            Child(dialog, "removeButton").GetComponent<Button>().onClick.Invoke();
+            _game.Deliver(() => Child(Object.FindObjectOfType<SimpleDialog>(), "yesButton").GetComponent<Button>().onClick.Invoke());
+
+            Assert.Equal(7, LastRequest(RequestType.REMOVE_PRESENT, RemovePresentRequest.Cmd).EntryId);
+            Assert.DoesNotContain(rose, Presents.GetReceivedPresents(Sh.Game.Id));
+            Assert.True(dialog == null);
+        }
+
+        [Fact]
+        public void TheProfilePreviewGlowsForAnUnseenPresentAndOpensItsDescription()
+        {
+            IPresentData rose = Received(8, SettingsPackage.PresentForGoldId, 80);
+            var preview = Object.Instantiate(Resources.Load<PresentProfilePreview>("PresentProfilePreview"));
+
+            preview.Init(new PresentPresenter(rose, new Profile(Sh.Game.Id)));
+            Assert.True(Child(preview, "glow").gameObject.activeSelf);
+
+            _game.Deliver(Child(preview, "button").GetComponent<Button>().onClick.Invoke);
+            Assert.True(Main.Instance.GuiManager.HasDialog<PresentDescriptionDialog>());
+            Assert.False(Presents.IsNotViewedPresent(Sh.Game.Id, rose));
+            Main.Instance.GuiManager.CloseActiveDialogs();
+            Object.Destroy(preview.gameObject);
+        }
+
+        [Fact]
+        public void ThePresentNewsShowsItsSenderAndGivesItsRewardWhenClaimed()
+        {
+            var entry = new ReceievedPresentEntry(9, SettingsPackage.PresentForMoneyId, new CharacterWithClanInfo(new Character(Friend, "Sender")), Visibility.ALL_CHARACTERS, GameTime.ServerTime, "with love");
+            var content = Object.Instantiate(Resources.Load<PresentNewsMessageContent>("PresentNewsMessageContent"));
+            content.Refresh(new PresentNewsMessage(new Notification(90, GameTime.ServerTime), entry), message => ((PresentNewsMessage)message).CollectRewards());
+            Assert.Equal(("with love", "Sender"), (Child(content, "description").GetComponent<Text>().text, Child(content, "senderName").GetComponent<Text>().text));
+            int gold = Gold;
+
+            _game.Deliver(content.OnClaimReward);
+
+            Assert.Equal(gold + 30, Gold);
+            Assert.Equal(90, LastRequest(RequestType.APPLY_NOTIFICATION, ApplyNotificationRequest.Cmd).NotificationId);
+            Assert.True(Child(content, "rewardIsClaimedLabel").gameObject.activeSelf);
+            Object.Destroy(content.gameObject);
+        }
+
+        [Fact]
+        public void FriendsWhoPlayAreFoundThroughEveryPageOfTheSignedInSocialAccountAndTheServer()
+        {
+            Account played = AccountsManager.Instance.CurrentAccount;
+            AccountsManager.Instance.CurrentAccount = new Account(AccountType.FACEBOOK, "fb-me", null);
+            FB.LogInForTest("fb-me", Enumerable.Range(0, 60).Select(i => new KeyValuePair<string, bool>("fb-" + i, i != 3)), false);
+            lock (_game.Server.State) _game.Server.State.Accounts[AccountType.FACEBOOK] = "fb-55";
+            try
+            {
+                _game.Deliver(Main.Instance.Session.FriendsManager.RequestFriends);
+            }
+            finally
+            {
+                FB.LogOut();
+                AccountsManager.Instance.CurrentAccount = played;
+                lock (_game.Server.State) _game.Server.State.Accounts.Remove(AccountType.FACEBOOK);
+            }
+
+            Assert.Equal(59, LastRequest(RequestType.FIND_FRIENDS, FindFriendsRequest.Cmd).SocialIdsList.Count);
+            Assert.Equal("fb-55", Assert.Single(Main.Instance.Session.FriendsManager.Friends).SocialId);
+            Assert.True(Main.Instance.Session.FriendsManager.IsInitialized());
+        }
+
+        [Fact]
+        public void AGiftIsSentThroughTheSocialDialogAndAFriendsGiftIsTakenAsGold()
+        {
+            GiftsManager gifts = Main.Instance.Session.GiftsManager;
+            lock (_game.Server.State) _game.Server.State.InboundGifts[Friend] = 1;
+            FB.LogInForTest("fb-me", new KeyValuePair<string, bool>[0], true);
+            try
+            {
+                _game.Deliver(() => gifts.SendViaFacebook(new FindFriendsResponse.Types.SocialFriend(AccountType.FACEBOOK, "fb-2", new CharacterWithClanInfo(new Character(Friend, "Friend")))));
+            }
+            finally
+            {
+                FB.LogOut();
+            }
+            Assert.Equal(Friend, LastRequest(RequestType.SEND_FRIEND_GIFT, SendFriendGiftRequest.Cmd).GameId);
+            Assert.Equal(1, gifts.SentGiftsCount);
+            int gold = Gold;
+
+            _game.Deliver(() => gifts.TakeGift(Assert.Single(gifts.ReceivedGifts)));
+
+            Assert.Equal(gold + 20, Gold);
+            Assert.Empty(gifts.ReceivedGifts);
+            Assert.Equal(PlayerState.GiftTakesPerInterval - 1, gifts.LeastTakeAmount);
+        }
+
+        private sealed class Profile : IProfilePresentsData
+        {
+            private readonly CharacterWithClanInfo _recipient;
+
+            public Profile(int id)
+            {
+                _recipient = new CharacterWithClanInfo(new Character(id, "Player " + id));
+            }
+
+            public CharacterWithClanInfo GetRecipient() { return _recipient; }
+
+            public bool IsOurProfile() { return _recipient.Character.Id == Sh.Game.Id; }
+
+            public bool IsRemovePresentButtonVisible() { return IsOurProfile(); }
+
+            public List<int> GetAvailableGroups() { return new List<int> { SettingsPackage.PresentsGroupId }; }
+
+            public bool CheckSendRestrictions(IPresentData present) { return true; }
+        }
+    }
+}
