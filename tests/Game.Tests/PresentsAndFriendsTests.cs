@@ -86,6 +86,8 @@ namespace Game.Tests
         [Fact]
         public void ThePurchaseDialogSendsTheCentredPresentForGoldOnceConfirmed()
         {
+            Sh.Game.Instance.Location.OurResources.DeltaResources(DataHelper.Presents.GetPresent(SettingsPackage.PresentForGoldId).GetResourcesPrice());
+            int sends = _game.Requests.Count(request => request.Type == RequestType.SEND_PRESENT);
             PresentsPurchasePresenter.ShowDialog(new Profile(Friend));
             var dialog = Object.FindObjectOfType<PresentsPurchaseDialog>();
             var carousel = Field<PresentsPurchaseCarousel>(dialog, "_resourcesPresentsCarousel");
@@ -99,6 +101,7 @@ namespace Game.Tests
             Child(dialog, "sendCurrentPresentButton").GetComponent<Button>().onClick.Invoke();
             _game.Deliver(Object.FindObjectOfType<BuyForResourceDialog>().OnBuyClick);
 
+            Assert.Equal(sends + 1, _game.Requests.Count(request => request.Type == RequestType.SEND_PRESENT));
             SendPresentRequest sent = LastRequest(RequestType.SEND_PRESENT, SendPresentRequest.Cmd);
             Assert.Equal((SettingsPackage.PresentForGoldId, Friend), (sent.PresentId, sent.RecipientId));
             Assert.True(dialog == null);
@@ -195,7 +198,8 @@ namespace Game.Tests
                 FB.LogOut();
             }
             Assert.Equal(Friend, LastRequest(RequestType.SEND_FRIEND_GIFT, SendFriendGiftRequest.Cmd).GameId);
-            Assert.Equal(1, gifts.SentGiftsCount);
+            Assert.True(gifts.IsGiftSentOrSendingTo(Friend));
+            lock (_game.Server.State) Assert.Equal(_game.Server.State.SentGifts.Count, gifts.SentGiftsCount);
             int gold = Gold;
 
             _game.Deliver(() => gifts.TakeGift(Assert.Single(gifts.ReceivedGifts)));
@@ -203,6 +207,39 @@ namespace Game.Tests
             Assert.Equal(gold + 20, Gold);
             Assert.Empty(gifts.ReceivedGifts);
             Assert.Equal(PlayerState.GiftTakesPerInterval - 1, gifts.LeastTakeAmount);
+        }
+
+        /// <summary>A present with a lifetime is listed only while it lasts (the ring lasts a day).</summary>
+        [Theory]
+        [InlineData(60, true)]
+        [InlineData(24 * 60 * 60, false)]
+        public void ReceivedPresentsAreListedOnlyWithinTheirLifetime(int secondsAgo, bool listed)
+        {
+            var entry = new ReceievedPresentEntry(11, SettingsPackage.PresentForMoneyId, null, Visibility.ALL_CHARACTERS, GameTime.ServerTime - secondsAgo);
+            Presents.SetReceivedPresents(3, new[] { new PresentData(DataHelper.Presents.GetPresent(SettingsPackage.PresentForMoneyId).ToProto(), entry) });
+
+            Assert.Equal(listed ? 1 : 0, Presents.GetReceivedPresents(3).Count());
+        }
+
+        /// <summary>A gift goes to the server only once the social dialog is confirmed, and once a friend an interval.</summary>
+        [Theory]
+        [InlineData(false, 4, 1)]
+        [InlineData(true, 5, 2)]
+        public void AGiftIsSentOnceAFriendAndOnlyThroughAConfirmedSocialDialog(bool confirm, int friend, int tries)
+        {
+            var socialFriend = new FindFriendsResponse.Types.SocialFriend(AccountType.FACEBOOK, "fb-" + friend, new CharacterWithClanInfo(new Character(friend, "Friend")));
+            FB.LogInForTest("fb-me", new KeyValuePair<string, bool>[0], confirm);
+            try
+            {
+                for (int i = 0; i < tries; i++) _game.Deliver(() => Main.Instance.Session.GiftsManager.SendViaFacebook(socialFriend));
+            }
+            finally
+            {
+                FB.LogOut();
+            }
+
+            Assert.Equal(confirm ? 1 : 0, _game.Requests.Count(request => request.Type == RequestType.SEND_FRIEND_GIFT && request.GetExtension(SendFriendGiftRequest.Cmd).GameId == friend));
+            Assert.False(Main.Instance.Session.GiftsManager.IsGiftSendingTo(friend));
         }
 
         private sealed class Profile : IProfilePresentsData
