@@ -142,6 +142,11 @@ namespace ServerStandIn
                 case RequestType.OPEN_PERIODIC_CHEST:
                 case RequestType.OPEN_ADS_CHEST:
                     return OpenChest(request);
+                case RequestType.SEND_PRESENT:
+                    return SendPresent(request);
+                case RequestType.REMOVE_PRESENT:
+                    RemovePresentRequest removed = request.GetExtension(RemovePresentRequest.Cmd);
+                    return Plain(removed != null && removed.EntryId > 0 ? ResponseType.STATUS : ResponseType.ERROR, number);
                 default:
                     return Plain(ResponseType.ERROR, number);
             }
@@ -211,6 +216,18 @@ namespace ServerStandIn
             }
             _state.GiftTakesLeft--;
             return GiftsState(request.Number);
+        }
+
+        /// <summary>A present of the settings goes to another player; any other is reported unavailable.</summary>
+        private BaseResponse SendPresent(BaseRequest request)
+        {
+            SendPresentRequest data = request.GetExtension(SendPresentRequest.Cmd);
+            if (data == null)
+            {
+                return Plain(ResponseType.ERROR, request.Number);
+            }
+            bool sent = data.RecipientId != _state.CharacterId && SettingsPackage.Build().PresentsSettings.GroupsList.Any(group => group.PresentsList.Any(present => present.Id == data.PresentId));
+            return Extended(ResponseType.STATUS, request.Number, SendPresentResultResponse.Cmd, new SendPresentResultResponse(sent, sent ? null : new[] { data.PresentId }));
         }
 
         private BaseResponse GiftsState(int number)
