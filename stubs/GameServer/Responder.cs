@@ -298,9 +298,16 @@ namespace ServerStandIn
             List<TravelMapResponse.Types.PvpPoint> pvp = new List<TravelMapResponse.Types.PvpPoint>();
             foreach (int pointId in _state.PvpOpponents.Keys)
             {
-                pvp.Add(new TravelMapResponse.Types.PvpPoint(pointId, new CharacterWithClanInfo()));
+                pvp.Add(new TravelMapResponse.Types.PvpPoint(pointId, Opponent(pointId)));
             }
             return Extended(ResponseType.TRAVEL_MAP, number, TravelMapResponse.Cmd, new TravelMapResponse(null, pve, pvp));
+        }
+
+        /// <summary>The opponent placed on a PvP point: named and levelled by its id.</summary>
+        private CharacterWithClanInfo Opponent(int pointId)
+        {
+            int id = _state.PvpOpponents[pointId];
+            return new CharacterWithClanInfo(new Character(id, "Opponent " + id, level: id));
         }
 
         /// <summary>GET_PVP_POINT_INFO describes the point; CHANGE_PVP_OPPONENT first places a new opponent there.</summary>
@@ -315,7 +322,7 @@ namespace ServerStandIn
             {
                 _state.ChangeOpponent(data.PointId);
             }
-            PvpPointInfo info = new PvpPointInfo(data.PointId, new CharacterWithClanInfo());
+            PvpPointInfo info = new PvpPointInfo(data.PointId, Opponent(data.PointId));
             return Extended(ResponseType.PVP_POINT_INFO, request.Number, PvpPointInfoResponse.Cmd, new PvpPointInfoResponse(info));
         }
 
