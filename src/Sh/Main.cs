@@ -25,9 +25,10 @@ namespace Sh
 		private const float UserInactivityTimeout = 15f * 60f;
 
 		/// <summary>
-		/// Where the registry of GUI templates is loaded from when the scene left it unassigned.
+		/// Where the registry of GUI templates and the sprite storages are loaded from when the scene left them unassigned.
 		/// </summary>
 		private const string GuiFactoryPath = "Prefabs/Gui/GuiFactory";
+		private const string SpriteStoragesPath = "Prefabs/Gui/SpriteStorages";
 
 		[SerializeField] private MaterialsCollection _materialsCollection;
 		[SerializeField] private SpriteStoragesCollection _spriteStorages;
@@ -80,7 +81,7 @@ namespace Sh
 			DontDestroyOnLoad(gameObject);
 
 			_materialsCollection = GetOrAddComponent(_materialsCollection);
-			_spriteStorages = GetOrAddComponent(_spriteStorages);
+			_spriteStorages = _spriteStorages ?? Instantiate(Resources.Load<SpriteStoragesCollection>(SpriteStoragesPath), transform);
 			_inputModuleImpl = GetOrAddComponent(_inputModuleImpl);
 
 			gameObject.AddComponent<ServerConnector>();

@@ -293,7 +293,7 @@ namespace ServerStandIn
             List<TravelMapResponse.Types.PvePoint> pve = new List<TravelMapResponse.Types.PvePoint>();
             foreach (int pointId in _state.PvePoints)
             {
-                pve.Add(new TravelMapResponse.Types.PvePoint(pointId));
+                pve.Add(new TravelMapResponse.Types.PvePoint(pointId, null, new[] { new BattleObject(pointId * 10, BattleObject.Types.Side.DEFENDER, new UnitEntry(id: pointId * 10)) }));
             }
             List<TravelMapResponse.Types.PvpPoint> pvp = new List<TravelMapResponse.Types.PvpPoint>();
             foreach (int pointId in _state.PvpOpponents.Keys)

@@ -25,11 +25,12 @@ namespace ServerStandIn
                 resources: new[] { Resource(ResourceType.GOLD, "LID.Resources.Gold"), Resource(ResourceType.FOOD, "LID.Resources.Food"), Resource(ResourceType.DIAMOND, "LID.Resources.Diamond") },
                 rooms: new[] { new Room(ThroneRoomId, 1, 1, RoomType.THRONE), new Room(StorageRoomId, 1, 1, RoomType.STORAGE), new Room(BarracksRoomId, 1, 1, RoomType.BARRACKS) },
                 throneRoom: new[] { new ThroneRoomArticle(1, Amounts(1000, 500, 100), null, new[] { new ThroneRoomArticle.Types.RoomCount(StorageRoomId, 1), new ThroneRoomArticle.Types.RoomCount(BarracksRoomId, 1) }) },
-                travelMap: new[] { new TravelZone(1, TravelZone.Types.ZoneType.DEFAULT, "LID.Zones.First", null, new[] { Point(1, PointType.PVE, 0), Point(2, PointType.PVE, 10), Point(101, PointType.PVP, 20) }) },
+                travelMap: new[] { new TravelZone(1, TravelZone.Types.ZoneType.DEFAULT, "LID.Zones.First", null, new[] { Point(1, PointType.PVE, 0), Point(2, PointType.PVE, 10), Point(3, PointType.FESTIVAL, 15), Point(101, PointType.PVP, 20) }) },
                 equipmentTiers: new[] { new EquipmentTier(1, "sword", WeaponRole.UNKNOWN_ROLE, "LID.Tiers.Sword") },
                 equipments: new[] { new Equipment(1, Equipment.Types.EquipmentType.WEAPON_EQUIPMENT, "sword", Sh.Settings.Rarity.COMMON) },
                 defaultEquipments: new[] { new Equipment(2, Equipment.Types.EquipmentType.ARMOR_EQUIPMENT, "sword", Sh.Settings.Rarity.COMMON) },
                 abilities: new[] { new Ability(1, Ability.Types.Type.DEFAULT_ATTACK, useChance: 1f, cooldown: 1f, distance: 1.5f) },
+                hiddenStatsSettings: new HiddenStatsSettings(UnitStat.FIGHTER, new[] { new HiddenStatsSettings.Types.HiddenStatValues(10, power: 25) }),
                 unitStats: new[] { new UnitStatDescription(UnitStat.FIGHTER, "fighter", "LID.Stats.Fighter"), new UnitStatDescription(UnitStat.HEALTH, "health", "LID.Stats.Health") },
                 chests: new[] { new Chest(1, "LID.Chests.Wooden", "wooden", null, ChestRewardPackId) },
                 rewardPacks: new[] { new ReusableRewardPack(ChestRewardPackId, new RewardPack(new[] { new RewardElement(Gold(50)) })) },
@@ -68,7 +69,7 @@ namespace ServerStandIn
 
         private static TravelPoint Point(int id, PointType type, float x)
         {
-            return new TravelPoint(id, type, "LID.Points." + id, null, 5, false, null, new[] { new TravelPoint.Types.Waypoint(x, 0f, 0f) });
+            return new TravelPoint(id, type, "LID.Points." + id, "icon_" + id, 5, false, null, new[] { new TravelPoint.Types.Waypoint(x, 0f, 0f) });
         }
 
         private static Reward Gold(int amount)

@@ -1,15 +1,26 @@
+using System;
+using System.Collections.Generic;
 using System.Linq;
+using Scripts.UnityUI.Dialogs;
 using Sh;
-using Sh.LocationState;
+using Sh.BattleMap;
+using Sh.ServerInteraction;
+using Sh.ServerInteraction.Commands;
 using Sh.UI.BattleMap;
 using Sh.UnityUI;
+using Sh.UnityUI.Dialogs;
+using Sh.UnityUI.Dialogs.Components;
 using Sh.UnityUI.Screens;
+using Sh.UnityUI.Screens.BattleMap;
 using Sh.UnityUI.Screens.MainScreen;
+using Sh.UnityUI.Tooltips;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 namespace Game.Tests
 {
+    /// <summary>One running game; each test opens the battle map from the main screen and leaves it by the back key.</summary>
     [Collection("Engine")]
     public class BattleMapTests : IClassFixture<RunningGame>
     {
@@ -27,16 +38,124 @@ namespace Game.Tests
             return Main.Instance.ScreenManager.GetScreen<BattleMapScreen>();
         }
 
+        private static void Leave()
+        {
+            Main.Instance.GuiManager.CloseActiveDialogs();
+            Main.Instance.ScreenManager.GetScreen<BattleMapScreen>().HandleBack();
+            EngineLoop.RunFrame(0.02f);
+        }
+
+        private static string[] Texts(Component root)
+        {
+            return root.GetComponentsInChildren<Text>(true).Select(text => text.text).ToArray();
+        }
+
         [Fact]
-        public void TheGlobalMapShowsAZoneViewForEachTravelZoneAndAZoneShowsItsPoints()
+        public void TheGlobalMapShowsItsZonesAndAZoneMapShowsItsPointsUntilBack()
         {
             BattleMapScreen screen = OpenGlobalMap();
-            ZoneView zone = screen.GetComponentsInChildren<ZoneView>().First();
-            Main.Instance.TravelMap.ShowZoneMap(1);
+            Assert.Equal(new[] { "CrusadeZone", "TourneyZone", "zone_1" }, screen.GetComponentsInChildren<ZoneView>().Select(view => view.name).OrderBy(n => n).ToArray());
+
+            screen.OnZoneClicked(1);
             EngineLoop.RunFrame(0.02f);
-            string[] points = screen.GetComponentsInChildren<TravelPointView>().Select(view => view.name).OrderBy(n => n).ToArray();
-            Assert.Equal(new[] { "TravelPoint1", "TravelPoint101", "TravelPoint2" }, points);
-            screen.HandleBack();
+            Assert.Empty(screen.GetComponentsInChildren<ZoneView>());
+            Assert.Equal(new[] { "TravelPoint1", "TravelPoint101", "TravelPoint2", "TravelPoint3" }, screen.GetComponentsInChildren<TravelPointView>().Select(view => view.name).OrderBy(n => n).ToArray());
+
+            screen.BackToGlobalMap();
+            EngineLoop.RunFrame(0.02f);
+            Assert.Empty(screen.GetComponentsInChildren<TravelPointView>());
+            Assert.Equal(3, screen.GetComponentsInChildren<ZoneView>().Length);
+            Leave();
+        }
+
+        [Fact]
+        public void ATravelZoneViewCountsItsPassedPveAndItsPvpPointsFromTheTravelMap()
+        {
+            Localization.Load(new Dictionary<string, string> { { "LID.TravelMap.PointCompleted", "passed {0}" }, { "LID.TravelMap.PvPEnemys", "{0} enemies" } });
+            BattleMapScreen screen = OpenGlobalMap();
+            Main.Instance.TravelMap.Init(new TravelMapResponse(null, null, null, new[] { 1 }));
+            Assert.Equal(new[] { "LID.Zones.First", "LID.Zones.First", "passed 1/2" }, Texts(ZoneOne(screen)));
+
+            bool received = false;
+            Action onTravelMap = () => received = true;
+            TravelMapCommand.OnTravelMapDataInitialized += onTravelMap;
+            TravelMapCommand.GetTravelMap();
+            _game.RunUntil(() => received, "the travel map");
+            TravelMapCommand.OnTravelMapDataInitialized -= onTravelMap;
+            Assert.Equal(new[] { "LID.Zones.First", "LID.Zones.First", "passed 0/2", "1 enemies" }, Texts(ZoneOne(screen)));
+            Localization.Load(new Dictionary<string, string>());
+            Leave();
+        }
+
+        private static ZoneView ZoneOne(BattleMapScreen screen)
+        {
+            return screen.GetComponentsInChildren<ZoneView>().Single(view => view.name == "zone_1");
+        }
+
+        [Theory]
+        [InlineData(1)]
+        [InlineData(3)]
+        public void SelectingAPveOrFestivalPointOpensItsTravelInfoWithItsMobs(int pointId)
+        {
+            OpenGlobalMap();
+            Main.Instance.TravelMap.ShowZoneMapPoint(1, pointId);
+            TravelInfoDialog dialog = null;
+            Assert.True(Main.Instance.GuiManager.TryPerformActionOnActiveDialog<TravelInfoDialog>(d => dialog = d));
+            Assert.Contains("LID.Points." + pointId, Texts(dialog));
+            Assert.Equal(new[] { "Enemy" + pointId * 10 }, dialog.GetComponentsInChildren<EnemySlot>().Select(slot => slot.name).ToArray());
+            Leave();
+        }
+
+        [Fact]
+        public void SelectingAPvpPointAsksForItsOpponentAndShowsIt()
+        {
+            BattleMapScreen screen = OpenGlobalMap();
+            screen.OnZoneClicked(1);
+            _game.Deliver(() => screen.OnPointClicked(Sh.DataHelper.GetTravelPointById(101)));
+            Assert.Equal(101, _game.Requests.Last(request => request.Type == BaseRequest.Types.Type.GET_PVP_POINT_INFO).GetExtension(TravelPointRequest.Cmd).PointId);
+            PvpTravelPointTooltip tooltip = UnityEngine.Object.FindObjectOfType<PvpTravelPointTooltip>();
+            Assert.Contains("Opponent " + _game.Server.State.PvpOpponents[101], Texts(tooltip));
+            Leave();
+        }
+
+        [Fact]
+        public void TheGlobalMapShowsTheDefaultIslandAndADisabledCrusadeShipWithoutCrusades()
+        {
+            OpenGlobalMap();
+            GlobalMapView map = Sh.Game.Instance.Location.BattleMapViews.ShowGlobalMap();
+            Assert.True(map.island.defaultIslandObjects.All(island => island.activeSelf));
+            Assert.True(map.island.festivalIslandObjects.All(island => !island.activeSelf));
+            Transform ship = map.transform.Find("Ship");
+            EngineLoop.RunFrame(0.02f);
+            Assert.False(ship.Find("kraken").gameObject.activeSelf);
+            Assert.False(ship.Find("cannons").GetComponent<Animator>().enabled);
+            Leave();
+        }
+
+        [Fact]
+        public void ADuelsTravelInfoSumsTheInitiatorsPowerAndGoStartsTheBattle()
+        {
+            UnitEntry unit = new UnitEntry(new[] { new Sh.Settings.UnitStatValue(Sh.Settings.UnitStat.FIGHTER, 10) });
+            bool started = false;
+            TravelInfoDialog dialog = Main.Instance.GuiManager.ShowDialog<TravelInfoDialog>();
+            dialog.InitDuel(new DuelBidInfoResponse(new[] { unit, unit }), () => started = true);
+            Assert.Contains("50", Texts(dialog));
+            dialog.OnGoClick();
+            Assert.True(started);
+            Assert.False(Main.Instance.GuiManager.HasDialog<TravelInfoDialog>());
+        }
+
+        [Theory]
+        [InlineData("", "LID.PveMobDescription.Default")]
+        [InlineData("LID.Mobs.Orc", "LID.Mobs.Orc")]
+        public void APveMobDescriptionShowsTheMobsClassAndDescription(string description, string shown)
+        {
+            PveMobDescription dialog = Main.Instance.GuiManager.ShowDialog<PveMobDescription>();
+            dialog.Init(new BattleObject(7, BattleObject.Types.Side.DEFENDER), new Sh.Settings.BattleClass(description: "LID.Classes.Tank"), description);
+            Assert.Contains("LID.Classes.Tank", Texts(dialog));
+            Assert.Contains(shown, Texts(dialog));
+            dialog.OnClick();
+            Assert.False(Main.Instance.GuiManager.HasDialog<PveMobDescription>());
         }
     }
 }
