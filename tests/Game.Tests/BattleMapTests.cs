@@ -76,15 +76,36 @@ namespace Game.Tests
             Main.Instance.TravelMap.Init(new TravelMapResponse(null, null, null, new[] { 1 }));
             Assert.Equal(new[] { "LID.Zones.First", "LID.Zones.First", "passed 1/2" }, Texts(ZoneOne(screen)));
 
+            ReloadTravelMap();
+            Assert.Equal(new[] { "LID.Zones.First", "LID.Zones.First", "passed 0/2", "1 enemies" }, Texts(ZoneOne(screen)));
+            Localization.Load(new Dictionary<string, string>());
+            Leave();
+        }
+
+        /// <summary>A passed PvE point and a PvP point without an opponent say so instead of opening their travel info.</summary>
+        [Theory]
+        [InlineData(1, "LID.PveCompleted")]
+        [InlineData(101, "LID.TravelMap.PointUnavailable")]
+        public void APassedPveOrAnEmptyPvpPointOpensNothing(int pointId, string message)
+        {
+            OpenGlobalMap();
+            Main.Instance.TravelMap.Init(new TravelMapResponse(null, null, null, new[] { 1 }));
+            Main.Instance.TravelMap.ShowZoneMapPoint(1, pointId);
+            Assert.Contains(message, Texts((Component)Main.Instance.GuiManager));
+            Assert.False(Main.Instance.GuiManager.HasDialog<TravelInfoDialog>());
+            Assert.Null(UnityEngine.Object.FindObjectOfType<PvpTravelPointTooltip>());
+            ReloadTravelMap();
+            Leave();
+        }
+
+        private void ReloadTravelMap()
+        {
             bool received = false;
             Action onTravelMap = () => received = true;
             TravelMapCommand.OnTravelMapDataInitialized += onTravelMap;
             TravelMapCommand.GetTravelMap();
             _game.RunUntil(() => received, "the travel map");
             TravelMapCommand.OnTravelMapDataInitialized -= onTravelMap;
-            Assert.Equal(new[] { "LID.Zones.First", "LID.Zones.First", "passed 0/2", "1 enemies" }, Texts(ZoneOne(screen)));
-            Localization.Load(new Dictionary<string, string>());
-            Leave();
         }
 
         private static ZoneView ZoneOne(BattleMapScreen screen)
