@@ -26,10 +26,9 @@ namespace Sh
 		private const float UserInactivityTimeout = 15f * 60f;
 
 		/// <summary>
-		/// Where the registry of GUI templates and the sprite storages are loaded from when the scene left them unassigned.
+		/// Where the registry of GUI templates is loaded from when the scene left it unassigned.
 		/// </summary>
 		private const string GuiFactoryPath = "Prefabs/Gui/GuiFactory";
-		private const string SpriteStoragesPath = "Prefabs/Gui/SpriteStorages";
 
 		/// <summary>
 		/// Where the sprite and template storages are loaded from when the scene left them unassigned.
