@@ -29,6 +29,8 @@ namespace Sh
 		/// </summary>
 		private const string GuiFactoryPath = "Prefabs/Gui/GuiFactory";
 
+		private const string SpriteStoragesPath = "Prefabs/SpriteStorages";
+
 		[SerializeField] private MaterialsCollection _materialsCollection;
 		[SerializeField] private SpriteStoragesCollection _spriteStorages;
 		[SerializeField] private StandaloneInputModuleImpl _inputModuleImpl;
@@ -80,7 +82,8 @@ namespace Sh
 			DontDestroyOnLoad(gameObject);
 
 			_materialsCollection = GetOrAddComponent(_materialsCollection);
-			_spriteStorages = GetOrAddComponent(_spriteStorages);
+			// The scene's sprite storages, from their prefab when the scene left them unassigned.
+			_spriteStorages = _spriteStorages ?? Instantiate(Resources.Load<SpriteStoragesCollection>(SpriteStoragesPath), transform);
 			_inputModuleImpl = GetOrAddComponent(_inputModuleImpl);
 
 			gameObject.AddComponent<ServerConnector>();

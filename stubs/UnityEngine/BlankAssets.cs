@@ -111,13 +111,21 @@ namespace UnityEngine
             }
             if (typeof(Component).IsAssignableFrom(type))
             {
+                if (type.IsAbstract && type.Assembly != typeof(Object).Assembly)
+                {
+                    // A field of an abstract game script holds the one script that derives from it.
+                    Type[] scripts = Array.FindAll(type.Assembly.GetTypes(), t => !t.IsAbstract && type.IsAssignableFrom(t));
+                    type = scripts.Length == 1 ? scripts[0] : type;
+                }
                 if (type.IsAbstract || depth >= MaxDepth)
                 {
                     return null;
                 }
                 // A prefab's field of a game script type points at another prefab, as a scene's
-                // templates do; engine components (texts, images, buttons) are its own children.
-                if (isPrefab || owner is null || (owner.m_IsAsset && type.Assembly != typeof(Object).Assembly))
+                // templates do; engine components (texts, images, buttons) and the game's UI
+                // components (a scroll rect of its own) are its own children.
+                if (isPrefab || owner is null || (owner.m_IsAsset && type.Assembly != typeof(Object).Assembly
+                    && !typeof(EventSystems.UIBehaviour).IsAssignableFrom(type)))
                 {
                     return SharedPrefab(type);
                 }

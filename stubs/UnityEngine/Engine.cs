@@ -54,6 +54,8 @@ namespace UnityEngine
 
         internal static void Reparent(Transform t, Transform parent)
         {
+            UI.LayoutRebuilder.MarkParentLayout(t.m_Parent);
+            UI.LayoutRebuilder.MarkParentLayout(parent);
             RemoveRef(Siblings(t), t);
             t.m_Parent = parent;
             if (!(parent is null))

@@ -91,6 +91,7 @@ namespace UnityEngine
             }
             m_ActiveSelf = value;
             Engine.RefreshHierarchy(m_Transform);
+            UI.LayoutRebuilder.MarkParentLayout(m_Transform.parent);
         }
 
         public T AddComponent<T>() where T : Component

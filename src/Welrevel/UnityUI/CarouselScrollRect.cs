@@ -755,6 +755,7 @@ namespace Welrevel.UnityUI
             var nextItem = RestoreOrCreateElement(index);
 
             nextItem.transform.SetParent(content, false);
+            InitElement(nextItem.transform, index);
 
             return nextItem.GetComponent<RectTransform>();
         }

@@ -25,6 +25,15 @@ namespace UnityEngine.UI
             }
         }
 
+        /// <summary>A child added to, taken from, shown or hidden in a layout group marks the group at once, as the engine reports it.</summary>
+        internal static void MarkParentLayout(Transform parent)
+        {
+            if (parent is RectTransform rect && rect.GetComponent<ILayoutGroup>() != null)
+            {
+                MarkLayoutForRebuild(rect);
+            }
+        }
+
         public static void ForceRebuildLayoutImmediate(RectTransform layoutRoot)
         {
             if (layoutRoot == null || !layoutRoot.gameObject.activeInHierarchy)
