@@ -128,8 +128,10 @@ namespace UnityEngine
                     return null;
                 }
                 // A prefab's field of a game script type points at another prefab, as a scene's
-                // templates do; engine components (texts, images, buttons) are its own children.
-                if (isPrefab || owner is null || (owner.m_IsAsset && type.Assembly != typeof(Object).Assembly))
+                // templates do; engine components (texts, images, buttons) and the game's UI
+                // components (a scroll rect of its own) are its own children.
+                if (isPrefab || owner is null || (owner.m_IsAsset && type.Assembly != typeof(Object).Assembly
+                    && !typeof(EventSystems.UIBehaviour).IsAssignableFrom(type)))
                 {
                     return SharedPrefab(type);
                 }
