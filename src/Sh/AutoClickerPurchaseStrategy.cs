@@ -10,5 +10,11 @@ namespace Sh
         private AutoClickerPurchaseStrategy()
         {
         }
+
+        public void SendPurchase(IShopGoodEntity shopGood)
+        {
+            // Goods of the normal shop: the server is told as of any other good there.
+            NormalPurchaseStrategy.Instance.SendPurchase(shopGood);
+        }
     }
 }

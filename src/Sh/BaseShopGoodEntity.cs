@@ -62,7 +62,8 @@ namespace Sh
 
         /// <summary>
         /// Buys the good: a good with an info dialog of its own opens it instead; one with a real-money
-        /// price goes to the store; others take their price off the location and run their purchase action.
+        /// price goes to the store; others take their price off the location and run their purchase action, or
+        /// tell the server through their shop's purchase strategy.
         /// </summary>
         public void TryPurchase()
         {
@@ -97,6 +98,10 @@ namespace Sh
             if (action != null)
             {
                 action.SendPurchaseToServer();
+            }
+            else if (shop != null && shop.CreatePurchaseStrategy(ShopGood) != null)
+            {
+                shop.CreatePurchaseStrategy(ShopGood).SendPurchase(this);
             }
 
             if (shop != null)

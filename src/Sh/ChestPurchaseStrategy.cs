@@ -12,5 +12,10 @@ namespace Sh
         {
             _inner = inner;
         }
+
+        public void SendPurchase(IShopGoodEntity shopGood)
+        {
+            _inner.SendPurchase(shopGood);
+        }
     }
 }

@@ -10,5 +10,10 @@ namespace Sh
         private CrusadePurchaseStrategy()
         {
         }
+
+        public void SendPurchase(IShopGoodEntity shopGood)
+        {
+            ServerInteraction.ShopCommands.SendBuyShopGood(ServerInteraction.BaseRequest.Types.Type.BUY_CRUSADE_SHOP_GOOD, shopGood);
+        }
     }
 }

@@ -11,5 +11,10 @@ namespace Sh
         {
             _shop = shop;
         }
+
+        public void SendPurchase(IShopGoodEntity shopGood)
+        {
+            ServerInteraction.ShopCommands.SendBuyShopGood(ServerInteraction.BaseRequest.Types.Type.BUY_FESTIVAL_SHOP_GOOD, shopGood);
+        }
     }
 }

@@ -6,5 +6,9 @@ namespace Sh
     /// </summary>
     public interface IPurchaseStrategy
     {
+        /// <summary>
+        /// Tells the server that the good was bought for its price in resources.
+        /// </summary>
+        void SendPurchase(IShopGoodEntity shopGood);
     }
 }

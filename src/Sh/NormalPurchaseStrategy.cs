@@ -10,5 +10,10 @@ namespace Sh
         private NormalPurchaseStrategy()
         {
         }
+
+        public void SendPurchase(IShopGoodEntity shopGood)
+        {
+            ServerInteraction.ShopCommands.SendBuyShopGood(ServerInteraction.BaseRequest.Types.Type.BUY_SHOP_GOOD, shopGood);
+        }
     }
 }

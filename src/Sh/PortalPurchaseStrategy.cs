@@ -10,5 +10,10 @@ namespace Sh
         private PortalPurchaseStrategy()
         {
         }
+
+        public void SendPurchase(IShopGoodEntity shopGood)
+        {
+            ServerInteraction.ShopCommands.SendBuyShopGood(ServerInteraction.BaseRequest.Types.Type.BUY_PORTAL_SHOP_GOOD, shopGood);
+        }
     }
 }

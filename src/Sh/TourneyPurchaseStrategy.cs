@@ -11,5 +11,10 @@ namespace Sh
         private TourneyPurchaseStrategy()
         {
         }
+
+        public void SendPurchase(IShopGoodEntity shopGood)
+        {
+            ServerInteraction.Commands.TourneyCommands.SendBuyShopGood(shopGood.GetId().AsInt());
+        }
     }
 }

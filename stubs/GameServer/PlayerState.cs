@@ -108,7 +108,20 @@ namespace ServerStandIn
             return true;
         }
 
-        private int NextOpponent()
+        /// <summary>The name the state keeps a resource of the settings under.</summary>
+        public static string NameOf(Sh.Settings.ResourceType type)
+        {
+            return type == Sh.Settings.ResourceType.GOLD ? Gold : type == Sh.Settings.ResourceType.DIAMOND ? Diamonds : type.ToString().ToLowerInvariant();
+        }
+
+        public int Amount(Sh.Settings.ResourceType type)
+        {
+            int have;
+            Resources.TryGetValue(NameOf(type), out have);
+            return have;
+        }
+
+                private int NextOpponent()
         {
             return _nextOpponent++;
         }

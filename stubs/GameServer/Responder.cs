@@ -1,6 +1,7 @@
 // The game server stand-in: computes the BaseResponse for each request type from the request and the player's state.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Google.ProtocolBuffers;
 using Sh.ServerInteraction;
 using RequestType = Sh.ServerInteraction.BaseRequest.Types.Type;
@@ -126,7 +127,6 @@ namespace ServerStandIn
                     return Extended(ResponseType.TOURNEY_SEASONS_HISTORY, number, TourneySeasonsHistoryResponse.Cmd, new TourneySeasonsHistoryResponse());
                 case RequestType.GET_TOURNEY_SHOP:
                 case RequestType.UPDATE_TOURNEY_SHOP_REPLACEABLE_GOODS:
-                case RequestType.BUY_TOURNEY_SHOP_GOOD:
                     return Extended(ResponseType.TOURNEY_SHOP, number, TourneyShopResponse.Cmd, new TourneyShopResponse(new TourneyShopEntry()));
                 case RequestType.ATTACK_TOURNEY_PARTICIPANT:
                     // No response type names a tourney battle; the request's own delegate reads the extension.
@@ -137,9 +137,37 @@ namespace ServerStandIn
                     return SendFriendGift(request);
                 case RequestType.TAKE_FRIEND_GIFT:
                     return TakeFriendGift(request);
+                case RequestType.BUY_SHOP_GOOD:
+                case RequestType.BUY_PORTAL_SHOP_GOOD:
+                case RequestType.BUY_TOURNEY_SHOP_GOOD:
+                    return !BuyShopGood(request) ? Plain(ResponseType.ERROR, number) : request.Type != RequestType.BUY_TOURNEY_SHOP_GOOD ? Plain(ResponseType.STATUS, number)
+                        : Extended(ResponseType.TOURNEY_SHOP, number, TourneyShopResponse.Cmd, new TourneyShopResponse(new TourneyShopEntry()));
                 default:
                     return Plain(ResponseType.ERROR, number);
             }
+        }
+
+        /// <summary>Takes the good's price of the settings and gives its resource rewards; refused when the player lacks the price.</summary>
+        private bool BuyShopGood(BaseRequest request)
+        {
+            BuyShopGoodRequest data = request.GetExtension(BuyShopGoodRequest.Cmd);
+            Sh.Settings.ShopGood good = data == null ? null : Array.Find(SettingsPackage.ShopGoods, shopGood => shopGood.Id == data.ShopGoodId);
+            if (good == null || good.Price == null || good.Price.ValuesList.Any(value => _state.Amount(value.Type) < value.Value))
+            {
+                return false;
+            }
+            foreach (Sh.Settings.Resources.Types.ResourceValue value in good.Price.ValuesList)
+            {
+                _state.Resources[PlayerState.NameOf(value.Type)] = _state.Amount(value.Type) - value.Value;
+            }
+            foreach (Sh.Settings.Reward reward in good.GetExtension(Sh.Settings.RewardListGood.Ext).RewardsList)
+            {
+                foreach (Sh.Settings.Resources.Types.ResourceValue value in reward.GetExtension(Sh.Settings.ResourcesReward.Ext).Resources.ValuesList)
+                {
+                    _state.Resources[PlayerState.NameOf(value.Type)] = _state.Amount(value.Type) + value.Value;
+                }
+            }
+            return true;
         }
 
         private BaseResponse SetCharacterName(BaseRequest request)

@@ -18,6 +18,13 @@ namespace ServerStandIn
         public const int StorageRoomId = 2;
         public const int BarracksRoomId = 3;
         public const int ChestRewardPackId = 1;
+        public const int NormalGoodId = 1;
+        public const int RealMoneyGoodId = 2;
+        public const int PortalGoodId = 3;
+        public const int TourneyGoodId = 4;
+
+        /// <summary>The goods of every shop: each sells 30 food for 100 gold, but the real-money good.</summary>
+        public static readonly ShopGood[] ShopGoods = { FoodForGold(NormalGoodId, null), FoodForGold(RealMoneyGoodId, new SkusInfo("food.pack", "food.pack", 0.99f)), FoodForGold(PortalGoodId, null), FoodForGold(TourneyGoodId, null) };
 
         public static Settings Build()
         {
@@ -38,11 +45,11 @@ namespace ServerStandIn
                 defences: new DefencesSettings(),
                 clanSettings: new GlobalClanSettings(null, null, null, 30, 3, 0, 0, 0, 0, 200, null, null, null, null, null),
                 clanEmblemsAndColors: new ClanEmblemsAndColors(),
-                portal: new Portal(new Portal.Types.Shop()),
+                portal: new Portal(new Portal.Types.Shop(new[] { new Portal.Types.ShopCategory("LID.Portal.Shop", new[] { ShopGoods[2] }) })),
                 offers: new OffersSettings(),
-                shop: new Shop(),
+                shop: new Shop(null, new[] { ShopGoods[0], ShopGoods[1] }),
                 trophySettings: new TrophySettings(),
-                tourneySettings: new TourneySettings(shop: new TourneyShop()),
+                tourneySettings: new TourneySettings(shop: new TourneyShop(null, new[] { new TourneyShop.Types.TourneyShopGoodCategory("LID.Tourney.Shop", new[] { ShopGoods[3] }) })),
                 profileSettings: new ProfileSettings(10, 10, null, new ProfileSettings.Types.TourneyAchievementSettings("cup1", "cup2", "cup3")),
                 runeSettings: new RuneSettings(),
                 gemstoneSettings: new GemstoneSettings(),
@@ -73,9 +80,21 @@ namespace ServerStandIn
 
         private static Reward Gold(int amount)
         {
+            return ResourceReward(ResourceType.GOLD, amount);
+        }
+
+        private static Reward ResourceReward(ResourceType type, int amount)
+        {
             Reward reward = new Reward(Reward.Types.Type.RESOURCES_REWARD);
-            reward.SetExtension(ResourcesReward.Ext, new ResourcesReward(new Resources(new[] { new Resources.Types.ResourceValue(ResourceType.GOLD, amount) })));
+            reward.SetExtension(ResourcesReward.Ext, new ResourcesReward(new Resources(new[] { new Resources.Types.ResourceValue(type, amount) })));
             return reward;
+        }
+
+        private static ShopGood FoodForGold(int id, SkusInfo realPurchase)
+        {
+            ShopGood good = new ShopGood(id, ShopGood.Types.Type.REWARDS_LIST_GOOD, realPurchase == null ? new Resources(new[] { new Resources.Types.ResourceValue(ResourceType.GOLD, 100) }) : null, CategoryType.ECONOMY_CATEGORY);
+            good.SetExtension(RewardListGood.Ext, new RewardListGood(realPurchase, new[] { ResourceReward(ResourceType.FOOD, 30) }));
+            return good;
         }
     }
 }

@@ -135,6 +135,10 @@ namespace Sh.ServerInteraction {
         SET_CLAN_MESSAGE_OF_THE_DAY = 64,
         GET_FESTIVAL_CONTENT_STATE = 65,
         GO_TO_TRAVEL_POINT = 66,
+        BUY_SHOP_GOOD = 67,
+        BUY_PORTAL_SHOP_GOOD = 68,
+        BUY_FESTIVAL_SHOP_GOOD = 69,
+        BUY_CRUSADE_SHOP_GOOD = 70,
       }
 
     }

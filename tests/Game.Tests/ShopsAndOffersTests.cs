@@ -1,0 +1,93 @@
+using System;
+using System.Linq;
+using MRGS;
+using ServerStandIn;
+using Sh;
+using Sh.Location;
+using Sh.Settings;
+using Xunit;
+using TourneyShop = Sh.TourneyShop;
+using RequestType = Sh.ServerInteraction.BaseRequest.Types.Type;
+
+namespace Game.Tests
+{
+    /// <summary>The shops, offers and premium shop of a running game, bought from through the game's own classes.</summary>
+    [Collection("Engine")]
+    public class ShopsAndOffersTests : IClassFixture<RunningGame>
+    {
+        private readonly RunningGame _game;
+
+        public ShopsAndOffersTests(RunningGame game)
+        {
+            _game = game;
+        }
+
+        private static LocationResources Resources
+        {
+            get { return Sh.Game.Instance.Location.OurResources; }
+        }
+
+        private static IShopGoodEntity Good(string shop, int id)
+        {
+            BaseShop baseShop = shop == "portal" ? ShopManager.GetShop<PortalShop>() : shop == "tourney" ? (BaseShop)ShopManager.GetShop<TourneyShop>() : ShopManager.GetShop<NormalShop>();
+            return baseShop.GetFirstShopGood(good => good.GetId().AsInt() == id);
+        }
+
+        /// <summary>The client's gold set to the amount (the location starts with none).</summary>
+        private static void SetGold(int gold)
+        {
+            Resources.DeltaResources(new ResourcesCollection(new[] { new System.Collections.Generic.KeyValuePair<ResourceType, int>(ResourceType.GOLD, gold - Resources.Current[ResourceType.GOLD]) }));
+        }
+
+        private int ServerAmount(ResourceType type)
+        {
+            return _game.Server.State.Amount(type);
+        }
+
+        [Theory]
+        [InlineData("normal", SettingsPackage.NormalGoodId, RequestType.BUY_SHOP_GOOD)]
+        [InlineData("portal", SettingsPackage.PortalGoodId, RequestType.BUY_PORTAL_SHOP_GOOD)]
+        [InlineData("tourney", SettingsPackage.TourneyGoodId, RequestType.BUY_TOURNEY_SHOP_GOOD)]
+        public void GoodBoughtForGoldIsToldToTheServerWhichTakesThePriceAndGivesTheReward(string shop, int goodId, RequestType type)
+        {
+            SetGold(150);
+            int gold = ServerAmount(ResourceType.GOLD), food = ServerAmount(ResourceType.FOOD);
+
+            _game.Deliver(Good(shop, goodId).TryPurchase);
+
+            Assert.Equal(type, _game.Requests.Last(request => request.Type != RequestType.PING).Type);
+            Assert.Equal(50, Resources.Current[ResourceType.GOLD]);
+            Assert.Equal(gold - 100, ServerAmount(ResourceType.GOLD));
+            Assert.Equal(food + 30, ServerAmount(ResourceType.FOOD));
+        }
+
+        [Fact]
+        public void GoodIsNotBoughtWhenThePlayerLacksItsPrice()
+        {
+            SetGold(99);
+            int requests = _game.Requests.Count();
+
+            _game.Deliver(Good("normal", SettingsPackage.NormalGoodId).TryPurchase);
+
+            Assert.DoesNotContain(_game.Requests.Skip(requests), request => request.Type == RequestType.BUY_SHOP_GOOD);
+            Assert.Equal(99, Resources.Current[ResourceType.GOLD]);
+        }
+
+        [Fact]
+        public void RealMoneyGoodLeftUnpaidByTheStoreIsNotBought()
+        {
+            IShopGoodEntity bought = null;
+            Action<IShopGoodEntity> onBought = good => bought = good;
+            ShopManager.OnShopGoodPurchaseComplete += onBought;
+            int food = ServerAmount(ResourceType.FOOD);
+
+            _game.Deliver(Good("normal", SettingsPackage.RealMoneyGoodId).TryPurchase);
+            ShopManager.OnShopGoodPurchaseComplete -= onBought;
+
+            Assert.Equal("food.pack", MRGSBank.LastSku);
+            Assert.Null(bought);
+            Assert.False(ShopManager.DiamondPurchaseInProgress);
+            Assert.Equal(food, ServerAmount(ResourceType.FOOD));
+        }
+    }
+}
