@@ -139,6 +139,7 @@ namespace ServerStandIn
                     return TakeFriendGift(request);
                 case RequestType.BUY_SHOP_GOOD:
                 case RequestType.BUY_PORTAL_SHOP_GOOD:
+                case RequestType.BUY_FESTIVAL_SHOP_GOOD:
                 case RequestType.BUY_TOURNEY_SHOP_GOOD:
                     return !BuyShopGood(request) ? Plain(ResponseType.ERROR, number) : request.Type != RequestType.BUY_TOURNEY_SHOP_GOOD ? Plain(ResponseType.STATUS, number)
                         : Extended(ResponseType.TOURNEY_SHOP, number, TourneyShopResponse.Cmd, new TourneyShopResponse(new TourneyShopEntry()));

@@ -22,9 +22,11 @@ namespace ServerStandIn
         public const int RealMoneyGoodId = 2;
         public const int PortalGoodId = 3;
         public const int TourneyGoodId = 4;
+        public const int FestivalGoodId = 5;
+        public const int MerchantShopId = 1;
 
         /// <summary>The goods of every shop: each sells 30 food for 100 gold, but the real-money good.</summary>
-        public static readonly ShopGood[] ShopGoods = { FoodForGold(NormalGoodId, null), FoodForGold(RealMoneyGoodId, new SkusInfo("food.pack", "food.pack", 0.99f)), FoodForGold(PortalGoodId, null), FoodForGold(TourneyGoodId, null) };
+        public static readonly ShopGood[] ShopGoods = { FoodForGold(NormalGoodId, null), FoodForGold(RealMoneyGoodId, new SkusInfo("food.pack", "food.pack", 0.99f)), FoodForGold(PortalGoodId, null), FoodForGold(TourneyGoodId, null), FoodForGold(FestivalGoodId, null) };
 
         public static Settings Build()
         {
@@ -60,7 +62,9 @@ namespace ServerStandIn
                 customizeCastleSettings: new CustomizeCastleSettings(),
                 lossRecoverySettings: new LossRecoverySettings(),
                 presentsSettings: new PresentSettings(),
-                questsDaily: new DailyQuests(null, null, null, null));
+                questsDaily: new DailyQuests(null, null, null, null),
+                festivalGoods: new[] { ShopGoods[4] },
+                festivalShops: new[] { Merchant() });
         }
 
         private static ResourceDescription Resource(ResourceType type, string name)
@@ -88,6 +92,16 @@ namespace ServerStandIn
             Reward reward = new Reward(Reward.Types.Type.RESOURCES_REWARD);
             reward.SetExtension(ResourcesReward.Ext, new ResourcesReward(new Resources(new[] { new Resources.Types.ResourceValue(type, amount) })));
             return reward;
+        }
+
+        /// <summary>The merchant's shop: one group whose banner and goods category sell the festival good.</summary>
+        private static FestivalShop Merchant()
+        {
+            FestivalShopVisual visual = new FestivalShopVisual(FestivalShopVisual.Types.Type.MERCHANT);
+            visual.SetExtension(FestivalShopVisualMerchant.Ext, new FestivalShopVisualMerchant("LID.Merchant.Title"));
+            FestivalShopGoodRef[] good = { new FestivalShopGoodRef(FestivalGoodId) };
+            return new FestivalShop(MerchantShopId, visual, new[] { new FestivalShopGroup(1, new ChestBannerView("LID.Merchant.Banner", null, "LID.Merchant.Description", "banner", "LID.Merchant.Discount"),
+                new[] { new FestivalShopCategory("LID.Merchant.Banner", simpleGoods: good), new FestivalShopCategory("LID.Merchant.Goods", simpleGoods: good) }) });
         }
 
         private static ShopGood FoodForGold(int id, SkusInfo realPurchase)

@@ -4,8 +4,10 @@ using MRGS;
 using ServerStandIn;
 using Sh;
 using Sh.Location;
+using Sh.ServerInteraction;
 using Sh.Settings;
 using Xunit;
+using FestivalShop = Sh.FestivalShop;
 using TourneyShop = Sh.TourneyShop;
 using RequestType = Sh.ServerInteraction.BaseRequest.Types.Type;
 
@@ -27,9 +29,18 @@ namespace Game.Tests
             get { return Sh.Game.Instance.Location.OurResources; }
         }
 
+        /// <summary>The stand-in's merchant shop, its one group open.</summary>
+        private static FestivalShop Merchant()
+        {
+            FestivalShop merchant = (FestivalShop)Main.Instance.Session.ShopManager.GetOrCreateFestivalShop(SettingsPackage.MerchantShopId);
+            merchant.SetState(new FestivalShopContentState(SettingsPackage.MerchantShopId, 1, true, null, new[] { SettingsPackage.FestivalGoodId }), GameTime.ServerTime + 3600);
+            return merchant;
+        }
+
         private static IShopGoodEntity Good(string shop, int id)
         {
-            BaseShop baseShop = shop == "portal" ? ShopManager.GetShop<PortalShop>() : shop == "tourney" ? (BaseShop)ShopManager.GetShop<TourneyShop>() : ShopManager.GetShop<NormalShop>();
+            BaseShop baseShop = shop == "portal" ? ShopManager.GetShop<PortalShop>() : shop == "tourney" ? ShopManager.GetShop<TourneyShop>()
+                : shop == "festival" ? Merchant() : (BaseShop)ShopManager.GetShop<NormalShop>();
             return baseShop.GetFirstShopGood(good => good.GetId().AsInt() == id);
         }
 
@@ -48,6 +59,7 @@ namespace Game.Tests
         [InlineData("normal", SettingsPackage.NormalGoodId, RequestType.BUY_SHOP_GOOD)]
         [InlineData("portal", SettingsPackage.PortalGoodId, RequestType.BUY_PORTAL_SHOP_GOOD)]
         [InlineData("tourney", SettingsPackage.TourneyGoodId, RequestType.BUY_TOURNEY_SHOP_GOOD)]
+        [InlineData("festival", SettingsPackage.FestivalGoodId, RequestType.BUY_FESTIVAL_SHOP_GOOD)]
         public void GoodBoughtForGoldIsToldToTheServerWhichTakesThePriceAndGivesTheReward(string shop, int goodId, RequestType type)
         {
             SetGold(150);
