@@ -100,7 +100,8 @@ namespace ServerStandIn
             FestivalShopVisual visual = new FestivalShopVisual(FestivalShopVisual.Types.Type.MERCHANT);
             visual.SetExtension(FestivalShopVisualMerchant.Ext, new FestivalShopVisualMerchant("LID.Merchant.Title"));
             FestivalShopGoodRef[] good = { new FestivalShopGoodRef(FestivalGoodId) };
-            return new FestivalShop(MerchantShopId, visual, new[] { new FestivalShopGroup(1, new ChestBannerView("LID.Merchant.Banner", null, "LID.Merchant.Description", "banner", "LID.Merchant.Discount"),
+            return new FestivalShop(MerchantShopId, visual, new[] { new FestivalShopGroup(1, new ChestBannerView("LID.Merchant.Banner", null, "LID.Merchant.Description", "banner", "LID.Merchant.Discount",
+                new Welrevel.Settings.Resources(new[] { new Welrevel.Settings.Resources.Types.ResourceValue(Welrevel.Settings.ResourceType.GOLD, 200) })),
                 new[] { new FestivalShopCategory("LID.Merchant.Banner", simpleGoods: good), new FestivalShopCategory("LID.Merchant.Goods", simpleGoods: good) }) });
         }
 

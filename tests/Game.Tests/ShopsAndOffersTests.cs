@@ -5,6 +5,9 @@ using ServerStandIn;
 using Sh;
 using Sh.Location;
 using Sh.ServerInteraction;
+using Sh.UnityUI;
+using Sh.UnityUI.Portal;
+using UnityEngine.UI;
 using Sh.Settings;
 using Xunit;
 using FestivalShop = Sh.FestivalShop;
@@ -100,6 +103,23 @@ namespace Game.Tests
             Assert.Null(bought);
             Assert.False(ShopManager.DiamondPurchaseInProgress);
             Assert.Equal(food, ServerAmount(ResourceType.FOOD));
+        }
+    
+        [Fact]
+        public void MerchantDialogShowsItsTitleThenTheBannerOfItsGoodAtTheOldPriceThenItsCategories()
+        {
+            Merchant();
+            MerchantPurchaseDialog dialog = Main.Instance.GuiManager.ShowDialog<MerchantPurchaseDialog>();
+            Assert.NotNull((object)dialog);
+            dialog.Init(SettingsPackage.MerchantShopId);
+            // The rows go under the scroll list's content (a template of its own on the blank dialog).
+            UnityEngine.Transform rows = ((LazyScrollRect)typeof(MerchantPurchaseDialog).GetField("_lazyScroll", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dialog)).content;
+            Assert.Contains("LID.Merchant.Title", dialog.GetComponentsInChildren<Text>(true).Select(text => text.text));
+            Assert.Equal(2, rows.childCount);
+            Assert.Subset(new System.Collections.Generic.HashSet<string>(rows.GetChild(0).GetComponent<MerchantBannerView>().GetComponentsInChildren<Text>(true).Select(text => text.text)),
+                new System.Collections.Generic.HashSet<string> { "LID.Merchant.Description", "LID.Merchant.Discount", "100", "200" });
+            Assert.NotNull(rows.GetChild(1).GetComponent<PortalShopGoodsCategoryContent>());
+            dialog.Hide(true);
         }
     }
 }
