@@ -4,6 +4,7 @@ using MRGS;
 using ServerStandIn;
 using Sh;
 using Sh.Location;
+using Sh.Offers;
 using Sh.ServerInteraction;
 using Sh.UnityUI;
 using Sh.UnityUI.Portal;
@@ -120,6 +121,36 @@ namespace Game.Tests
                 new System.Collections.Generic.HashSet<string> { "LID.Merchant.Description", "LID.Merchant.Discount", "100", "200" });
             Assert.NotNull(rows.GetChild(1).GetComponent<PortalShopGoodsCategoryContent>());
             dialog.Hide(true);
+        }
+    
+        private static OffersManager Offers
+        {
+            get { return Main.Instance.Session.Offers; }
+        }
+
+        [Fact]
+        public void OfferPastItsEndStaysWhileOffersAreLockedAndGoesOnTheFirstTickAfter()
+        {
+            Offers.ProcessNewOfferFromServer(new OfferState(31, GameTime.ServerTime + 1, null, new SkusInfo("offer.31")));
+            OffersLocker locker = Offers.LockOffers();
+            _game.RunUntil(() => GameTime.ServerTime > Offers.GetOffersForDialog().Single().GetDeadTime() + 1, "the offer's end");
+            Assert.True(Offers.HasAnyOffersForDialog());
+
+            locker.Unlock();
+            _game.RunUntil(() => !Offers.HasAnyOffersForDialog(), "the offer to go");
+        }
+
+        [Fact]
+        public void OfferBoughtGoesToTheStoreUnderItsSkuAndStaysWhenUnpaid()
+        {
+            Offers.ProcessNewOfferFromServer(new OfferState(32, GameTime.ServerTime + 3600, null, new SkusInfo("offer.32")));
+            IOffer offer = (IOffer)Offers.GetOffersForDialog().Single(content => ((IOffer)content).GetId() == 32);
+
+            Offers.PurchaseOffer(offer);
+
+            Assert.Equal("offer.32", MRGSBank.LastSku);
+            Assert.False(ShopManager.DiamondPurchaseInProgress);
+            Assert.Contains(offer, Offers.GetOffersForDialog());
         }
     }
 }
