@@ -152,5 +152,19 @@ namespace Game.Tests
             Assert.False(ShopManager.DiamondPurchaseInProgress);
             Assert.Contains(offer, Offers.GetOffersForDialog());
         }
+    
+        [Fact]
+        public void LocationOfferWithAPremiumRewardGivesThePremiumWrapperUntilTheOfferEnds()
+        {
+            Reward premium = new Reward(Reward.Types.Type.PREMIUM_REWARD);
+            premium.SetExtension(PremiumReward.Ext, new PremiumReward(1, 86400));
+            Offers.ProcessAllLocationOffers(new[] { new OfferState(33, GameTime.ServerTime + 3600, new[] { premium }, new SkusInfo("offer.33")) });
+            Assert.Equal(33, Offers.TryGetOfferPremium().Offer.GetId());
+            Assert.Equal(86400, Offers.TryGetOfferPremium().Duration);
+
+            Offers.ProcessOfferEndedFromServer(33);
+
+            Assert.Null(Offers.TryGetOfferPremium());
+        }
     }
 }
