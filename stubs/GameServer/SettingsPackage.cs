@@ -24,6 +24,15 @@ namespace ServerStandIn
         public const int PresentsGroupId = 1;
         public const int PresentForGoldId = 1;
         public const int PresentForMoneyId = 2;
+        public const int NormalGoodId = 1;
+        public const int RealMoneyGoodId = 2;
+        public const int PortalGoodId = 3;
+        public const int TourneyGoodId = 4;
+        public const int FestivalGoodId = 5;
+        public const int MerchantShopId = 1;
+
+        /// <summary>The goods of every shop: each sells 30 food for 100 gold, but the real-money good.</summary>
+        public static readonly ShopGood[] ShopGoods = { FoodForGold(NormalGoodId, null), FoodForGold(RealMoneyGoodId, new SkusInfo("food.pack", "food.pack", 0.99f)), FoodForGold(PortalGoodId, null), FoodForGold(TourneyGoodId, null), FoodForGold(FestivalGoodId, null) };
 
         public static Settings Build()
         {
@@ -45,12 +54,12 @@ namespace ServerStandIn
                 defences: new DefencesSettings(),
                 clanSettings: new GlobalClanSettings(null, null, null, 30, 3, 0, 0, 0, 0, 200, null, null, null, null, null),
                 clanEmblemsAndColors: new ClanEmblemsAndColors(),
-                portal: new Portal(new Portal.Types.Shop()),
+                portal: new Portal(new Portal.Types.Shop(new[] { new Portal.Types.ShopCategory("LID.Portal.Shop", new[] { ShopGoods[2] }) })),
                 offers: new OffersSettings(),
-                shop: new Shop(null, new[] { Good(PeriodicChestGoodId, ShopGood.Types.Type.PERIODIC_CHEST_GOOD, PeriodicChestGood.Ext, new PeriodicChestGood(24 * 60 * 60, ChestId)),
+                shop: new Shop(null, new[] { ShopGoods[0], ShopGoods[1], Good(PeriodicChestGoodId, ShopGood.Types.Type.PERIODIC_CHEST_GOOD, PeriodicChestGood.Ext, new PeriodicChestGood(24 * 60 * 60, ChestId)),
                     Good(AdsChestGoodId, ShopGood.Types.Type.ADS_CHEST, AdsChestGood.Ext, new AdsChestGood(ChestId, 2, 60, Amounts(10, 0, 0), "ads_chest")) }),
                 trophySettings: new TrophySettings(),
-                tourneySettings: new TourneySettings(shop: new TourneyShop()),
+                tourneySettings: new TourneySettings(shop: new TourneyShop(null, new[] { new TourneyShop.Types.TourneyShopGoodCategory("LID.Tourney.Shop", new[] { ShopGoods[3] }) })),
                 profileSettings: new ProfileSettings(10, 10, null, new ProfileSettings.Types.TourneyAchievementSettings("cup1", "cup2", "cup3")),
                 runeSettings: new RuneSettings(),
                 gemstoneSettings: new GemstoneSettings(),
@@ -64,7 +73,9 @@ namespace ServerStandIn
                     new PresentSettings.Types.Present(PresentForGoldId, nameLid: "LID.Presents.Rose", iconName: "rose", resourcesPrice: new Resources(new[] { new Resources.Types.ResourceValue(ResourceType.GOLD, 100) }), viewData: new PresentSettings.Types.Present.Types.ViewData("rose")),
                     new PresentSettings.Types.Present(PresentForMoneyId, new SkusInfo("present.ring", "present.ring", 0.99f), "LID.Presents.Ring", "ring", lifeTimeSeconds: 24 * 60 * 60, reward: Gold(30)) }) }),
                 friendsGifts: new FriendsGifts(new[] { new FriendsGifts.Types.GiftByThroneLevel(1, new Resources(new[] { new Resources.Types.ResourceValue(ResourceType.GOLD, 20) })) }, PlayerState.GiftTakesPerInterval, 5, 3),
-                questsDaily: new DailyQuests(null, null, null, null));
+                questsDaily: new DailyQuests(null, null, null, null),
+                festivalGoods: new[] { ShopGoods[4] },
+                festivalShops: new[] { Merchant() });
         }
 
         private static ResourceDescription Resource(ResourceType type, string name)
@@ -92,9 +103,32 @@ namespace ServerStandIn
 
         private static Reward Gold(int amount)
         {
+            return ResourceReward(ResourceType.GOLD, amount);
+        }
+
+        private static Reward ResourceReward(ResourceType type, int amount)
+        {
             Reward reward = new Reward(Reward.Types.Type.RESOURCES_REWARD);
-            reward.SetExtension(ResourcesReward.Ext, new ResourcesReward(new Resources(new[] { new Resources.Types.ResourceValue(ResourceType.GOLD, amount) })));
+            reward.SetExtension(ResourcesReward.Ext, new ResourcesReward(new Resources(new[] { new Resources.Types.ResourceValue(type, amount) })));
             return reward;
+        }
+
+        /// <summary>The merchant's shop: one group whose banner and goods category sell the festival good.</summary>
+        private static FestivalShop Merchant()
+        {
+            FestivalShopVisual visual = new FestivalShopVisual(FestivalShopVisual.Types.Type.MERCHANT);
+            visual.SetExtension(FestivalShopVisualMerchant.Ext, new FestivalShopVisualMerchant("LID.Merchant.Title"));
+            FestivalShopGoodRef[] good = { new FestivalShopGoodRef(FestivalGoodId) };
+            return new FestivalShop(MerchantShopId, visual, new[] { new FestivalShopGroup(1, new ChestBannerView("LID.Merchant.Banner", null, "LID.Merchant.Description", "banner", "LID.Merchant.Discount",
+                new Welrevel.Settings.Resources(new[] { new Welrevel.Settings.Resources.Types.ResourceValue(Welrevel.Settings.ResourceType.GOLD, 200) })),
+                new[] { new FestivalShopCategory("LID.Merchant.Banner", simpleGoods: good), new FestivalShopCategory("LID.Merchant.Goods", simpleGoods: good) }) });
+        }
+
+        private static ShopGood FoodForGold(int id, SkusInfo realPurchase)
+        {
+            ShopGood good = new ShopGood(id, ShopGood.Types.Type.REWARDS_LIST_GOOD, realPurchase == null ? new Resources(new[] { new Resources.Types.ResourceValue(ResourceType.GOLD, 100) }) : null, CategoryType.ECONOMY_CATEGORY);
+            good.SetExtension(RewardListGood.Ext, new RewardListGood(realPurchase, new[] { ResourceReward(ResourceType.FOOD, 30) }));
+            return good;
         }
     }
 }

@@ -1,0 +1,170 @@
+using System;
+using System.Linq;
+using MRGS;
+using ServerStandIn;
+using Sh;
+using Sh.Location;
+using Sh.Offers;
+using Sh.ServerInteraction;
+using Sh.UnityUI;
+using Sh.UnityUI.Portal;
+using UnityEngine.UI;
+using Sh.Settings;
+using Xunit;
+using FestivalShop = Sh.FestivalShop;
+using TourneyShop = Sh.TourneyShop;
+using RequestType = Sh.ServerInteraction.BaseRequest.Types.Type;
+
+namespace Game.Tests
+{
+    /// <summary>The shops, offers and premium shop of a running game, bought from through the game's own classes.</summary>
+    [Collection("Engine")]
+    public class ShopsAndOffersTests : IClassFixture<RunningGame>
+    {
+        private readonly RunningGame _game;
+
+        public ShopsAndOffersTests(RunningGame game)
+        {
+            _game = game;
+        }
+
+        private static LocationResources Resources
+        {
+            get { return Sh.Game.Instance.Location.OurResources; }
+        }
+
+        /// <summary>The stand-in's merchant shop, its one group open.</summary>
+        private static FestivalShop Merchant()
+        {
+            FestivalShop merchant = (FestivalShop)Main.Instance.Session.ShopManager.GetOrCreateFestivalShop(SettingsPackage.MerchantShopId);
+            merchant.SetState(new FestivalShopContentState(SettingsPackage.MerchantShopId, 1, true, null, new[] { SettingsPackage.FestivalGoodId }), GameTime.ServerTime + 3600);
+            return merchant;
+        }
+
+        private static IShopGoodEntity Good(string shop, int id)
+        {
+            BaseShop baseShop = shop == "portal" ? ShopManager.GetShop<PortalShop>() : shop == "tourney" ? ShopManager.GetShop<TourneyShop>()
+                : shop == "festival" ? Merchant() : (BaseShop)ShopManager.GetShop<NormalShop>();
+            return baseShop.GetFirstShopGood(good => good.GetId().AsInt() == id);
+        }
+
+        /// <summary>The client's gold set to the amount (the location starts with none).</summary>
+        private static void SetGold(int gold)
+        {
+            Resources.DeltaResources(new ResourcesCollection(new[] { new System.Collections.Generic.KeyValuePair<ResourceType, int>(ResourceType.GOLD, gold - Resources.Current[ResourceType.GOLD]) }));
+        }
+
+        private int ServerAmount(ResourceType type)
+        {
+            return _game.Server.State.Amount(type);
+        }
+
+        [Theory]
+        [InlineData("normal", SettingsPackage.NormalGoodId, RequestType.BUY_SHOP_GOOD)]
+        [InlineData("portal", SettingsPackage.PortalGoodId, RequestType.BUY_PORTAL_SHOP_GOOD)]
+        [InlineData("tourney", SettingsPackage.TourneyGoodId, RequestType.BUY_TOURNEY_SHOP_GOOD)]
+        [InlineData("festival", SettingsPackage.FestivalGoodId, RequestType.BUY_FESTIVAL_SHOP_GOOD)]
+        public void GoodBoughtForGoldIsToldToTheServerWhichTakesThePriceAndGivesTheReward(string shop, int goodId, RequestType type)
+        {
+            SetGold(150);
+            int gold = ServerAmount(ResourceType.GOLD), food = ServerAmount(ResourceType.FOOD);
+
+            _game.Deliver(Good(shop, goodId).TryPurchase);
+
+            Assert.Equal(type, _game.Requests.Last(request => request.Type != RequestType.PING).Type);
+            Assert.Equal(50, Resources.Current[ResourceType.GOLD]);
+            Assert.Equal(gold - 100, ServerAmount(ResourceType.GOLD));
+            Assert.Equal(food + 30, ServerAmount(ResourceType.FOOD));
+        }
+
+        [Fact]
+        public void GoodIsNotBoughtWhenThePlayerLacksItsPrice()
+        {
+            SetGold(99);
+            int requests = _game.Requests.Count();
+
+            _game.Deliver(Good("normal", SettingsPackage.NormalGoodId).TryPurchase);
+
+            Assert.DoesNotContain(_game.Requests.Skip(requests), request => request.Type == RequestType.BUY_SHOP_GOOD);
+            Assert.Equal(99, Resources.Current[ResourceType.GOLD]);
+        }
+
+        [Fact]
+        public void RealMoneyGoodLeftUnpaidByTheStoreIsNotBought()
+        {
+            IShopGoodEntity bought = null;
+            Action<IShopGoodEntity> onBought = good => bought = good;
+            ShopManager.OnShopGoodPurchaseComplete += onBought;
+            int food = ServerAmount(ResourceType.FOOD);
+
+            _game.Deliver(Good("normal", SettingsPackage.RealMoneyGoodId).TryPurchase);
+            ShopManager.OnShopGoodPurchaseComplete -= onBought;
+
+            Assert.Equal("food.pack", MRGSBank.LastSku);
+            Assert.Null(bought);
+            Assert.False(ShopManager.DiamondPurchaseInProgress);
+            Assert.Equal(food, ServerAmount(ResourceType.FOOD));
+        }
+    
+        [Fact]
+        public void MerchantDialogShowsItsTitleThenTheBannerOfItsGoodAtTheOldPriceThenItsCategories()
+        {
+            Merchant();
+            MerchantPurchaseDialog dialog = Main.Instance.GuiManager.ShowDialog<MerchantPurchaseDialog>();
+            Assert.NotNull((object)dialog);
+            dialog.Init(SettingsPackage.MerchantShopId);
+            // The rows go under the scroll list's content (a template of its own on the blank dialog).
+            UnityEngine.Transform rows = ((LazyScrollRect)typeof(MerchantPurchaseDialog).GetField("_lazyScroll", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dialog)).content;
+            Assert.Contains("LID.Merchant.Title", dialog.GetComponentsInChildren<Text>(true).Select(text => text.text));
+            Assert.Equal(2, rows.childCount);
+            Assert.Subset(new System.Collections.Generic.HashSet<string>(rows.GetChild(0).GetComponent<MerchantBannerView>().GetComponentsInChildren<Text>(true).Select(text => text.text)),
+                new System.Collections.Generic.HashSet<string> { "LID.Merchant.Description", "LID.Merchant.Discount", "100", "200" });
+            Assert.NotNull(rows.GetChild(1).GetComponent<PortalShopGoodsCategoryContent>());
+            dialog.Hide(true);
+        }
+    
+        private static OffersManager Offers
+        {
+            get { return Main.Instance.Session.Offers; }
+        }
+
+        [Fact]
+        public void OfferPastItsEndStaysWhileOffersAreLockedAndGoesOnTheFirstTickAfter()
+        {
+            Offers.ProcessNewOfferFromServer(new OfferState(31, GameTime.ServerTime + 1, null, new SkusInfo("offer.31")));
+            OffersLocker locker = Offers.LockOffers();
+            _game.RunUntil(() => GameTime.ServerTime > Offers.GetOffersForDialog().Single().GetDeadTime() + 1, "the offer's end");
+            Assert.True(Offers.HasAnyOffersForDialog());
+
+            locker.Unlock();
+            _game.RunUntil(() => !Offers.HasAnyOffersForDialog(), "the offer to go");
+        }
+
+        [Fact]
+        public void OfferBoughtGoesToTheStoreUnderItsSkuAndStaysWhenUnpaid()
+        {
+            Offers.ProcessNewOfferFromServer(new OfferState(32, GameTime.ServerTime + 3600, null, new SkusInfo("offer.32")));
+            IOffer offer = (IOffer)Offers.GetOffersForDialog().Single(content => ((IOffer)content).GetId() == 32);
+
+            Offers.PurchaseOffer(offer);
+
+            Assert.Equal("offer.32", MRGSBank.LastSku);
+            Assert.False(ShopManager.DiamondPurchaseInProgress);
+            Assert.Contains(offer, Offers.GetOffersForDialog());
+        }
+    
+        [Fact]
+        public void LocationOfferWithAPremiumRewardGivesThePremiumWrapperUntilTheOfferEnds()
+        {
+            Reward premium = new Reward(Reward.Types.Type.PREMIUM_REWARD);
+            premium.SetExtension(PremiumReward.Ext, new PremiumReward(1, 86400));
+            Offers.ProcessAllLocationOffers(new[] { new OfferState(33, GameTime.ServerTime + 3600, new[] { premium }, new SkusInfo("offer.33")) });
+            Assert.Equal(33, Offers.TryGetOfferPremium().Offer.GetId());
+            Assert.Equal(86400, Offers.TryGetOfferPremium().Duration);
+
+            Offers.ProcessOfferEndedFromServer(33);
+
+            Assert.Null(Offers.TryGetOfferPremium());
+        }
+    }
+}
