@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using Sh.ServerInteraction;
+using ClanMemberRole = Welrevel.ServerInteraction.ClanMemberRole;
 
 namespace ServerStandIn
 {
@@ -31,6 +32,7 @@ namespace ServerStandIn
             SentGifts = new List<int>();
             InboundGifts = new Dictionary<int, int>();
             GiftTakesLeft = GiftTakesPerInterval;
+            Clans = new Dictionary<int, Clan> { { 1, new Clan("Wolves", ClanInvitePolicy.OPEN, 2) }, { 2, new Clan("Ravens", ClanInvitePolicy.PRIVATE, 4) } };
         }
 
         public string SessionId { get; set; }
@@ -71,6 +73,9 @@ namespace ServerStandIn
         public int GiftsSentInAll { get; set; }
 
         public int GiftsIntervalStart { get; private set; }
+
+        /// <summary>The clans the server keeps, by id.</summary>
+        public Dictionary<int, Clan> Clans { get; private set; }
 
         /// <summary>Starts the gifts interval that holds the time when the current one is over (or none began yet), emptying the sent list and renewing the takes.</summary>
         public void RollGiftsInterval(int now)
@@ -125,6 +130,23 @@ namespace ServerStandIn
 
             /// <summary>Trained value by stat (Sh.Settings.UnitStat as int).</summary>
             public Dictionary<int, int> Stats { get; private set; }
+        }
+
+        public class Clan
+        {
+            public Clan(string name, ClanInvitePolicy policy, int headId)
+            {
+                Name = name;
+                Policy = policy;
+                Members = new Dictionary<int, ClanMemberRole> { { headId, ClanMemberRole.HEAD }, { headId + 1, ClanMemberRole.OFFICER } };
+            }
+
+            public string Name { get; private set; }
+
+            public ClanInvitePolicy Policy { get; private set; }
+
+            /// <summary>The members' roles by game id.</summary>
+            public Dictionary<int, ClanMemberRole> Members { get; private set; }
         }
     }
 }

@@ -1,6 +1,7 @@
 // The game server stand-in: computes the BaseResponse for each request type from the request and the player's state.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Google.ProtocolBuffers;
 using Sh.ServerInteraction;
 using RequestType = Sh.ServerInteraction.BaseRequest.Types.Type;
@@ -137,6 +138,13 @@ namespace ServerStandIn
                     return SendFriendGift(request);
                 case RequestType.TAKE_FRIEND_GIFT:
                     return TakeFriendGift(request);
+                case RequestType.GET_CLAN_INFO:
+                    ClanInfoRequest info = request.GetExtension(ClanInfoRequest.Cmd);
+                    return ClanInfo(number, info != null ? info.ClanId : 0);
+                case RequestType.JOIN_CLAN:
+                    return JoinClan(request);
+                case RequestType.LEAVE_CLAN:
+                    return LeaveClan(request);
                 default:
                     return Plain(ResponseType.ERROR, number);
             }
@@ -328,6 +336,47 @@ namespace ServerStandIn
                 return Plain(ResponseType.ERROR, request.Number);
             }
             return Extended(ResponseType.SCOUT_PLAYER, request.Number, ScoutPlayerResponse.Cmd, new ScoutPlayerResponse(ServerTime, data.PointId));
+        }
+
+        /// <summary>Only a player in no clan joins, and only an open clan, as a soldier.</summary>
+        private BaseResponse JoinClan(BaseRequest request)
+        {
+            JoinClanRequest data = request.GetExtension(JoinClanRequest.Cmd);
+            PlayerState.Clan clan;
+            if (data == null || !_state.Clans.TryGetValue(data.ClanId, out clan) || clan.Policy != ClanInvitePolicy.OPEN
+                || _state.Clans.Values.Any(c => c.Members.ContainsKey(_state.CharacterId)))
+            {
+                return Plain(ResponseType.ERROR, request.Number);
+            }
+            clan.Members[_state.CharacterId] = Welrevel.ServerInteraction.ClanMemberRole.SOLDIER;
+            return ClanInfo(request.Number, data.ClanId);
+        }
+
+        private BaseResponse LeaveClan(BaseRequest request)
+        {
+            LeaveClanRequest data = request.GetExtension(LeaveClanRequest.Cmd);
+            PlayerState.Clan clan;
+            if (data == null || !_state.Clans.TryGetValue(data.ClanId, out clan) || !clan.Members.Remove(_state.CharacterId))
+            {
+                return Plain(ResponseType.ERROR, request.Number);
+            }
+            return ClanInfo(request.Number, data.ClanId);
+        }
+
+        /// <summary>The clan with its members; emblem, locale and rating are those of the settings package's one of each.</summary>
+        private BaseResponse ClanInfo(int number, int clanId)
+        {
+            PlayerState.Clan clan;
+            if (!_state.Clans.TryGetValue(clanId, out clan))
+            {
+                return Plain(ResponseType.ERROR, number);
+            }
+            List<ClanMemberEntry> members = clan.Members.Select(member => new ClanMemberEntry(new Character(member.Key,
+                member.Key == _state.CharacterId ? _state.CharacterName : "Player " + member.Key, rating: 10 * member.Key,
+                clanMember: new ClanMember(clanId, member.Value)), member.Key, 0)).ToList();
+            ClanInfo info = new ClanInfo(clanId, clan.Name, 100 * clanId, clan.Policy, new ClanInfo.Types.ClanEmblem(1, 1, 1), "The " + clan.Name,
+                membersCount: members.Count, localeId: 1, clanWarRating: 0);
+            return Extended(ResponseType.STATUS, number, ClanInfoResponse.Cmd, new ClanInfoResponse(info, members));
         }
 
         private static BaseResponse SeasonTop(int number, int season)

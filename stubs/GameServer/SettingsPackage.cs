@@ -9,6 +9,8 @@ using ResourceType = Sh.Settings.ResourceType;
 using Resources = Sh.Settings.Resources;
 using RoomType = Sh.Settings.Room.Types.Type;
 using PointType = Sh.Settings.TravelPoint.Types.Type;
+using ClanMemberRole = Welrevel.ServerInteraction.ClanMemberRole;
+using IntRange = Welrevel.Settings.IntRange;
 
 namespace ServerStandIn
 {
@@ -36,8 +38,10 @@ namespace ServerStandIn
                 locationBounds: new LocationBounds(-50f, 50f, -50f, 50f),
                 battleSettings: new BattleSettings(defaultBattleDuration: 90f),
                 defences: new DefencesSettings(),
-                clanSettings: new GlobalClanSettings(null, null, null, 30, 3, 0, 0, 0, 0, 200, null, null, null, null, null),
-                clanEmblemsAndColors: new ClanEmblemsAndColors(),
+                clanSettings: new GlobalClanSettings(new IntRange(3, 16), new IntRange(1, 200), null, 30, 3, 0, 0, 0, 0, 200, new[] { Role(ClanMemberRole.HEAD, true), Role(ClanMemberRole.SUBSTITUTION, true),
+                    Role(ClanMemberRole.OFFICER, false), Role(ClanMemberRole.SOLDIER, false) }, new[] { 0, 100, 500 }, null, null, null),
+                clanEmblemsAndColors: new ClanEmblemsAndColors(new[] { new ClanEmblemBack(1, "clanBack1", 1) }, new[] { new ClanColor(1, "#C03020") }),
+                locales: new[] { new Locale(1, "LID.Locales.English") },
                 portal: new Portal(new Portal.Types.Shop()),
                 offers: new OffersSettings(),
                 shop: new Shop(),
@@ -59,6 +63,12 @@ namespace ServerStandIn
         private static ResourceDescription Resource(ResourceType type, string name)
         {
             return new ResourceDescription(type, name);
+        }
+
+        /// <summary>A rank's rights: the leading ranks edit the clan and its war map, start wars and set the message of the day.</summary>
+        private static GlobalClanSettings.Types.ClanRoleDefinition Role(ClanMemberRole role, bool leads)
+        {
+            return new GlobalClanSettings.Types.ClanRoleDefinition(role, leads, "LID.Clans.Role." + role, role != ClanMemberRole.SOLDIER, leads, leads, leads, leads);
         }
 
         private static Resources Amounts(int gold, int food, int diamonds)

@@ -1,0 +1,156 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using Scripts.UnityUI.Dialogs.Clans;
+using Sh;
+using Sh.Chat;
+using Sh.Clans;
+using Sh.Clans.Data;
+using Sh.Clans.Events;
+using Sh.ServerInteraction;
+using Sh.UnityUI;
+using Sh.UnityUI.Dialogs.Clans;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+using ClanMember = Sh.Clans.ClanMember;
+using ClanMemberRole = Welrevel.ServerInteraction.ClanMemberRole;
+
+namespace Game.Tests
+{
+    /// <summary>The stand-in keeps clan 1 (open: head 2, officer 3) and clan 2 (private); the player is 1.</summary>
+    [Collection("Engine")]
+    public class ClansTests : IClassFixture<RunningGame>
+    {
+        private readonly RunningGame _game;
+
+        public ClansTests(RunningGame game)
+        {
+            _game = game;
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        private static void SetField(object owner, string name, object value)
+        {
+            for (System.Type type = owner.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
+                if (field != null)
+                {
+                    field.SetValue(owner, value);
+                    return;
+                }
+            }
+        }
+
+        private static T Prefab<T>() where T : Component
+        {
+            return Resources.Load<GameObject>(typeof(T).Name).GetComponent<T>();
+        }
+
+        [Fact]
+        public void ClanInfoPageShowsTheClanWithItsMembersThenJoinsAndLeavesIt()
+        {
+            ClanDialog dialog = Main.Instance.GuiManager.ShowDialog<ClanDialog>();
+            // What the placeholder prefab leaves blank: the dialog's pages array and the member carousel's (abstract) scroll rect.
+            ClanInfoPage page = Object.Instantiate(Prefab<ClanInfoPage>());
+            SetField(dialog, "_pages", new AbstractClanPage[] { page });
+            ClanMembersCarousel carousel = Field<ClanMembersCarousel>(page, "_carousel");
+            SetField(carousel, "_scrollRect", Prefab<Welrevel.UnityUI.HorizontalCarouselScrollRect>());
+
+            _game.Deliver(() => dialog.Init(false, new ClanData(new ClanInfo(1, "Wolves", localeId: 1)), null));
+            Assert.Equal("Wolves", Field<Text>(page, "_clanName").text);
+            Assert.Equal("2/30", Field<Text>(page, "_membersCount").text);
+            Assert.Equal(new[] { 3, 2 }, carousel.GetDataList().Select(item => item.Member.GameId));
+            Assert.True(Field<Image>(page, "_joinButton").gameObject.activeSelf);
+
+            _game.Deliver(page.OnJoinClanClicked);
+            Assert.Equal(1, Main.Instance.Session.ClanManager.GetPlayerClan().Id);
+            Assert.Equal(new[] { 3, 2, 1 }, carousel.GetDataList().Select(item => item.Member.GameId));
+            Assert.True(carousel.GetDataList().All(item => item.ShowExtendedInfo));
+            Assert.True(Field<RectTransform>(page, "_leaveButton").gameObject.activeSelf);
+
+            page.OnLeaveClanClicked();
+            _game.Deliver(() => Field<SimpleDialog>(page, "_leaveConfirmDialog").OnYesNo(true));
+            Assert.False(Main.Instance.Session.ClanManager.IsPlayerInClan());
+            Assert.False(_game.Server.State.Clans[1].Members.ContainsKey(1));
+            dialog.Hide(false);
+        }
+
+        [Theory]
+        [InlineData(1, true, "an open clan")]
+        [InlineData(2, false, "a private clan")]
+        public void JoiningIsAllowedOnlyForAnOpenClan(int clanId, bool joined, string what)
+        {
+            _game.Deliver(() => Main.Instance.Session.ClanManager.TryJoinClan(new ClanData(new ClanInfo(clanId))));
+            Assert.True(joined == Main.Instance.Session.ClanManager.IsPlayerInClan(), what);
+            _game.Deliver(Main.Instance.Session.ClanManager.LeaveClan);
+        }
+
+        /// <summary>The clan has a head (1), a substitution (2), an officer (3) and two soldiers (4, 5); at most 3 high ranks.</summary>
+        [Theory]
+        [InlineData(true, 1, 4, ClanChangeRoleOperationResult.Success)]
+        [InlineData(true, 1, 3, ClanChangeRoleOperationResult.NeedOneSubstitutionForPromote)]
+        [InlineData(true, 2, 3, ClanChangeRoleOperationResult.NotEnoughRights)]
+        [InlineData(true, 3, 4, ClanChangeRoleOperationResult.NotEnoughRights)]
+        [InlineData(false, 1, 2, ClanChangeRoleOperationResult.Success)]
+        [InlineData(false, 3, 3, ClanChangeRoleOperationResult.Success)]
+        [InlineData(false, 2, 4, ClanChangeRoleOperationResult.NotEnoughRights)]
+        public void RoleChangesFollowTheRulesOfTheInitiatorsRole(bool promote, int initiatorId, int victimId, ClanChangeRoleOperationResult result)
+        {
+            ClanMemberRole[] roles = { ClanMemberRole.HEAD, ClanMemberRole.SUBSTITUTION, ClanMemberRole.OFFICER, ClanMemberRole.SOLDIER, ClanMemberRole.SOLDIER };
+            List<ClanMember> members = roles.Select((role, i) => new ClanMember(role, new Character(i + 1), null, 0)).ToList();
+            ClanData clan = new ClanData(new ClanInfo(1), members);
+            List<int> performed = new List<int>();
+            ClanChangeRoleOperationFactory factory = new ClanChangeRoleOperationFactory(m => performed.Add(m.GameId), m => performed.Add(m.GameId), m => performed.Add(m.GameId));
+
+            IClanChangeRoleOperation operation = promote ? factory.Promote(clan, members[initiatorId - 1], members[victimId - 1]) : factory.Demote(clan, members[initiatorId - 1], members[victimId - 1]);
+
+            Assert.Equal(result, operation.CanBePerformed());
+            if (result == ClanChangeRoleOperationResult.Success)
+            {
+                operation.Perform();
+                Assert.Equal(new[] { victimId }, performed);
+            }
+        }
+
+        /// <summary>Another member's start of a war search signals the clan wars; the player's own does not.</summary>
+        [Theory]
+        [InlineData(2, true)]
+        [InlineData(1, false)]
+        public void StartSearchingForClanWarBecomesAChatMessageAndSignalsTheClanWars(int initiatorId, bool signalled)
+        {
+            BaseClanEvent serverEvent = new BaseClanEvent(7, BaseClanEvent.Types.Type.START_SEARCHING_CLAN_WARS, 100);
+            serverEvent.SetExtension(StartSearchingForClanWarEvent.Event, new StartSearchingForClanWarEvent(new ClanEventMember(initiatorId, ClanMemberRole.HEAD), 500));
+            ClanEventsView view = new ClanEventsView(new[] { serverEvent }, new[] { new Character(initiatorId, "Player " + initiatorId) });
+            Sh.Clans.ClanWars.ClanWarsInfo clanWars = new Sh.Clans.ClanWars.ClanWarsInfo();
+            bool stateChanged = false;
+            clanWars.StateChangedByClanEvent += () => stateChanged = true;
+            ClanEvents events = new ClanEvents();
+
+            events.ProcessNewEvents(new ClanEventPerformContext(new ClanData(new ClanInfo(1)), clanWars), view);
+
+            ClanEventStartSearchingForClanWar clanEvent = Assert.IsType<ClanEventStartSearchingForClanWar>(events.GetAllEvents().Single());
+            Assert.Equal(500, clanEvent.EndTime);
+            Assert.IsType<ClanChatMessageClanWarSearchStarted>(clanEvent.CreateClanChatMessage());
+            Assert.Equal(signalled, stateChanged);
+        }
+
+        [Theory]
+        [InlineData("Wolves", "A pack", 100, 1, true)]
+        [InlineData("Wo", "A pack", 100, 1, false)]
+        [InlineData("Wolves", "", 100, 1, false)]
+        [InlineData("Wolves", "A pack", 50, 1, false)]
+        [InlineData("Wolves", "A pack", 100, 9, false)]
+        public void NewClanInfoIsValidOnlyWithinTheSettingsBounds(string name, string description, int rating, int localeId, bool valid)
+        {
+            ClanInfo info;
+            Assert.Equal(valid, ClanUtils.ValidateCreateClanInfo(name, description, rating, ClanInvitePolicy.OPEN, localeId, out info));
+            Assert.Equal(valid ? name : null, info != null ? info.Name : null);
+        }
+    }
+}
