@@ -29,6 +29,8 @@ namespace Sh
 		/// </summary>
 		private const string GuiFactoryPath = "Prefabs/Gui/GuiFactory";
 
+		private const string SpriteStoragesPath = "Prefabs/Gui/SpriteStorages";
+
 		[SerializeField] private MaterialsCollection _materialsCollection;
 		[SerializeField] private SpriteStoragesCollection _spriteStorages;
 		[SerializeField] private StandaloneInputModuleImpl _inputModuleImpl;
@@ -80,7 +82,8 @@ namespace Sh
 			DontDestroyOnLoad(gameObject);
 
 			_materialsCollection = GetOrAddComponent(_materialsCollection);
-			_spriteStorages = GetOrAddComponent(_spriteStorages);
+			// Like the GUI templates, the icon sets and prefabs a scene left unassigned are loaded from their prefab.
+			_spriteStorages = _spriteStorages ?? Instantiate(Resources.Load<SpriteStoragesCollection>(SpriteStoragesPath), transform);
 			_inputModuleImpl = GetOrAddComponent(_inputModuleImpl);
 
 			gameObject.AddComponent<ServerConnector>();

@@ -20,12 +20,14 @@ namespace ServerStandIn
         public const int StorageRoomId = 2;
         public const int BarracksRoomId = 3;
         public const int ChestRewardPackId = 1;
+        public const int ClanHallRoomId = 4;
 
         public static Settings Build()
         {
             return new Settings(
                 resources: new[] { Resource(ResourceType.GOLD, "LID.Resources.Gold"), Resource(ResourceType.FOOD, "LID.Resources.Food"), Resource(ResourceType.DIAMOND, "LID.Resources.Diamond") },
-                rooms: new[] { new Room(ThroneRoomId, 1, 1, RoomType.THRONE), new Room(StorageRoomId, 1, 1, RoomType.STORAGE), new Room(BarracksRoomId, 1, 1, RoomType.BARRACKS) },
+                rooms: new[] { new Room(ThroneRoomId, 1, 1, RoomType.THRONE), new Room(StorageRoomId, 1, 1, RoomType.STORAGE), new Room(BarracksRoomId, 1, 1, RoomType.BARRACKS),
+                    ClanHall(1), ClanHall(2) },
                 throneRoom: new[] { new ThroneRoomArticle(1, Amounts(1000, 500, 100), null, new[] { new ThroneRoomArticle.Types.RoomCount(StorageRoomId, 1), new ThroneRoomArticle.Types.RoomCount(BarracksRoomId, 1) }) },
                 travelMap: new[] { new TravelZone(1, TravelZone.Types.ZoneType.DEFAULT, "LID.Zones.First", null, new[] { Point(1, PointType.PVE, 0), Point(2, PointType.PVE, 10), Point(101, PointType.PVP, 20) }) },
                 equipmentTiers: new[] { new EquipmentTier(1, "sword", WeaponRole.UNKNOWN_ROLE, "LID.Tiers.Sword") },
@@ -39,7 +41,8 @@ namespace ServerStandIn
                 battleSettings: new BattleSettings(defaultBattleDuration: 90f),
                 defences: new DefencesSettings(),
                 clanSettings: new GlobalClanSettings(new IntRange(3, 16), new IntRange(1, 200), null, 30, 3, 0, 0, 0, 0, 200, new[] { Role(ClanMemberRole.HEAD, true), Role(ClanMemberRole.SUBSTITUTION, true),
-                    Role(ClanMemberRole.OFFICER, false), Role(ClanMemberRole.SOLDIER, false) }, new[] { 0, 100, 500 }, null, null, null),
+                    Role(ClanMemberRole.OFFICER, false), Role(ClanMemberRole.SOLDIER, false) }, new[] { 0, 100, 500 },
+                    new ClanDonateSettings(10, 2, new[] { Donates(1, 4), Donates(2, 8) }), null, null),
                 clanEmblemsAndColors: new ClanEmblemsAndColors(new[] { new ClanEmblemBack(1, "clanBack1", 1) }, new[] { new ClanColor(1, "#C03020") }),
                 locales: new[] { new Locale(1, "LID.Locales.English") },
                 portal: new Portal(new Portal.Types.Shop()),
@@ -63,6 +66,17 @@ namespace ServerStandIn
         private static ResourceDescription Resource(ResourceType type, string name)
         {
             return new ResourceDescription(type, name);
+        }
+
+        private static Room ClanHall(int grade)
+        {
+            return new Room(ClanHallRoomId, grade, 1, RoomType.CLAN_HALL, longDescription: "LID.Rooms.ClanHall.Description");
+        }
+
+        /// <summary>What a clan hall of the grade lets its members request: pieces of 250 gold, once in ten minutes.</summary>
+        private static ClanDonateSettings.Types.GradeSetting Donates(int grade, int pieces)
+        {
+            return new ClanDonateSettings.Types.GradeSetting(grade, new[] { new ClanDonateSettings.Types.ResourceDonateSetting(Welrevel.Settings.ResourceType.GOLD, pieces, 250) }, 600);
         }
 
         /// <summary>A rank's rights: the leading ranks edit the clan and its war map, start wars and set the message of the day.</summary>

@@ -10,6 +10,9 @@ using Sh.Clans.Events;
 using Sh.ServerInteraction;
 using Sh.UnityUI;
 using Sh.UnityUI.Dialogs.Clans;
+using Sh.UnityUI.ProgressBars;
+using Sh.Rooms;
+using Scripts.UnityUI.Dialogs;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -29,22 +32,24 @@ namespace Game.Tests
             _game = game;
         }
 
+        private static FieldInfo FieldOf(object owner, string name)
+        {
+            System.Type type = owner.GetType();
+            while (type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance) == null)
+            {
+                type = type.BaseType;
+            }
+            return type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
+        }
+
         private static T Field<T>(object owner, string name)
         {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+            return (T)FieldOf(owner, name).GetValue(owner);
         }
 
         private static void SetField(object owner, string name, object value)
         {
-            for (System.Type type = owner.GetType(); type != null; type = type.BaseType)
-            {
-                FieldInfo field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
-                if (field != null)
-                {
-                    field.SetValue(owner, value);
-                    return;
-                }
-            }
+            FieldOf(owner, name).SetValue(owner, value);
         }
 
         private static T Prefab<T>() where T : Component
@@ -151,6 +156,49 @@ namespace Game.Tests
             ClanInfo info;
             Assert.Equal(valid, ClanUtils.ValidateCreateClanInfo(name, description, rating, ClanInvitePolicy.OPEN, localeId, out info));
             Assert.Equal(valid ? name : null, info != null ? info.Name : null);
+        }
+
+        [Fact]
+        public void ClanChatSettingsDialogShowsAndChangesTheClanChatFilter()
+        {
+            Main.Instance.Session.Chat.GetClanFilter().SetTourneyMessagesEnabled(false);
+            ClanChatSettingsDialog dialog = Main.Instance.GuiManager.ShowDialog<ClanChatSettingsDialog>();
+            EngineLoop.RunFrame(0.1f);
+            Assert.False(Field<Toggle>(dialog, "_tourneysToggle").isOn);
+            Assert.True(Field<Toggle>(dialog, "_clanWarToggle").isOn);
+
+            dialog.OnClanWarNotifications(false);
+            dialog.OnTourneyNotifications(true);
+            Assert.False(Main.Instance.Session.Chat.GetClanFilter().IsClanWarMessagesEnabled());
+            Assert.True(Main.Instance.Session.Chat.GetClanFilter().IsTourneyMessagesEnabled());
+            dialog.OnClanWarNotifications(true);
+            dialog.Hide(false);
+        }
+
+        [Fact]
+        public void DonateTooltipShowsThePiecesDonatedTodayOfTheDailyMaximum()
+        {
+            ClanChatSettingsDialog owner = Main.Instance.GuiManager.ShowDialog<ClanChatSettingsDialog>();
+            ClanResoursecDonateTooltip tooltip = Main.Instance.GuiManager.ShowTooltip<ClanResoursecDonateTooltip>(owner, Vector3.zero);
+            tooltip.Init();
+            Assert.Equal("0/10", Field<Text>(tooltip, "_tooltipCount").text);
+            owner.Hide(false);
+        }
+
+        [Fact]
+        public void ClanHallInfoDialogShowsEachResourcesDonationAgainstTheMaximumGrade()
+        {
+            RoomBase hall = new GameObject("ClanHall").AddComponent<RoomBase>();
+            hall.InitWithRoomProto(DataHelper.GetRoom(ServerStandIn.SettingsPackage.ClanHallRoomId, 1, 1));
+
+            Sh.UI.GuiFactory.ShowRoomInfoDialog(hall);
+
+            ClanHallInfoDialog dialog = null;
+            Assert.True(Main.Instance.GuiManager.TryPerformActionOnActiveDialog<ClanHallInfoDialog>(shown => dialog = shown));
+            Transform grid = Field<GridLayoutGroup>(dialog, "_grid").transform;
+            Assert.Equal(1, grid.childCount);
+            Assert.Equal("1000/2000", Field<Text>(grid.GetChild(0).GetComponent<IconedProgressBar>(), "_label").text);
+            dialog.Hide(false);
         }
     }
 }
