@@ -200,5 +200,39 @@ namespace Game.Tests
             Assert.Equal("1000/2000", Field<Text>(grid.GetChild(0).GetComponent<IconedProgressBar>(), "_label").text);
             dialog.Hide(false);
         }
+
+        [Theory]
+        [InlineData(300, true)]
+        [InlineData(0, false)]
+        public void DistributedClanResourcesShowInTheResourceInfoDialogWithTheirCount(int amount, bool counted)
+        {
+            RandomResourcesInfoDialog dialog = Main.Instance.GuiManager.ShowDialog<RandomResourcesInfoDialog>();
+            dialog.Init(new DistributeClanResourcesInfoProvider(new Sh.Settings.Resources.Types.ResourceValue(Sh.Settings.ResourceType.GOLD, amount)));
+
+            Assert.Equal(Localization.Get("LID.Resources.Gold"), Field<Text>(dialog, "_resourcesNameLabel").text);
+            Text value = Field<Text>(dialog, "_resourcesValueLabel");
+            Assert.Equal(counted, value.gameObject.activeSelf);
+            Assert.Equal(counted ? "300" : "", value.text);
+            Assert.True(Field<GameObject>(dialog, "_shareButton").activeSelf);
+            dialog.Hide(false);
+        }
+
+        [Fact]
+        public void RequestResourcesButtonShowsOnlyForAMemberOfAClan()
+        {
+            RequestResourcesButton button = Object.Instantiate(Prefab<RequestResourcesButton>());
+            EngineLoop.RunFrame(0.1f);
+            GameObject full = Field<GameObject>(button, "_fullObject");
+            Assert.False(full.activeSelf);
+
+            _game.Deliver(() => Main.Instance.Session.ClanManager.TryJoinClan(new ClanData(new ClanInfo(1))));
+            EngineLoop.RunFrame(0.1f);
+            Assert.True(full.activeSelf);
+            Assert.Equal(Localization.Get("LID.Chat.RequestResources"), Field<Text>(button, "_text").text);
+            // No clan hall in the player's location: the button is greyed.
+            Assert.Same(Main.Instance.MaterialsCollection.DesaturateMaterial, Field<Image>(button, "_background").material);
+            _game.Deliver(Main.Instance.Session.ClanManager.LeaveClan);
+            Object.Destroy(button.gameObject);
+        }
     }
 }
