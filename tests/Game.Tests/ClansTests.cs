@@ -4,6 +4,7 @@ using System.Reflection;
 using Scripts.UnityUI.Dialogs.Clans;
 using Sh;
 using Sh.Chat;
+using Sh.ClientCore.Utility;
 using Sh.Clans;
 using Sh.Clans.Data;
 using Sh.Clans.Events;
@@ -233,6 +234,50 @@ namespace Game.Tests
             Assert.Same(Main.Instance.MaterialsCollection.DesaturateMaterial, Field<Image>(button, "_background").material);
             _game.Deliver(Main.Instance.Session.ClanManager.LeaveClan);
             Object.Destroy(button.gameObject);
+        }
+
+        [Fact]
+        public void ClanListItemShowsTheClanAndOpensItInTheClanDialog()
+        {
+            ClanInfoCarouselItem item = Object.Instantiate(Prefab<ClanInfoCarouselItem>());
+            item.Init(new ClanInfoItem(new ClanData(new ClanInfo(1, "Wolves", 100, ClanInvitePolicy.OPEN, membersCount: 2))));
+            Assert.Equal("Wolves", Field<Text>(item, "_clanName").text);
+            Assert.Equal("2/30", Field<Text>(item, "_membersCount").text);
+
+            item.OnClicked();
+
+            Assert.True(Main.Instance.GuiManager.HasDialog<ClanDialog>());
+            Main.Instance.GuiManager.CloseActiveDialogs();
+            Object.Destroy(item.gameObject);
+        }
+
+        [Fact]
+        public void ClanRegionItemShowsItsRegionAndHandsItOnWhenClicked()
+        {
+            ClanRegionCarouselItem item = Object.Instantiate(Prefab<ClanRegionCarouselItem>());
+            Sh.Settings.Locale chosen = null;
+            item.Init(new ClanRegionItem(DataHelper.Locales.GetLocale(1), region => chosen = region));
+            Assert.Equal(Localization.Get("LID.Locales.English"), Field<Text>(item, "_region").text);
+
+            item.OnClick();
+
+            Assert.Equal(1, chosen.Id);
+            Object.Destroy(item.gameObject);
+        }
+
+        /// <summary>Rating category 0 is the clan war rating.</summary>
+        [Theory]
+        [InlineData(0, "_clanWarSprite")]
+        [InlineData(1, "_ratingSprite")]
+        public void ClansRatingItemShowsTheClansRatingWithTheIconOfItsCategory(int category, string sprite)
+        {
+            ClanRatingCarouselItem item = Object.Instantiate(Prefab<ClanRatingCarouselItem>());
+            item.Init(new RatingTopEntry<RatingTopClanContainer.Extension>(2, 1500, new RatingTopClanContainer.Extension(new ClanData(new ClanInfo(1, "Wolves")), 1, category)));
+
+            Assert.Equal("Wolves", Field<Text>(item, "_clanName").text);
+            Assert.Equal(StringUtils.FormatInt(1500), Field<Text>(item, "_rating").text);
+            Assert.Same(Field<Sprite>(item, sprite), Field<Image>(item, "_ratingIcon").sprite);
+            Object.Destroy(item.gameObject);
         }
     }
 }
