@@ -145,6 +145,8 @@ namespace ServerStandIn
                     return JoinClan(request);
                 case RequestType.LEAVE_CLAN:
                     return LeaveClan(request);
+                case RequestType.GET_CLAN_WAR_SQUADS_IN_POINT:
+                    return SquadsInPoint(request);
                 default:
                     return Plain(ResponseType.ERROR, number);
             }
@@ -361,6 +363,18 @@ namespace ServerStandIn
                 return Plain(ResponseType.ERROR, request.Number);
             }
             return ClanInfo(request.Number, data.ClanId);
+        }
+
+        /// <summary>The clans keep a squad of each member on a point; the player's squad holds its units.</summary>
+        private BaseResponse SquadsInPoint(BaseRequest request)
+        {
+            if (request.GetExtension(ClanWarSquadsInPointRequest.Cmd) == null)
+            {
+                return Plain(ResponseType.ERROR, request.Number);
+            }
+            List<ClanWarSquadUnitsInPointResponse.Types.SquadsForClan> clans = _state.Clans.Select(clan => new ClanWarSquadUnitsInPointResponse.Types.SquadsForClan(clan.Key,
+                clan.Value.Members.Keys.Select(id => new ClanWarSquadUnits(new Character(id), id == _state.CharacterId ? _state.Units.Keys.ToList() : null)).ToList())).ToList();
+            return Extended(ResponseType.STATUS, request.Number, ClanWarSquadUnitsInPointResponse.Cmd, new ClanWarSquadUnitsInPointResponse(clans));
         }
 
         /// <summary>The clan with its members; emblem, locale and rating are those of the settings package's one of each.</summary>

@@ -279,5 +279,23 @@ namespace Game.Tests
             Assert.Same(Field<Sprite>(item, sprite), Field<Image>(item, "_ratingIcon").sprite);
             Object.Destroy(item.gameObject);
         }
+
+        [Fact]
+        public void ClanWarPointAsksForItsSquadsOnlyWhileTheyAreDirty()
+        {
+            Sh.Clans.ClanWars.ClanWarPointInfo point = new Sh.Clans.ClanWars.ClanWarPointInfo(new ClanWarPoint(5, 10, 3, null,
+                new ClanWarPoint.Types.VisualSettings("tower", "LID.Points.Tower", new ClanWarPoint.Types.Coordinates(1f, 0f, 2f))), null);
+            int received = 0;
+            point.SquadsReceived += () => received++;
+
+            _game.Deliver(() => point.UpdateIfDirty(null));
+            Assert.Equal(new[] { 2, 3 }, point.GetUnitsForClan(1).Select(squad => squad.Player.Id));
+            Assert.False(point.IsSquadsDirty);
+
+            int before = _game.Requests.Count();
+            _game.Deliver(() => point.UpdateIfDirty(null));
+            Assert.Equal(1, received);
+            Assert.DoesNotContain(_game.Requests.Skip(before), request => request.Type == BaseRequest.Types.Type.GET_CLAN_WAR_SQUADS_IN_POINT);
+        }
     }
 }
