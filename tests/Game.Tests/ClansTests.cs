@@ -297,5 +297,17 @@ namespace Game.Tests
             Assert.Equal(1, received);
             Assert.DoesNotContain(_game.Requests.Skip(before), request => request.Type == BaseRequest.Types.Type.GET_CLAN_WAR_SQUADS_IN_POINT);
         }
+
+        [Fact]
+        public void ClanWarResultNewsIsRememberedAsReadForItsNotificationOnly()
+        {
+            Sh.UnityUI.Dialogs.News.CustomNews.ClanWarResultNewsMessage news = new Sh.UnityUI.Dialogs.News.CustomNews.ClanWarResultNewsMessage(new Notification(77), new ClanWarResultNotification(3));
+            Assert.False(news.WasRead);
+
+            news.SetWasRead();
+
+            Assert.True(new Sh.UnityUI.Dialogs.News.CustomNews.ClanWarResultNewsMessage(new Notification(77), new ClanWarResultNotification(3)).WasRead);
+            Assert.False(new Sh.UnityUI.Dialogs.News.CustomNews.ClanWarResultNewsMessage(new Notification(78), new ClanWarResultNotification(3)).WasRead);
+        }
     }
 }
