@@ -9,6 +9,8 @@ using ResourceType = Sh.Settings.ResourceType;
 using Resources = Sh.Settings.Resources;
 using RoomType = Sh.Settings.Room.Types.Type;
 using PointType = Sh.Settings.TravelPoint.Types.Type;
+using ClanMemberRole = Welrevel.ServerInteraction.ClanMemberRole;
+using IntRange = Welrevel.Settings.IntRange;
 
 namespace ServerStandIn
 {
@@ -33,12 +35,14 @@ namespace ServerStandIn
 
         /// <summary>The goods of every shop: each sells 30 food for 100 gold, but the real-money good.</summary>
         public static readonly ShopGood[] ShopGoods = { FoodForGold(NormalGoodId, null), FoodForGold(RealMoneyGoodId, new SkusInfo("food.pack", "food.pack", 0.99f)), FoodForGold(PortalGoodId, null), FoodForGold(TourneyGoodId, null), FoodForGold(FestivalGoodId, null) };
+        public const int ClanHallRoomId = 4;
 
         public static Settings Build()
         {
             return new Settings(
                 resources: new[] { Resource(ResourceType.GOLD, "LID.Resources.Gold"), Resource(ResourceType.FOOD, "LID.Resources.Food"), Resource(ResourceType.DIAMOND, "LID.Resources.Diamond") },
-                rooms: new[] { new Room(ThroneRoomId, 1, 1, RoomType.THRONE), new Room(StorageRoomId, 1, 1, RoomType.STORAGE), new Room(BarracksRoomId, 1, 1, RoomType.BARRACKS) },
+                rooms: new[] { new Room(ThroneRoomId, 1, 1, RoomType.THRONE), new Room(StorageRoomId, 1, 1, RoomType.STORAGE), new Room(BarracksRoomId, 1, 1, RoomType.BARRACKS),
+                    ClanHall(1), ClanHall(2) },
                 throneRoom: new[] { new ThroneRoomArticle(1, Amounts(1000, 500, 100), null, new[] { new ThroneRoomArticle.Types.RoomCount(StorageRoomId, 1), new ThroneRoomArticle.Types.RoomCount(BarracksRoomId, 1) }) },
                 travelMap: new[] { new TravelZone(1, TravelZone.Types.ZoneType.DEFAULT, "LID.Zones.First", null, new[] { Point(1, PointType.PVE, 0), Point(2, PointType.PVE, 10), Point(3, PointType.FESTIVAL, 15), Point(101, PointType.PVP, 20) }) },
                 equipmentTiers: new[] { new EquipmentTier(1, "sword", WeaponRole.UNKNOWN_ROLE, "LID.Tiers.Sword") },
@@ -52,8 +56,11 @@ namespace ServerStandIn
                 locationBounds: new LocationBounds(-50f, 50f, -50f, 50f),
                 battleSettings: new BattleSettings(defaultBattleDuration: 90f),
                 defences: new DefencesSettings(),
-                clanSettings: new GlobalClanSettings(null, null, null, 30, 3, 0, 0, 0, 0, 200, null, null, null, null, null),
-                clanEmblemsAndColors: new ClanEmblemsAndColors(),
+                clanSettings: new GlobalClanSettings(new IntRange(3, 16), new IntRange(1, 200), null, 30, 3, 0, 0, 0, 0, 200, new[] { Role(ClanMemberRole.HEAD, true), Role(ClanMemberRole.SUBSTITUTION, true),
+                    Role(ClanMemberRole.OFFICER, false), Role(ClanMemberRole.SOLDIER, false) }, new[] { 0, 100, 500 },
+                    new ClanDonateSettings(10, 2, new[] { Donates(1, 4), Donates(2, 8) }), null, null),
+                clanEmblemsAndColors: new ClanEmblemsAndColors(new[] { new ClanEmblemBack(1, "clanBack1", 1) }, new[] { new ClanColor(1, "#C03020") }),
+                locales: new[] { new Locale(1, "LID.Locales.English") },
                 portal: new Portal(new Portal.Types.Shop(new[] { new Portal.Types.ShopCategory("LID.Portal.Shop", new[] { ShopGoods[2] }) })),
                 offers: new OffersSettings(),
                 shop: new Shop(null, new[] { ShopGoods[0], ShopGoods[1], Good(PeriodicChestGoodId, ShopGood.Types.Type.PERIODIC_CHEST_GOOD, PeriodicChestGood.Ext, new PeriodicChestGood(24 * 60 * 60, ChestId)),
@@ -81,6 +88,23 @@ namespace ServerStandIn
         private static ResourceDescription Resource(ResourceType type, string name)
         {
             return new ResourceDescription(type, name);
+        }
+
+        private static Room ClanHall(int grade)
+        {
+            return new Room(ClanHallRoomId, grade, 1, RoomType.CLAN_HALL, longDescription: "LID.Rooms.ClanHall.Description");
+        }
+
+        /// <summary>What a clan hall of the grade lets its members request: pieces of 250 gold, once in ten minutes.</summary>
+        private static ClanDonateSettings.Types.GradeSetting Donates(int grade, int pieces)
+        {
+            return new ClanDonateSettings.Types.GradeSetting(grade, new[] { new ClanDonateSettings.Types.ResourceDonateSetting(Welrevel.Settings.ResourceType.GOLD, pieces, 250) }, 600);
+        }
+
+        /// <summary>A rank's rights: the leading ranks edit the clan and its war map, start wars and set the message of the day.</summary>
+        private static GlobalClanSettings.Types.ClanRoleDefinition Role(ClanMemberRole role, bool leads)
+        {
+            return new GlobalClanSettings.Types.ClanRoleDefinition(role, leads, "LID.Clans.Role." + role, role != ClanMemberRole.SOLDIER, leads, leads, leads, leads);
         }
 
         private static Resources Amounts(int gold, int food, int diamonds)

@@ -1,0 +1,301 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using Scripts.UnityUI.Dialogs.Clans;
+using Sh;
+using Sh.Chat;
+using Sh.ClientCore.Utility;
+using Sh.Clans;
+using Sh.Clans.Data;
+using Sh.Clans.Events;
+using Sh.ServerInteraction;
+using Sh.UnityUI;
+using Sh.UnityUI.Dialogs.Clans;
+using Sh.UnityUI.ProgressBars;
+using Sh.Rooms;
+using Scripts.UnityUI.Dialogs;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+using ClanMember = Sh.Clans.ClanMember;
+using ClanMemberRole = Welrevel.ServerInteraction.ClanMemberRole;
+
+namespace Game.Tests
+{
+    /// <summary>The stand-in keeps clan 1 (open: head 2, officer 3) and clan 2 (private); the player is 1.</summary>
+    [Collection("Engine")]
+    public class ClansTests : IClassFixture<RunningGame>
+    {
+        private readonly RunningGame _game;
+
+        public ClansTests(RunningGame game)
+        {
+            _game = game;
+        }
+
+        private static FieldInfo FieldOf(object owner, string name)
+        {
+            System.Type type = owner.GetType();
+            while (type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance) == null)
+            {
+                type = type.BaseType;
+            }
+            return type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)FieldOf(owner, name).GetValue(owner);
+        }
+
+        private static void SetField(object owner, string name, object value)
+        {
+            FieldOf(owner, name).SetValue(owner, value);
+        }
+
+        private static T Prefab<T>() where T : Component
+        {
+            return Resources.Load<GameObject>(typeof(T).Name).GetComponent<T>();
+        }
+
+        [Fact]
+        public void ClanInfoPageShowsTheClanWithItsMembersThenJoinsAndLeavesIt()
+        {
+            ClanDialog dialog = Main.Instance.GuiManager.ShowDialog<ClanDialog>();
+            // What the placeholder prefab leaves blank: the dialog's pages array and the member carousel's (abstract) scroll rect.
+            ClanInfoPage page = Object.Instantiate(Prefab<ClanInfoPage>());
+            SetField(dialog, "_pages", new AbstractClanPage[] { page });
+            ClanMembersCarousel carousel = Field<ClanMembersCarousel>(page, "_carousel");
+            SetField(carousel, "_scrollRect", Prefab<Welrevel.UnityUI.HorizontalCarouselScrollRect>());
+
+            _game.Deliver(() => dialog.Init(false, new ClanData(new ClanInfo(1, "Wolves", localeId: 1)), null));
+            Assert.Equal("Wolves", Field<Text>(page, "_clanName").text);
+            Assert.Equal("2/30", Field<Text>(page, "_membersCount").text);
+            Assert.Equal(new[] { 3, 2 }, carousel.GetDataList().Select(item => item.Member.GameId));
+            Assert.True(Field<Image>(page, "_joinButton").gameObject.activeSelf);
+
+            _game.Deliver(page.OnJoinClanClicked);
+            Assert.Equal(1, Main.Instance.Session.ClanManager.GetPlayerClan().Id);
+            Assert.Equal(new[] { 3, 2, 1 }, carousel.GetDataList().Select(item => item.Member.GameId));
+            Assert.True(carousel.GetDataList().All(item => item.ShowExtendedInfo));
+            Assert.True(Field<RectTransform>(page, "_leaveButton").gameObject.activeSelf);
+
+            page.OnLeaveClanClicked();
+            _game.Deliver(() => Field<SimpleDialog>(page, "_leaveConfirmDialog").OnYesNo(true));
+            Assert.False(Main.Instance.Session.ClanManager.IsPlayerInClan());
+            Assert.False(_game.Server.State.Clans[1].Members.ContainsKey(1));
+            dialog.Hide(false);
+        }
+
+        [Theory]
+        [InlineData(1, true, "an open clan")]
+        [InlineData(2, false, "a private clan")]
+        public void JoiningIsAllowedOnlyForAnOpenClan(int clanId, bool joined, string what)
+        {
+            _game.Deliver(() => Main.Instance.Session.ClanManager.TryJoinClan(new ClanData(new ClanInfo(clanId))));
+            Assert.True(joined == Main.Instance.Session.ClanManager.IsPlayerInClan(), what);
+            _game.Deliver(Main.Instance.Session.ClanManager.LeaveClan);
+        }
+
+        /// <summary>The clan has a head (1), a substitution (2), an officer (3) and two soldiers (4, 5); at most 3 high ranks.</summary>
+        [Theory]
+        [InlineData(true, 1, 4, ClanChangeRoleOperationResult.Success)]
+        [InlineData(true, 1, 3, ClanChangeRoleOperationResult.NeedOneSubstitutionForPromote)]
+        [InlineData(true, 2, 3, ClanChangeRoleOperationResult.NotEnoughRights)]
+        [InlineData(true, 3, 4, ClanChangeRoleOperationResult.NotEnoughRights)]
+        [InlineData(false, 1, 2, ClanChangeRoleOperationResult.Success)]
+        [InlineData(false, 3, 3, ClanChangeRoleOperationResult.Success)]
+        [InlineData(false, 2, 4, ClanChangeRoleOperationResult.NotEnoughRights)]
+        public void RoleChangesFollowTheRulesOfTheInitiatorsRole(bool promote, int initiatorId, int victimId, ClanChangeRoleOperationResult result)
+        {
+            ClanMemberRole[] roles = { ClanMemberRole.HEAD, ClanMemberRole.SUBSTITUTION, ClanMemberRole.OFFICER, ClanMemberRole.SOLDIER, ClanMemberRole.SOLDIER };
+            List<ClanMember> members = roles.Select((role, i) => new ClanMember(role, new Character(i + 1), null, 0)).ToList();
+            ClanData clan = new ClanData(new ClanInfo(1), members);
+            List<int> performed = new List<int>();
+            ClanChangeRoleOperationFactory factory = new ClanChangeRoleOperationFactory(m => performed.Add(m.GameId), m => performed.Add(m.GameId), m => performed.Add(m.GameId));
+
+            IClanChangeRoleOperation operation = promote ? factory.Promote(clan, members[initiatorId - 1], members[victimId - 1]) : factory.Demote(clan, members[initiatorId - 1], members[victimId - 1]);
+
+            Assert.Equal(result, operation.CanBePerformed());
+            if (result == ClanChangeRoleOperationResult.Success)
+            {
+                operation.Perform();
+                Assert.Equal(new[] { victimId }, performed);
+            }
+        }
+
+        /// <summary>Another member's start of a war search signals the clan wars; the player's own does not.</summary>
+        [Theory]
+        [InlineData(2, true)]
+        [InlineData(1, false)]
+        public void StartSearchingForClanWarBecomesAChatMessageAndSignalsTheClanWars(int initiatorId, bool signalled)
+        {
+            BaseClanEvent serverEvent = new BaseClanEvent(7, BaseClanEvent.Types.Type.START_SEARCHING_CLAN_WARS, 100);
+            serverEvent.SetExtension(StartSearchingForClanWarEvent.Event, new StartSearchingForClanWarEvent(new ClanEventMember(initiatorId, ClanMemberRole.HEAD), 500));
+            ClanEventsView view = new ClanEventsView(new[] { serverEvent }, new[] { new Character(initiatorId, "Player " + initiatorId) });
+            Sh.Clans.ClanWars.ClanWarsInfo clanWars = new Sh.Clans.ClanWars.ClanWarsInfo();
+            bool stateChanged = false;
+            clanWars.StateChangedByClanEvent += () => stateChanged = true;
+            ClanEvents events = new ClanEvents();
+
+            events.ProcessNewEvents(new ClanEventPerformContext(new ClanData(new ClanInfo(1)), clanWars), view);
+
+            ClanEventStartSearchingForClanWar clanEvent = Assert.IsType<ClanEventStartSearchingForClanWar>(events.GetAllEvents().Single());
+            Assert.Equal(500, clanEvent.EndTime);
+            Assert.IsType<ClanChatMessageClanWarSearchStarted>(clanEvent.CreateClanChatMessage());
+            Assert.Equal(signalled, stateChanged);
+        }
+
+        [Theory]
+        [InlineData("Wolves", "A pack", 100, 1, true)]
+        [InlineData("Wo", "A pack", 100, 1, false)]
+        [InlineData("Wolves", "", 100, 1, false)]
+        [InlineData("Wolves", "A pack", 50, 1, false)]
+        [InlineData("Wolves", "A pack", 100, 9, false)]
+        public void NewClanInfoIsValidOnlyWithinTheSettingsBounds(string name, string description, int rating, int localeId, bool valid)
+        {
+            ClanInfo info;
+            Assert.Equal(valid, ClanUtils.ValidateCreateClanInfo(name, description, rating, ClanInvitePolicy.OPEN, localeId, out info));
+            Assert.Equal(valid ? name : null, info != null ? info.Name : null);
+        }
+
+        [Fact]
+        public void ClanChatSettingsDialogShowsAndChangesTheClanChatFilter()
+        {
+            Main.Instance.Session.Chat.GetClanFilter().SetTourneyMessagesEnabled(false);
+            ClanChatSettingsDialog dialog = Main.Instance.GuiManager.ShowDialog<ClanChatSettingsDialog>();
+            EngineLoop.RunFrame(0.1f);
+            Assert.False(Field<Toggle>(dialog, "_tourneysToggle").isOn);
+            Assert.True(Field<Toggle>(dialog, "_clanWarToggle").isOn);
+
+            dialog.OnClanWarNotifications(false);
+            dialog.OnTourneyNotifications(true);
+            Assert.False(Main.Instance.Session.Chat.GetClanFilter().IsClanWarMessagesEnabled());
+            Assert.True(Main.Instance.Session.Chat.GetClanFilter().IsTourneyMessagesEnabled());
+            dialog.OnClanWarNotifications(true);
+            dialog.Hide(false);
+        }
+
+        [Fact]
+        public void DonateTooltipShowsThePiecesDonatedTodayOfTheDailyMaximum()
+        {
+            ClanChatSettingsDialog owner = Main.Instance.GuiManager.ShowDialog<ClanChatSettingsDialog>();
+            ClanResoursecDonateTooltip tooltip = Main.Instance.GuiManager.ShowTooltip<ClanResoursecDonateTooltip>(owner, Vector3.zero);
+            tooltip.Init();
+            Assert.Equal("0/10", Field<Text>(tooltip, "_tooltipCount").text);
+            owner.Hide(false);
+        }
+
+        [Fact]
+        public void ClanHallInfoDialogShowsEachResourcesDonationAgainstTheMaximumGrade()
+        {
+            RoomBase hall = new GameObject("ClanHall").AddComponent<RoomBase>();
+            hall.InitWithRoomProto(DataHelper.GetRoom(ServerStandIn.SettingsPackage.ClanHallRoomId, 1, 1));
+
+            Sh.UI.GuiFactory.ShowRoomInfoDialog(hall);
+
+            ClanHallInfoDialog dialog = null;
+            Assert.True(Main.Instance.GuiManager.TryPerformActionOnActiveDialog<ClanHallInfoDialog>(shown => dialog = shown));
+            Transform grid = Field<GridLayoutGroup>(dialog, "_grid").transform;
+            Assert.Equal(1, grid.childCount);
+            Assert.Equal("1000/2000", Field<Text>(grid.GetChild(0).GetComponent<IconedProgressBar>(), "_label").text);
+            dialog.Hide(false);
+        }
+
+        [Theory]
+        [InlineData(300, true)]
+        [InlineData(0, false)]
+        public void DistributedClanResourcesShowInTheResourceInfoDialogWithTheirCount(int amount, bool counted)
+        {
+            RandomResourcesInfoDialog dialog = Main.Instance.GuiManager.ShowDialog<RandomResourcesInfoDialog>();
+            dialog.Init(new DistributeClanResourcesInfoProvider(new Sh.Settings.Resources.Types.ResourceValue(Sh.Settings.ResourceType.GOLD, amount)));
+
+            Assert.Equal(Localization.Get("LID.Resources.Gold"), Field<Text>(dialog, "_resourcesNameLabel").text);
+            Text value = Field<Text>(dialog, "_resourcesValueLabel");
+            Assert.Equal(counted, value.gameObject.activeSelf);
+            Assert.Equal(counted ? "300" : "", value.text);
+            Assert.True(Field<GameObject>(dialog, "_shareButton").activeSelf);
+            dialog.Hide(false);
+        }
+
+        [Fact]
+        public void RequestResourcesButtonShowsOnlyForAMemberOfAClan()
+        {
+            RequestResourcesButton button = Object.Instantiate(Prefab<RequestResourcesButton>());
+            EngineLoop.RunFrame(0.1f);
+            GameObject full = Field<GameObject>(button, "_fullObject");
+            Assert.False(full.activeSelf);
+
+            _game.Deliver(() => Main.Instance.Session.ClanManager.TryJoinClan(new ClanData(new ClanInfo(1))));
+            EngineLoop.RunFrame(0.1f);
+            Assert.True(full.activeSelf);
+            Assert.Equal(Localization.Get("LID.Chat.RequestResources"), Field<Text>(button, "_text").text);
+            // No clan hall in the player's location: the button is greyed.
+            Assert.Same(Main.Instance.MaterialsCollection.DesaturateMaterial, Field<Image>(button, "_background").material);
+            _game.Deliver(Main.Instance.Session.ClanManager.LeaveClan);
+            Object.Destroy(button.gameObject);
+        }
+
+        [Fact]
+        public void ClanListItemShowsTheClanAndOpensItInTheClanDialog()
+        {
+            ClanInfoCarouselItem item = Object.Instantiate(Prefab<ClanInfoCarouselItem>());
+            item.Init(new ClanInfoItem(new ClanData(new ClanInfo(1, "Wolves", 100, ClanInvitePolicy.OPEN, membersCount: 2))));
+            Assert.Equal("Wolves", Field<Text>(item, "_clanName").text);
+            Assert.Equal("2/30", Field<Text>(item, "_membersCount").text);
+
+            item.OnClicked();
+
+            Assert.True(Main.Instance.GuiManager.HasDialog<ClanDialog>());
+            Main.Instance.GuiManager.CloseActiveDialogs();
+            Object.Destroy(item.gameObject);
+        }
+
+        [Fact]
+        public void ClanRegionItemShowsItsRegionAndHandsItOnWhenClicked()
+        {
+            ClanRegionCarouselItem item = Object.Instantiate(Prefab<ClanRegionCarouselItem>());
+            Sh.Settings.Locale chosen = null;
+            item.Init(new ClanRegionItem(DataHelper.Locales.GetLocale(1), region => chosen = region));
+            Assert.Equal(Localization.Get("LID.Locales.English"), Field<Text>(item, "_region").text);
+
+            item.OnClick();
+
+            Assert.Equal(1, chosen.Id);
+            Object.Destroy(item.gameObject);
+        }
+
+        /// <summary>Rating category 0 is the clan war rating.</summary>
+        [Theory]
+        [InlineData(0, "_clanWarSprite")]
+        [InlineData(1, "_ratingSprite")]
+        public void ClansRatingItemShowsTheClansRatingWithTheIconOfItsCategory(int category, string sprite)
+        {
+            ClanRatingCarouselItem item = Object.Instantiate(Prefab<ClanRatingCarouselItem>());
+            item.Init(new RatingTopEntry<RatingTopClanContainer.Extension>(2, 1500, new RatingTopClanContainer.Extension(new ClanData(new ClanInfo(1, "Wolves")), 1, category)));
+
+            Assert.Equal("Wolves", Field<Text>(item, "_clanName").text);
+            Assert.Equal(StringUtils.FormatInt(1500), Field<Text>(item, "_rating").text);
+            Assert.Same(Field<Sprite>(item, sprite), Field<Image>(item, "_ratingIcon").sprite);
+            Object.Destroy(item.gameObject);
+        }
+
+        [Fact]
+        public void ClanWarPointAsksForItsSquadsOnlyWhileTheyAreDirty()
+        {
+            Sh.Clans.ClanWars.ClanWarPointInfo point = new Sh.Clans.ClanWars.ClanWarPointInfo(new ClanWarPoint(5, 10, 3, null,
+                new ClanWarPoint.Types.VisualSettings("tower", "LID.Points.Tower", new ClanWarPoint.Types.Coordinates(1f, 0f, 2f))), null);
+            int received = 0;
+            point.SquadsReceived += () => received++;
+
+            _game.Deliver(() => point.UpdateIfDirty(null));
+            Assert.Equal(new[] { 2, 3 }, point.GetUnitsForClan(1).Select(squad => squad.Player.Id));
+            Assert.False(point.IsSquadsDirty);
+
+            int before = _game.Requests.Count();
+            _game.Deliver(() => point.UpdateIfDirty(null));
+            Assert.Equal(1, received);
+            Assert.DoesNotContain(_game.Requests.Skip(before), request => request.Type == BaseRequest.Types.Type.GET_CLAN_WAR_SQUADS_IN_POINT);
+        }
+    }
+}
