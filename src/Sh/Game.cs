@@ -101,6 +101,7 @@ namespace Sh
 				Id = authorization.CharacterId;
 			}
 			Location.Storage.Load(locationData);
+			Location.Rooms.Load(locationData.Rooms);
 			CustomizeCastles = customizeCastles;
 			if (IsOurNormalLocation())
 			{

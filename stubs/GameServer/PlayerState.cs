@@ -34,6 +34,13 @@ namespace ServerStandIn
             StoredChests = new Dictionary<int, int> { { SettingsPackage.ChestId, 2 } };
             ChestsOpenedAt = new Dictionary<int, int>();
             AdsWatched = new Dictionary<int, int>();
+            Features = new List<LocationFeatureState>();
+            Rooms = new List<RoomEntry>();
+            foreach (int id in new[] { SettingsPackage.ThroneRoomId, SettingsPackage.StorageRoomId, SettingsPackage.BarracksRoomId, SettingsPackage.WorkshopRoomId, SettingsPackage.TrainingRoomId, SettingsPackage.ProductionRoomId })
+            {
+                Rooms.Add(new RoomEntry(id, 1, 1));
+            }
+            Rooms[3].SetExtension(WorkshopRoomEntry.Ext, new WorkshopRoomEntry());
         }
 
         public string SessionId { get; set; }
@@ -83,6 +90,12 @@ namespace ServerStandIn
 
         /// <summary>Ads watched towards each ads chest good, by good id; none unless a test says so, the ad stand-in having no video.</summary>
         public Dictionary<int, int> AdsWatched { get; private set; }
+
+        /// <summary>The rooms of the player's location (and of the opponents it scouts), a workshop's with its craft.</summary>
+        public List<RoomEntry> Rooms { get; private set; }
+
+        /// <summary>The location features the player has, sent with the authorization.</summary>
+        public List<LocationFeatureState> Features { get; private set; }
 
         /// <summary>Starts the gifts interval that holds the time when the current one is over (or none began yet), emptying the sent list and renewing the takes.</summary>
         public void RollGiftsInterval(int now)

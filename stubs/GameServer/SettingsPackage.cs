@@ -17,6 +17,9 @@ namespace ServerStandIn
         public const int ThroneRoomId = 1;
         public const int StorageRoomId = 2;
         public const int BarracksRoomId = 3;
+        public const int WorkshopRoomId = 4;
+        public const int TrainingRoomId = 5;
+        public const int ProductionRoomId = 6;
         public const int ChestRewardPackId = 1;
         public const int ChestId = 1;
         public const int PeriodicChestGoodId = 21;
@@ -26,7 +29,10 @@ namespace ServerStandIn
         {
             return new Settings(
                 resources: new[] { Resource(ResourceType.GOLD, "LID.Resources.Gold"), Resource(ResourceType.FOOD, "LID.Resources.Food"), Resource(ResourceType.DIAMOND, "LID.Resources.Diamond") },
-                rooms: new[] { new Room(ThroneRoomId, 1, 1, RoomType.THRONE), new Room(StorageRoomId, 1, 1, RoomType.STORAGE), new Room(BarracksRoomId, 1, 1, RoomType.BARRACKS) },
+                rooms: new[] { new Room(ThroneRoomId, 1, 1, RoomType.THRONE), new Room(StorageRoomId, 1, 1, RoomType.STORAGE), new Room(BarracksRoomId, 1, 1, RoomType.BARRACKS),
+                    new Room(WorkshopRoomId, 1, 1, RoomType.WORKSHOP, 1), Training(1, 10), Training(2, 20), Production(1, 100, 500), Production(2, 150, 800) },
+                craftRules: new[] { new CraftRules(WorkshopRoomId, 1, new[] { new CraftRules.Types.CraftElementGroup(new[] { new CraftRules.Types.CraftElement(1, Sh.Settings.Rarity.COMMON, 600, Amounts(10, 0, 0)) }) }) },
+                trainingAdsSettings: new[] { new TrainingAdsSettings(UnitStat.FIGHTER, "training_fighter", null, 600) },
                 throneRoom: new[] { new ThroneRoomArticle(1, Amounts(1000, 500, 100), null, new[] { new ThroneRoomArticle.Types.RoomCount(StorageRoomId, 1), new ThroneRoomArticle.Types.RoomCount(BarracksRoomId, 1) }) },
                 travelMap: new[] { new TravelZone(1, TravelZone.Types.ZoneType.DEFAULT, "LID.Zones.First", null, new[] { Point(1, PointType.PVE, 0), Point(2, PointType.PVE, 10), Point(101, PointType.PVP, 20) }) },
                 equipmentTiers: new[] { new EquipmentTier(1, "sword", WeaponRole.UNKNOWN_ROLE, "LID.Tiers.Sword") },
@@ -58,6 +64,20 @@ namespace ServerStandIn
                 lossRecoverySettings: new LossRecoverySettings(),
                 presentsSettings: new PresentSettings(),
                 questsDaily: new DailyQuests(null, null, null, null));
+        }
+
+        private static Room Training(int grade, int cap)
+        {
+            Room room = new Room(TrainingRoomId, grade, 1, RoomType.TRAINING, 2, "LID.Rooms.Training");
+            room.SetExtension(TrainingRoomArticle.Ext, new TrainingRoomArticle(UnitStat.FIGHTER, cap));
+            return room;
+        }
+
+        private static Room Production(int grade, int perHour, int capacity)
+        {
+            Room room = new Room(ProductionRoomId, grade, 1, RoomType.PRODUCTION, 2, "LID.Rooms.Production");
+            room.SetExtension(ProductionArticle.Ext, new ProductionArticle(ResourceType.GOLD, perHour, capacity, new ProductionArticle.Types.UnitStatInfluence(UnitStat.FIGHTER)));
+            return room;
         }
 
         private static ResourceDescription Resource(ResourceType type, string name)

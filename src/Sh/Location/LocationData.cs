@@ -13,5 +13,19 @@ namespace Sh.Location
         {
             Response = response;
         }
+
+        /// <summary>
+        /// The rooms the location is built from: the player's own in the authorization, another
+        /// player's in the scout answer.
+        /// </summary>
+        public System.Collections.Generic.IList<RoomEntry> Rooms
+        {
+            get
+            {
+                AuthorizationResponse authorization = Response.GetExtension(AuthorizationResponse.Cmd);
+                ScoutPlayerResponse scout = Response.GetExtension(ScoutPlayerResponse.Cmd);
+                return authorization != null ? authorization.RoomsList : scout != null ? scout.RoomsList : (System.Collections.Generic.IList<RoomEntry>)new RoomEntry[0];
+            }
+        }
     }
 }

@@ -117,6 +117,8 @@ namespace Sh.Location
 			{
 				case LocationFeature.Types.FeatureType.CRAFT_TIME_REDUCTION:
 					return new TimeReductionFeatureIntegrator(type, OnFeatureChanged, OnBeforeFeatureChange);
+				case LocationFeature.Types.FeatureType.LOCATION_RESOURCES_SAFE:
+					return new LocationResourcesSafeFeatureIntegrator(type, OnFeatureChanged, OnBeforeFeatureChange);
 				case LocationFeature.Types.FeatureType.ADDITIONAL_FRIENDS_GIFT:
 					return new AdditionalValueFeatureIntegrator(type, OnFeatureChanged, OnBeforeFeatureChange);
 				case LocationFeature.Types.FeatureType.BONUS_RESOURCE_ATTACK_PREMIUM:

@@ -26,6 +26,30 @@ namespace Sh.Rooms
             }
         }
 
+        /// <summary>
+        /// Places a room for each entry, its state holders loaded from the entry.
+        /// </summary>
+        public void Load(IEnumerable<Sh.ServerInteraction.RoomEntry> entries)
+        {
+            foreach (var entry in entries)
+            {
+                var room = new GameObject("Room" + entry.Id).AddComponent<RoomBase>();
+                room.InitWithRoomProto(DataHelper.GetRoom(entry.Id, entry.Grade, entry.StackSize));
+                if (room.Room.Type == Room.Types.Type.WORKSHOP)
+                {
+                    var workshop = room.gameObject.AddComponent<WorkshopRoomStateHolder>();
+                    workshop.InitWithRoomProto(room.Room);
+                    workshop.Load(entry);
+                    room.gameObject.AddComponent<WorkshopWorkersInactiveStateHolder>();
+                }
+                else if (room.Room.Type == Room.Types.Type.TRAINING)
+                {
+                    room.gameObject.AddComponent<TrainingRoomStateHolder>();
+                }
+                Add(room);
+            }
+        }
+
         public void Remove(RoomBase room)
         {
             _rooms.Remove(room);

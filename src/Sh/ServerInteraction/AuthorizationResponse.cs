@@ -20,18 +20,27 @@ namespace Sh.ServerInteraction {
     private string sessionId_;
     private pb::ByteString settings_;
 
+    private sco::ReadOnlyCollection<global::Sh.ServerInteraction.RoomEntry> rooms_;
+    private sco::ReadOnlyCollection<global::Sh.ServerInteraction.LocationFeatureState> features_;
+
     private AuthorizationResponse() {
+      rooms_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.RoomEntry>();
+      features_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.LocationFeatureState>();
     }
 
     public AuthorizationResponse(
         int characterId = 0,
         string name = null,
         string sessionId = null,
-        pb::ByteString settings = null) {
+        pb::ByteString settings = null,
+        scg::IList<global::Sh.ServerInteraction.RoomEntry> rooms = null,
+        scg::IList<global::Sh.ServerInteraction.LocationFeatureState> features = null) {
       this.characterId_ = characterId;
       this.name_ = name;
       this.sessionId_ = sessionId;
       this.settings_ = settings;
+      this.rooms_ = rooms == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.RoomEntry>() : new sco::ReadOnlyCollection<global::Sh.ServerInteraction.RoomEntry>(rooms);
+      this.features_ = features == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.LocationFeatureState>() : new sco::ReadOnlyCollection<global::Sh.ServerInteraction.LocationFeatureState>(features);
     }
 
     public AuthorizationResponse(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -52,7 +61,15 @@ namespace Sh.ServerInteraction {
           case 18: { input.ReadString(out name_); break; }
           case 26: { input.ReadString(out sessionId_); break; }
           case 34: { input.ReadBytes(out settings_); break; }
+          case 42: { rooms_ = input.ReadMessageArray<global::Sh.ServerInteraction.RoomEntry>(tag, global::Sh.ServerInteraction.RoomEntry.DefaultInstance, extensionRegistry); break; }
+          case 50: { features_ = input.ReadMessageArray<global::Sh.ServerInteraction.LocationFeatureState>(tag, global::Sh.ServerInteraction.LocationFeatureState.DefaultInstance, extensionRegistry); break; }
         }
+      }
+      if (rooms_ == null) {
+        rooms_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.RoomEntry>();
+      }
+      if (features_ == null) {
+        features_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.LocationFeatureState>();
       }
     }
 
@@ -68,12 +85,16 @@ namespace Sh.ServerInteraction {
     public string SessionId { get { return sessionId_; } }
     public bool HasSettings { get { return settings_ != null; } }
     public pb::ByteString Settings { get { return settings_; } }
+    public sco::ReadOnlyCollection<global::Sh.ServerInteraction.RoomEntry> RoomsList { get { return rooms_; } }
+    public sco::ReadOnlyCollection<global::Sh.ServerInteraction.LocationFeatureState> FeaturesList { get { return features_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       output.WriteInt32(1, characterId_);
       if (name_ != null) { output.WriteString(2, name_); }
       if (sessionId_ != null) { output.WriteString(3, sessionId_); }
       if (settings_ != null) { output.WriteBytes(4, settings_); }
+      if (rooms_.Count > 0) { output.WriteMessageArray(5, rooms_); }
+      if (features_.Count > 0) { output.WriteMessageArray(6, features_); }
     }
 
     public override int SerializedSize { get { return CalcSerializedSize(); } }
@@ -84,6 +105,8 @@ namespace Sh.ServerInteraction {
       if (name_ != null) { size += pb::CodedOutputStream.ComputeStringSize(2, name_); }
       if (sessionId_ != null) { size += pb::CodedOutputStream.ComputeStringSize(3, sessionId_); }
       if (settings_ != null) { size += pb::CodedOutputStream.ComputeBytesSize(4, settings_); }
+      foreach (global::Sh.ServerInteraction.RoomEntry element in rooms_) { size += pb::CodedOutputStream.ComputeMessageSize(5, element); }
+      foreach (global::Sh.ServerInteraction.LocationFeatureState element in features_) { size += pb::CodedOutputStream.ComputeMessageSize(6, element); }
       return size;
     }
 
@@ -104,6 +127,8 @@ namespace Sh.ServerInteraction {
       PrintField("name", name_ != null, name_, writer);
       PrintField("session_id", sessionId_ != null, sessionId_, writer);
       PrintField("settings", settings_ != null, settings_, writer);
+      PrintField("rooms", rooms_, writer);
+      PrintField("features", features_, writer);
     }
   }
 }

@@ -11,7 +11,17 @@ namespace Sh.ServerInteraction {
     private static readonly RoomEntry defaultInstance = new RoomEntry();
 
 
-    public RoomEntry() {
+    private int id_;
+    private int grade_;
+    private int stackSize_;
+
+    public RoomEntry(
+        int id = 0,
+        int grade = 0,
+        int stackSize = 0) {
+      this.id_ = id;
+      this.grade_ = grade;
+      this.stackSize_ = stackSize;
     }
 
     public RoomEntry(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -28,6 +38,9 @@ namespace Sh.ServerInteraction {
             ParseUnknownField(input, extensionRegistry, tag);
             break;
           }
+          case 8: { input.ReadInt32(out id_); break; }
+          case 16: { input.ReadInt32(out grade_); break; }
+          case 24: { input.ReadInt32(out stackSize_); break; }
         }
       }
     }
@@ -38,6 +51,11 @@ namespace Sh.ServerInteraction {
 
     public static RoomEntry DefaultInstance { get { return defaultInstance; } }
     public override RoomEntry DefaultInstanceForType { get { return DefaultInstance; } }
+
+    /// <summary>The room's settings article: its id, grade and stack size.</summary>
+    public int Id { get { return id_; } }
+    public int Grade { get { return grade_; } }
+    public int StackSize { get { return stackSize_; } }
 
     #region Nested types
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -54,6 +72,9 @@ namespace Sh.ServerInteraction {
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       pb::ExtendableMessageLite<RoomEntry>.ExtensionWriter extensionWriter = CreateExtensionWriter(this);
+      output.WriteInt32(1, id_);
+      output.WriteInt32(2, grade_);
+      output.WriteInt32(3, stackSize_);
       extensionWriter.WriteUntil(536870912, output);
     }
 
@@ -61,6 +82,9 @@ namespace Sh.ServerInteraction {
 
     private int CalcSerializedSize() {
       int size = 0;
+      size += pb::CodedOutputStream.ComputeInt32Size(1, id_);
+      size += pb::CodedOutputStream.ComputeInt32Size(2, grade_);
+      size += pb::CodedOutputStream.ComputeInt32Size(3, stackSize_);
       size += ExtensionsSerializedSize;
       return size;
     }
@@ -70,10 +94,14 @@ namespace Sh.ServerInteraction {
     public override bool Equals(object obj) {
       RoomEntry other = obj as RoomEntry;
       if (other == null) return false;
+      if (id_ != other.id_ || grade_ != other.grade_ || stackSize_ != other.stackSize_) return false;
       return base.Equals(other);
     }
 
     public override void PrintTo(global::System.IO.TextWriter writer) {
+      PrintField("id", true, id_, writer);
+      PrintField("grade", true, grade_, writer);
+      PrintField("stack_size", true, stackSize_, writer);
       base.PrintTo(writer);
     }
   }

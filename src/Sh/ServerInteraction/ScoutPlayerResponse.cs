@@ -19,17 +19,22 @@ namespace Sh.ServerInteraction {
     private int pointId_;
     private bool hasPointId;
 
+    private sco::ReadOnlyCollection<global::Sh.ServerInteraction.RoomEntry> rooms_;
+
     private ScoutPlayerResponse() {
+      rooms_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.RoomEntry>();
     }
 
     public ScoutPlayerResponse(
         int currentTime = 0,
-        int? pointId = null) {
+        int? pointId = null,
+        scg::IList<global::Sh.ServerInteraction.RoomEntry> rooms = null) {
       this.currentTime_ = currentTime;
       if (pointId != null) {
         this.pointId_ = pointId.Value;
         this.hasPointId = true;
       }
+      this.rooms_ = rooms == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.RoomEntry>() : new sco::ReadOnlyCollection<global::Sh.ServerInteraction.RoomEntry>(rooms);
     }
 
     public ScoutPlayerResponse(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -48,7 +53,11 @@ namespace Sh.ServerInteraction {
           }
           case 8: { input.ReadInt32(out currentTime_); break; }
           case 16: { hasPointId = input.ReadInt32(out pointId_); break; }
+          case 26: { rooms_ = input.ReadMessageArray<global::Sh.ServerInteraction.RoomEntry>(tag, global::Sh.ServerInteraction.RoomEntry.DefaultInstance, extensionRegistry); break; }
         }
+      }
+      if (rooms_ == null) {
+        rooms_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.RoomEntry>();
       }
     }
 
@@ -62,10 +71,12 @@ namespace Sh.ServerInteraction {
     public int CurrentTime { get { return currentTime_; } }
     public bool HasPointId { get { return hasPointId; } }
     public int PointId { get { return pointId_; } }
+    public sco::ReadOnlyCollection<global::Sh.ServerInteraction.RoomEntry> RoomsList { get { return rooms_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       output.WriteInt32(1, currentTime_);
       if (hasPointId) { output.WriteInt32(2, pointId_); }
+      if (rooms_.Count > 0) { output.WriteMessageArray(3, rooms_); }
     }
 
     public override int SerializedSize { get { return CalcSerializedSize(); } }
@@ -74,6 +85,7 @@ namespace Sh.ServerInteraction {
       int size = 0;
       size += pb::CodedOutputStream.ComputeInt32Size(1, currentTime_);
       if (hasPointId) { size += pb::CodedOutputStream.ComputeInt32Size(2, pointId_); }
+      foreach (global::Sh.ServerInteraction.RoomEntry element in rooms_) { size += pb::CodedOutputStream.ComputeMessageSize(3, element); }
       return size;
     }
 
@@ -90,6 +102,7 @@ namespace Sh.ServerInteraction {
     public override void PrintTo(global::System.IO.TextWriter writer) {
       PrintField("current_time", true, currentTime_, writer);
       PrintField("point_id", hasPointId, pointId_, writer);
+      PrintField("rooms", rooms_, writer);
     }
   }
 }

@@ -59,6 +59,7 @@ namespace Sh.Settings {
         BONUS_RESOURCE_BATTLE_PREMIUM = 4,
         ALTERNATIVE_CRUSADE_PRICES = 5,
         ADDITIONAL_DAILY_QUEST_REWARDS = 6,
+        LOCATION_RESOURCES_SAFE = 7,
       }
 
     }
