@@ -142,6 +142,9 @@ namespace ServerStandIn
                 case RequestType.OPEN_PERIODIC_CHEST:
                 case RequestType.OPEN_ADS_CHEST:
                     return OpenChest(request);
+                case RequestType.START_CRAFT:
+                case RequestType.COMPLETE_CRAFT:
+                    return Craft(request);
                 default:
                     return Plain(ResponseType.ERROR, number);
             }
@@ -377,6 +380,22 @@ namespace ServerStandIn
                 _state.Resources[name] = (_state.Resources.TryGetValue(name, out left) ? left : 0) + value.Value;
             }
             return Extended(ResponseType.STATUS, request.Number, OpenChestResponse.Cmd, new OpenChestResponse(chestId, rewards));
+        }
+
+        /// <summary>Starts the element's craft in a workshop without one, for its resources; completing clears it, giving no rewards.</summary>
+        private BaseResponse Craft(BaseRequest request)
+        {
+            bool start = request.Type == RequestType.START_CRAFT;
+            int roomId = start ? request.GetExtension(StartCraftRequest.Cmd).RoomId : request.GetExtension(CompleteCraftRequest.Cmd).RoomId;
+            RoomEntry room = _state.Rooms.FirstOrDefault(r => r.Id == roomId && r.GetExtension(WorkshopRoomEntry.Ext) != null);
+            Sh.Settings.CraftRules.Types.CraftElement element = start ? SettingsPackage.Build().CraftRulesList.Where(rules => rules.WorkshopId == roomId)
+                .SelectMany(rules => rules.ElementGroupsList).SelectMany(group => group.ElementsList).FirstOrDefault(e => e.Id == request.GetExtension(StartCraftRequest.Cmd).ElementId) : null;
+            if (room == null || start == room.GetExtension(WorkshopRoomEntry.Ext).HasCraftState || start && (element == null || !_state.TrySpend(PlayerState.Gold, element.CraftResources.ValuesList[0].Value)))
+            {
+                return Plain(ResponseType.ERROR, request.Number);
+            }
+            room.SetExtension(WorkshopRoomEntry.Ext, new WorkshopRoomEntry(start ? new WorkshopRoomEntry.Types.CraftState(element.Id, element.Duration, null, null, new Sh.ContentLib.Model.RoomProcessPortion(ServerTime, 0)) : null));
+            return start ? Plain(ResponseType.STATUS, request.Number) : Extended(ResponseType.STATUS, request.Number, CompleteCraftResponse.Cmd, new CompleteCraftResponse());
         }
 
         private static BaseResponse Plain(ResponseType type, int number)

@@ -1,0 +1,203 @@
+using System.Collections.Generic;
+using System.Linq;
+using ServerStandIn;
+using Sh;
+using Sh.Rooms;
+using Sh.ServerInteraction;
+using Sh.Settings;
+using Sh.UI;
+using Sh.UnityUI;
+using Sh.UnityUI.Dialogs;
+using Sh.UnityUI.Dialogs.Components;
+using Sh.UnityUI.GuiSystem;
+using Sh.Units;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+using RequestType = Sh.ServerInteraction.BaseRequest.Types.Type;
+using RoomType = Sh.Settings.Room.Types.Type;
+using FeatureType = Sh.Settings.LocationFeature.Types.FeatureType;
+using BattleResult = Sh.ServerInteraction.BattleResult;
+
+namespace Game.Tests
+{
+    /// <summary>The rooms of the running game's location, built from the stand-in's room entries.</summary>
+    [Collection("Engine")]
+    public class RoomsAndLossRecoveryTests : IClassFixture<RunningGame>
+    {
+        private readonly RunningGame _game;
+
+        public RoomsAndLossRecoveryTests(RunningGame game)
+        {
+            _game = game;
+            Main.Instance.GuiManager.CloseActiveDialogs();
+            _game.RunUntil(() => !Main.Instance.GuiManager.HasDialog<BaseDialog>(), "no dialog");
+        }
+
+        private static RoomBase Room(RoomType type)
+        {
+            return Sh.Game.Instance.Location.Rooms.GetRoomByType(type);
+        }
+
+        private static T Shown<T>() where T : BaseDialog
+        {
+            T shown = null;
+            Main.Instance.GuiManager.TryPerformActionOnActiveDialog<T>(dialog => shown = dialog);
+            return shown;
+        }
+
+        private static string[] Texts(Component root)
+        {
+            return root.GetComponentsInChildren<Text>(true).Select(text => text.text).ToArray();
+        }
+
+        private WorkshopRoomStateHolder RunningWorkshop()
+        {
+            WorkshopRoomStateHolder workshop = Room(RoomType.WORKSHOP).GetWorkshop();
+            if (!workshop.HasActiveCraftElement())
+            {
+                // The location's resources are not sent with the authorization: the craft's price is credited here.
+                Sh.Game.Instance.Location.OurResources.DeltaResources(new ResourcesCollection(ResourceType.GOLD, 10));
+                _game.Deliver(() => workshop.TryStartCraft(1, null));
+            }
+            return workshop;
+        }
+
+        private static LocationFeatureState Feature<T>(FeatureType type, Google.ProtocolBuffers.GeneratedExtensionLite<LocationFeature, T> extension, T value)
+        {
+            LocationFeature feature = new LocationFeature(type);
+            feature.SetExtension(extension, value);
+            return new LocationFeatureState(feature);
+        }
+
+        [Fact]
+        public void WorkshopStartsACraftThatRunsItsDurationAndWakesItsWorkers()
+        {
+            RoomEntry idle = _game.Server.State.Rooms.Single(room => room.Id == SettingsPackage.WorkshopRoomId);
+            idle.SetExtension(WorkshopRoomEntry.Ext, new WorkshopRoomEntry());
+            Room(RoomType.WORKSHOP).GetWorkshop().Load(idle);
+            Unit worker = new GameObject("Worker").AddComponent<Unit>();
+            Room(RoomType.WORKSHOP).GetWorkers().Add(worker);
+            worker.SetInactive(true);
+            int gold = _game.Server.State.Resources[PlayerState.Gold];
+
+            WorkshopRoomStateHolder workshop = RunningWorkshop();
+
+            Assert.Equal(RequestType.START_CRAFT, _game.Requests.Last(r => r.Type != RequestType.PING).Type);
+            Assert.Equal(gold - 10, _game.Server.State.Resources[PlayerState.Gold]);
+            Assert.True(workshop.IsCraftPerformed());
+            Assert.InRange(workshop.GetRealCraftSecondsLeft(), 595, 600);
+            Assert.False(worker.IsInactive);
+        }
+
+        /// <summary>Active craft time reduction features add up and shorten the running craft.</summary>
+        [Theory]
+        [InlineData(new float[0], 600)]
+        [InlineData(new[] { 0.25f }, 450)]
+        [InlineData(new[] { 0.25f, 0.25f }, 300)]
+        public void CraftTimeReductionFeaturesShortenTheWorkshopsCraft(float[] reductions, int duration)
+        {
+            WorkshopRoomStateHolder workshop = RunningWorkshop();
+
+            Main.Instance.Session.Features.SetFeatures(reductions.Select(value => Feature(FeatureType.CRAFT_TIME_REDUCTION, ReductionTimeFeature.Ext, new ReductionTimeFeature(value))));
+
+            Assert.Equal(duration, workshop.GetRealCraftFullDuration());
+            Main.Instance.Session.Features.SetFeatures(new LocationFeatureState[0]);
+        }
+
+        [Fact]
+        public void ResourcesSafeFeatureKeepsItsShareOfTheCapacityAndNoMoreThanTheStock()
+        {
+            Sh.Location.LocationResources resources = Sh.Game.Instance.Location.OurResources;
+            LocationResourcesSafeFeature safe = new LocationResourcesSafeFeature(new[] { new LocationResourcesSafeFeature.Types.ResourceCoefficient(ResourceType.GOLD, 0.5f) });
+
+            Main.Instance.Session.Features.SetFeatures(new[] { Feature(FeatureType.LOCATION_RESOURCES_SAFE, LocationResourcesSafeFeature.Ext, safe) });
+
+            Assert.Equal(System.Math.Min(resources.Current[ResourceType.GOLD], resources.Max[ResourceType.GOLD] / 2), resources.SafeDeposit[ResourceType.GOLD]);
+            Assert.Equal(0.5f, Main.Instance.Session.Features.GetFeature<LocationResourcesSafeFeatureIntegrator>(FeatureType.LOCATION_RESOURCES_SAFE).GetMaxCapacityCoefficient(ResourceType.GOLD));
+            Main.Instance.Session.Features.SetFeatures(new LocationFeatureState[0]);
+        }
+
+        /// <summary>The ad stand-in has no video: watching is refused, no lock is held and no cooldown starts.</summary>
+        [Fact]
+        public void WatchingAnAdToShortenTrainingIsRefusedWithoutAVideo()
+        {
+            TrainingRoomStateHolder training = Room(RoomType.TRAINING).GetTraining();
+            int locks = 0;
+            training.OnForceLockChanged += () => locks++;
+
+            training.StartWatchingVideoForTimeDecrease();
+
+            Assert.True(training.DecreaseTrainingAvailable);
+            Assert.True(training.DecreaseByAdsNotAvailiable);
+            Assert.Equal(0, locks);
+            Assert.True(training.CanWatchDecreaseVideo);
+        }
+
+        /// <summary>Without a video the recovery of a lost battle fails, and the server's grant stays for a retry.</summary>
+        [Fact]
+        public void LossRecoveryOfALostBattleFailsWithoutAVideo()
+        {
+            LossRecoveryController recovery = (LossRecoveryController)Main.Instance.Session.LossRecovery;
+            Sh.Battle.BattleData battle = new Sh.Battle.BattleData(new BattleInitialState(Sh.Settings.BattleType.PVE_BATTLE_TYPE, attacker: new BattleInitialState.Types.Participant(Sh.Game.Id)));
+            BattleResult lost = new BattleResult(BattleResultType.DEFEAT);
+            bool failed = false;
+            recovery.OnPerformFailed += () => failed = true;
+            recovery.SetAvailableByServer();
+
+            recovery.Perform(battle, lost);
+
+            Assert.True(failed);
+            Assert.False(recovery.IsAvailable(battle, lost, true));
+            Assert.False(recovery.ShouldReloadAfterUnpause());
+        }
+
+        private class RecoveryList : ILossRecoveryNotificationView
+        {
+            public readonly List<string> Lines = new List<string>();
+
+            public void AddResource(ResourceType type, int count) { Lines.Add(type + " " + count); }
+
+            public void AddSpell(string icon, int count) { Lines.Add(icon + " " + count); }
+        }
+
+        [Fact]
+        public void ResourcesRecoveryElementListsAndGivesBackTheResources()
+        {
+            Sh.Location.LocationResources resources = Sh.Game.Instance.Location.OurResources;
+            int gold = resources.Current[ResourceType.GOLD];
+            ResourcesRecoveryElement element = new ResourcesRecoveryElement(new ResourcesCollection(ResourceType.GOLD, 40));
+            RecoveryList list = new RecoveryList();
+
+            element.ShowInDialog(list);
+            element.Apply();
+
+            Assert.Equal(new[] { "GOLD 40" }, list.Lines);
+            Assert.Equal(gold + 40, resources.Current[ResourceType.GOLD]);
+        }
+
+        [Fact]
+        public void NewDefencesDialogListsTheDefencesAndSumsTheirRating()
+        {
+            AttackLogCommand.ProcessNewDefends(Response(new NewDefendsResponse(new[]
+            {
+                new NewDefendsResponse.Types.Defend(new Character(7, "Raider"), BattleResultType.WIN, 100, 12),
+                new NewDefendsResponse.Types.Defend(new Character(8, "Thief"), BattleResultType.DEFEAT, 200, -20),
+            })));
+
+            NewDefencesDialog dialog = Main.Instance.GuiManager.ShowDialog<NewDefencesDialog>();
+            _game.RunUntil(() => dialog.GetComponentsInChildren<NewDefencesDialogElement>(true).Length == 2, "the defences listed");
+
+            Assert.Contains("-8", Texts(dialog));
+            Assert.Equal(new[] { "LID.NewDefencesDialog.Victory", "LID.NewDefencesDialog.Lose" },
+                dialog.GetComponentsInChildren<NewDefencesDialogElement>(true).Select(element => Texts(element).First(text => text.StartsWith("LID."))));
+        }
+
+        private static BaseResponse Response(NewDefendsResponse defends)
+        {
+            BaseResponse response = new BaseResponse(BaseResponse.Types.Type.NEW_DEFENDS, 0, 0);
+            response.SetExtension(NewDefendsResponse.Cmd, defends);
+            return response;
+        }
+    }
+}
