@@ -36,6 +36,13 @@ namespace ServerStandIn
             ChestsOpenedAt = new Dictionary<int, int>();
             AdsWatched = new Dictionary<int, int>();
             Clans = new Dictionary<int, Clan> { { 1, new Clan("Wolves", ClanInvitePolicy.OPEN, 2) }, { 2, new Clan("Ravens", ClanInvitePolicy.PRIVATE, 4) } };
+            Features = new List<LocationFeatureState>();
+            Rooms = new List<RoomEntry>();
+            foreach (int id in new[] { SettingsPackage.ThroneRoomId, SettingsPackage.StorageRoomId, SettingsPackage.BarracksRoomId, SettingsPackage.WorkshopRoomId, SettingsPackage.TrainingRoomId, SettingsPackage.ProductionRoomId })
+            {
+                Rooms.Add(new RoomEntry(id, 1, 1));
+            }
+            Rooms[3].SetExtension(WorkshopRoomEntry.Ext, new WorkshopRoomEntry());
         }
 
         public string SessionId { get; set; }
@@ -87,6 +94,12 @@ namespace ServerStandIn
         public Dictionary<int, int> AdsWatched { get; private set; }
         /// <summary>The clans the server keeps, by id.</summary>
         public Dictionary<int, Clan> Clans { get; private set; }
+
+        /// <summary>The rooms of the player's location (and of the opponents it scouts), a workshop's with its craft.</summary>
+        public List<RoomEntry> Rooms { get; private set; }
+
+        /// <summary>The location features the player has, sent with the authorization.</summary>
+        public List<LocationFeatureState> Features { get; private set; }
 
         /// <summary>Starts the gifts interval that holds the time when the current one is over (or none began yet), emptying the sent list and renewing the takes.</summary>
         public void RollGiftsInterval(int now)

@@ -82,7 +82,7 @@ namespace ServerStandIn
                     return Plain(ResponseType.STATUS, number);
                 case RequestType.AUTHORIZE:
                     _state.SessionId = Guid.NewGuid().ToString("N");
-                    return Extended(ResponseType.STATUS, number, AuthorizationResponse.Cmd, new AuthorizationResponse(_state.CharacterId, _state.CharacterName, _state.SessionId, ByteString.CopyFrom(SettingsPackage.Build().ToByteArray())));
+                    return Extended(ResponseType.STATUS, number, AuthorizationResponse.Cmd, new AuthorizationResponse(_state.CharacterId, _state.CharacterName, _state.SessionId, ByteString.CopyFrom(SettingsPackage.Build().ToByteArray()), _state.Rooms, _state.Features));
                 case RequestType.SET_CHARACTER_NAME:
                     return SetCharacterName(request);
                 case RequestType.SET_UNIT_NAME:
@@ -161,6 +161,9 @@ namespace ServerStandIn
                     return LeaveClan(request);
                 case RequestType.GET_CLAN_WAR_SQUADS_IN_POINT:
                     return SquadsInPoint(request);
+                case RequestType.START_CRAFT:
+                case RequestType.COMPLETE_CRAFT:
+                    return Craft(request);
                 default:
                     return Plain(ResponseType.ERROR, number);
             }
@@ -393,7 +396,7 @@ namespace ServerStandIn
             {
                 return Plain(ResponseType.ERROR, request.Number);
             }
-            return Extended(ResponseType.SCOUT_PLAYER, request.Number, ScoutPlayerResponse.Cmd, new ScoutPlayerResponse(ServerTime, data.PointId));
+            return Extended(ResponseType.SCOUT_PLAYER, request.Number, ScoutPlayerResponse.Cmd, new ScoutPlayerResponse(ServerTime, data.PointId, _state.Rooms));
         }
 
         /// <summary>Only a player in no clan joins, and only an open clan, as a soldier.</summary>
@@ -491,6 +494,22 @@ namespace ServerStandIn
                 _state.Resources[name] = (_state.Resources.TryGetValue(name, out left) ? left : 0) + value.Value;
             }
             return Extended(ResponseType.STATUS, request.Number, OpenChestResponse.Cmd, new OpenChestResponse(chestId, rewards));
+        }
+
+        /// <summary>Starts the element's craft in a workshop without one, for its resources; completing clears it, giving no rewards.</summary>
+        private BaseResponse Craft(BaseRequest request)
+        {
+            bool start = request.Type == RequestType.START_CRAFT;
+            int roomId = start ? request.GetExtension(StartCraftRequest.Cmd).RoomId : request.GetExtension(CompleteCraftRequest.Cmd).RoomId;
+            RoomEntry room = _state.Rooms.FirstOrDefault(r => r.Id == roomId && r.GetExtension(WorkshopRoomEntry.Ext) != null);
+            Sh.Settings.CraftRules.Types.CraftElement element = start ? SettingsPackage.Build().CraftRulesList.Where(rules => rules.WorkshopId == roomId)
+                .SelectMany(rules => rules.ElementGroupsList).SelectMany(group => group.ElementsList).FirstOrDefault(e => e.Id == request.GetExtension(StartCraftRequest.Cmd).ElementId) : null;
+            if (room == null || start == room.GetExtension(WorkshopRoomEntry.Ext).HasCraftState || start && (element == null || !_state.TrySpend(PlayerState.Gold, element.CraftResources.ValuesList[0].Value)))
+            {
+                return Plain(ResponseType.ERROR, request.Number);
+            }
+            room.SetExtension(WorkshopRoomEntry.Ext, new WorkshopRoomEntry(start ? new WorkshopRoomEntry.Types.CraftState(element.Id, element.Duration, null, null, new Sh.ContentLib.Model.RoomProcessPortion(ServerTime, 0)) : null));
+            return start ? Plain(ResponseType.STATUS, request.Number) : Extended(ResponseType.STATUS, request.Number, CompleteCraftResponse.Cmd, new CompleteCraftResponse());
         }
 
         private static BaseResponse Plain(ResponseType type, int number)
