@@ -289,6 +289,7 @@ namespace Sh
 			this._timedObjectsCollection.AddBehaviour(this.SuperEvents);
 			this._timedObjectsCollection.AddBehaviour(this.Presents);
 			this._timedObjectsCollection.AddBehaviour(this.PremiumState);
+			this._timedObjectsCollection.AddBehaviour(Main.Instance.TravelMap.Portal);
 		}
 
 		public void Dispose()

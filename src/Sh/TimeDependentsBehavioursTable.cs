@@ -17,6 +17,7 @@ namespace Sh
 			SuperEventsManager = 8,
 			PremiumState = 9,
 			ShopManager = 11,
+			PortalController = 12,
 			PresentController = 25
 		}
 	}

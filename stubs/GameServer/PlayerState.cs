@@ -31,9 +31,13 @@ namespace ServerStandIn
             SentGifts = new List<int>();
             InboundGifts = new Dictionary<int, int>();
             GiftTakesLeft = GiftTakesPerInterval;
+            PortalEnd = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 2 * 3600;
         }
 
         public string SessionId { get; set; }
+
+        /// <summary>The end of the portal event (unix seconds); its battles end an hour before.</summary>
+        public int PortalEnd { get; set; }
 
         public string CharacterName { get; set; }
 

@@ -137,6 +137,10 @@ namespace ServerStandIn
                     return SendFriendGift(request);
                 case RequestType.TAKE_FRIEND_GIFT:
                     return TakeFriendGift(request);
+                case RequestType.GET_PORTAL_STATE:
+                    return Extended(ResponseType.STATUS, number, GetPortalStateResponse.Cmd, new GetPortalStateResponse(new PortalState(_state.PortalEnd - 3600, _state.PortalEnd, 100, 100, 0, 1)));
+                case RequestType.GET_FESTIVAL_CONTENT_STATE:
+                    return Plain(ResponseType.STATUS, number);
                 default:
                     return Plain(ResponseType.ERROR, number);
             }

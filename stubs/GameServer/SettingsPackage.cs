@@ -18,6 +18,7 @@ namespace ServerStandIn
         public const int StorageRoomId = 2;
         public const int BarracksRoomId = 3;
         public const int ChestRewardPackId = 1;
+        public const int CommanderPathId = 1;
 
         public static Settings Build()
         {
@@ -53,7 +54,8 @@ namespace ServerStandIn
                 customizeCastleSettings: new CustomizeCastleSettings(),
                 lossRecoverySettings: new LossRecoverySettings(),
                 presentsSettings: new PresentSettings(),
-                questsDaily: new DailyQuests(null, null, null, null));
+                questsDaily: new DailyQuests(null, null, null, null),
+                commanderPathSettings: new[] { new CommanderPathSettings(CommanderPathId, "LID.CommanderPath.Best", "commander_path", new[] { Gold(500) }, null, 10) });
         }
 
         private static ResourceDescription Resource(ResourceType type, string name)

@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using Sh.ServerInteraction;
+using Sh.Settings;
 
 namespace Sh.Festivals
 {
@@ -7,15 +9,33 @@ namespace Sh.Festivals
 	/// </summary>
 	public class FestivalManager : ITimeDependentBehaviour
 	{
-		private readonly HashSet<int> _activeFestivalIds = new HashSet<int>();
+		private readonly Dictionary<int, FestivalEntry> _festivals = new Dictionary<int, FestivalEntry>();
 
 		public bool HasActiveFestival(int festivalId)
 		{
-			return _activeFestivalIds.Contains(festivalId);
+			return _festivals.ContainsKey(festivalId);
+		}
+
+		public void StartFestival(Festival festival, int startTime, int endTime)
+		{
+			_festivals[festival.Id] = new FestivalEntry(festival, startTime, endTime);
+		}
+
+		public void SetContentState(int festivalId, FestivalContentState state)
+		{
+			FestivalEntry festival;
+			if (_festivals.TryGetValue(festivalId, out festival))
+			{
+				festival.Contents.ForEach(content => content.TryUpdateFromState(state));
+			}
 		}
 
 		public void UpdateGameTime()
 		{
+			foreach (FestivalEntry festival in _festivals.Values)
+			{
+				festival.Contents.ForEach(content => content.UpdateGameTime());
+			}
 		}
 
 		public TimeDependentType GetTimeDependentType()

@@ -9,7 +9,7 @@ namespace Sh.Portal
     /// The portal event of the battle map: its phases, the portal resource, the player's levels and top,
     /// kept from the server's PortalState. Without a state the portal is closed.
     /// </summary>
-    public class PortalController
+    public class PortalController : ITimeDependentBehaviour
     {
         private PortalState _state;
         private List<PortalLevel> _levels = new List<PortalLevel>();
@@ -65,6 +65,16 @@ namespace Sh.Portal
                 _eventEndSent = true;
                 OnEventEnded.Call();
             }
+        }
+
+        public TimeDependentType GetTimeDependentType()
+        {
+            return TimeDependentType.SessionBehaviour;
+        }
+
+        public int GetTimeDependentId()
+        {
+            return (int)TimeDependentsBehavioursTable.SessionBehaviours.PortalController;
         }
 
         public void TryOpenUi()

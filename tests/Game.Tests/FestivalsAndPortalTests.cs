@@ -1,0 +1,104 @@
+using System;
+using System.Linq;
+using Sh;
+using Sh.Festivals;
+using Sh.ServerInteraction;
+using Sh.Settings;
+using Sh.UnityUI;
+using Sh.UnityUI.Portal;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    [Collection("Engine")]
+    public class FestivalsAndPortalTests : IClassFixture<RunningGame>
+    {
+        private readonly RunningGame _game;
+
+        public FestivalsAndPortalTests(RunningGame game)
+        {
+            _game = game;
+        }
+
+        private static int Now
+        {
+            get { return (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds(); }
+        }
+
+        [Fact]
+        public void ThePortalStateFromTheServerOpensThePortalDialog()
+        {
+            _game.Server.State.PortalEnd = Now + 7200;
+            _game.Deliver(PortalCommands.SendGetPortalState);
+            Main.Instance.TravelMap.Portal.TryOpenUi();
+            EngineLoop.RunFrame(0.02f);
+
+            Assert.True(Main.Instance.GuiManager.HasDialog<PortalDialog>());
+            Assert.Single(Main.Instance.TravelMap.Portal.GetLevels());
+            Main.Instance.GuiManager.CloseActiveDialogs();
+        }
+
+        [Theory]
+        [InlineData(7200, false, false)]
+        [InlineData(1800, true, false)]
+        [InlineData(-10, true, true)]
+        public void ThePortalTellsOnceItsBattlesAndThenItsEventAreOver(int endFromNow, bool battlesEnded, bool eventEnded)
+        {
+            _game.Server.State.PortalEnd = Now + endFromNow;
+            _game.Deliver(PortalCommands.SendGetPortalState);
+            int battlesEnds = 0, eventEnds = 0;
+            Action onBattles = () => battlesEnds++, onEvent = () => eventEnds++;
+            Main.Instance.TravelMap.Portal.OnBattlesPhaseEnded += onBattles;
+            Main.Instance.TravelMap.Portal.OnEventEnded += onEvent;
+            for (int i = 0; i < 30; i++) EngineLoop.RunFrame(0.1f);
+            Main.Instance.TravelMap.Portal.OnBattlesPhaseEnded -= onBattles;
+            Main.Instance.TravelMap.Portal.OnEventEnded -= onEvent;
+
+            Assert.Equal(battlesEnded ? 1 : 0, battlesEnds);
+            Assert.Equal(eventEnded ? 1 : 0, eventEnds);
+        }
+
+        [Fact]
+        public void AFestivalStartsItsContentsAndBindsTheCurrencyShopAndTheAdToItsCommanderPath()
+        {
+            Main.Instance.Session.Festival.StartFestival(Festival(ServerStandIn.SettingsPackage.CommanderPathId), Now, Now + 3600);
+
+            Assert.True(Main.Instance.Session.Festival.HasActiveFestival(ServerStandIn.SettingsPackage.CommanderPathId));
+            var path = Main.Instance.Session.CommanderPaths.GetCommanderPath(ServerStandIn.SettingsPackage.CommanderPathId);
+            Assert.Equal(path.Id, path.ShopSettings.CommanderPathId);
+            Assert.False(path.AdController.CanShow);
+
+            Main.Instance.Session.Festival.SetContentState(path.Id, AdState("path" + path.Id, 0, 0));
+            Assert.True(path.AdController.CanShow);
+            path.AdController.StartWatch();
+            Assert.True(path.AdController.IsLocked);
+        }
+
+        private static Festival Festival(int id)
+        {
+            FestivalContent path = new FestivalContent(FestivalContentType.COMMANDER_PATH);
+            path.SetExtension(CommanderPathFestivalContent.Ext, new CommanderPathFestivalContent(id));
+            FestivalContent shop = new FestivalContent(FestivalContentType.CURRENCY_SHOP);
+            shop.SetExtension(CurrencyShopFestivalContent.Ext, new CurrencyShopFestivalContent(CurrencyShopFestivalContent.Types.GuiType.COMMANDER_PATH));
+            FestivalContent ad = new FestivalContent(FestivalContentType.SHOW_ADS);
+            ad.SetExtension(ShowAdsFestivalContent.Ext, new ShowAdsFestivalContent(0, 3600, 3, "path" + id, "path" + id,
+                new ShowAdsFestivalContent.Types.GuiDependency(ShowAdsFestivalContent.Types.GuiType.COMMANDER_PATH, id), new[] { GoldReward(10) }, 60));
+            return new Festival(id, new[] { path, shop, ad });
+        }
+
+        private static FestivalContentState AdState(string placement, int watched, int lastReset)
+        {
+            FestivalContentState state = new FestivalContentState(FestivalContentType.SHOW_ADS);
+            state.SetExtension(FestivalAdsState.Ext, new FestivalAdsState(new FestivalAdsEntry(placement, watched, lastReset)));
+            return state;
+        }
+
+        private static Reward GoldReward(int amount)
+        {
+            Reward reward = new Reward(Reward.Types.Type.RESOURCES_REWARD);
+            reward.SetExtension(ResourcesReward.Ext, new ResourcesReward(new Sh.Settings.Resources(new[] { new Sh.Settings.Resources.Types.ResourceValue(ResourceType.GOLD, amount) })));
+            return reward;
+        }
+    }
+}
