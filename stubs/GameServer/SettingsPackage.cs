@@ -55,7 +55,7 @@ namespace ServerStandIn
                 lossRecoverySettings: new LossRecoverySettings(),
                 presentsSettings: new PresentSettings(),
                 questsDaily: new DailyQuests(null, null, null, null),
-                commanderPathSettings: new[] { new CommanderPathSettings(CommanderPathId, "LID.CommanderPath.Best", "commander_path", new[] { Gold(500) }, null, 10) });
+                commanderPathSettings: new[] { new CommanderPathSettings(CommanderPathId, "LID.CommanderPath.Best", "commander_path", null, null, 10) });
         }
 
         private static ResourceDescription Resource(ResourceType type, string name)

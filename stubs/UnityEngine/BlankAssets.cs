@@ -12,6 +12,7 @@ namespace UnityEngine
         // A scene object's array of objects holds more blank entries than the game reads by index.
         private const int BlankArrayLength = 16;
         private static readonly Dictionary<Type, Component> s_SharedPrefabs = new Dictionary<Type, Component>();
+        private static readonly Dictionary<Type, Type> s_Concrete = new Dictionary<Type, Type>();
 
         internal static GameObject CreatePrefab(string name)
         {
@@ -120,7 +121,8 @@ namespace UnityEngine
             }
             if (typeof(Component).IsAssignableFrom(type))
             {
-                if (type.IsAbstract || depth >= MaxDepth)
+                type = Concrete(type);
+                if (type is null || depth >= MaxDepth)
                 {
                     return null;
                 }
@@ -147,6 +149,21 @@ namespace UnityEngine
             object instance = ObjectCloner.CreateInstance(type);
             Fill(instance, owner, depth + 1, path);
             return instance;
+        }
+
+        /// <summary>A field of an abstract script type holds, as a scene would, its only concrete subclass (or nothing when there are several).</summary>
+        private static Type Concrete(Type type)
+        {
+            if (!type.IsAbstract)
+            {
+                return type;
+            }
+            if (!s_Concrete.TryGetValue(type, out Type concrete))
+            {
+                Type[] found = Array.FindAll(type.Assembly.GetTypes(), t => !t.IsAbstract && type.IsAssignableFrom(t));
+                s_Concrete[type] = concrete = found.Length == 1 ? found[0] : null;
+            }
+            return concrete;
         }
 
         private static bool IsPrefabName(string fieldName)

@@ -62,10 +62,9 @@ namespace Game.Tests
         [Fact]
         public void AFestivalStartsItsContentsAndBindsTheCurrencyShopAndTheAdToItsCommanderPath()
         {
-            Main.Instance.Session.Festival.StartFestival(Festival(ServerStandIn.SettingsPackage.CommanderPathId), Now, Now + 3600);
+            var path = StartPathFestival();
 
-            Assert.True(Main.Instance.Session.Festival.HasActiveFestival(ServerStandIn.SettingsPackage.CommanderPathId));
-            var path = Main.Instance.Session.CommanderPaths.GetCommanderPath(ServerStandIn.SettingsPackage.CommanderPathId);
+            Assert.True(Main.Instance.Session.Festival.HasActiveFestival(path.Id));
             Assert.Equal(path.Id, path.ShopSettings.CommanderPathId);
             Assert.False(path.AdController.CanShow);
 
@@ -73,6 +72,77 @@ namespace Game.Tests
             Assert.True(path.AdController.CanShow);
             path.AdController.StartWatch();
             Assert.True(path.AdController.IsLocked);
+        }
+
+        [Fact]
+        public void TheCommanderPathDialogShowsItsPathAndSwitchesToTheLeadersPage()
+        {
+            var path = StartPathFestival();
+            var dialog = Main.Instance.GuiManager.ShowDialog<CommanderPathDialog>();
+            dialog.Init(path.Id);
+            EngineLoop.RunFrame(0.02f);
+            var pages = Field<SlidingDialogPageContainer>(dialog, "_pageContainer");
+            Assert.IsType<CommanderPathPageDefault>(pages.CurrentPage);
+
+            Field<CommanderPathDialogLeadersBlock>(dialog, "_leadersBlock").OnOpenLeadersClick();
+            EngineLoop.RunFrame(0.5f);
+            Assert.IsType<Welrevel.UnityUI.Dialogs.CommanderPath.Pages.LeadersTop.CommanderPathPageLeaders>(pages.CurrentPage);
+            Main.Instance.GuiManager.CloseActiveDialogs();
+        }
+
+        [Theory]
+        [InlineData(0, false, true, false)]
+        [InlineData(3, false, false, false)]
+        [InlineData(0, true, true, true)]
+        public void TheNoResourceDialogOffersTheFestivalAdWithinItsLimits(int watched, bool adReady, bool offered, bool started)
+        {
+            var ad = StartPathFestival().AdController;
+            Main.Instance.Session.Festival.SetContentState(ServerStandIn.SettingsPackage.CommanderPathId, AdState(ad.ReplaceId, watched, Now));
+            Sh.Ad.AdBrirolorIronSourceVideoManager.Instance.ReadyPlacement = adReady ? ad.ReplaceId : null;
+            var dialog = Main.Instance.GuiManager.ShowDialog<Sh.Lottery.HasNotFestivalResourceDialog>();
+            dialog.Init(ad);
+            Assert.Equal(offered, ad.CanShow);
+
+            dialog.OnWatchClick();
+            EngineLoop.RunFrame(0.02f);
+            Sh.Ad.AdBrirolorIronSourceVideoManager.Instance.ReadyPlacement = null;
+            Assert.Equal(started, ad.IsLocked);
+            Assert.Equal(!started, Main.Instance.GuiManager.HasDialog<Sh.Lottery.HasNotFestivalResourceDialog>());
+            Main.Instance.GuiManager.CloseActiveDialogs();
+        }
+
+        [Theory]
+        [InlineData(false, 100, 0, false, false)]
+        [InlineData(true, 100, 60, true, false)]
+        [InlineData(true, 30, 60, false, true)]
+        public void ForcingAFestivalZoneResetAsksAgainNearItsEnd(bool enabled, int timeLeft, int warning, bool confirmed, bool warned)
+        {
+            bool forced = false;
+            var dialog = Main.Instance.GuiManager.ShowDialog<Sh.ClientCore.Scripts.UnityUI.Dialogs.PveActionProgress.ForceResetFestivalZoneDialog>();
+            dialog.Init(timeLeft, 10, enabled, warning, () => forced = true);
+            dialog.OnForceClick();
+            EngineLoop.RunFrame(0.02f);
+
+            Assert.Equal(confirmed, forced);
+            Assert.Equal(warned, Main.Instance.GuiManager.HasDialog<Sh.ClientCore.Scripts.UnityUI.Dialogs.PveActionProgress.ForceResetFestivalZoneDialog>());
+            if (warned)
+            {
+                dialog.OnForceClick();
+                Assert.True(forced);
+            }
+            Main.Instance.GuiManager.CloseActiveDialogs();
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(owner);
+        }
+
+        private static Sh.CommanderPath.CommanderPathController StartPathFestival()
+        {
+            int id = ServerStandIn.SettingsPackage.CommanderPathId;
+            Main.Instance.Session.Festival.StartFestival(Festival(id), Now, Now + 3600);
+            return Main.Instance.Session.CommanderPaths.GetCommanderPath(id);
         }
 
         private static Festival Festival(int id)

@@ -5,15 +5,18 @@ namespace Sh.Ad
 {
 	/// <summary>
 	/// Rewarded video ads through the IronSource mediation, by placement. No mediation SDK is carried
-	/// here, so no placement ever has a video: nothing is shown and no reward follows.
+	/// here, so no placement has a video unless one is set ready: nothing is shown and no reward follows.
 	/// </summary>
 	public class AdBrirolorIronSourceVideoManager
 	{
 		public static readonly AdBrirolorIronSourceVideoManager Instance = new AdBrirolorIronSourceVideoManager();
 
+		/// <summary>The placement that has a video ready; none unless set.</summary>
+		public string ReadyPlacement { get; set; }
+
 		public bool IsAvailable(string placement)
 		{
-			return false;
+			return placement != null && placement == ReadyPlacement;
 		}
 
 		public void Show(string placement)

@@ -33,9 +33,7 @@ namespace Sh.UnityUI
                     break;
                 }
             }
-            TPageType newPage = prefab != null
-                ? Instantiate(prefab, transform, false)
-                : new GameObject(typeof(TPageType).Name).AddComponent<TPageType>();
+            TPageType newPage = Instantiate(prefab != null ? prefab : Resources.Load<TPageType>(typeof(TPageType).Name), transform, false);
             newPage.transform.SetParent(transform, false);
             newPage.Group = group;
             newPage.gameObject.SetActive(true);
