@@ -26,15 +26,16 @@ namespace Game.Tests
             get { return (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds(); }
         }
 
-        [Fact]
-        public void ThePortalStateFromTheServerOpensThePortalDialog()
+        [Theory]
+        [InlineData(7200, true)]
+        [InlineData(-10, false)]
+        public void ThePortalStateFromTheServerOpensThePortalDialogWhileItsEventLasts(int endFromNow, bool opened)
         {
-            _game.Server.State.PortalEnd = Now + 7200;
+            _game.Server.State.PortalEnd = Now + endFromNow;
             _game.Deliver(PortalCommands.SendGetPortalState);
             Main.Instance.TravelMap.Portal.TryOpenUi();
-            EngineLoop.RunFrame(0.02f);
 
-            Assert.True(Main.Instance.GuiManager.HasDialog<PortalDialog>());
+            Assert.Equal(opened, Main.Instance.GuiManager.HasDialog<PortalDialog>());
             Assert.Single(Main.Instance.TravelMap.Portal.GetLevels());
             Main.Instance.GuiManager.CloseActiveDialogs();
         }
@@ -130,6 +131,22 @@ namespace Game.Tests
                 dialog.OnForceClick();
                 Assert.True(forced);
             }
+            Main.Instance.GuiManager.CloseActiveDialogs();
+        }
+
+        [Theory]
+        [InlineData(true, 2)]
+        [InlineData(false, 1)]
+        public void CrusadeRewardNewsAddsTheRewardsOfActiveFestivalsOnly(bool festivalActive, int rewards)
+        {
+            int festivalId = festivalActive ? StartPathFestival().Id : 99;
+            var news = new Sh.UnityUI.Dialogs.News.CustomNews.CrusadeRewardsNewsMessage(new Notification(5, Now), new CrusadeRewardNotification(new[] { GoldReward(10) },
+                new[] { new CrusadeRewardNotification.Types.FestivalRewards(festivalId, new[] { GoldReward(20) }) }));
+            Assert.Equal(rewards, news.Rewards.Count);
+
+            news.CollectRewards();
+            _game.RunUntil(() => _game.Requests.Any(request => request.Type == BaseRequest.Types.Type.APPLY_NOTIFICATION && request.GetExtension(ApplyNotificationRequest.Cmd).NotificationId == 5), "the notification applied");
+            Assert.True(Main.Instance.GuiManager.HasDialog<OpenChestDialog>());
             Main.Instance.GuiManager.CloseActiveDialogs();
         }
 
