@@ -150,6 +150,18 @@ namespace Game.Tests
             Main.Instance.GuiManager.CloseActiveDialogs();
         }
 
+        [Fact]
+        public void TheTourneyNotEnoughResourcesDialogPointsTheTourneyDialogToTheTourney()
+        {
+            var tourney = Main.Instance.GuiManager.ShowDialog<Sh.UnityUI.Dialogs.Tourney.TourneyDialog>();
+            Field<GameObject>(tourney, "_navigationToTourney").SetActive(false);
+            Main.Instance.GuiManager.ShowDialog<Sh.UnityUI.Dialogs.Tourney.TourneyNotEnoughResourcesDialog>().OnOkClick();
+
+            Assert.False(Main.Instance.GuiManager.HasDialog<Sh.UnityUI.Dialogs.Tourney.TourneyNotEnoughResourcesDialog>());
+            Assert.True(Field<GameObject>(tourney, "_navigationToTourney").activeSelf);
+            Main.Instance.GuiManager.CloseActiveDialogs();
+        }
+
         private static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(owner);
