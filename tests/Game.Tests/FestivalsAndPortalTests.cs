@@ -162,6 +162,23 @@ namespace Game.Tests
             Main.Instance.GuiManager.CloseActiveDialogs();
         }
 
+        [Theory]
+        [InlineData(false, true)]
+        [InlineData(true, false)]
+        public void TheTourneyTutorialStartsOnlyOnce(bool shownBefore, bool started)
+        {
+            string key = Sh.UnityUI.Dialogs.Tourney.TourneyDialogTutorial.TourneyTutorialShowed;
+            if (shownBefore) SharedData.AccountDependent.SaveBool(key, true); else SharedData.AccountDependent.Delete(key);
+            var tourney = Main.Instance.GuiManager.ShowDialog<Sh.UnityUI.Dialogs.Tourney.TourneyDialog>();
+            new GameObject("RewardsBlock", typeof(RectTransform)).transform.SetParent(tourney.transform, false);
+            var tutorial = UnityEngine.Object.Instantiate(UnityEngine.Resources.Load<Sh.UnityUI.Dialogs.Tourney.TourneyDialogTutorial>("TourneyDialogTutorial"), tourney.transform, false);
+            tutorial.gameObject.SetActive(false);
+            tutorial.TryStartTutorial();
+            Assert.Equal(started, tutorial.gameObject.activeSelf);
+            _game.Deliver(() => EngineLoop.RunFrame(0.02f));
+            Main.Instance.GuiManager.CloseActiveDialogs();
+        }
+
         private static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(owner);
