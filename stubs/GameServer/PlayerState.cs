@@ -43,9 +43,13 @@ namespace ServerStandIn
                 Rooms.Add(new RoomEntry(id, 1, 1));
             }
             Rooms[3].SetExtension(WorkshopRoomEntry.Ext, new WorkshopRoomEntry());
+            PortalEnd = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 2 * 3600;
         }
 
         public string SessionId { get; set; }
+
+        /// <summary>The end of the portal event (unix seconds); its battles end an hour before.</summary>
+        public int PortalEnd { get; set; }
 
         public string CharacterName { get; set; }
 

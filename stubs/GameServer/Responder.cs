@@ -164,6 +164,10 @@ namespace ServerStandIn
                 case RequestType.START_CRAFT:
                 case RequestType.COMPLETE_CRAFT:
                     return Craft(request);
+                case RequestType.GET_PORTAL_STATE:
+                    return Extended(ResponseType.STATUS, number, GetPortalStateResponse.Cmd, new GetPortalStateResponse(new PortalState(_state.PortalEnd - 3600, _state.PortalEnd, 100, 100, 0, 1)));
+                case RequestType.GET_FESTIVAL_CONTENT_STATE:
+                    return Plain(ResponseType.STATUS, number);
                 default:
                     return Plain(ResponseType.ERROR, number);
             }

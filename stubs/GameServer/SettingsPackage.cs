@@ -39,6 +39,7 @@ namespace ServerStandIn
         /// <summary>The goods of every shop: each sells 30 food for 100 gold, but the real-money good.</summary>
         public static readonly ShopGood[] ShopGoods = { FoodForGold(NormalGoodId, null), FoodForGold(RealMoneyGoodId, new SkusInfo("food.pack", "food.pack", 0.99f)), FoodForGold(PortalGoodId, null), FoodForGold(TourneyGoodId, null), FoodForGold(FestivalGoodId, null) };
         public const int ClanHallRoomId = 7;
+        public const int CommanderPathId = 1;
 
         public static Settings Build()
         {
@@ -88,7 +89,8 @@ namespace ServerStandIn
                 friendsGifts: new FriendsGifts(new[] { new FriendsGifts.Types.GiftByThroneLevel(1, new Resources(new[] { new Resources.Types.ResourceValue(ResourceType.GOLD, 20) })) }, PlayerState.GiftTakesPerInterval, 5, 3),
                 questsDaily: new DailyQuests(null, null, null, null),
                 festivalGoods: new[] { ShopGoods[4] },
-                festivalShops: new[] { Merchant() });
+                festivalShops: new[] { Merchant() },
+                commanderPathSettings: new[] { new CommanderPathSettings(CommanderPathId, "LID.CommanderPath.Best", "commander_path", null, null, 10) });
         }
 
         private static Room Training(int grade, int cap)

@@ -1,0 +1,220 @@
+using System;
+using System.Linq;
+using Sh;
+using Sh.Festivals;
+using Sh.ServerInteraction;
+using Sh.Settings;
+using Sh.UnityUI;
+using Sh.UnityUI.Portal;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    [Collection("Engine")]
+    public class FestivalsAndPortalTests : IClassFixture<RunningGame>
+    {
+        private readonly RunningGame _game;
+
+        public FestivalsAndPortalTests(RunningGame game)
+        {
+            _game = game;
+        }
+
+        private static int Now
+        {
+            get { return (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds(); }
+        }
+
+        [Theory]
+        [InlineData(7200, true)]
+        [InlineData(-10, false)]
+        public void ThePortalStateFromTheServerOpensThePortalDialogWhileItsEventLasts(int endFromNow, bool opened)
+        {
+            _game.Server.State.PortalEnd = Now + endFromNow;
+            _game.Deliver(PortalCommands.SendGetPortalState);
+            Main.Instance.TravelMap.Portal.TryOpenUi();
+
+            Assert.Equal(opened, Main.Instance.GuiManager.HasDialog<PortalDialog>());
+            Assert.Single(Main.Instance.TravelMap.Portal.GetLevels());
+            Main.Instance.GuiManager.CloseActiveDialogs();
+        }
+
+        [Theory]
+        [InlineData(7200, false, false)]
+        [InlineData(1800, true, false)]
+        [InlineData(-10, true, true)]
+        public void ThePortalTellsOnceItsBattlesAndThenItsEventAreOver(int endFromNow, bool battlesEnded, bool eventEnded)
+        {
+            _game.Server.State.PortalEnd = Now + endFromNow;
+            _game.Deliver(PortalCommands.SendGetPortalState);
+            int battlesEnds = 0, eventEnds = 0;
+            Action onBattles = () => battlesEnds++, onEvent = () => eventEnds++;
+            Main.Instance.TravelMap.Portal.OnBattlesPhaseEnded += onBattles;
+            Main.Instance.TravelMap.Portal.OnEventEnded += onEvent;
+            for (int i = 0; i < 30; i++) EngineLoop.RunFrame(0.1f);
+            Main.Instance.TravelMap.Portal.OnBattlesPhaseEnded -= onBattles;
+            Main.Instance.TravelMap.Portal.OnEventEnded -= onEvent;
+
+            Assert.Equal(battlesEnded ? 1 : 0, battlesEnds);
+            Assert.Equal(eventEnded ? 1 : 0, eventEnds);
+        }
+
+        [Fact]
+        public void AFestivalStartsItsContentsAndBindsTheCurrencyShopAndTheAdToItsCommanderPath()
+        {
+            var path = StartPathFestival();
+
+            Assert.True(Main.Instance.Session.Festival.HasActiveFestival(path.Id));
+            Assert.Equal(path.Id, path.ShopSettings.CommanderPathId);
+            Assert.False(path.AdController.CanShow);
+
+            Main.Instance.Session.Festival.SetContentState(path.Id, AdState("path" + path.Id, 0, 0));
+            Assert.True(path.AdController.CanShow);
+            path.AdController.StartWatch();
+            Assert.True(path.AdController.IsLocked);
+        }
+
+        [Fact]
+        public void TheCommanderPathDialogShowsItsPathAndSwitchesToTheLeadersPage()
+        {
+            var path = StartPathFestival();
+            var dialog = Main.Instance.GuiManager.ShowDialog<CommanderPathDialog>();
+            dialog.Init(path.Id);
+            EngineLoop.RunFrame(0.02f);
+            var pages = Field<SlidingDialogPageContainer>(dialog, "_pageContainer");
+            Assert.IsType<CommanderPathPageDefault>(pages.CurrentPage);
+
+            Field<CommanderPathDialogLeadersBlock>(dialog, "_leadersBlock").OnOpenLeadersClick();
+            EngineLoop.RunFrame(0.5f);
+            Assert.IsType<Welrevel.UnityUI.Dialogs.CommanderPath.Pages.LeadersTop.CommanderPathPageLeaders>(pages.CurrentPage);
+            Main.Instance.GuiManager.CloseActiveDialogs();
+        }
+
+        [Theory]
+        [InlineData(0, false, true, false)]
+        [InlineData(3, false, false, false)]
+        [InlineData(0, true, true, true)]
+        public void TheNoResourceDialogOffersTheFestivalAdWithinItsLimits(int watched, bool adReady, bool offered, bool started)
+        {
+            var ad = StartPathFestival().AdController;
+            Main.Instance.Session.Festival.SetContentState(ServerStandIn.SettingsPackage.CommanderPathId, AdState(ad.ReplaceId, watched, Now));
+            Sh.Ad.AdBrirolorIronSourceVideoManager.Instance.ReadyPlacement = adReady ? ad.ReplaceId : null;
+            var dialog = Main.Instance.GuiManager.ShowDialog<Sh.Lottery.HasNotFestivalResourceDialog>();
+            dialog.Init(ad);
+            Assert.Equal(offered, ad.CanShow);
+
+            dialog.OnWatchClick();
+            EngineLoop.RunFrame(0.02f);
+            Sh.Ad.AdBrirolorIronSourceVideoManager.Instance.ReadyPlacement = null;
+            Assert.Equal(started, ad.IsLocked);
+            Assert.Equal(!started, Main.Instance.GuiManager.HasDialog<Sh.Lottery.HasNotFestivalResourceDialog>());
+            Main.Instance.GuiManager.CloseActiveDialogs();
+        }
+
+        [Theory]
+        [InlineData(false, 100, 0, false, false)]
+        [InlineData(true, 100, 60, true, false)]
+        [InlineData(true, 30, 60, false, true)]
+        public void ForcingAFestivalZoneResetAsksAgainNearItsEnd(bool enabled, int timeLeft, int warning, bool confirmed, bool warned)
+        {
+            bool forced = false;
+            var dialog = Main.Instance.GuiManager.ShowDialog<Sh.ClientCore.Scripts.UnityUI.Dialogs.PveActionProgress.ForceResetFestivalZoneDialog>();
+            dialog.Init(timeLeft, 10, enabled, warning, () => forced = true);
+            dialog.OnForceClick();
+            EngineLoop.RunFrame(0.02f);
+
+            Assert.Equal(confirmed, forced);
+            Assert.Equal(warned, Main.Instance.GuiManager.HasDialog<Sh.ClientCore.Scripts.UnityUI.Dialogs.PveActionProgress.ForceResetFestivalZoneDialog>());
+            if (warned)
+            {
+                dialog.OnForceClick();
+                Assert.True(forced);
+            }
+            Main.Instance.GuiManager.CloseActiveDialogs();
+        }
+
+        [Theory]
+        [InlineData(true, 2)]
+        [InlineData(false, 1)]
+        public void CrusadeRewardNewsAddsTheRewardsOfActiveFestivalsOnly(bool festivalActive, int rewards)
+        {
+            int festivalId = festivalActive ? StartPathFestival().Id : 99;
+            var news = new Sh.UnityUI.Dialogs.News.CustomNews.CrusadeRewardsNewsMessage(new Notification(5, Now), new CrusadeRewardNotification(new[] { GoldReward(10) },
+                new[] { new CrusadeRewardNotification.Types.FestivalRewards(festivalId, new[] { GoldReward(20) }) }));
+            Assert.Equal(rewards, news.Rewards.Count);
+
+            news.CollectRewards();
+            _game.RunUntil(() => _game.Requests.Any(request => request.Type == BaseRequest.Types.Type.APPLY_NOTIFICATION && request.GetExtension(ApplyNotificationRequest.Cmd).NotificationId == 5), "the notification applied");
+            Assert.True(Main.Instance.GuiManager.HasDialog<OpenChestDialog>());
+            Main.Instance.GuiManager.CloseActiveDialogs();
+        }
+
+        [Fact]
+        public void TheTourneyNotEnoughResourcesDialogPointsTheTourneyDialogToTheTourney()
+        {
+            var tourney = Main.Instance.GuiManager.ShowDialog<Sh.UnityUI.Dialogs.Tourney.TourneyDialog>();
+            Field<GameObject>(tourney, "_navigationToTourney").SetActive(false);
+            Main.Instance.GuiManager.ShowDialog<Sh.UnityUI.Dialogs.Tourney.TourneyNotEnoughResourcesDialog>().OnOkClick();
+
+            Assert.False(Main.Instance.GuiManager.HasDialog<Sh.UnityUI.Dialogs.Tourney.TourneyNotEnoughResourcesDialog>());
+            Assert.True(Field<GameObject>(tourney, "_navigationToTourney").activeSelf);
+            Main.Instance.GuiManager.CloseActiveDialogs();
+        }
+
+        [Theory]
+        [InlineData(false, true)]
+        [InlineData(true, false)]
+        public void TheTourneyTutorialStartsOnlyOnce(bool shownBefore, bool started)
+        {
+            string key = Sh.UnityUI.Dialogs.Tourney.TourneyDialogTutorial.TourneyTutorialShowed;
+            if (shownBefore) SharedData.AccountDependent.SaveBool(key, true); else SharedData.AccountDependent.Delete(key);
+            var tourney = Main.Instance.GuiManager.ShowDialog<Sh.UnityUI.Dialogs.Tourney.TourneyDialog>();
+            new GameObject("RewardsBlock", typeof(RectTransform)).transform.SetParent(tourney.transform, false);
+            var tutorial = UnityEngine.Object.Instantiate(UnityEngine.Resources.Load<Sh.UnityUI.Dialogs.Tourney.TourneyDialogTutorial>("TourneyDialogTutorial"), tourney.transform, false);
+            tutorial.gameObject.SetActive(false);
+            tutorial.TryStartTutorial();
+            Assert.Equal(started, tutorial.gameObject.activeSelf);
+            _game.Deliver(() => EngineLoop.RunFrame(0.02f));
+            Main.Instance.GuiManager.CloseActiveDialogs();
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(owner);
+        }
+
+        private static Sh.CommanderPath.CommanderPathController StartPathFestival()
+        {
+            int id = ServerStandIn.SettingsPackage.CommanderPathId;
+            Main.Instance.Session.Festival.StartFestival(Festival(id), Now, Now + 3600);
+            return Main.Instance.Session.CommanderPaths.GetCommanderPath(id);
+        }
+
+        private static Festival Festival(int id)
+        {
+            FestivalContent path = new FestivalContent(FestivalContentType.COMMANDER_PATH);
+            path.SetExtension(CommanderPathFestivalContent.Ext, new CommanderPathFestivalContent(id));
+            FestivalContent shop = new FestivalContent(FestivalContentType.CURRENCY_SHOP);
+            shop.SetExtension(CurrencyShopFestivalContent.Ext, new CurrencyShopFestivalContent(CurrencyShopFestivalContent.Types.GuiType.COMMANDER_PATH));
+            FestivalContent ad = new FestivalContent(FestivalContentType.SHOW_ADS);
+            ad.SetExtension(ShowAdsFestivalContent.Ext, new ShowAdsFestivalContent(0, 3600, 3, "path" + id, "path" + id,
+                new ShowAdsFestivalContent.Types.GuiDependency(ShowAdsFestivalContent.Types.GuiType.COMMANDER_PATH, id), new[] { GoldReward(10) }, 60));
+            return new Festival(id, new[] { path, shop, ad });
+        }
+
+        private static FestivalContentState AdState(string placement, int watched, int lastReset)
+        {
+            FestivalContentState state = new FestivalContentState(FestivalContentType.SHOW_ADS);
+            state.SetExtension(FestivalAdsState.Ext, new FestivalAdsState(new FestivalAdsEntry(placement, watched, lastReset)));
+            return state;
+        }
+
+        private static Reward GoldReward(int amount)
+        {
+            Reward reward = new Reward(Reward.Types.Type.RESOURCES_REWARD);
+            reward.SetExtension(ResourcesReward.Ext, new ResourcesReward(new Sh.Settings.Resources(new[] { new Sh.Settings.Resources.Types.ResourceValue(ResourceType.GOLD, amount) })));
+            return reward;
+        }
+    }
+}
