@@ -31,7 +31,11 @@ namespace ServerStandIn
             SentGifts = new List<int>();
             InboundGifts = new Dictionary<int, int>();
             GiftTakesLeft = GiftTakesPerInterval;
+            Crafts = new Dictionary<int, int>();
         }
+
+        /// <summary>The craft running in each workshop: room id to craft element id.</summary>
+        public Dictionary<int, int> Crafts { get; private set; }
 
         public string SessionId { get; set; }
 

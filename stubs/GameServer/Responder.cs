@@ -1,6 +1,7 @@
 // The game server stand-in: computes the BaseResponse for each request type from the request and the player's state.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Google.ProtocolBuffers;
 using Sh.ServerInteraction;
 using RequestType = Sh.ServerInteraction.BaseRequest.Types.Type;
@@ -137,6 +138,13 @@ namespace ServerStandIn
                     return SendFriendGift(request);
                 case RequestType.TAKE_FRIEND_GIFT:
                     return TakeFriendGift(request);
+                case RequestType.START_CRAFT:
+                    StartCraftRequest start = request.GetExtension(StartCraftRequest.Cmd);
+                    if (start == null || _state.Crafts.ContainsKey(start.RoomId)) return Plain(ResponseType.ERROR, number);
+                    _state.Crafts[start.RoomId] = start.ElementId;
+                    return Plain(ResponseType.STATUS, number);
+                case RequestType.COMPLETE_CRAFT:
+                    return CompleteCraft(request);
                 default:
                     return Plain(ResponseType.ERROR, number);
             }
@@ -328,6 +336,24 @@ namespace ServerStandIn
                 return Plain(ResponseType.ERROR, request.Number);
             }
             return Extended(ResponseType.SCOUT_PLAYER, request.Number, ScoutPlayerResponse.Cmd, new ScoutPlayerResponse(ServerTime, data.PointId));
+        }
+
+        /// <summary>The craft of the room gives the first equipment of its element's rarity.</summary>
+        private BaseResponse CompleteCraft(BaseRequest request)
+        {
+            CompleteCraftRequest data = request.GetExtension(CompleteCraftRequest.Cmd);
+            int elementId;
+            if (data == null || !_state.Crafts.TryGetValue(data.RoomId, out elementId))
+            {
+                return Plain(ResponseType.ERROR, request.Number);
+            }
+            _state.Crafts.Remove(data.RoomId);
+            Sh.Settings.Settings settings = SettingsPackage.Build();
+            Sh.Settings.Rarity rarity = settings.CraftRulesList.SelectMany(rules => rules.ElementGroupsList).SelectMany(group => group.ElementsList).First(element => element.Id == elementId).Rarity;
+            Sh.Settings.Equipment equipment = settings.EquipmentsList.First(item => item.Rarity == rarity);
+            Sh.Settings.Reward reward = new Sh.Settings.Reward(Sh.Settings.Reward.Types.Type.EQUIPMENT_REWARD);
+            reward.SetExtension(EquipmentReward.Ext, new EquipmentReward(new Sh.Settings.EquipmentEntry(equipment.Id, settings.EquipmentTiersList.First(tier => tier.Tag == equipment.TierTag).Id)));
+            return Extended(ResponseType.STATUS, request.Number, CompleteCraftResponse.Cmd, new CompleteCraftResponse(new[] { reward }));
         }
 
         private static BaseResponse SeasonTop(int number, int season)

@@ -18,12 +18,13 @@ namespace ServerStandIn
         public const int StorageRoomId = 2;
         public const int BarracksRoomId = 3;
         public const int ChestRewardPackId = 1;
+        public const int WorkshopRoomId = 4;
 
         public static Settings Build()
         {
             return new Settings(
                 resources: new[] { Resource(ResourceType.GOLD, "LID.Resources.Gold"), Resource(ResourceType.FOOD, "LID.Resources.Food"), Resource(ResourceType.DIAMOND, "LID.Resources.Diamond") },
-                rooms: new[] { new Room(ThroneRoomId, 1, 1, RoomType.THRONE), new Room(StorageRoomId, 1, 1, RoomType.STORAGE), new Room(BarracksRoomId, 1, 1, RoomType.BARRACKS) },
+                rooms: new[] { new Room(ThroneRoomId, 1, 1, RoomType.THRONE), new Room(StorageRoomId, 1, 1, RoomType.STORAGE), new Room(BarracksRoomId, 1, 1, RoomType.BARRACKS), new Room(WorkshopRoomId, 1, 1, RoomType.WORKSHOP) },
                 throneRoom: new[] { new ThroneRoomArticle(1, Amounts(1000, 500, 100), null, new[] { new ThroneRoomArticle.Types.RoomCount(StorageRoomId, 1), new ThroneRoomArticle.Types.RoomCount(BarracksRoomId, 1) }) },
                 travelMap: new[] { new TravelZone(1, TravelZone.Types.ZoneType.DEFAULT, "LID.Zones.First", null, new[] { Point(1, PointType.PVE, 0), Point(2, PointType.PVE, 10), Point(101, PointType.PVP, 20) }) },
                 equipmentTiers: new[] { new EquipmentTier(1, "sword", WeaponRole.UNKNOWN_ROLE, "LID.Tiers.Sword") },
@@ -53,7 +54,10 @@ namespace ServerStandIn
                 customizeCastleSettings: new CustomizeCastleSettings(),
                 lossRecoverySettings: new LossRecoverySettings(),
                 presentsSettings: new PresentSettings(),
-                questsDaily: new DailyQuests(null, null, null, null));
+                questsDaily: new DailyQuests(null, null, null, null),
+                convertPrices: new ConvertPrices(new[] { new ProcessTimeCost(ProcessTimeCost.Types.ProcessType.CRAFT_PROCESS, 60) }),
+                craftPieces: new[] { new CraftPiece(1, "LID.CraftPieces.Iron", icon: "iron", showInCraftDialog: true), new CraftPiece(2, "LID.CraftPieces.Luck", icon: "luck", showInCraftDialog: true) },
+                craftRules: new[] { new CraftRules(WorkshopRoomId, 1, new[] { new CraftRules.Types.CraftElementGroup(new[] { new CraftRules.Types.CraftElement(1, Sh.Settings.Rarity.COMMON, 1, new Resources(), new[] { new CraftRules.Types.CraftPiecePack(1, 2) }, new Sh.Settings.IntRange(1, 10)) }, "LID.Craft.Weapons") }) });
         }
 
         private static ResourceDescription Resource(ResourceType type, string name)

@@ -30,6 +30,11 @@ namespace UnityEngine
             {
                 Fill(component, go, depth, path);
             }
+            if (component is UI.Button && go.GetComponentInChildren<UI.Text>(true) is null)
+            {
+                // A button comes with its label, as the engine's own button does.
+                AddBlank(Child(go, "Text"), typeof(UI.Text), depth + 1, path);
+            }
             return component;
         }
 
@@ -75,7 +80,18 @@ namespace UnityEngine
             foreach (FieldInfo field in SerializedFields.Of(type))
             {
                 bool engineField = field.DeclaringType.Assembly == typeof(Object).Assembly;
-                if ((engineField && !field.IsDefined(typeof(FilledWhenBlank), false)) || !(field.GetValue(target) is null))
+                object current = field.GetValue(target);
+                Type fieldType = field.FieldType;
+                if (!engineField && fieldType.IsValueType && fieldType.IsSerializable && !fieldType.IsPrimitive && !fieldType.IsEnum
+                    && fieldType.Assembly != typeof(object).Assembly && fieldType.Assembly != typeof(Object).Assembly)
+                {
+                    // A serialized struct of the game's own is deserialized with its fields, as a class is; its
+                    // objects are grouped under a child of its name, as a layout is in a prefab.
+                    Fill(current, owner is null ? null : Child(owner, field.Name), depth + 1, path);
+                    field.SetValue(target, current);
+                    continue;
+                }
+                if ((engineField && !field.IsDefined(typeof(FilledWhenBlank), false)) || !(current is null))
                 {
                     continue;
                 }
