@@ -30,7 +30,7 @@ namespace ServerStandIn
                 equipmentTiers: new[] { new EquipmentTier(1, "sword", WeaponRole.UNKNOWN_ROLE, "LID.Tiers.Sword") },
                 equipments: new[] { new Equipment(1, Equipment.Types.EquipmentType.WEAPON_EQUIPMENT, "sword", Sh.Settings.Rarity.COMMON) },
                 defaultEquipments: new[] { new Equipment(2, Equipment.Types.EquipmentType.ARMOR_EQUIPMENT, "sword", Sh.Settings.Rarity.COMMON) },
-                abilities: new[] { new Ability(1, Ability.Types.Type.DEFAULT_ATTACK, useChance: 1f, cooldown: 1f, distance: 1.5f) },
+                abilities: new[] { new Ability(1, Ability.Types.Type.DEFAULT_ATTACK, useChance: 1f, cooldown: 1f, distance: 1.5f), new Ability(2, Ability.Types.Type.CHANGE_HEALTH, useChance: 0.5f, description: "LID.Abilities.Strike", mercIconId: "strike") },
                 unitStats: new[] { new UnitStatDescription(UnitStat.FIGHTER, "fighter", "LID.Stats.Fighter"), new UnitStatDescription(UnitStat.HEALTH, "health", "LID.Stats.Health") },
                 chests: new[] { new Chest(1, "LID.Chests.Wooden", "wooden", null, ChestRewardPackId) },
                 rewardPacks: new[] { new ReusableRewardPack(ChestRewardPackId, new RewardPack(new[] { new RewardElement(Gold(50)) })) },

@@ -8,6 +8,8 @@ using Sh.Storage;
 using Sh.UI;
 using Sh.UnityUI;
 using Sh.UnityUI.Craft;
+using Sh.UnityUI.Dialogs.Crusade.Components;
+using Welrevel.UnityUI;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -78,6 +80,65 @@ namespace Game.Tests
             _game.Deliver(dialog.OnCompleteCraft);
             Assert.Contains(Localization.Get("LID.Tiers.Sword"), dialog.GetComponentsInChildren<Text>(true).Select(text => text.text));
             Assert.Empty(_game.Server.State.Crafts);
+        }
+    
+        private static EquipmentEntry Sword(params ParameterEntry[] parameters)
+        {
+            return new EquipmentEntry(1, 1, parameters: parameters);
+        }
+
+        private static AbilityEntry Strike(float chance, int damage)
+        {
+            AbilityEntry entry = new AbilityEntry(2, useChance: chance);
+            entry.SetExtension(ChangeHealthAbilityEntry.Ext, new ChangeHealthAbilityEntry(new[] { new DamageValueModifier(DamageType.UNKNOWN_DAMAGE, new ValueModifier(damage)) }));
+            return entry;
+        }
+
+        [Fact]
+        public void UniqueItemDialogShowsTheRewardItemUnderItsTitleFormat()
+        {
+            Sh.Settings.Reward reward = new Sh.Settings.Reward(Sh.Settings.Reward.Types.Type.EQUIPMENT_REWARD);
+            reward.SetExtension(EquipmentReward.Ext, new EquipmentReward(Sword()));
+            UniqueItemDialog dialog = Main.Instance.GuiManager.ShowDialog<UniqueItemDialog>();
+            Localization.Load(new System.Collections.Generic.Dictionary<string, string> { { "LID.Unique.Title", "Unique {0}" } });
+            try
+            {
+                dialog.Init(reward, new UniqueItemView(titleFormat: "LID.Unique.Title"));
+            }
+            finally
+            {
+                Localization.Load(new System.Collections.Generic.Dictionary<string, string>());
+            }
+            Assert.Equal("Unique LID.Tiers.Sword", dialog.transform.Find("titleText").GetComponent<Text>().text);
+            dialog.Hide(true);
+        }
+
+        [Fact]
+        public void MercenaryFactoryMakesTheAbilitysDescriptionWithItsTypeIcon()
+        {
+            MercenaryAbilityDescriptionFactory factory = UnityEngine.Resources.Load<GameObject>("MercenaryAbilities").GetComponent<MercenaryAbilityDescriptionFactory>();
+            Transform container = new GameObject("Abilities").transform;
+
+            AbilityDescription description = factory.CreateAbilityDescription(Strike(0.5f, 10), container);
+
+            Assert.Same(container, description.transform.parent);
+            Assert.Equal("strike", description.transform.Find("abilityTypeIcon").GetComponent<Image>().sprite.name);
+        }
+
+        [Fact]
+        public void AbilityDescriptionWritesTheAbilitysTextWithItsValues()
+        {
+            Localization.Load(new System.Collections.Generic.Dictionary<string, string> { { "LID.Abilities.Strike", "Strikes {0} of the time for {1}" } });
+            AbilityDescription description = Object.Instantiate(UnityEngine.Resources.Load<GameObject>("AbilityDescription")).GetComponent<AbilityDescription>();
+            try
+            {
+                description.InitMerged(Strike(0.5f, 10), Strike(0.6f, 12), "{0}-{1}");
+            }
+            finally
+            {
+                Localization.Load(new System.Collections.Generic.Dictionary<string, string>());
+            }
+            Assert.Equal("Strikes <color=#FFFB36FF>50%</color>-<color=#FFFB36FF>60%</color> of the time for <color=#FFFB36FF>10</color>-<color=#FFFB36FF>12</color>", description.transform.Find("textLabel").GetComponent<Text>().text);
         }
     }
 }
