@@ -95,6 +95,28 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void ChildBornDialogShowsTheParentsPhotosAndTheChildToName()
+        {
+            Sh.Units.Unit mother = new GameObject("Anna").AddComponent<Sh.Units.Unit>();
+            mother.UnitName = "Anna";
+            int units = Object.FindObjectsOfType<Sh.Units.Unit>().Length;
+            UnitEntry.Types.PregnancyState pregnancy = new UnitEntry.Types.PregnancyState(Sex.FEMALE, "Lisa", new UnitEntry.Types.FatherInfo(99, "Bob", new[] { 2 }));
+
+            Sh.UnityUI.Dialogs.ChildBornDialog dialog = Main.Instance.GuiManager.ShowDialog<Sh.UnityUI.Dialogs.ChildBornDialog>();
+            dialog.Init(mother, pregnancy);
+            EngineLoop.RunFrame(0.1f);
+
+            Assert.Equal(new[] { "Anna", "Bob" }, new[] { "motherName", "fatherName" }.Select(name => dialog.transform.Find(name).GetComponent<Text>().text));
+            Assert.True(dialog.transform.Find("tapeGirl").gameObject.activeSelf && !dialog.transform.Find("tapeBoy").gameObject.activeSelf);
+            Assert.Equal("Lisa", dialog.transform.Find("childName").GetComponent<InputField>().text);
+            // Both parents are photographed; the father, banished from the location, only for his photo.
+            Assert.All(new[] { "motherPhoto", "fatherPhoto" }, name => Assert.IsType<RenderTexture>(dialog.transform.Find(name).GetComponent<RawImage>().texture));
+            Assert.Equal(units, Object.FindObjectsOfType<Sh.Units.Unit>().Length);
+            dialog.Hide(true);
+            Object.Destroy(mother.gameObject);
+        }
+
+        [Fact]
         public void UniqueItemDialogShowsTheRewardItemUnderItsTitleFormat()
         {
             Sh.Settings.Reward reward = new Sh.Settings.Reward(Sh.Settings.Reward.Types.Type.EQUIPMENT_REWARD);
