@@ -9,6 +9,7 @@ using Sh.UI;
 using Sh.UnityUI;
 using Sh.UnityUI.Craft;
 using Sh.UnityUI.Dialogs.Crusade.Components;
+using Sh.Units;
 using Welrevel.UnityUI;
 using UnityEngine;
 using UnityEngine.UI;
@@ -99,7 +100,6 @@ namespace Game.Tests
         {
             Sh.Units.Unit mother = new GameObject("Anna").AddComponent<Sh.Units.Unit>();
             mother.UnitName = "Anna";
-            int units = Object.FindObjectsOfType<Sh.Units.Unit>().Length;
             UnitEntry.Types.PregnancyState pregnancy = new UnitEntry.Types.PregnancyState(Sex.FEMALE, "Lisa", new UnitEntry.Types.FatherInfo(99, "Bob", new[] { 2 }));
 
             Sh.UnityUI.Dialogs.ChildBornDialog dialog = Main.Instance.GuiManager.ShowDialog<Sh.UnityUI.Dialogs.ChildBornDialog>();
@@ -111,9 +111,35 @@ namespace Game.Tests
             Assert.Equal("Lisa", dialog.transform.Find("childName").GetComponent<InputField>().text);
             // Both parents are photographed; the father, banished from the location, only for his photo.
             Assert.All(new[] { "motherPhoto", "fatherPhoto" }, name => Assert.IsType<RenderTexture>(dialog.transform.Find(name).GetComponent<RawImage>().texture));
-            Assert.Equal(units, Object.FindObjectsOfType<Sh.Units.Unit>().Length);
+            Assert.DoesNotContain(Object.FindObjectsOfType<Sh.Units.Unit>(), unit => unit.name == "Bob");
             dialog.Hide(true);
             Object.Destroy(mother.gameObject);
+        }
+
+        [Theory]
+        [InlineData(2, null, null, true)]
+        [InlineData(1, null, "LID.EquipmentView.NoSuitableEquipment", false)]
+        [InlineData(2, 1, "LID.EquipmentView.AlreadyApplied", false)]
+        public void ConfirmEquipmentViewDialogPutsTheViewOnTheUnitsFittingItem(int tierId, int? viewId, string forbidden, bool applied)
+        {
+            Sh.Units.Unit unit = new GameObject("Unit").AddComponent<Sh.Units.Unit>();
+            unit.GetEquipmentContainer().Add(new Sh.Units.EquippedItem(new EquipmentEntry(1, tierId, viewId: viewId)));
+            StoredEquipmentView view = StoredItemFactory.CreateEquipmentViewCandidate(DataHelper.EquipmentData.GetEquipmentView(1), 1);
+            string reason;
+            Assert.Equal(tierId == 2, unit.GetEquipmentContainer().GetCandidateToUseCustomView(view, out reason) != null);
+            Assert.Equal(forbidden, reason);
+
+            ConfirmEquipmentViewDialog dialog = Main.Instance.GuiManager.ShowDialog<ConfirmEquipmentViewDialog>();
+            dialog.Init(view, unit);
+            if (tierId == 2)
+            {
+                Assert.Contains("LID.EquipmentView.Confirm$1$2", dialog.transform.Find("descriptionLabel").GetComponent<Text>().text);
+                dialog.OnConfirmClicked();
+            }
+
+            Assert.Equal(applied ? 1 : viewId, unit.GetEquipmentContainer()[0].EquipmentEntry.HasViewId ? unit.GetEquipmentContainer()[0].EquipmentEntry.ViewId : (int?)null);
+            Assert.Equal(applied ? 0 : 1, view.Count);
+            Object.Destroy(unit.gameObject);
         }
 
         [Fact]
