@@ -46,6 +46,7 @@ namespace ServerStandIn
             PortalEnd = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 2 * 3600;
         }
 
+
         public string SessionId { get; set; }
 
         /// <summary>The end of the portal event (unix seconds); its battles end an hour before.</summary>

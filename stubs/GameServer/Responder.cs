@@ -456,6 +456,18 @@ namespace ServerStandIn
             return Extended(ResponseType.STATUS, number, ClanInfoResponse.Cmd, new ClanInfoResponse(info, members));
         }
 
+        /// <summary>The craft of the room gives the first equipment of its element's rarity.</summary>
+        /// <summary>The crafted item: the first equipment of the element's rarity.</summary>
+        private static BaseResponse CompleteCraft(int number, int elementId)
+        {
+            Sh.Settings.Settings settings = SettingsPackage.Build();
+            Sh.Settings.Rarity rarity = settings.CraftRulesList.SelectMany(rules => rules.ElementGroupsList).SelectMany(group => group.ElementsList).First(element => element.Id == elementId).Rarity;
+            Sh.Settings.Equipment equipment = settings.EquipmentsList.First(item => item.Rarity == rarity);
+            Sh.Settings.Reward reward = new Sh.Settings.Reward(Sh.Settings.Reward.Types.Type.EQUIPMENT_REWARD);
+            reward.SetExtension(EquipmentReward.Ext, new EquipmentReward(new Sh.Settings.EquipmentEntry(equipment.Id, settings.EquipmentTiersList.First(tier => tier.Tag == equipment.TierTag).Id)));
+            return Extended(ResponseType.STATUS, number, CompleteCraftResponse.Cmd, new CompleteCraftResponse(new[] { reward }));
+        }
+
         private static BaseResponse SeasonTop(int number, int season)
         {
             return Extended(ResponseType.TOURNEY_SEASON_TOP, number, TourneySeasonTopResponse.Cmd, new TourneySeasonTopResponse(season, new TourneySeasonLeaders()));
@@ -512,8 +524,9 @@ namespace ServerStandIn
             {
                 return Plain(ResponseType.ERROR, request.Number);
             }
+            int done = start ? 0 : room.GetExtension(WorkshopRoomEntry.Ext).CraftState.ElementId;
             room.SetExtension(WorkshopRoomEntry.Ext, new WorkshopRoomEntry(start ? new WorkshopRoomEntry.Types.CraftState(element.Id, element.Duration, null, null, new Sh.ContentLib.Model.RoomProcessPortion(ServerTime, 0)) : null));
-            return start ? Plain(ResponseType.STATUS, request.Number) : Extended(ResponseType.STATUS, request.Number, CompleteCraftResponse.Cmd, new CompleteCraftResponse());
+            return start ? Plain(ResponseType.STATUS, request.Number) : CompleteCraft(request.Number, done);
         }
 
         private static BaseResponse Plain(ResponseType type, int number)

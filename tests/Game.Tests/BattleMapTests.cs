@@ -47,7 +47,7 @@ namespace Game.Tests
 
         private static string[] Texts(Component root)
         {
-            return root.GetComponentsInChildren<Text>(true).Select(text => text.text).ToArray();
+            return root.GetComponentsInChildren<Text>(true).Select(text => text.text).Where(text => text.Length > 0).ToArray();
         }
 
         [Fact]
