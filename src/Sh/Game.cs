@@ -99,6 +99,11 @@ namespace Sh
 			if (authorization != null)
 			{
 				Id = authorization.CharacterId;
+				if (authorization.HasResources)
+				{
+					// The player's own resources, as the server keeps them.
+					Location.OurResources.DeltaResources(ResourcesCollection.CreateFromData(authorization.Resources));
+				}
 			}
 			Location.Storage.Load(locationData);
 			Location.Rooms.Load(locationData.Rooms);

@@ -155,7 +155,21 @@ namespace ServerStandIn
             return have;
         }
 
-                private int NextOpponent()
+        /// <summary>The player's resources as the protocol writes them.</summary>
+        public Sh.Settings.Resources Amounts()
+        {
+            List<Sh.Settings.Resources.Types.ResourceValue> values = new List<Sh.Settings.Resources.Types.ResourceValue>();
+            foreach (Sh.Settings.ResourceType type in Enum.GetValues(typeof(Sh.Settings.ResourceType)))
+            {
+                if (Resources.ContainsKey(NameOf(type)))
+                {
+                    values.Add(new Sh.Settings.Resources.Types.ResourceValue(type, Amount(type)));
+                }
+            }
+            return new Sh.Settings.Resources(values);
+        }
+
+        private int NextOpponent()
         {
             return _nextOpponent++;
         }

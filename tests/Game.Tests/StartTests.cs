@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.Threading;
 using ServerStandIn;
 using Sh;
+using Sh.Settings;
 using Sh.LocationState;
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -35,6 +36,7 @@ namespace Game.Tests
 
                 Assert.Equal(server.State.CharacterId, Main.Instance.Session.Owner.Id);
                 Assert.Equal(SettingsPackage.ThroneRoomId, DataHelper.GetRoom(SettingsPackage.ThroneRoomId, 1, 1).Id);
+                Assert.Equal(server.State.Amount(ResourceType.GOLD), Sh.Game.Instance.Location.OurResources.Current.Opt(ResourceType.GOLD));
             }
         }
     }

@@ -22,6 +22,7 @@ namespace Sh.ServerInteraction {
 
     private sco::ReadOnlyCollection<global::Sh.ServerInteraction.RoomEntry> rooms_;
     private sco::ReadOnlyCollection<global::Sh.ServerInteraction.LocationFeatureState> features_;
+    private global::Sh.Settings.Resources resources_;
 
     private AuthorizationResponse() {
       rooms_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.RoomEntry>();
@@ -34,13 +35,15 @@ namespace Sh.ServerInteraction {
         string sessionId = null,
         pb::ByteString settings = null,
         scg::IList<global::Sh.ServerInteraction.RoomEntry> rooms = null,
-        scg::IList<global::Sh.ServerInteraction.LocationFeatureState> features = null) {
+        scg::IList<global::Sh.ServerInteraction.LocationFeatureState> features = null,
+        global::Sh.Settings.Resources resources = null) {
       this.characterId_ = characterId;
       this.name_ = name;
       this.sessionId_ = sessionId;
       this.settings_ = settings;
       this.rooms_ = rooms == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.RoomEntry>() : new sco::ReadOnlyCollection<global::Sh.ServerInteraction.RoomEntry>(rooms);
       this.features_ = features == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.LocationFeatureState>() : new sco::ReadOnlyCollection<global::Sh.ServerInteraction.LocationFeatureState>(features);
+      this.resources_ = resources;
     }
 
     public AuthorizationResponse(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -63,6 +66,7 @@ namespace Sh.ServerInteraction {
           case 34: { input.ReadBytes(out settings_); break; }
           case 42: { rooms_ = input.ReadMessageArray<global::Sh.ServerInteraction.RoomEntry>(tag, global::Sh.ServerInteraction.RoomEntry.DefaultInstance, extensionRegistry); break; }
           case 50: { features_ = input.ReadMessageArray<global::Sh.ServerInteraction.LocationFeatureState>(tag, global::Sh.ServerInteraction.LocationFeatureState.DefaultInstance, extensionRegistry); break; }
+          case 58: { resources_ = input.ReadMessage<global::Sh.Settings.Resources>(global::Sh.Settings.Resources.DefaultInstance, extensionRegistry); break; }
         }
       }
       if (rooms_ == null) {
@@ -87,6 +91,8 @@ namespace Sh.ServerInteraction {
     public pb::ByteString Settings { get { return settings_; } }
     public sco::ReadOnlyCollection<global::Sh.ServerInteraction.RoomEntry> RoomsList { get { return rooms_; } }
     public sco::ReadOnlyCollection<global::Sh.ServerInteraction.LocationFeatureState> FeaturesList { get { return features_; } }
+    public bool HasResources { get { return resources_ != null; } }
+    public global::Sh.Settings.Resources Resources { get { return resources_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       output.WriteInt32(1, characterId_);
@@ -95,6 +101,7 @@ namespace Sh.ServerInteraction {
       if (settings_ != null) { output.WriteBytes(4, settings_); }
       if (rooms_.Count > 0) { output.WriteMessageArray(5, rooms_); }
       if (features_.Count > 0) { output.WriteMessageArray(6, features_); }
+      if (resources_ != null) { output.WriteMessage(7, resources_); }
     }
 
     public override int SerializedSize { get { return CalcSerializedSize(); } }
@@ -107,6 +114,7 @@ namespace Sh.ServerInteraction {
       if (settings_ != null) { size += pb::CodedOutputStream.ComputeBytesSize(4, settings_); }
       foreach (global::Sh.ServerInteraction.RoomEntry element in rooms_) { size += pb::CodedOutputStream.ComputeMessageSize(5, element); }
       foreach (global::Sh.ServerInteraction.LocationFeatureState element in features_) { size += pb::CodedOutputStream.ComputeMessageSize(6, element); }
+      if (resources_ != null) { size += pb::CodedOutputStream.ComputeMessageSize(7, resources_); }
       return size;
     }
 
@@ -119,6 +127,7 @@ namespace Sh.ServerInteraction {
       if (!object.Equals(name_, other.name_)) return false;
       if (!object.Equals(sessionId_, other.sessionId_)) return false;
       if (!object.Equals(settings_, other.settings_)) return false;
+      if (!object.Equals(resources_, other.resources_)) return false;
       return true;
     }
 
@@ -129,6 +138,7 @@ namespace Sh.ServerInteraction {
       PrintField("settings", settings_ != null, settings_, writer);
       PrintField("rooms", rooms_, writer);
       PrintField("features", features_, writer);
+      PrintField("resources", resources_ != null, resources_, writer);
     }
   }
 }
