@@ -203,6 +203,9 @@ namespace ServerStandIn
 
             /// <summary>The members' roles by game id.</summary>
             public Dictionary<int, ClanMemberRole> Members { get; private set; }
+
+            /// <summary>The clan war the clan takes part in; 0 for none.</summary>
+            public int ClanWarId { get; set; }
         }
     }
 }

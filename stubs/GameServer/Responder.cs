@@ -453,10 +453,9 @@ namespace ServerStandIn
                 clanMember: new ClanMember(clanId, member.Value)), member.Key, 0)).ToList();
             ClanInfo info = new ClanInfo(clanId, clan.Name, 100 * clanId, clan.Policy, new ClanInfo.Types.ClanEmblem(1, 1, 1), "The " + clan.Name,
                 membersCount: members.Count, localeId: 1, clanWarRating: 0);
-            return Extended(ResponseType.STATUS, number, ClanInfoResponse.Cmd, new ClanInfoResponse(info, members));
+            return Extended(ResponseType.STATUS, number, ClanInfoResponse.Cmd, new ClanInfoResponse(info, members, clan.ClanWarId));
         }
 
-        /// <summary>The craft of the room gives the first equipment of its element's rarity.</summary>
         /// <summary>The crafted item: the first equipment of the element's rarity.</summary>
         private static BaseResponse CompleteCraft(int number, int elementId)
         {

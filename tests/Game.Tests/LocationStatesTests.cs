@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using Sh;
+using Sh.Clans.Data;
 using Sh.LocationState;
+using Sh.ServerInteraction;
 using Sh.UnityUI;
 using Sh.UnityUI.Screens;
 using Sh.UnityUI.Screens.MainScreen;
@@ -48,6 +50,21 @@ namespace Game.Tests
 
             EngineLoop.PressKey(KeyCode.Escape);
             EngineLoop.RunFrame(0.02f);
+            Assert.Same(MainStateDefault.Instance, Sh.Game.Instance.Location.GetState());
+            Assert.True(Main.Instance.ScreenManager.IsCurrentScreen<MainScreen>());
+        }
+
+        [Fact]
+        public void TheClanWarsButtonOpensTheMapOfTheClansWarAndLeavingTheClanReturnsToTheDefaultState()
+        {
+            _game.Server.State.Clans[1].ClanWarId = 5;
+            _game.Deliver(() => Main.Instance.Session.ClanManager.TryJoinClan(new ClanData(new ClanInfo(1))));
+            Sh.Game.Instance.GetMainScreen().TryRefreshMainButtons();
+            Sh.Game.Instance.GetMainScreen().GetContextButton(ButtonType.ClanWarsActive).Value.button.onClick.Invoke();
+            Assert.IsType<MainStateClanWarMap>(Sh.Game.Instance.Location.GetState());
+            Assert.True(Main.Instance.ScreenManager.IsCurrentScreen<ClanWarMapScreen>());
+
+            _game.Deliver(Main.Instance.Session.ClanManager.LeaveClan);
             Assert.Same(MainStateDefault.Instance, Sh.Game.Instance.Location.GetState());
             Assert.True(Main.Instance.ScreenManager.IsCurrentScreen<MainScreen>());
         }

@@ -170,11 +170,13 @@ namespace Sh.Clans
 				var clan = new ClanData(info.ClanInfo, members);
 				if (clan.Members.Any(member => member.GameId == Game.Id))
 				{
+					this._clanWars.ShortInfo.ClanWarId = info.ClanWarId;
 					this.SetPlayerClan(clan);
 					this.SetMessageOfTheDay(info.ClanInfo.MessageOfTheDay);
 				}
 				else if (this._playerClan != null && this._playerClan.Id == clan.Id)
 				{
+					this._clanWars.ShortInfo.ClanWarId = 0;
 					this.SetPlayerClan(null);
 				}
 				this._eventDispatcher.DispatchClanInfoReceived(clan);

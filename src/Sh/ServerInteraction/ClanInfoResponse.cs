@@ -17,6 +17,7 @@ namespace Sh.ServerInteraction {
 
     private global::Sh.ServerInteraction.ClanInfo clanInfo_;
     private sco::ReadOnlyCollection<global::Sh.ServerInteraction.ClanMemberEntry> members_;
+    private int clanWarId_;
 
     private ClanInfoResponse() {
       members_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.ClanMemberEntry>();
@@ -24,9 +25,11 @@ namespace Sh.ServerInteraction {
 
     public ClanInfoResponse(
         global::Sh.ServerInteraction.ClanInfo clanInfo = null,
-        scg::IList<global::Sh.ServerInteraction.ClanMemberEntry> members = null) {
+        scg::IList<global::Sh.ServerInteraction.ClanMemberEntry> members = null,
+        int clanWarId = 0) {
       this.clanInfo_ = clanInfo;
       this.members_ = members == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.ClanMemberEntry>() : new sco::ReadOnlyCollection<global::Sh.ServerInteraction.ClanMemberEntry>(members);
+      this.clanWarId_ = clanWarId;
     }
 
     public ClanInfoResponse(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -45,6 +48,7 @@ namespace Sh.ServerInteraction {
           }
           case 10: { clanInfo_ = input.ReadMessage(global::Sh.ServerInteraction.ClanInfo.DefaultInstance, extensionRegistry); break; }
           case 18: { members_ = input.ReadMessageArray<global::Sh.ServerInteraction.ClanMemberEntry>(tag, global::Sh.ServerInteraction.ClanMemberEntry.DefaultInstance, extensionRegistry); break; }
+          case 24: { input.ReadInt32(out clanWarId_); break; }
         }
       }
       if (members_ == null) {
@@ -62,10 +66,12 @@ namespace Sh.ServerInteraction {
     public global::Sh.ServerInteraction.ClanInfo ClanInfo { get { return clanInfo_; } }
     public bool MembersNullOrEmpty { get { return members_.Count == 0; } }
     public sco::ReadOnlyCollection<global::Sh.ServerInteraction.ClanMemberEntry> MembersList { get { return members_; } }
+    public int ClanWarId { get { return clanWarId_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       if (clanInfo_ != null) { output.WriteMessage(1, clanInfo_); }
       if (members_.Count > 0) { output.WriteMessageArray(2, members_); }
+      if (clanWarId_ != 0) { output.WriteInt32(3, clanWarId_); }
     }
 
     public override int SerializedSize { get { return CalcSerializedSize(); } }
@@ -74,6 +80,7 @@ namespace Sh.ServerInteraction {
       int size = 0;
       if (clanInfo_ != null) { size += pb::CodedOutputStream.ComputeMessageSize(1, clanInfo_); }
       foreach (global::Sh.ServerInteraction.ClanMemberEntry element in members_) { size += pb::CodedOutputStream.ComputeMessageSize(2, element); }
+      if (clanWarId_ != 0) { size += pb::CodedOutputStream.ComputeInt32Size(3, clanWarId_); }
       return size;
     }
 
@@ -85,12 +92,14 @@ namespace Sh.ServerInteraction {
       if (!object.Equals(clanInfo_, other.clanInfo_)) return false;
       if (members_.Count != other.members_.Count) return false;
       for (int ix = 0; ix < members_.Count; ix++) { if (!object.Equals(members_[ix], other.members_[ix])) return false; }
+      if (clanWarId_ != other.clanWarId_) return false;
       return true;
     }
 
     public override void PrintTo(global::System.IO.TextWriter writer) {
       PrintField("clan_info", clanInfo_ != null, clanInfo_, writer);
       PrintField("members", members_, writer);
+      PrintField("clan_war_id", clanWarId_ != 0, clanWarId_, writer);
     }
   }
 }

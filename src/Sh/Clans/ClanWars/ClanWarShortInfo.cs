@@ -8,7 +8,7 @@ namespace Sh.Clans.ClanWars
 		public long ClanWarId
 		{
 			get;
-			private set;
+			internal set;
 		}
 
 		public bool IsClanWarActive()
