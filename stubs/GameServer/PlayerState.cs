@@ -44,7 +44,11 @@ namespace ServerStandIn
             }
             Rooms[3].SetExtension(WorkshopRoomEntry.Ext, new WorkshopRoomEntry());
             PortalEnd = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 2 * 3600;
+            ChapterQuests = new Dictionary<int, int> { { SettingsPackage.FinishedQuestId, 1 }, { SettingsPackage.OpenQuestId, 0 } };
         }
+
+        /// <summary>The unclaimed quests of the current chapter: progress by quest id (each task's limit is 1).</summary>
+        public Dictionary<int, int> ChapterQuests { get; private set; }
 
         public string SessionId { get; set; }
 

@@ -168,6 +168,9 @@ namespace ServerStandIn
                     return Extended(ResponseType.STATUS, number, GetPortalStateResponse.Cmd, new GetPortalStateResponse(new PortalState(_state.PortalEnd - 3600, _state.PortalEnd, 100, 100, 0, 1)));
                 case RequestType.GET_FESTIVAL_CONTENT_STATE:
                     return Plain(ResponseType.STATUS, number);
+                case RequestType.GET_QUEST_STATE:
+                case RequestType.CLAIM_QUEST_REWARD:
+                    return Quests(request);
                 default:
                     return Plain(ResponseType.ERROR, number);
             }
@@ -514,6 +517,20 @@ namespace ServerStandIn
             }
             room.SetExtension(WorkshopRoomEntry.Ext, new WorkshopRoomEntry(start ? new WorkshopRoomEntry.Types.CraftState(element.Id, element.Duration, null, null, new Sh.ContentLib.Model.RoomProcessPortion(ServerTime, 0)) : null));
             return start ? Plain(ResponseType.STATUS, request.Number) : Extended(ResponseType.STATUS, request.Number, CompleteCraftResponse.Cmd, new CompleteCraftResponse());
+        }
+
+        /// <summary>The chapter's quests; a claim of a finished quest removes it and gives its reward (10 gold).</summary>
+        private BaseResponse Quests(BaseRequest request)
+        {
+            ClaimQuestRewardRequest claim = request.GetExtension(ClaimQuestRewardRequest.Cmd);
+            int progress;
+            bool claimed = claim != null && _state.ChapterQuests.TryGetValue(claim.QuestId, out progress) && progress >= 1 && _state.ChapterQuests.Remove(claim.QuestId);
+            if (claimed)
+            {
+                _state.Resources[PlayerState.Gold] += 10;
+            }
+            QuestContainer quests = new QuestContainer(new ChapterEntry(SettingsPackage.ChapterId, false, null, _state.ChapterQuests.Select(quest => new QuestEntry(quest.Key, quest.Value, false)).ToList()));
+            return Extended(ResponseType.STATUS, request.Number, QuestStateResponse.Cmd, new QuestStateResponse(quests, rewards: claimed ? SettingsPackage.QuestRewards : null));
         }
 
         private static BaseResponse Plain(ResponseType type, int number)

@@ -40,6 +40,10 @@ namespace ServerStandIn
         public static readonly ShopGood[] ShopGoods = { FoodForGold(NormalGoodId, null), FoodForGold(RealMoneyGoodId, new SkusInfo("food.pack", "food.pack", 0.99f)), FoodForGold(PortalGoodId, null), FoodForGold(TourneyGoodId, null), FoodForGold(FestivalGoodId, null) };
         public const int ClanHallRoomId = 7;
         public const int CommanderPathId = 1;
+        public const int ChapterId = 1;
+        public const int FinishedQuestId = 1;
+        public const int OpenQuestId = 2;
+        public static readonly Reward[] QuestRewards = { Gold(10) };
 
         public static Settings Build()
         {
@@ -88,6 +92,8 @@ namespace ServerStandIn
                     new PresentSettings.Types.Present(PresentForMoneyId, new SkusInfo("present.ring", "present.ring", 0.99f), "LID.Presents.Ring", "ring", lifeTimeSeconds: 24 * 60 * 60, reward: Gold(30)) }) }),
                 friendsGifts: new FriendsGifts(new[] { new FriendsGifts.Types.GiftByThroneLevel(1, new Resources(new[] { new Resources.Types.ResourceValue(ResourceType.GOLD, 20) })) }, PlayerState.GiftTakesPerInterval, 5, 3),
                 questsDaily: new DailyQuests(null, null, null, null),
+                quests: new[] { new Quest(FinishedQuestId, new Quest.Types.Task("LID.Quests.Build", 1), QuestRewards), new Quest(OpenQuestId, new Quest.Types.Task("LID.Quests.Win", 1), QuestRewards) },
+                questsChapter: new[] { new Chapter(ChapterId, ChestId, new[] { FinishedQuestId, OpenQuestId }) },
                 festivalGoods: new[] { ShopGoods[4] },
                 festivalShops: new[] { Merchant() },
                 commanderPathSettings: new[] { new CommanderPathSettings(CommanderPathId, "LID.CommanderPath.Best", "commander_path", null, null, 10) });

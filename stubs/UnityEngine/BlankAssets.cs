@@ -76,6 +76,16 @@ namespace UnityEngine
             foreach (FieldInfo field in SerializedFields.Of(type))
             {
                 bool engineField = field.DeclaringType.Assembly == typeof(Object).Assembly;
+                Type fieldType = field.FieldType;
+                if (fieldType.IsValueType && fieldType.IsSerializable && !fieldType.IsPrimitive && !fieldType.IsEnum && !engineField
+                    && fieldType.Assembly != typeof(Object).Assembly && fieldType.Assembly != typeof(int).Assembly && depth < MaxDepth)
+                {
+                    // A serializable struct of the game's (a page of a dialog) has its fields filled as a class's are.
+                    object boxed = field.GetValue(target);
+                    Fill(boxed, owner, depth + 1, path);
+                    field.SetValue(target, boxed);
+                    continue;
+                }
                 if ((engineField && !field.IsDefined(typeof(FilledWhenBlank), false)) || !(field.GetValue(target) is null))
                 {
                     continue;

@@ -47,6 +47,7 @@ namespace Sh.Loading.Tasks
             // The travel map (points, opponents, passed points) comes with every load of the location.
             TravelMapCommand.GetTravelMap();
             Main.Instance.Session.FriendsManager.RequestFriends();
+            QuestCommands.GetQuestState();
             Logger.LogFormat("LoadLocationTask: location loaded after reload {0}", _reason);
             if (_reason == SceneController.ReloadReason.GameStart)
             {
