@@ -6,6 +6,7 @@ using Sh.ServerInteraction;
 using Sh.UnityUI;
 using Sh.UnityUI.GuiSystem;
 using UnityEngine;
+using Object = UnityEngine.Object;
 using Welrevel.UnityUI;
 using Xunit;
 using RequestType = Sh.ServerInteraction.BaseRequest.Types.Type;
@@ -45,6 +46,25 @@ namespace Game.Tests
             Assert.Equal(gold + 10, _game.Server.State.Resources[PlayerState.Gold]);
             Assert.Equal(new[] { SettingsPackage.OpenQuestId }, Sh.Game.Instance.Location.Quests.ChapterQuests.QuestEntryList.Select(q => q.Id));
             _game.RunUntil(() => dialog.GetComponentsInChildren<QuestTask>(true).Length == 1, "the list without the claimed task");
+        }
+        [Fact]
+        public void TheChapterChestFliesFromTheListToTheCompletePageAndIsRemoved()
+        {
+            var parent = new GameObject("pages", typeof(RectTransform));
+            var page = new QuestDialog.ChapterCompletePage { Page = new GameObject("page", typeof(RectTransform)) };
+            page.Page.transform.SetParent(parent.transform, false);
+            var from = new GameObject("from", typeof(RectTransform)).AddComponent<UnityEngine.UI.Image>();
+            var to = new GameObject("to", typeof(RectTransform)).AddComponent<UnityEngine.UI.Image>();
+            to.transform.position = new Vector3(100, 0, 0);
+
+            var animation = QuestCompleteChapterAnimation.Begin(page, from, to);
+            for (int i = 0; i < 6; i++) EngineLoop.RunFrame(0.1f);
+            float x = parent.transform.GetChild(1).position.x;
+            Assert.InRange(x, 1f, 99f);
+
+            _game.RunUntil(() => animation == null, "the animation's end");
+            Assert.Equal(1, parent.transform.childCount);
+            Object.Destroy(parent);
         }
     }
 }
