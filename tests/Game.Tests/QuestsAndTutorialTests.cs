@@ -1,0 +1,70 @@
+using System.Linq;
+using ServerStandIn;
+using Sh;
+using Sh.Quests;
+using Sh.ServerInteraction;
+using Sh.UnityUI;
+using Sh.UnityUI.GuiSystem;
+using UnityEngine;
+using Object = UnityEngine.Object;
+using Welrevel.UnityUI;
+using Xunit;
+using RequestType = Sh.ServerInteraction.BaseRequest.Types.Type;
+
+namespace Game.Tests
+{
+    [Collection("Engine")]
+    public class QuestsAndTutorialTests : IClassFixture<RunningGame>
+    {
+        private readonly RunningGame _game;
+
+        public QuestsAndTutorialTests(RunningGame game)
+        {
+            _game = game;
+            Main.Instance.GuiManager.CloseActiveDialogs();
+            _game.RunUntil(() => !Main.Instance.GuiManager.HasDialog<BaseDialog>(), "no dialog");
+        }
+
+        [Fact]
+        public void TheQuestDialogListsTheChapterTasksAndTakesAFinishedTasksReward()
+        {
+            var dialog = Main.Instance.GuiManager.ShowDialog<QuestDialog>();
+            // The lists' art holds their layout groups.
+            foreach (var list in dialog.GetComponentsInChildren<RectTransform>(true).Where(t => t.name == "QuestsContainer"))
+                list.gameObject.AddComponent<UnityEngine.UI.VerticalLayoutGroup>();
+            dialog.OnSelectChapterQuests();
+            Assert.Equal(2, dialog.GetComponentsInChildren<QuestTask>(true).Length);
+            int gold = _game.Server.State.Resources[PlayerState.Gold];
+
+            // The stand-in's gold is over the storage, so the player is asked first.
+            dialog.OnClickClaimReward();
+            SimpleDialog question = null;
+            Main.Instance.GuiManager.TryPerformActionOnActiveDialog<SimpleDialog>(shown => question = shown);
+            _game.Deliver(() => question.OnYesNo(true));
+
+            Assert.Equal(SettingsPackage.FinishedQuestId, _game.Requests.Last(r => r.Type == RequestType.CLAIM_QUEST_REWARD).GetExtension(ClaimQuestRewardRequest.Cmd).QuestId);
+            Assert.Equal(gold + 10, _game.Server.State.Resources[PlayerState.Gold]);
+            Assert.Equal(new[] { SettingsPackage.OpenQuestId }, Sh.Game.Instance.Location.Quests.ChapterQuests.QuestEntryList.Select(q => q.Id));
+            _game.RunUntil(() => dialog.GetComponentsInChildren<QuestTask>(true).Length == 1, "the list without the claimed task");
+        }
+        [Fact]
+        public void TheChapterChestFliesFromTheListToTheCompletePageAndIsRemoved()
+        {
+            var parent = new GameObject("pages", typeof(RectTransform));
+            var page = new QuestDialog.ChapterCompletePage { Page = new GameObject("page", typeof(RectTransform)) };
+            page.Page.transform.SetParent(parent.transform, false);
+            var from = new GameObject("from", typeof(RectTransform)).AddComponent<UnityEngine.UI.Image>();
+            var to = new GameObject("to", typeof(RectTransform)).AddComponent<UnityEngine.UI.Image>();
+            to.transform.position = new Vector3(100, 0, 0);
+
+            var animation = QuestCompleteChapterAnimation.Begin(page, from, to);
+            for (int i = 0; i < 6; i++) EngineLoop.RunFrame(0.1f);
+            float x = parent.transform.GetChild(1).position.x;
+            Assert.InRange(x, 1f, 99f);
+
+            _game.RunUntil(() => animation == null, "the animation's end");
+            Assert.Equal(1, parent.transform.childCount);
+            Object.Destroy(parent);
+        }
+    }
+}
