@@ -37,6 +37,7 @@ namespace ServerStandIn
             AdsWatched = new Dictionary<int, int>();
             Clans = new Dictionary<int, Clan> { { 1, new Clan("Wolves", ClanInvitePolicy.OPEN, 2) }, { 2, new Clan("Ravens", ClanInvitePolicy.PRIVATE, 4) } };
             Features = new List<LocationFeatureState>();
+            Offers = new List<OfferState>();
             Rooms = new List<RoomEntry>();
             foreach (int id in new[] { SettingsPackage.ThroneRoomId, SettingsPackage.StorageRoomId, SettingsPackage.BarracksRoomId, SettingsPackage.WorkshopRoomId, SettingsPackage.TrainingRoomId, SettingsPackage.ProductionRoomId })
             {
@@ -105,6 +106,9 @@ namespace ServerStandIn
 
         /// <summary>The location features the player has, sent with the authorization.</summary>
         public List<LocationFeatureState> Features { get; private set; }
+
+        /// <summary>The offers the player's location has, sent with the authorization.</summary>
+        public List<OfferState> Offers { get; private set; }
 
         /// <summary>Starts the gifts interval that holds the time when the current one is over (or none began yet), emptying the sent list and renewing the takes.</summary>
         public void RollGiftsInterval(int now)

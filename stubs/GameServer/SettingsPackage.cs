@@ -35,6 +35,7 @@ namespace ServerStandIn
         public const int TourneyGoodId = 4;
         public const int FestivalGoodId = 5;
         public const int MerchantShopId = 1;
+        public const int PremiumGoodId = 23;
 
         /// <summary>The goods of every shop: each sells 30 food for 100 gold, but the real-money good.</summary>
         public static readonly ShopGood[] ShopGoods = { FoodForGold(NormalGoodId, null), FoodForGold(RealMoneyGoodId, new SkusInfo("food.pack", "food.pack", 0.99f)), FoodForGold(PortalGoodId, null), FoodForGold(TourneyGoodId, null), FoodForGold(FestivalGoodId, null) };
@@ -73,7 +74,9 @@ namespace ServerStandIn
                 portal: new Portal(new Portal.Types.Shop(new[] { new Portal.Types.ShopCategory("LID.Portal.Shop", new[] { ShopGoods[2] }) })),
                 offers: new OffersSettings(),
                 shop: new Shop(null, new[] { ShopGoods[0], ShopGoods[1], Good(PeriodicChestGoodId, ShopGood.Types.Type.PERIODIC_CHEST_GOOD, PeriodicChestGood.Ext, new PeriodicChestGood(24 * 60 * 60, ChestId)),
-                    Good(AdsChestGoodId, ShopGood.Types.Type.ADS_CHEST, AdsChestGood.Ext, new AdsChestGood(ChestId, 2, 60, Amounts(10, 0, 0), "ads_chest")) }),
+                    Good(AdsChestGoodId, ShopGood.Types.Type.ADS_CHEST, AdsChestGood.Ext, new AdsChestGood(ChestId, 2, 60, Amounts(10, 0, 0), "ads_chest")),
+                    Premium(new PremiumGood(1, PremiumFor("premium.week", 7), PremiumFor("premium.month", 30), icon: "premium")) }),
+                premiumAccount: new[] { new PremiumAccount(1, new[] { "LID.Premium.Rewards", "LID.Premium.Speed" }) },
                 trophySettings: new TrophySettings(),
                 tourneySettings: new TourneySettings(shop: new TourneyShop(null, new[] { new TourneyShop.Types.TourneyShopGoodCategory("LID.Tourney.Shop", new[] { ShopGoods[3] }) })),
                 profileSettings: new ProfileSettings(10, 10, null, new ProfileSettings.Types.TourneyAchievementSettings("cup1", "cup2", "cup3")),
@@ -148,6 +151,18 @@ namespace ServerStandIn
         {
             ShopGood good = new ShopGood(id, type);
             good.SetExtension(extension, value);
+            return good;
+        }
+
+        private static PremiumGood.Types.Premium PremiumFor(string sku, int days)
+        {
+            return new PremiumGood.Types.Premium(new SkusInfo(sku, sku, 0.99f * days), duration: days * 86400);
+        }
+
+        private static ShopGood Premium(PremiumGood premium)
+        {
+            ShopGood good = new ShopGood(PremiumGoodId, ShopGood.Types.Type.PREMIUM_GOOD, category: CategoryType.DIAMOND_CATEGORY);
+            good.SetExtension(PremiumGood.Ext, premium);
             return good;
         }
 

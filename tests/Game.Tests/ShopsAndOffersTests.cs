@@ -10,6 +10,9 @@ using Sh.UnityUI;
 using Sh.UnityUI.Portal;
 using UnityEngine.UI;
 using Sh.Settings;
+using UnityEngine;
+using Sh.UnityUI.Dialogs.Premium;
+using Welrevel.UnityUI.Dialogs.Premium;
 using Xunit;
 using FestivalShop = Sh.FestivalShop;
 using TourneyShop = Sh.TourneyShop;
@@ -165,6 +168,57 @@ namespace Game.Tests
             Offers.ProcessOfferEndedFromServer(33);
 
             Assert.Null(Offers.TryGetOfferPremium());
+        }
+    
+
+        [Fact]
+        public void OffersOfTheLocationComeWithTheAuthorizationOfAReload()
+        {
+            _game.Server.State.Offers.Add(new OfferState(34, Responder.ServerTime + 3600, null, new SkusInfo("offer.34")));
+            EngineLoop.SendApplicationPause(true);
+            EngineLoop.RunFrame(0.02f);
+            EngineLoop.SendApplicationPause(false);
+            _game.RunUntil(() => Offers.GetOffersForDialog().Any(offer => ((IOffer)offer).GetId() == 34) && Sh.Game.Instance != null && Sh.Game.Instance.Location.GetState() is Sh.LocationState.MainStateDefault, "the reload with the offer");
+            _game.Server.State.Offers.Clear();
+
+            Assert.Equal(new[] { 34 }, Offers.GetOffersForDialog().Select(offer => ((IOffer)offer).GetId()));
+        }
+
+        [Fact]
+        public void MerchantDialogStaysWhenItsShopChangesAndClosesWithTheLeaveMessageOnceTheMerchantsTimeIsOver()
+        {
+            FestivalShop merchant = Merchant();
+            Main.Instance.GuiManager.ShowDialog<MerchantPurchaseDialog>().Init(SettingsPackage.MerchantShopId);
+            System.Collections.Generic.List<string> logs = new System.Collections.Generic.List<string>();
+            UnityEngine.Application.LogCallback onLog = (text, stack, type) => logs.Add(text);
+            UnityEngine.Application.logMessageReceived += onLog;
+
+            Merchant();
+            _game.RunUntil(() => true, "a frame");
+            Assert.True(Main.Instance.GuiManager.HasDialog<MerchantPurchaseDialog>());
+
+            merchant.SetState(new FestivalShopContentState(SettingsPackage.MerchantShopId, 1, true, null, new[] { SettingsPackage.FestivalGoodId }), GameTime.ServerTime - 1);
+            _game.RunUntil(() => !Main.Instance.GuiManager.HasDialog<MerchantPurchaseDialog>(), "the dialog to close");
+            UnityEngine.Application.logMessageReceived -= onLog;
+            Assert.Contains("GuiManager.ShowMessage: LID.Merchant.Leave", logs);
+        }
+
+        [Fact]
+        public void PremiumTooltipOpensThePremiumShopWithARowPerFeatureWhoseButtonBuysThePremiumInTheStore()
+        {
+            PremiumInfoTooltip tooltip = Main.Instance.GuiManager.ShowTooltip<PremiumInfoTooltip>(Sh.Game.Instance.GetMainScreen(), UnityEngine.Vector3.zero);
+            tooltip.Init("LID.QuestPremiumRewardTooltip.Text", true);
+            tooltip.GetComponentsInChildren<Button>(true).Single().onClick.Invoke();
+
+            PremiumShopDialog dialog = null;
+            Assert.True(Main.Instance.GuiManager.TryPerformActionOnActiveDialog<PremiumShopDialog>(shown => dialog = shown));
+            string[] texts = dialog.GetComponentsInChildren<Text>(true).Select(text => text.text).ToArray();
+            Assert.Contains("LID.Premium.PremiumInactive", texts);
+            Assert.Subset(new System.Collections.Generic.HashSet<string>(texts), new System.Collections.Generic.HashSet<string> { "LID.Premium.Rewards", "LID.Premium.Speed" });
+
+            dialog.OnShortPremiumButton();
+            Assert.Equal("premium.week", MRGSBank.LastSku);
+            dialog.Hide(true);
         }
     }
 }

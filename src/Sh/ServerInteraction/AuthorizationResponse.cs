@@ -22,10 +22,12 @@ namespace Sh.ServerInteraction {
 
     private sco::ReadOnlyCollection<global::Sh.ServerInteraction.RoomEntry> rooms_;
     private sco::ReadOnlyCollection<global::Sh.ServerInteraction.LocationFeatureState> features_;
+    private sco::ReadOnlyCollection<global::Sh.ServerInteraction.OfferState> offers_;
 
     private AuthorizationResponse() {
       rooms_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.RoomEntry>();
       features_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.LocationFeatureState>();
+      offers_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.OfferState>();
     }
 
     public AuthorizationResponse(
@@ -34,13 +36,15 @@ namespace Sh.ServerInteraction {
         string sessionId = null,
         pb::ByteString settings = null,
         scg::IList<global::Sh.ServerInteraction.RoomEntry> rooms = null,
-        scg::IList<global::Sh.ServerInteraction.LocationFeatureState> features = null) {
+        scg::IList<global::Sh.ServerInteraction.LocationFeatureState> features = null,
+        scg::IList<global::Sh.ServerInteraction.OfferState> offers = null) {
       this.characterId_ = characterId;
       this.name_ = name;
       this.sessionId_ = sessionId;
       this.settings_ = settings;
       this.rooms_ = rooms == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.RoomEntry>() : new sco::ReadOnlyCollection<global::Sh.ServerInteraction.RoomEntry>(rooms);
       this.features_ = features == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.LocationFeatureState>() : new sco::ReadOnlyCollection<global::Sh.ServerInteraction.LocationFeatureState>(features);
+      this.offers_ = offers == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.OfferState>() : new sco::ReadOnlyCollection<global::Sh.ServerInteraction.OfferState>(offers);
     }
 
     public AuthorizationResponse(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -63,6 +67,7 @@ namespace Sh.ServerInteraction {
           case 34: { input.ReadBytes(out settings_); break; }
           case 42: { rooms_ = input.ReadMessageArray<global::Sh.ServerInteraction.RoomEntry>(tag, global::Sh.ServerInteraction.RoomEntry.DefaultInstance, extensionRegistry); break; }
           case 50: { features_ = input.ReadMessageArray<global::Sh.ServerInteraction.LocationFeatureState>(tag, global::Sh.ServerInteraction.LocationFeatureState.DefaultInstance, extensionRegistry); break; }
+          case 58: { offers_ = input.ReadMessageArray<global::Sh.ServerInteraction.OfferState>(tag, global::Sh.ServerInteraction.OfferState.DefaultInstance, extensionRegistry); break; }
         }
       }
       if (rooms_ == null) {
@@ -70,6 +75,9 @@ namespace Sh.ServerInteraction {
       }
       if (features_ == null) {
         features_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.LocationFeatureState>();
+      }
+      if (offers_ == null) {
+        offers_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.OfferState>();
       }
     }
 
@@ -87,6 +95,7 @@ namespace Sh.ServerInteraction {
     public pb::ByteString Settings { get { return settings_; } }
     public sco::ReadOnlyCollection<global::Sh.ServerInteraction.RoomEntry> RoomsList { get { return rooms_; } }
     public sco::ReadOnlyCollection<global::Sh.ServerInteraction.LocationFeatureState> FeaturesList { get { return features_; } }
+    public sco::ReadOnlyCollection<global::Sh.ServerInteraction.OfferState> OffersList { get { return offers_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       output.WriteInt32(1, characterId_);
@@ -95,6 +104,7 @@ namespace Sh.ServerInteraction {
       if (settings_ != null) { output.WriteBytes(4, settings_); }
       if (rooms_.Count > 0) { output.WriteMessageArray(5, rooms_); }
       if (features_.Count > 0) { output.WriteMessageArray(6, features_); }
+      if (offers_.Count > 0) { output.WriteMessageArray(7, offers_); }
     }
 
     public override int SerializedSize { get { return CalcSerializedSize(); } }
@@ -107,6 +117,7 @@ namespace Sh.ServerInteraction {
       if (settings_ != null) { size += pb::CodedOutputStream.ComputeBytesSize(4, settings_); }
       foreach (global::Sh.ServerInteraction.RoomEntry element in rooms_) { size += pb::CodedOutputStream.ComputeMessageSize(5, element); }
       foreach (global::Sh.ServerInteraction.LocationFeatureState element in features_) { size += pb::CodedOutputStream.ComputeMessageSize(6, element); }
+      foreach (global::Sh.ServerInteraction.OfferState element in offers_) { size += pb::CodedOutputStream.ComputeMessageSize(7, element); }
       return size;
     }
 
@@ -129,6 +140,7 @@ namespace Sh.ServerInteraction {
       PrintField("settings", settings_ != null, settings_, writer);
       PrintField("rooms", rooms_, writer);
       PrintField("features", features_, writer);
+      PrintField("offers", offers_, writer);
     }
   }
 }

@@ -134,7 +134,7 @@ namespace Sh.UnityUI
 				Logger.Error("Call MerchantPurchaseDialog.OnMerchantStateChanged while Game.IsNotOurNormalLocation");
 				Hide(true);
 			}
-			else if (Shop.GetEndTime() > GameTime.ServerTime)
+			else if (Shop.GetEndTime() <= GameTime.ServerTime)
 			{
 				Hide();
 				Main.Instance.GuiManager.ShowMessage(Localization.Get("LID.Merchant.Leave"));

@@ -42,6 +42,7 @@ namespace Sh.Loading.Tasks
             // The location has no factory of its own yet: it is built from its data alone.
             Main.Instance.InitGameInstance(null, new LocationData(_authorization.FullResponse), new CustomizeCastleManager());
             Main.Instance.Session.Features.SetFeatures(_authorization.Response.FeaturesList);
+            Main.Instance.Session.Offers.ProcessAllLocationOffers(_authorization.Response.OffersList);
             Game.Instance.Location.SetState(MainStateDefault.Instance);
             Main.Instance.Audio.PlayMusic(MusicIds.MainTheme);
             // The travel map (points, opponents, passed points) comes with every load of the location.

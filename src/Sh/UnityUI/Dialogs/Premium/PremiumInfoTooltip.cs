@@ -21,7 +21,7 @@ namespace Sh.UnityUI.Dialogs.Premium
             _premiumShopButton.onClick.AddListener(() =>
             {
                 Hide();
-                Main.Instance.GuiManager.ShowDialog<PremiumShopDialog>();
+                Main.Instance.GuiManager.ShowDialog<PremiumShopDialog>().Init(DataHelper.Shop.GetPremiumShopGoodEntity());
             });
         }
     }
