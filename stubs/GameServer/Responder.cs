@@ -18,9 +18,12 @@ namespace ServerStandIn
             _state = state;
         }
 
+        /// <summary>Seconds the server's clock runs ahead of the machine's (none unless a test sets it).</summary>
+        public static int ClockShift;
+
         public static int ServerTime
         {
-            get { return (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds(); }
+            get { return (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds() + ClockShift; }
         }
 
         /// <summary>The answer to one POSTed request; its number is the request's.</summary>

@@ -34,11 +34,14 @@ namespace ServerStandIn
         public const int PortalGoodId = 3;
         public const int TourneyGoodId = 4;
         public const int FestivalGoodId = 5;
+        /// <summary>The merchant's rotated goods: this one and the next take turns a day each.</summary>
+        public const int RotatedGoodId = 6;
         public const int MerchantShopId = 1;
         public const int PremiumGoodId = 23;
+        public const int OfferWithNewsId = 35;
 
         /// <summary>The goods of every shop: each sells 30 food for 100 gold, but the real-money good.</summary>
-        public static readonly ShopGood[] ShopGoods = { FoodForGold(NormalGoodId, null), FoodForGold(RealMoneyGoodId, new SkusInfo("food.pack", "food.pack", 0.99f)), FoodForGold(PortalGoodId, null), FoodForGold(TourneyGoodId, null), FoodForGold(FestivalGoodId, null) };
+        public static readonly ShopGood[] ShopGoods = { FoodForGold(NormalGoodId, null), FoodForGold(RealMoneyGoodId, new SkusInfo("food.pack", "food.pack", 0.99f)), FoodForGold(PortalGoodId, null), FoodForGold(TourneyGoodId, null), FoodForGold(FestivalGoodId, null), FoodForGold(RotatedGoodId, null), FoodForGold(RotatedGoodId + 1, null) };
         public const int ClanHallRoomId = 7;
         public const int CommanderPathId = 1;
 
@@ -72,7 +75,7 @@ namespace ServerStandIn
                 clanEmblemsAndColors: new ClanEmblemsAndColors(new[] { new ClanEmblemBack(1, "clanBack1", 1) }, new[] { new ClanColor(1, "#C03020") }),
                 locales: new[] { new Locale(1, "LID.Locales.English") },
                 portal: new Portal(new Portal.Types.Shop(new[] { new Portal.Types.ShopCategory("LID.Portal.Shop", new[] { ShopGoods[2] }) })),
-                offers: new OffersSettings(),
+                offers: new OffersSettings(new[] { new Offer(OfferWithNewsId, display: new OfferDisplay(new NewsMessage("LID.Offers.Starter", "LID.Offers.Starter.Text", "starter"))) }),
                 shop: new Shop(null, new[] { ShopGoods[0], ShopGoods[1], Good(PeriodicChestGoodId, ShopGood.Types.Type.PERIODIC_CHEST_GOOD, PeriodicChestGood.Ext, new PeriodicChestGood(24 * 60 * 60, ChestId)),
                     Good(AdsChestGoodId, ShopGood.Types.Type.ADS_CHEST, AdsChestGood.Ext, new AdsChestGood(ChestId, 2, 60, Amounts(10, 0, 0), "ads_chest")),
                     Premium(new PremiumGood(1, PremiumFor("premium.week", 7), PremiumFor("premium.month", 30), icon: "premium")) }),
@@ -95,7 +98,7 @@ namespace ServerStandIn
                 questsDaily: new DailyQuests(null, null, null, null),
                 convertPrices: new ConvertPrices(new[] { new ProcessTimeCost(ProcessTimeCost.Types.ProcessType.CRAFT_PROCESS, 60) }),
                 craftPieces: new[] { new CraftPiece(1, "LID.CraftPieces.Iron", icon: "iron", showInCraftDialog: true), new CraftPiece(2, "LID.CraftPieces.Luck", icon: "luck", showInCraftDialog: true) },
-                festivalGoods: new[] { ShopGoods[4] },
+                festivalGoods: new[] { ShopGoods[4], ShopGoods[5], ShopGoods[6] },
                 festivalShops: new[] { Merchant() },
                 commanderPathSettings: new[] { new CommanderPathSettings(CommanderPathId, "LID.CommanderPath.Best", "commander_path", null, null, 10) });
         }
@@ -186,7 +189,7 @@ namespace ServerStandIn
             FestivalShopGoodRef[] good = { new FestivalShopGoodRef(FestivalGoodId) };
             return new FestivalShop(MerchantShopId, visual, new[] { new FestivalShopGroup(1, new ChestBannerView("LID.Merchant.Banner", null, "LID.Merchant.Description", "banner", "LID.Merchant.Discount",
                 new Welrevel.Settings.Resources(new[] { new Welrevel.Settings.Resources.Types.ResourceValue(Welrevel.Settings.ResourceType.GOLD, 200) })),
-                new[] { new FestivalShopCategory("LID.Merchant.Banner", simpleGoods: good), new FestivalShopCategory("LID.Merchant.Goods", simpleGoods: good) }) });
+                new[] { new FestivalShopCategory("LID.Merchant.Banner", simpleGoods: good), new FestivalShopCategory("LID.Merchant.Goods", new[] { new FestivalShopRotatedSlot(new[] { RotatedGoodId, RotatedGoodId + 1 }) }, simpleGoods: good) }) });
         }
 
         private static ShopGood FoodForGold(int id, SkusInfo realPurchase)

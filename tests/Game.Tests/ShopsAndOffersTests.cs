@@ -220,5 +220,48 @@ namespace Game.Tests
             Assert.Equal("premium.week", MRGSBank.LastSku);
             dialog.Hide(true);
         }
+    
+
+        [Fact]
+        public void MerchantsRotatedGoodsTakeTurnsWhenTheServersDayChanges()
+        {
+            FestivalShop merchant = Merchant();
+            merchant.SetState(new FestivalShopContentState(SettingsPackage.MerchantShopId, 1, true, null, new[] { SettingsPackage.RotatedGoodId, SettingsPackage.RotatedGoodId + 1 }), GameTime.ServerTime + 3600);
+            Func<int, bool> onSale = id => merchant.IsShopGoodVisibleByCustomLogic(merchant.GetFirstShopGood(good => good.GetId().AsInt() == id));
+            int today = onSale(SettingsPackage.RotatedGoodId) ? SettingsPackage.RotatedGoodId : SettingsPackage.RotatedGoodId + 1;
+            int tomorrow = today == SettingsPackage.RotatedGoodId ? today + 1 : SettingsPackage.RotatedGoodId;
+            Assert.False(onSale(tomorrow));
+
+            Responder.ClockShift = 24 * 60 * 60;
+            try
+            {
+                _game.Deliver(() => { });
+                _game.RunUntil(() => onSale(tomorrow), "the next day's good");
+                Assert.False(onSale(today));
+            }
+            finally
+            {
+                Responder.ClockShift = 0;
+                _game.Deliver(() => { });
+            }
+        }
+    
+
+        [Fact]
+        public void PurchasedOfferLeavesTheOffersAndItsNewsShowsThePurchaseCompleteDialog()
+        {
+            OfferState state = new OfferState(SettingsPackage.OfferWithNewsId, GameTime.ServerTime + 3600, null, new SkusInfo("offer.35"));
+            Offers.ProcessNewOfferFromServer(state);
+            Notification notification = new Notification(41, GameTime.ServerTime);
+            notification.SetExtension(OfferPurchasedNotification.Ext, new OfferPurchasedNotification(state, "payment.41"));
+
+            Offers.ProcessPurchased(notification);
+
+            Assert.DoesNotContain(Offers.GetOffersForDialog(), offer => ((IOffer)offer).GetId() == SettingsPackage.OfferWithNewsId);
+            SimpleDialog dialog = null;
+            _game.RunUntil(() => Main.Instance.GuiManager.TryPerformActionOnActiveDialog<SimpleDialog>(shown => dialog = shown), "the purchase complete dialog");
+            Assert.Contains("LID.Offers.PurchaseComplete.Caption", dialog.GetComponentsInChildren<Text>(true).Select(text => text.text));
+            dialog.Hide(true);
+        }
     }
 }
