@@ -18,9 +18,12 @@ namespace ServerStandIn
             _state = state;
         }
 
+        /// <summary>Seconds the server's clock runs ahead of the machine's (none unless a test sets it).</summary>
+        public static int ClockShift;
+
         public static int ServerTime
         {
-            get { return (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds(); }
+            get { return (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds() + ClockShift; }
         }
 
         /// <summary>The answer to one POSTed request; its number is the request's.</summary>
@@ -82,7 +85,7 @@ namespace ServerStandIn
                     return Plain(ResponseType.STATUS, number);
                 case RequestType.AUTHORIZE:
                     _state.SessionId = Guid.NewGuid().ToString("N");
-                    return Extended(ResponseType.STATUS, number, AuthorizationResponse.Cmd, new AuthorizationResponse(_state.CharacterId, _state.CharacterName, _state.SessionId, ByteString.CopyFrom(SettingsPackage.Build().ToByteArray()), _state.Rooms, _state.Features, _state.Amounts()));
+                    return Extended(ResponseType.STATUS, number, AuthorizationResponse.Cmd, new AuthorizationResponse(_state.CharacterId, _state.CharacterName, _state.SessionId, ByteString.CopyFrom(SettingsPackage.Build().ToByteArray()), _state.Rooms, _state.Features, _state.Amounts(), _state.Offers));
                 case RequestType.SET_CHARACTER_NAME:
                     return SetCharacterName(request);
                 case RequestType.SET_UNIT_NAME:

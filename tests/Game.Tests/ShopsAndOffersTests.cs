@@ -10,6 +10,9 @@ using Sh.UnityUI;
 using Sh.UnityUI.Portal;
 using UnityEngine.UI;
 using Sh.Settings;
+using UnityEngine;
+using Sh.UnityUI.Dialogs.Premium;
+using Welrevel.UnityUI.Dialogs.Premium;
 using Xunit;
 using FestivalShop = Sh.FestivalShop;
 using TourneyShop = Sh.TourneyShop;
@@ -165,6 +168,100 @@ namespace Game.Tests
             Offers.ProcessOfferEndedFromServer(33);
 
             Assert.Null(Offers.TryGetOfferPremium());
+        }
+    
+
+        [Fact]
+        public void OffersOfTheLocationComeWithTheAuthorizationOfAReload()
+        {
+            _game.Server.State.Offers.Add(new OfferState(34, Responder.ServerTime + 3600, null, new SkusInfo("offer.34")));
+            EngineLoop.SendApplicationPause(true);
+            EngineLoop.RunFrame(0.02f);
+            EngineLoop.SendApplicationPause(false);
+            _game.RunUntil(() => Offers.GetOffersForDialog().Any(offer => ((IOffer)offer).GetId() == 34) && Sh.Game.Instance != null && Sh.Game.Instance.Location.GetState() is Sh.LocationState.MainStateDefault, "the reload with the offer");
+            _game.Server.State.Offers.Clear();
+
+            Assert.Equal(new[] { 34 }, Offers.GetOffersForDialog().Select(offer => ((IOffer)offer).GetId()));
+        }
+
+        [Fact]
+        public void MerchantDialogStaysWhenItsShopChangesAndClosesWithTheLeaveMessageOnceTheMerchantsTimeIsOver()
+        {
+            FestivalShop merchant = Merchant();
+            Main.Instance.GuiManager.ShowDialog<MerchantPurchaseDialog>().Init(SettingsPackage.MerchantShopId);
+            System.Collections.Generic.List<string> logs = new System.Collections.Generic.List<string>();
+            UnityEngine.Application.LogCallback onLog = (text, stack, type) => logs.Add(text);
+            UnityEngine.Application.logMessageReceived += onLog;
+
+            Merchant();
+            _game.RunUntil(() => true, "a frame");
+            Assert.True(Main.Instance.GuiManager.HasDialog<MerchantPurchaseDialog>());
+
+            merchant.SetState(new FestivalShopContentState(SettingsPackage.MerchantShopId, 1, true, null, new[] { SettingsPackage.FestivalGoodId }), GameTime.ServerTime - 1);
+            _game.RunUntil(() => !Main.Instance.GuiManager.HasDialog<MerchantPurchaseDialog>(), "the dialog to close");
+            UnityEngine.Application.logMessageReceived -= onLog;
+            Assert.Contains("GuiManager.ShowMessage: LID.Merchant.Leave", logs);
+        }
+
+        [Fact]
+        public void PremiumTooltipOpensThePremiumShopWithARowPerFeatureWhoseButtonBuysThePremiumInTheStore()
+        {
+            PremiumInfoTooltip tooltip = Main.Instance.GuiManager.ShowTooltip<PremiumInfoTooltip>(Sh.Game.Instance.GetMainScreen(), UnityEngine.Vector3.zero);
+            tooltip.Init("LID.QuestPremiumRewardTooltip.Text", true);
+            tooltip.GetComponentsInChildren<Button>(true).Single().onClick.Invoke();
+
+            PremiumShopDialog dialog = null;
+            Assert.True(Main.Instance.GuiManager.TryPerformActionOnActiveDialog<PremiumShopDialog>(shown => dialog = shown));
+            string[] texts = dialog.GetComponentsInChildren<Text>(true).Select(text => text.text).ToArray();
+            Assert.Contains("LID.Premium.PremiumInactive", texts);
+            Assert.Subset(new System.Collections.Generic.HashSet<string>(texts), new System.Collections.Generic.HashSet<string> { "LID.Premium.Rewards", "LID.Premium.Speed" });
+
+            dialog.OnShortPremiumButton();
+            Assert.Equal("premium.week", MRGSBank.LastSku);
+            dialog.Hide(true);
+        }
+    
+
+        [Fact]
+        public void MerchantsRotatedGoodsTakeTurnsWhenTheServersDayChanges()
+        {
+            FestivalShop merchant = Merchant();
+            merchant.SetState(new FestivalShopContentState(SettingsPackage.MerchantShopId, 1, true, null, new[] { SettingsPackage.RotatedGoodId, SettingsPackage.RotatedGoodId + 1 }), GameTime.ServerTime + 3600);
+            Func<int, bool> onSale = id => merchant.IsShopGoodVisibleByCustomLogic(merchant.GetFirstShopGood(good => good.GetId().AsInt() == id));
+            int today = onSale(SettingsPackage.RotatedGoodId) ? SettingsPackage.RotatedGoodId : SettingsPackage.RotatedGoodId + 1;
+            int tomorrow = today == SettingsPackage.RotatedGoodId ? today + 1 : SettingsPackage.RotatedGoodId;
+            Assert.False(onSale(tomorrow));
+
+            Responder.ClockShift = 24 * 60 * 60;
+            try
+            {
+                _game.Deliver(() => { });
+                _game.RunUntil(() => onSale(tomorrow), "the next day's good");
+                Assert.False(onSale(today));
+            }
+            finally
+            {
+                Responder.ClockShift = 0;
+                _game.Deliver(() => { });
+            }
+        }
+    
+
+        [Fact]
+        public void PurchasedOfferLeavesTheOffersAndItsNewsShowsThePurchaseCompleteDialog()
+        {
+            OfferState state = new OfferState(SettingsPackage.OfferWithNewsId, GameTime.ServerTime + 3600, null, new SkusInfo("offer.35"));
+            Offers.ProcessNewOfferFromServer(state);
+            Notification notification = new Notification(41, GameTime.ServerTime);
+            notification.SetExtension(OfferPurchasedNotification.Ext, new OfferPurchasedNotification(state, "payment.41"));
+
+            Offers.ProcessPurchased(notification);
+
+            Assert.DoesNotContain(Offers.GetOffersForDialog(), offer => ((IOffer)offer).GetId() == SettingsPackage.OfferWithNewsId);
+            SimpleDialog dialog = null;
+            _game.RunUntil(() => Main.Instance.GuiManager.TryPerformActionOnActiveDialog<SimpleDialog>(shown => dialog = shown), "the purchase complete dialog");
+            Assert.Contains("LID.Offers.PurchaseComplete.Caption", dialog.GetComponentsInChildren<Text>(true).Select(text => text.text));
+            dialog.Hide(true);
         }
     }
 }

@@ -23,10 +23,12 @@ namespace Sh.ServerInteraction {
     private sco::ReadOnlyCollection<global::Sh.ServerInteraction.RoomEntry> rooms_;
     private sco::ReadOnlyCollection<global::Sh.ServerInteraction.LocationFeatureState> features_;
     private global::Sh.Settings.Resources resources_;
+    private sco::ReadOnlyCollection<global::Sh.ServerInteraction.OfferState> offers_;
 
     private AuthorizationResponse() {
       rooms_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.RoomEntry>();
       features_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.LocationFeatureState>();
+      offers_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.OfferState>();
     }
 
     public AuthorizationResponse(
@@ -36,7 +38,8 @@ namespace Sh.ServerInteraction {
         pb::ByteString settings = null,
         scg::IList<global::Sh.ServerInteraction.RoomEntry> rooms = null,
         scg::IList<global::Sh.ServerInteraction.LocationFeatureState> features = null,
-        global::Sh.Settings.Resources resources = null) {
+        global::Sh.Settings.Resources resources = null,
+        scg::IList<global::Sh.ServerInteraction.OfferState> offers = null) {
       this.characterId_ = characterId;
       this.name_ = name;
       this.sessionId_ = sessionId;
@@ -44,6 +47,7 @@ namespace Sh.ServerInteraction {
       this.rooms_ = rooms == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.RoomEntry>() : new sco::ReadOnlyCollection<global::Sh.ServerInteraction.RoomEntry>(rooms);
       this.features_ = features == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.LocationFeatureState>() : new sco::ReadOnlyCollection<global::Sh.ServerInteraction.LocationFeatureState>(features);
       this.resources_ = resources;
+      this.offers_ = offers == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.OfferState>() : new sco::ReadOnlyCollection<global::Sh.ServerInteraction.OfferState>(offers);
     }
 
     public AuthorizationResponse(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -67,6 +71,7 @@ namespace Sh.ServerInteraction {
           case 42: { rooms_ = input.ReadMessageArray<global::Sh.ServerInteraction.RoomEntry>(tag, global::Sh.ServerInteraction.RoomEntry.DefaultInstance, extensionRegistry); break; }
           case 50: { features_ = input.ReadMessageArray<global::Sh.ServerInteraction.LocationFeatureState>(tag, global::Sh.ServerInteraction.LocationFeatureState.DefaultInstance, extensionRegistry); break; }
           case 58: { resources_ = input.ReadMessage<global::Sh.Settings.Resources>(global::Sh.Settings.Resources.DefaultInstance, extensionRegistry); break; }
+          case 66: { offers_ = input.ReadMessageArray<global::Sh.ServerInteraction.OfferState>(tag, global::Sh.ServerInteraction.OfferState.DefaultInstance, extensionRegistry); break; }
         }
       }
       if (rooms_ == null) {
@@ -74,6 +79,9 @@ namespace Sh.ServerInteraction {
       }
       if (features_ == null) {
         features_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.LocationFeatureState>();
+      }
+      if (offers_ == null) {
+        offers_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.OfferState>();
       }
     }
 
@@ -93,6 +101,7 @@ namespace Sh.ServerInteraction {
     public sco::ReadOnlyCollection<global::Sh.ServerInteraction.LocationFeatureState> FeaturesList { get { return features_; } }
     public bool HasResources { get { return resources_ != null; } }
     public global::Sh.Settings.Resources Resources { get { return resources_; } }
+    public sco::ReadOnlyCollection<global::Sh.ServerInteraction.OfferState> OffersList { get { return offers_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       output.WriteInt32(1, characterId_);
@@ -102,6 +111,7 @@ namespace Sh.ServerInteraction {
       if (rooms_.Count > 0) { output.WriteMessageArray(5, rooms_); }
       if (features_.Count > 0) { output.WriteMessageArray(6, features_); }
       if (resources_ != null) { output.WriteMessage(7, resources_); }
+      if (offers_.Count > 0) { output.WriteMessageArray(8, offers_); }
     }
 
     public override int SerializedSize { get { return CalcSerializedSize(); } }
@@ -115,6 +125,7 @@ namespace Sh.ServerInteraction {
       foreach (global::Sh.ServerInteraction.RoomEntry element in rooms_) { size += pb::CodedOutputStream.ComputeMessageSize(5, element); }
       foreach (global::Sh.ServerInteraction.LocationFeatureState element in features_) { size += pb::CodedOutputStream.ComputeMessageSize(6, element); }
       if (resources_ != null) { size += pb::CodedOutputStream.ComputeMessageSize(7, resources_); }
+      foreach (global::Sh.ServerInteraction.OfferState element in offers_) { size += pb::CodedOutputStream.ComputeMessageSize(8, element); }
       return size;
     }
 
@@ -139,6 +150,7 @@ namespace Sh.ServerInteraction {
       PrintField("rooms", rooms_, writer);
       PrintField("features", features_, writer);
       PrintField("resources", resources_ != null, resources_, writer);
+      PrintField("offers", offers_, writer);
     }
   }
 }
