@@ -45,9 +45,9 @@ namespace ServerStandIn
         {
             return new Settings(
                 resources: new[] { Resource(ResourceType.GOLD, "LID.Resources.Gold"), Resource(ResourceType.FOOD, "LID.Resources.Food"), Resource(ResourceType.DIAMOND, "LID.Resources.Diamond") },
-                rooms: new[] { new Room(ThroneRoomId, 1, 1, RoomType.THRONE), new Room(StorageRoomId, 1, 1, RoomType.STORAGE), new Room(BarracksRoomId, 1, 1, RoomType.BARRACKS),
+                rooms: new[] { new Room(ThroneRoomId, 1, 1, RoomType.THRONE), new Room(StorageRoomId, 1, 1, RoomType.STORAGE, longDescription: "LID.Rooms.Storage"), new Room(BarracksRoomId, 1, 1, RoomType.BARRACKS),
                     ClanHall(1), ClanHall(2),
-                    new Room(WorkshopRoomId, 1, 1, RoomType.WORKSHOP, 1), Training(1, 10), Training(2, 20), Production(1, 100, 500), Production(2, 150, 800) },
+                    new Room(WorkshopRoomId, 1, 1, RoomType.WORKSHOP, 1, "LID.Rooms.Workshop"), Training(1, 10), Training(2, 20), Production(1, 100, 500), Production(2, 150, 800) },
                 craftRules: new[] { new CraftRules(WorkshopRoomId, 1, new[] { new CraftRules.Types.CraftElementGroup(new[] { new CraftRules.Types.CraftElement(1, Sh.Settings.Rarity.COMMON, 600, Amounts(10, 0, 0)) }) }) },
                 trainingAdsSettings: new[] { new TrainingAdsSettings(UnitStat.FIGHTER, "training_fighter", null, 600) },
                 throneRoom: new[] { new ThroneRoomArticle(1, Amounts(1000, 500, 100), null, new[] { new ThroneRoomArticle.Types.RoomCount(StorageRoomId, 1), new ThroneRoomArticle.Types.RoomCount(BarracksRoomId, 1) }) },
