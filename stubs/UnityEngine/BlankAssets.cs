@@ -114,6 +114,21 @@ namespace UnityEngine
             if (type.IsArray)
             {
                 Type element = type.GetElementType();
+                FieldInfo key = EnumKey(element);
+                if (key != null)
+                {
+                    // A table pairing an enum with objects holds, as an inspector fills it, one entry per value.
+                    Array values = Enum.GetValues(key.FieldType);
+                    Array table = Array.CreateInstance(element, values.Length);
+                    for (int i = 0; i < values.Length; i++)
+                    {
+                        object entry = Activator.CreateInstance(element);
+                        key.SetValue(entry, values.GetValue(i));
+                        Fill(entry, null, depth + 1, path);
+                        table.SetValue(entry, i);
+                    }
+                    return table;
+                }
                 bool objects = !(owner is null) && (element == typeof(GameObject) || (typeof(Component).IsAssignableFrom(element) && !element.IsAbstract));
                 Array array = Array.CreateInstance(element, objects ? BlankArrayLength : 0);
                 for (int i = 0; i < array.Length; i++)
@@ -182,6 +197,20 @@ namespace UnityEngine
                 s_Concrete[type] = concrete = found.Length == 1 ? found[0] : null;
             }
             return concrete;
+        }
+
+        /// <summary>The enum field of a serialized struct whose other fields are all objects, or null.</summary>
+        private static FieldInfo EnumKey(Type element)
+        {
+            if (!element.IsValueType || element.IsPrimitive || element.IsEnum || element.Assembly == typeof(object).Assembly
+                || element.Assembly == typeof(Object).Assembly)
+            {
+                return null;
+            }
+            FieldInfo[] fields = SerializedFields.Of(element);
+            FieldInfo[] keys = Array.FindAll(fields, f => f.FieldType.IsEnum);
+            return keys.Length == 1 && fields.Length > 1 && Array.TrueForAll(fields, f => f == keys[0] || typeof(Object).IsAssignableFrom(f.FieldType))
+                ? keys[0] : null;
         }
 
         private static bool IsPrefabName(string fieldName)
