@@ -24,6 +24,7 @@ namespace ServerStandIn
         public const int ProductionRoomId = 6;
         public const int ChestRewardPackId = 1;
         public const int ChestId = 1;
+        public const int PremiumChestId = 2;
         public const int PeriodicChestGoodId = 21;
         public const int AdsChestGoodId = 22;
         public const int PresentsGroupId = 1;
@@ -60,8 +61,9 @@ namespace ServerStandIn
                 equipmentViews: new[] { new EquipmentView(1, 2, "LID.Views.Golden", "LID.Views.Golden.Descr", Sh.Settings.Rarity.RARE) },
                 abilities: new[] { new Ability(1, Ability.Types.Type.DEFAULT_ATTACK, useChance: 1f, cooldown: 1f, distance: 1.5f), new Ability(2, Ability.Types.Type.CHANGE_HEALTH, useChance: 0.5f, description: "LID.Abilities.Strike", mercIconId: "strike") },
                 unitStats: new[] { new UnitStatDescription(UnitStat.FIGHTER, "fighter", "LID.Stats.Fighter"), new UnitStatDescription(UnitStat.HEALTH, "health", "LID.Stats.Health") },
-                chests: new[] { new Chest(ChestId, "LID.Chests.Wooden", "wooden", null, ChestRewardPackId) },
-                rewardPacks: new[] { new ReusableRewardPack(ChestRewardPackId, new RewardPack(new[] { new RewardElement(Gold(50)) })) },
+                chests: new[] { new Chest(ChestId, "LID.Chests.Wooden", "wooden", null, ChestRewardPackId), new Chest(PremiumChestId, "LID.Chests.Royal", "royal", null, PremiumChestId) },
+                rewardPacks: new[] { new ReusableRewardPack(ChestRewardPackId, new RewardPack(new[] { new RewardElement(Gold(50)) })),
+                    new ReusableRewardPack(PremiumChestId, new RewardPack(new[] { new RewardElement(Gold(50)), new RewardElement(ResourceReward(ResourceType.FOOD, 30), restriction: new Welrevel.Settings.Restriction()) })) },
                 locationBounds: new LocationBounds(-50f, 50f, -50f, 50f),
                 battleSettings: new BattleSettings(defaultBattleDuration: 90f),
                 defences: new DefencesSettings(),

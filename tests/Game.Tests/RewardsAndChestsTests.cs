@@ -12,6 +12,7 @@ using Sh.UnityUI.Dialogs.Components.Rewards;
 using Sh.UnityUI.Dialogs.PveActionProgress;
 using Sh.UnityUI.GuiSystem;
 using Sh.UnityUI.Inventory;
+using Sh.UnityUI.Inventory.Animation;
 using Sh.UnityUI.Rewards;
 using UnityEngine;
 using UnityEngine.UI;
@@ -64,6 +65,11 @@ namespace Game.Tests
             return shown;
         }
 
+        private static int Views(Component root, params string[] holders)
+        {
+            return root.GetComponentsInChildren<RectTransform>(true).Where(t => holders.Contains(t.name)).Sum(t => t.childCount);
+        }
+
         private static string[] Texts(Component root)
         {
             return root.GetComponentsInChildren<Text>(true).Select(text => text.text).ToArray();
@@ -105,6 +111,8 @@ namespace Game.Tests
 
             Assert.Equal(SettingsPackage.PeriodicChestGoodId, _game.Requests.Last(r => r.Type == RequestType.OPEN_PERIODIC_CHEST).GetExtension(OpenPeriodicChestRequest.Cmd).GoodId);
             Assert.Equal(gold + 50, _game.Server.State.Resources[PlayerState.Gold]);
+            BaseRewardSlot slot = Object.FindObjectOfType<OpenChestAnimation>().GetComponentsInChildren<BaseRewardSlot>(true).Single();
+            Assert.Equal(50, slot.GetAllRewards().Single().GetExtension(ResourcesReward.Ext).Resources.ValuesList[0].Value);
             opened.ContinueClick();
             Assert.Null(Shown<OpenChestDialog>());
         }
@@ -151,15 +159,22 @@ namespace Game.Tests
             Assert.NotNull(Shown<AdsChestContentInfoDialog>());
         }
 
-        [Fact]
-        public void ChestContentInfoDialogShowsARegularChestByName()
+        /// <summary>A chest's regular rewards are listed in the regular block; one with premium elements shows the premium block, those listed apart.</summary>
+        [Theory]
+        [InlineData(SettingsPackage.ChestId, "LID.Chests.Wooden", false, 0)]
+        [InlineData(SettingsPackage.PremiumChestId, "LID.Chests.Royal", true, 1)]
+        public void ChestContentInfoDialogShowsAChestsRewards(int chestId, string name, bool premium, int premiumViews)
         {
-            RewardsHelper.ShowForReward(Of(RewardType.CHEST_REWARD), ShowRewardDialogContext.CreateDefault());
+            Sh.Settings.Reward reward = new Sh.Settings.Reward(RewardType.CHEST_REWARD);
+            reward.SetExtension(ChestReward.Ext, new ChestReward(chestId));
+            RewardsHelper.ShowForReward(reward, ShowRewardDialogContext.CreateDefault());
 
             ChestContentInfoDialog dialog = Shown<ChestContentInfoDialog>();
-            Assert.Contains("LID.Chests.Wooden", Texts(dialog));
-            Assert.Equal(new[] { false, true }, new[] { "chestContentPremiumBlock", "chestContentRegularBlock" }.Select(name =>
-                dialog.GetComponentsInChildren<RectTransform>(true).Single(t => t.name == name).gameObject.activeSelf));
+            Assert.Contains(name, Texts(dialog));
+            Assert.Equal(new[] { premium, !premium }, new[] { "chestContentPremiumBlock", "chestContentRegularBlock" }.Select(block =>
+                dialog.GetComponentsInChildren<RectTransform>(true).Single(t => t.name == block).gameObject.activeSelf));
+            Assert.Equal(1, Views(dialog, "definitelyResourcesGrid", "definitelyRewardsLayout"));
+            Assert.Equal(premiumViews, Views(dialog, "premiumScrollContent"));
         }
 
         /// <summary>A resource reward's provider shows its amount; the voting provider has none and colours the background.</summary>
@@ -233,6 +248,18 @@ namespace Game.Tests
             Assert.True(common.activeSelf);
             panel.OnButtonClick();
             Assert.False(common.activeSelf);
+        }
+
+        [Fact]
+        public void VisualRewardViewPutsTheRewardsSlotInItsContainer()
+        {
+            VisualRewardView view = Object.Instantiate(Resources.Load<GameObject>("Prefabs/Gui/VisualRewardView")).GetComponent<VisualRewardView>();
+
+            view.Init(new Sh.Settings.VisualReward(Resource(ResourceType.GOLD, 50)));
+
+            BaseRewardSlot slot = view.GetComponentsInChildren<RectTransform>(true).Single(t => t.name == "rewardContainer").GetComponentInChildren<BaseRewardSlot>(true);
+            Assert.Equal(50, slot.GetAllRewards().Single().GetExtension(ResourcesReward.Ext).Resources.ValuesList[0].Value);
+            Assert.Equal(0.8125f, slot.transform.localScale.x);
         }
 }
 }
