@@ -97,7 +97,7 @@ namespace Sh
 			_timeUpdater = new TimeUpdater();
 			Audio = gameObject.AddComponent<AudioManager>();
 
-			var guiObject = new GameObject("GUI", typeof(RectTransform));
+			var guiObject = new GameObject("GUI", typeof(RectTransform), typeof(Canvas));
 			guiObject.transform.SetParent(transform, false);
 			_guiManager = guiObject.AddComponent<GuiManager>();
 			if (_guiFactory == null)

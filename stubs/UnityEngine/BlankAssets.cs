@@ -133,7 +133,8 @@ namespace UnityEngine
             bool isPrefab = IsPrefabName(fieldName);
             if (type == typeof(GameObject))
             {
-                return isPrefab || owner is null ? CreatePrefab(fieldName) : Child(owner, fieldName);
+                // A template answers GetComponent of a game script as its prefab would.
+                return isPrefab || owner is null ? new GameObject(fieldName, true, typeof(RectTransform)) { m_Placeholder = true } : Child(owner, fieldName);
             }
             if (typeof(Component).IsAssignableFrom(type))
             {
@@ -142,11 +143,11 @@ namespace UnityEngine
                 {
                     return null;
                 }
-                // A prefab's field of a game script type points at another prefab, as a scene's
-                // templates do; engine components (texts, images, buttons) and the game's UI
-                // components (a scroll rect of its own) are its own children.
+                // A field of a game script type is the prefab's own child, as its parts are; the
+                // script at the root of a prefab loaded by path (a registry of dialogs) and a field
+                // named as a prefab or template point at other prefabs.
                 if (isPrefab || owner is null || (owner.m_IsAsset && type.Assembly != typeof(Object).Assembly
-                    && !typeof(EventSystems.UIBehaviour).IsAssignableFrom(type)))
+                    && !typeof(EventSystems.UIBehaviour).IsAssignableFrom(type) && Resources.IsLoaded(owner)))
                 {
                     return SharedPrefab(type);
                 }

@@ -75,6 +75,11 @@ namespace UnityEngine
             return new AsyncOperation(1, null);
         }
 
+        internal static bool IsLoaded(GameObject go)
+        {
+            return s_Prefabs.ContainsValue(go);
+        }
+
         private static GameObject Prefab(string path)
         {
             if (!s_Prefabs.TryGetValue(path, out GameObject go) || !Object.IsAlive(go))

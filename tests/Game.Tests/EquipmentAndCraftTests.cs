@@ -143,6 +143,21 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void EquipmentViewRewardShowsTheViewOnAFakeUnitPreview()
+        {
+            Sh.Settings.Reward reward = new Sh.Settings.Reward(Sh.Settings.Reward.Types.Type.EQUIPMENT_VIEW_REWARD);
+            reward.SetExtension(EquipmentViewReward.Ext, new EquipmentViewReward(1));
+
+            Sh.Rewards.RewardsHelper.ShowForReward(reward, Sh.Rewards.ShowRewardDialogContext.CreateDefault());
+
+            EquipmentViewInfoDialog dialog = Active<EquipmentViewInfoDialog>();
+            Assert.Equal("LID.Views.Golden", dialog.transform.Find("titleLabel").GetComponent<Text>().text);
+            Assert.True(dialog.transform.Find("unitPreview").gameObject.activeSelf);
+            Assert.IsType<RenderTexture>(dialog.GetComponentInChildren<EquipmentViewUnitRenderer>(true).transform.Find("unitPreviewRawImage").GetComponent<RawImage>().texture);
+            dialog.Hide(true);
+        }
+
+        [Fact]
         public void UniqueItemDialogShowsTheRewardItemUnderItsTitleFormat()
         {
             Sh.Settings.Reward reward = new Sh.Settings.Reward(Sh.Settings.Reward.Types.Type.EQUIPMENT_REWARD);

@@ -193,6 +193,35 @@ namespace Game.Tests
                 dialog.GetComponentsInChildren<NewDefencesDialogElement>(true).Select(element => Texts(element).First(text => text.StartsWith("LID."))));
         }
 
+        /// <summary>The info dialogs show a worker place for each of the room's workers, the empty ones offering to add one.</summary>
+        [Theory]
+        [InlineData(RoomType.TRAINING, "10")]
+        [InlineData(RoomType.PRODUCTION, "100")]
+        public void RoomInfoDialogShowsTheRoomsWorkerPlaces(RoomType type, string value)
+        {
+            GuiFactory.ShowRoomInfoDialog(Room(type));
+            BaseRoomDialogWithUnitsPanel dialog = Shown<BaseRoomDialogWithUnitsPanel>();
+
+            UnitSlot[] slots = dialog.GetComponentsInChildren<UnitSlot>(true);
+            Assert.Equal(new[] { 1, 2 }, slots.Select(slot => slot.GetId()));
+            Assert.All(slots, slot => Assert.True(slot.IsEmpty() && slot.transform.Find("addWorker").gameObject.activeSelf));
+            Assert.Contains(value, Texts(dialog));
+        }
+
+        /// <summary>The upgrade dialogs show this grade's value and the next one's, out of the top grade's.</summary>
+        [Theory]
+        [InlineData(RoomType.TRAINING, new[] { 0.5f, 1f }, "10 + 10")]
+        [InlineData(RoomType.PRODUCTION, new[] { 100 / 150f, 1f, 500 / 800f, 1f }, "LID.Rooms.Production")]
+        public void RoomUpgradeDialogShowsTheNextGradesGain(RoomType type, float[] fills, string text)
+        {
+            GuiFactory.ShowRoomUpgradeDialog(Room(type));
+            BaseUpgradeRoomDialog dialog = Shown<BaseUpgradeRoomDialog>();
+
+            Assert.Equal(fills, dialog.GetComponentsInChildren<Sh.UnityUI.ProgressBars.ProgressBarDualUpgrade>(true)
+                .SelectMany(bar => new[] { "currentFill", "nextFill" }.Select(fill => bar.transform.Find(fill).GetComponent<Image>().fillAmount)));
+            Assert.Contains(text, Texts(dialog));
+        }
+
         private static BaseResponse Response(NewDefendsResponse defends)
         {
             BaseResponse response = new BaseResponse(BaseResponse.Types.Type.NEW_DEFENDS, 0, 0);
