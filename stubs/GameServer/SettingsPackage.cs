@@ -57,6 +57,7 @@ namespace ServerStandIn
                 defaultEquipments: new[] { new Equipment(2, Equipment.Types.EquipmentType.ARMOR_EQUIPMENT, "sword", Sh.Settings.Rarity.COMMON) },
                 hiddenStatsSettings: new HiddenStatsSettings(UnitStat.FIGHTER, new[] { new HiddenStatsSettings.Types.HiddenStatValues(10, power: 25) }),
                 equipmentTiers: new[] { new EquipmentTier(1, "sword", WeaponRole.UNKNOWN_ROLE, "LID.Tiers.Sword"), new EquipmentTier(2, "blade", WeaponRole.UNKNOWN_ROLE, "LID.Tiers.Blade", WeaponSubRole.SWORD) },
+                spells: new[] { new Spell(1, 2, icon: "fireball") }, portalSpells: new[] { new PortalSpell(1, 2, "portal_fire") },
                 happiness: new Happiness(new[] { new Happiness.Types.ScaleGrade(new[] { new Happiness.Types.ScaleGrade.Types.DefaultEquipment(2, 1) }), new Happiness.Types.ScaleGrade() }),
                 equipmentViews: new[] { new EquipmentView(1, 2, "LID.Views.Golden", "LID.Views.Golden.Descr", Sh.Settings.Rarity.RARE) },
                 abilities: new[] { new Ability(1, Ability.Types.Type.DEFAULT_ATTACK, useChance: 1f, cooldown: 1f, distance: 1.5f), new Ability(2, Ability.Types.Type.CHANGE_HEALTH, useChance: 0.5f, description: "LID.Abilities.Strike", mercIconId: "strike") },

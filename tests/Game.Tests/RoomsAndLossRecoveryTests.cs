@@ -176,6 +176,21 @@ namespace Game.Tests
             Assert.Equal(gold + 40, resources.Current[ResourceType.GOLD]);
         }
 
+        /// <summary>The spells and portal spells to recover are listed with their icons; a spell the settings lack is left out.</summary>
+        [Theory]
+        [InlineData(false, "fireball 3")]
+        [InlineData(true, "portal_fire 3")]
+        public void SpellRecoveryElementsListTheKnownSpells(bool portal, string line)
+        {
+            RecoveredSpell[] spells = { new RecoveredSpell(1, 3), new RecoveredSpell(99, 1) };
+            ILossRecoveryElement element = portal ? new PortalSpellRecoveryElement(spells) : (ILossRecoveryElement)new SpellsRecoveryElement(spells);
+            RecoveryList list = new RecoveryList();
+
+            element.ShowInDialog(list);
+
+            Assert.Equal(new[] { line }, list.Lines);
+        }
+
         [Fact]
         public void NewDefencesDialogListsTheDefencesAndSumsTheirRating()
         {
