@@ -176,6 +176,21 @@ namespace Game.Tests
             Assert.Equal(gold + 40, resources.Current[ResourceType.GOLD]);
         }
 
+        /// <summary>The spells and portal spells to recover are listed with their icons; a spell the settings lack is left out.</summary>
+        [Theory]
+        [InlineData(false, "fireball 3")]
+        [InlineData(true, "portal_fire 3")]
+        public void SpellRecoveryElementsListTheKnownSpells(bool portal, string line)
+        {
+            RecoveredSpell[] spells = { new RecoveredSpell(1, 3), new RecoveredSpell(99, 1) };
+            ILossRecoveryElement element = portal ? new PortalSpellRecoveryElement(spells) : (ILossRecoveryElement)new SpellsRecoveryElement(spells);
+            RecoveryList list = new RecoveryList();
+
+            element.ShowInDialog(list);
+
+            Assert.Equal(new[] { line }, list.Lines);
+        }
+
         [Fact]
         public void NewDefencesDialogListsTheDefencesAndSumsTheirRating()
         {
@@ -191,6 +206,35 @@ namespace Game.Tests
             Assert.Contains("-8", Texts(dialog));
             Assert.Equal(new[] { "LID.NewDefencesDialog.Victory", "LID.NewDefencesDialog.Lose" },
                 dialog.GetComponentsInChildren<NewDefencesDialogElement>(true).Select(element => Texts(element).First(text => text.StartsWith("LID."))));
+        }
+
+        /// <summary>The info dialogs show a worker place for each of the room's workers, the empty ones offering to add one.</summary>
+        [Theory]
+        [InlineData(RoomType.TRAINING, "10")]
+        [InlineData(RoomType.PRODUCTION, "100")]
+        public void RoomInfoDialogShowsTheRoomsWorkerPlaces(RoomType type, string value)
+        {
+            GuiFactory.ShowRoomInfoDialog(Room(type));
+            BaseRoomDialogWithUnitsPanel dialog = Shown<BaseRoomDialogWithUnitsPanel>();
+
+            UnitSlot[] slots = dialog.GetComponentsInChildren<UnitSlot>(true);
+            Assert.Equal(new[] { 1, 2 }, slots.Select(slot => slot.GetId()));
+            Assert.All(slots, slot => Assert.True(slot.IsEmpty() && slot.transform.Find("addWorker").gameObject.activeSelf));
+            Assert.Contains(value, Texts(dialog));
+        }
+
+        /// <summary>The upgrade dialogs show this grade's value and the next one's, out of the top grade's.</summary>
+        [Theory]
+        [InlineData(RoomType.TRAINING, new[] { 0.5f, 1f }, "10 + 10")]
+        [InlineData(RoomType.PRODUCTION, new[] { 100 / 150f, 1f, 500 / 800f, 1f }, "LID.Rooms.Production")]
+        public void RoomUpgradeDialogShowsTheNextGradesGain(RoomType type, float[] fills, string text)
+        {
+            GuiFactory.ShowRoomUpgradeDialog(Room(type));
+            BaseUpgradeRoomDialog dialog = Shown<BaseUpgradeRoomDialog>();
+
+            Assert.Equal(fills, dialog.GetComponentsInChildren<Sh.UnityUI.ProgressBars.ProgressBarDualUpgrade>(true)
+                .SelectMany(bar => new[] { "currentFill", "nextFill" }.Select(fill => bar.transform.Find(fill).GetComponent<Image>().fillAmount)));
+            Assert.Contains(text, Texts(dialog));
         }
 
         private static BaseResponse Response(NewDefendsResponse defends)
