@@ -52,6 +52,12 @@ namespace ServerStandIn
         /// <summary>The end of the portal event (unix seconds); its battles end an hour before.</summary>
         public int PortalEnd { get; set; }
 
+        /// <summary>The end of the invasion on the first zone's first point (unix seconds); 0 while none runs.</summary>
+        public int InvasionEnd { get; set; }
+
+        /// <summary>The name of the running season event; null while none runs.</summary>
+        public string SeasonEvent { get; set; }
+
         public string CharacterName { get; set; }
 
         /// <summary>Amount by resource name.</summary>

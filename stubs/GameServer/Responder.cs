@@ -62,6 +62,11 @@ namespace ServerStandIn
             foreach (BaseRequest command in pack.CommandsList)
             {
                 responses.Add(command.Type == RequestType.COMMANDS_PACK ? Plain(ResponseType.ERROR, command.Number) : AnswerSingle(command));
+                if (command.Type == RequestType.GET_TRAVEL_MAP && _state.InvasionEnd > 0)
+                {
+                    // The invasion's state comes unasked (number 0) after the travel map that lists its points.
+                    responses.Add(Extended(ResponseType.INVASION, 0, InvasionResponse.Cmd, new InvasionResponse(SettingsPackage.InvasionId, _state.InvasionEnd, ServerTime + 600, 1)));
+                }
             }
             return Extended(ResponseType.COMMANDS_PACK, request.Number, CommandsPackResponse.Cmd, new CommandsPackResponse(responses));
         }
@@ -104,7 +109,7 @@ namespace ServerStandIn
                 case RequestType.SCOUT_PLAYER:
                     return ScoutPlayer(request);
                 case RequestType.GET_ACTIVE_SEASON_EVENT:
-                    return Extended(ResponseType.ACTIVE_SEASON_EVENT, number, ActiveSeasonEventResponse.Cmd, new ActiveSeasonEventResponse(new SeasonEventState()));
+                    return Extended(ResponseType.ACTIVE_SEASON_EVENT, number, ActiveSeasonEventResponse.Cmd, new ActiveSeasonEventResponse(new SeasonEventState(_state.SeasonEvent, ServerTime + 3600)));
                 case RequestType.GET_TROPHY_STATE:
                     return Extended(ResponseType.TROPHY_STATE, number, TrophyStateResponse.Cmd, new TrophyStateResponse(new TrophiesInfo()));
                 case RequestType.PUT_TROPHY_ON_PEDESTAL:
@@ -366,7 +371,8 @@ namespace ServerStandIn
             {
                 pvp.Add(new TravelMapResponse.Types.PvpPoint(pointId, Opponent(pointId)));
             }
-            return Extended(ResponseType.TRAVEL_MAP, number, TravelMapResponse.Cmd, new TravelMapResponse(null, pve, pvp));
+            InvasionEntry[] invaded = _state.InvasionEnd > 0 ? new[] { new InvasionEntry(1) } : null;
+            return Extended(ResponseType.TRAVEL_MAP, number, TravelMapResponse.Cmd, new TravelMapResponse(invaded, pve, pvp));
         }
 
         /// <summary>The opponent placed on a PvP point: named and levelled by its id.</summary>

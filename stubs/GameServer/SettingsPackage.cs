@@ -40,6 +40,8 @@ namespace ServerStandIn
         public static readonly ShopGood[] ShopGoods = { FoodForGold(NormalGoodId, null), FoodForGold(RealMoneyGoodId, new SkusInfo("food.pack", "food.pack", 0.99f)), FoodForGold(PortalGoodId, null), FoodForGold(TourneyGoodId, null), FoodForGold(FestivalGoodId, null) };
         public const int ClanHallRoomId = 7;
         public const int CommanderPathId = 1;
+        public const int InvasionId = 1;
+        public const string SeasonEventName = "LID.SeasonEvents.Winter";
 
         public static Settings Build()
         {
@@ -94,6 +96,8 @@ namespace ServerStandIn
                 craftPieces: new[] { new CraftPiece(1, "LID.CraftPieces.Iron", icon: "iron", showInCraftDialog: true), new CraftPiece(2, "LID.CraftPieces.Luck", icon: "luck", showInCraftDialog: true) },
                 festivalGoods: new[] { ShopGoods[4] },
                 festivalShops: new[] { Merchant() },
+                invasions: new[] { new Invasion(InvasionId, null, new Invasion.Types.InvasionSettingProfile("LID.Invasion.Title", "LID.Invasion.Description", "LID.Invasion.Info", "invasion"), new Invasion.Types.CompletedZonesPointCount(5)) },
+                seasonEvents: new SeasonEvents(new[] { new SeasonEvents.Types.SeasonEvent(SeasonEventName, "winter", new SeasonEvents.Types.SeasonEvent.Types.ZoneSettings(1)) }),
                 commanderPathSettings: new[] { new CommanderPathSettings(CommanderPathId, "LID.CommanderPath.Best", "commander_path", null, null, 10) });
         }
 

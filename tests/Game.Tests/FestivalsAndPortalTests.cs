@@ -179,6 +179,64 @@ namespace Game.Tests
             Main.Instance.GuiManager.CloseActiveDialogs();
         }
 
+        [Fact]
+        public void AnInvasionShowsItsIconOnTheBattleMapAndItsProgressDialogLeadsToItsPoint()
+        {
+            _game.Server.State.InvasionEnd = Now + 3600;
+            _game.Deliver(Sh.ServerInteraction.Commands.TravelMapCommand.GetTravelMap);
+            var screen = OpenGlobalMap();
+            var icon = screen.GetComponentInChildren<Sh.UnityUI.Dialogs.PveActionProgress.PveActivityIcon>();
+            Assert.True(icon.gameObject.activeSelf);
+
+            icon.OnClick();
+            Sh.UnityUI.Dialogs.Invasions.PveActivityProgressDialog dialog = null;
+            Main.Instance.GuiManager.TryPerformActionOnActiveDialog<Sh.UnityUI.Dialogs.Invasions.PveActivityProgressDialog>(shown => dialog = shown);
+            Assert.Equal("LID.Invasion.Description", Field<UnityEngine.UI.Text>(dialog, "_description").text);
+            Assert.True(Field<RectTransform>(dialog, "_showButton").gameObject.activeSelf);
+            dialog.OnShowButtonClicked();
+            EngineLoop.RunFrame(0.02f);
+            Assert.Equal(1, Field<TravelZone>(screen, "_selectedZone").ZoneId);
+
+            screen.BackToGlobalMap();
+            LeaveMap();
+            _game.Server.State.InvasionEnd = Now - 1;
+            _game.Deliver(Sh.ServerInteraction.Commands.TravelMapCommand.GetTravelMap);
+            _game.Server.State.InvasionEnd = 0;
+        }
+
+        [Fact]
+        public void ASeasonEventShowsTheProgressOfItsZoneOnTheBattleMapHud()
+        {
+            _game.Server.State.SeasonEvent = ServerStandIn.SettingsPackage.SeasonEventName;
+            _game.Deliver(Sh.ServerInteraction.Commands.SeasonEventsCommand.SendGetActiveSeasonEventState);
+            var screen = OpenGlobalMap();
+            var hud = Field<Sh.ClientCore.Scripts.UnityUI.Screens.BattleMap.PveProgressHud>(screen, "_pveProgressHud");
+            Assert.False(hud.gameObject.activeSelf);
+
+            screen.OnZoneClicked(1);
+            EngineLoop.RunFrame(0.02f);
+            Assert.True(hud.gameObject.activeSelf);
+            Assert.Equal(ServerStandIn.SettingsPackage.SeasonEventName, Field<UnityEngine.UI.Text>(hud, "_title").text);
+
+            _game.Server.State.SeasonEvent = null;
+            _game.Deliver(Sh.ServerInteraction.Commands.SeasonEventsCommand.SendGetActiveSeasonEventState);
+            LeaveMap();
+        }
+
+        private static Sh.UnityUI.Screens.BattleMapScreen OpenGlobalMap()
+        {
+            Sh.Game.Instance.GetMainScreen().GetContextButton(ButtonType.ToBattle).Value.button.onClick.Invoke();
+            EngineLoop.RunFrame(0.02f);
+            return Main.Instance.ScreenManager.GetScreen<Sh.UnityUI.Screens.BattleMapScreen>();
+        }
+
+        private static void LeaveMap()
+        {
+            Main.Instance.GuiManager.CloseActiveDialogs();
+            Main.Instance.ScreenManager.GetScreen<Sh.UnityUI.Screens.BattleMapScreen>().HandleBack();
+            EngineLoop.RunFrame(0.02f);
+        }
+
         private static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(owner);

@@ -130,6 +130,12 @@ namespace Sh.UnityUI.Screens
             invasionActivityProgressManager.SetPveActivityIcon(AddPveActivityIcon(invasionActivityProgressManager));
             Game.Instance.TimedGameObjectsCollection.AddBehaviour(invasionActivityProgressManager);
             result.Add(invasionActivityProgressManager);
+            if (Game.Instance.Location.SeasonEventsManager.IsEventActive())
+            {
+                SeasonEventProgressManager seasonEventProgressManager = new SeasonEventProgressManager();
+                seasonEventProgressManager.SetPveProgressHud(_pveProgressHud);
+                result.Add(seasonEventProgressManager);
+            }
 
             FestivalTravelZonesManager festivalTravelZonesManager = Main.Instance.TravelMap.FestivalZones;
             foreach (FestivalContentTravelZoneProvider provider in festivalTravelZonesManager.GetFestivalZones())
