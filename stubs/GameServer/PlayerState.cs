@@ -55,6 +55,9 @@ namespace ServerStandIn
         /// <summary>The end of the invasion on the first zone's first point (unix seconds); 0 while none runs.</summary>
         public int InvasionEnd { get; set; }
 
+        /// <summary>Why the tourney is closed to the player; null while it is open.</summary>
+        public TourneyStateUnavailable.Types.Reason? TourneyClosedFor { get; set; }
+
         /// <summary>The name of the running season event; null while none runs.</summary>
         public string SeasonEvent { get; set; }
 

@@ -123,7 +123,7 @@ namespace ServerStandIn
                 case RequestType.START_TOURNEY:
                 case RequestType.LEAVE_TOURNEY:
                 case RequestType.ACCEPT_TOURNEY_FINISH:
-                    return Extended(ResponseType.TOURNEY_STATE, number, TourneyStateResponse.Cmd, new TourneyStateResponse(new TourneyState()));
+                    return Extended(ResponseType.TOURNEY_STATE, number, TourneyStateResponse.Cmd, new TourneyStateResponse(new TourneyState(_state.TourneyClosedFor.HasValue ? new TourneyStateUnavailable(_state.TourneyClosedFor.Value) : null)));
                 case RequestType.GET_TOURNEY_CURRENT_SEASON:
                     return Extended(ResponseType.TOURNEY_CURRENT_SEASON, number, TourneyCurrentSeasonResponse.Cmd, new TourneyCurrentSeasonResponse(new CurrentTourneySeasonInfo()));
                 case RequestType.GET_TOURNEY_SEASON_TOP:

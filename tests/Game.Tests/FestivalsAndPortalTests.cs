@@ -223,6 +223,23 @@ namespace Game.Tests
             LeaveMap();
         }
 
+        [Theory]
+        [InlineData(null, true)]
+        [InlineData(TourneyStateUnavailable.Types.Reason.TOURNEY_UNAVAILABLE_REASON_MAINTENANCE, false)]
+        public void TheTourneyStateFromTheServerOpensTheTourneyDialogOrSaysWhyItIsClosed(TourneyStateUnavailable.Types.Reason? reason, bool opened)
+        {
+            _game.Server.State.TourneyClosedFor = reason;
+            _game.Deliver(Sh.ServerInteraction.Commands.TourneyCommands.RequestState);
+            OpenGlobalMap().OnTourneyClicked();
+            EngineLoop.RunFrame(0.02f);
+
+            Assert.Equal(opened, Main.Instance.GuiManager.HasDialog<Sh.UnityUI.Dialogs.Tourney.TourneyDialog>());
+            Assert.Equal(!opened, ((Component)Main.Instance.GuiManager).GetComponentsInChildren<UnityEngine.UI.Text>().Any(text => text.text == "LID.Tourney.Unavailable." + reason));
+            _game.Server.State.TourneyClosedFor = null;
+            _game.Deliver(Sh.ServerInteraction.Commands.TourneyCommands.RequestState);
+            LeaveMap();
+        }
+
         private static Sh.UnityUI.Screens.BattleMapScreen OpenGlobalMap()
         {
             Sh.Game.Instance.GetMainScreen().GetContextButton(ButtonType.ToBattle).Value.button.onClick.Invoke();
