@@ -61,6 +61,21 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void ThePortalDialogDescribesItsCurrencyInATooltip()
+        {
+            _game.Server.State.PortalEnd = Now + 7200;
+            _game.Deliver(PortalCommands.SendGetPortalState);
+            Main.Instance.TravelMap.Portal.TryOpenUi();
+            PortalDialog dialog = null;
+            Main.Instance.GuiManager.TryPerformActionOnActiveDialog<PortalDialog>(shown => dialog = shown);
+            dialog.OnDarkSoulsClicked();
+
+            Assert.NotNull(UnityEngine.Object.FindObjectOfType<DarkSoulsTooltip>());
+            Main.Instance.GuiManager.HideTooltips(dialog);
+            Main.Instance.GuiManager.CloseActiveDialogs();
+        }
+
+        [Fact]
         public void AFestivalStartsItsContentsAndBindsTheCurrencyShopAndTheAdToItsCommanderPath()
         {
             var path = StartPathFestival();
