@@ -65,6 +65,11 @@ namespace ServerStandIn
             foreach (BaseRequest command in pack.CommandsList)
             {
                 responses.Add(command.Type == RequestType.COMMANDS_PACK ? Plain(ResponseType.ERROR, command.Number) : AnswerSingle(command));
+                if (command.Type == RequestType.GET_TRAVEL_MAP && _state.InvasionEnd > 0)
+                {
+                    // The invasion's state comes unasked (number 0) after the travel map that lists its points.
+                    responses.Add(Extended(ResponseType.INVASION, 0, InvasionResponse.Cmd, new InvasionResponse(SettingsPackage.InvasionId, _state.InvasionEnd, ServerTime + 600, 1)));
+                }
             }
             return Extended(ResponseType.COMMANDS_PACK, request.Number, CommandsPackResponse.Cmd, new CommandsPackResponse(responses));
         }
@@ -107,7 +112,7 @@ namespace ServerStandIn
                 case RequestType.SCOUT_PLAYER:
                     return ScoutPlayer(request);
                 case RequestType.GET_ACTIVE_SEASON_EVENT:
-                    return Extended(ResponseType.ACTIVE_SEASON_EVENT, number, ActiveSeasonEventResponse.Cmd, new ActiveSeasonEventResponse(new SeasonEventState()));
+                    return Extended(ResponseType.ACTIVE_SEASON_EVENT, number, ActiveSeasonEventResponse.Cmd, new ActiveSeasonEventResponse(new SeasonEventState(_state.SeasonEvent, ServerTime + 3600)));
                 case RequestType.GET_TROPHY_STATE:
                     return Extended(ResponseType.TROPHY_STATE, number, TrophyStateResponse.Cmd, new TrophyStateResponse(new TrophiesInfo()));
                 case RequestType.PUT_TROPHY_ON_PEDESTAL:
@@ -121,7 +126,7 @@ namespace ServerStandIn
                 case RequestType.START_TOURNEY:
                 case RequestType.LEAVE_TOURNEY:
                 case RequestType.ACCEPT_TOURNEY_FINISH:
-                    return Extended(ResponseType.TOURNEY_STATE, number, TourneyStateResponse.Cmd, new TourneyStateResponse(new TourneyState()));
+                    return Extended(ResponseType.TOURNEY_STATE, number, TourneyStateResponse.Cmd, new TourneyStateResponse(new TourneyState(_state.TourneyClosedFor.HasValue ? new TourneyStateUnavailable(_state.TourneyClosedFor.Value) : null)));
                 case RequestType.GET_TOURNEY_CURRENT_SEASON:
                     return Extended(ResponseType.TOURNEY_CURRENT_SEASON, number, TourneyCurrentSeasonResponse.Cmd, new TourneyCurrentSeasonResponse(new CurrentTourneySeasonInfo()));
                 case RequestType.GET_TOURNEY_SEASON_TOP:
@@ -372,7 +377,8 @@ namespace ServerStandIn
             {
                 pvp.Add(new TravelMapResponse.Types.PvpPoint(pointId, Opponent(pointId)));
             }
-            return Extended(ResponseType.TRAVEL_MAP, number, TravelMapResponse.Cmd, new TravelMapResponse(null, pve, pvp));
+            InvasionEntry[] invaded = _state.InvasionEnd > 0 ? new[] { new InvasionEntry(1) } : null;
+            return Extended(ResponseType.TRAVEL_MAP, number, TravelMapResponse.Cmd, new TravelMapResponse(invaded, pve, pvp));
         }
 
         /// <summary>The opponent placed on a PvP point: named and levelled by its id.</summary>

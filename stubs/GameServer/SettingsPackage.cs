@@ -49,6 +49,8 @@ namespace ServerStandIn
         public const int FinishedQuestId = 1;
         public const int OpenQuestId = 2;
         public static readonly Reward[] QuestRewards = { Gold(10) };
+        public const int InvasionId = 1;
+        public const string SeasonEventName = "LID.SeasonEvents.Winter";
 
         public static Settings Build()
         {
@@ -110,6 +112,8 @@ namespace ServerStandIn
                 questsChapter: new[] { new Chapter(ChapterId, ChestId, new[] { FinishedQuestId, OpenQuestId }) },
                 festivalGoods: new[] { ShopGoods[4], ShopGoods[5], ShopGoods[6] },
                 festivalShops: new[] { Merchant() },
+                invasions: new[] { new Invasion(InvasionId, null, new Invasion.Types.InvasionSettingProfile("LID.Invasion.Title", "LID.Invasion.Description", "LID.Invasion.Info", "invasion"), new Invasion.Types.CompletedZonesPointCount(5)) },
+                seasonEvents: new SeasonEvents(new[] { new SeasonEvents.Types.SeasonEvent(SeasonEventName, "winter", new SeasonEvents.Types.SeasonEvent.Types.ZoneSettings(1)) }),
                 commanderPathSettings: new[] { new CommanderPathSettings(CommanderPathId, "LID.CommanderPath.Best", "commander_path", null, null, 10) });
         }
 

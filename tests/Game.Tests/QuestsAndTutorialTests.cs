@@ -32,7 +32,8 @@ namespace Game.Tests
             // The lists' art holds their layout groups.
             foreach (var list in dialog.GetComponentsInChildren<RectTransform>(true).Where(t => t.name == "QuestsContainer"))
                 list.gameObject.AddComponent<UnityEngine.UI.VerticalLayoutGroup>();
-            dialog.OnSelectChapterQuests();
+            // The page control's Start selects the chapter tab.
+            EngineLoop.RunFrame(0.02f);
             Assert.Equal(2, dialog.GetComponentsInChildren<QuestTask>(true).Length);
             int gold = _game.Server.State.Resources[PlayerState.Gold];
 
