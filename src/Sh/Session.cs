@@ -1,4 +1,5 @@
 using Google.ProtocolBuffers;
+using Scripts.UnityUI.Dialogs.RateMe;
 using Sh.ABTesting;
 using Sh.Battle;
 using Sh.Chat;
@@ -56,6 +57,8 @@ namespace Sh
 		private readonly ShopManager _shopManager;
 
 		private readonly CollectionsManager _collections;
+
+		private readonly RateMeDialogController _rateMe = new RateMeDialogController();
 
 		public SessionOwner Owner
 		{
@@ -327,6 +330,7 @@ namespace Sh
 			this.Presents.Dispose();
 			this.Vote.Dispose();
 			this._collections.Dispose();
+			this._rateMe.Destroy();
 			Main.Instance.TravelMap.FestivalZones.Dispose();
 		}
 	}

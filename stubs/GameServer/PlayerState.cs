@@ -105,6 +105,9 @@ namespace ServerStandIn
         /// <summary>The location features the player has, sent with the authorization.</summary>
         public List<LocationFeatureState> Features { get; private set; }
 
+        /// <summary>The rate-me prompt's state the client last sent.</summary>
+        public RateMeState RateMe { get; set; }
+
         /// <summary>Starts the gifts interval that holds the time when the current one is over (or none began yet), emptying the sent list and renewing the takes.</summary>
         public void RollGiftsInterval(int now)
         {
@@ -188,6 +191,8 @@ namespace ServerStandIn
 
             /// <summary>The members' roles by game id.</summary>
             public Dictionary<int, ClanMemberRole> Members { get; private set; }
+
+            public string MessageOfTheDay { get; set; }
         }
     }
 }

@@ -168,6 +168,11 @@ namespace ServerStandIn
                     return Extended(ResponseType.STATUS, number, GetPortalStateResponse.Cmd, new GetPortalStateResponse(new PortalState(_state.PortalEnd - 3600, _state.PortalEnd, 100, 100, 0, 1)));
                 case RequestType.GET_FESTIVAL_CONTENT_STATE:
                     return Plain(ResponseType.STATUS, number);
+                case RequestType.SET_RATE_ME_STATE:
+                    _state.RateMe = request.GetExtension(SetRateMeStateRequest.Cmd).State;
+                    return Plain(_state.RateMe != null ? ResponseType.STATUS : ResponseType.ERROR, number);
+                case RequestType.SET_CLAN_MESSAGE_OF_THE_DAY:
+                    return SetMessageOfTheDay(request);
                 default:
                     return Plain(ResponseType.ERROR, number);
             }
@@ -452,8 +457,21 @@ namespace ServerStandIn
                 member.Key == _state.CharacterId ? _state.CharacterName : "Player " + member.Key, rating: 10 * member.Key,
                 clanMember: new ClanMember(clanId, member.Value)), member.Key, 0)).ToList();
             ClanInfo info = new ClanInfo(clanId, clan.Name, 100 * clanId, clan.Policy, new ClanInfo.Types.ClanEmblem(1, 1, 1), "The " + clan.Name,
-                membersCount: members.Count, localeId: 1, clanWarRating: 0);
+                membersCount: members.Count, localeId: 1, clanWarRating: 0, messageOfTheDay: clan.MessageOfTheDay);
             return Extended(ResponseType.STATUS, number, ClanInfoResponse.Cmd, new ClanInfoResponse(info, members));
+        }
+
+        /// <summary>Only a member whose rank leads (head or substitution) sets the message of the day of the clan.</summary>
+        private BaseResponse SetMessageOfTheDay(BaseRequest request)
+        {
+            KeyValuePair<int, PlayerState.Clan> clan = _state.Clans.FirstOrDefault(c => c.Value.Members.ContainsKey(_state.CharacterId));
+            Welrevel.ServerInteraction.ClanMemberRole role = clan.Value != null ? clan.Value.Members[_state.CharacterId] : Welrevel.ServerInteraction.ClanMemberRole.SOLDIER;
+            if (role != Welrevel.ServerInteraction.ClanMemberRole.HEAD && role != Welrevel.ServerInteraction.ClanMemberRole.SUBSTITUTION)
+            {
+                return Plain(ResponseType.ERROR, request.Number);
+            }
+            clan.Value.MessageOfTheDay = request.GetExtension(SetClanMessageOfTheDayRequest.Cmd).Message;
+            return ClanInfo(request.Number, clan.Key);
         }
 
         private static BaseResponse SeasonTop(int number, int season)

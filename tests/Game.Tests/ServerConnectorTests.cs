@@ -25,6 +25,8 @@ namespace Game.Tests
 
         public RunningGame()
         {
+            // The engine's reset destroys no script, so the previous game's session lets go of the static events here.
+            if (Main.Instance != null && Main.Instance.Session != null) Main.Instance.Session.Dispose();
             EngineLoop.Reset();
             GameSettings.GameUrls = new GameUrls(Server.Url + "down," + Server.Url);
             bool travelMap = false;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Scripts.ServerInteraction.Commands;
 using Sh.ClientCore.Scripts.ServerInteraction.Commands;
 using Sh.ServerInteraction.Commands;
 using Sh.Utils.Log;
@@ -48,6 +49,7 @@ namespace Sh.ServerInteraction
 			this.Add(BaseResponse.Types.Type.SHOW_WINDOW, ShowWindowCommand.Process);
 			this.Add(BaseResponse.Types.Type.NEW_DEFENDS, AttackLogCommand.ProcessNewDefends);
 			this.Add(BaseResponse.Types.Type.GIFTS_STATE, response => Main.Instance.Session.GiftsManager.Init(response.GetExtension(GiftsStateResponse.Cmd)));
+			this.Add(BaseResponse.Types.Type.RATE_ME_STATE, RateMeCommands.ProcessState);
 			this.Add(BaseResponse.Types.Type.NEW_GIFT_WAS_DELIVERED, response => Main.Instance.Session.GiftsManager.ReceivedGift(response.GetExtension(NewGiftWasDeliveredResponse.Cmd)));
 		}
 

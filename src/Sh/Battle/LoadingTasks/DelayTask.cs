@@ -4,8 +4,8 @@ using UnityEngine;
 namespace Sh.Battle.LoadingTasks
 {
     /// <summary>
-    /// Completes after the given number of seconds of game time, filling its progress as the time
-    /// passes.
+    /// Completes after the given number of seconds of unscaled time, filling its progress as the
+    /// time passes; it runs while the game's activity is paused (the maintenance loading).
     /// </summary>
     public class DelayTask : LoadingBaseTask
     {
@@ -23,10 +23,10 @@ namespace Sh.Battle.LoadingTasks
 
         private IEnumerator Wait()
         {
-            float start = Time.time;
-            while (Time.time - start < _seconds)
+            float start = Time.unscaledTime;
+            while (Time.unscaledTime - start < _seconds)
             {
-                SetProgress((Time.time - start) / _seconds);
+                SetProgress((Time.unscaledTime - start) / _seconds);
                 yield return null;
             }
             Complete();

@@ -178,6 +178,10 @@ namespace Sh.UnityUI.Screens
 			_result = result;
 			_isDefenderReplay = friendlyBattleSide == BattleObject.Types.Side.DEFENDER;
 			_correctedResult = _isDefenderReplay ? BattleHelper.SwitchSides(result) : result;
+			if (!_isDefenderReplay)
+			{
+				Main.Instance.Session.LastBattleResult.Set(result);
+			}
 			_units = units;
 
 			Main.Instance.Audio.SwitchOffMusic();
