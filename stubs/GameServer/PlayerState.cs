@@ -121,6 +121,8 @@ namespace ServerStandIn
 
         /// <summary>The offers the player's location has, sent with the authorization.</summary>
         public List<OfferState> Offers { get; private set; }
+        /// <summary>The rate-me prompt's state the client last sent.</summary>
+        public RateMeState RateMe { get; set; }
 
         /// <summary>Starts the gifts interval that holds the time when the current one is over (or none began yet), emptying the sent list and renewing the takes.</summary>
         public void RollGiftsInterval(int now)
@@ -222,6 +224,7 @@ namespace ServerStandIn
 
             /// <summary>The clan war the clan takes part in; 0 for none.</summary>
             public int ClanWarId { get; set; }
+            public string MessageOfTheDay { get; set; }
         }
     }
 }
