@@ -32,6 +32,18 @@ namespace Sh
 			return result;
 		}
 
+		/// <summary>
+		/// The player's entries as the server sent them, replacing the ones kept.
+		/// </summary>
+		public void Load(IEnumerable<AchievementEntry> entries)
+		{
+			this._entries.Clear();
+			foreach (AchievementEntry entry in entries)
+			{
+				this._entries[entry.Id] = entry;
+			}
+		}
+
 		public void Clear()
 		{
 			this._entries.Clear();

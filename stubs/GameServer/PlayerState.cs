@@ -44,8 +44,12 @@ namespace ServerStandIn
             }
             Rooms[3].SetExtension(WorkshopRoomEntry.Ext, new WorkshopRoomEntry());
             PortalEnd = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 2 * 3600;
+            Achievements = new List<AchievementEntry> { new AchievementEntry(1, 2, 20), new AchievementEntry(2, 1, 3) };
             ChapterQuests = new Dictionary<int, int> { { SettingsPackage.FinishedQuestId, 1 }, { SettingsPackage.OpenQuestId, 0 } };
         }
+
+        /// <summary>The player's achievement levels and progress.</summary>
+        public List<AchievementEntry> Achievements { get; private set; }
 
         /// <summary>The unclaimed quests of the current chapter: progress by quest id (each task's limit is 1).</summary>
         public Dictionary<int, int> ChapterQuests { get; private set; }

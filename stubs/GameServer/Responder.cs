@@ -82,7 +82,7 @@ namespace ServerStandIn
                     return Plain(ResponseType.STATUS, number);
                 case RequestType.AUTHORIZE:
                     _state.SessionId = Guid.NewGuid().ToString("N");
-                    return Extended(ResponseType.STATUS, number, AuthorizationResponse.Cmd, new AuthorizationResponse(_state.CharacterId, _state.CharacterName, _state.SessionId, ByteString.CopyFrom(SettingsPackage.Build().ToByteArray()), _state.Rooms, _state.Features, _state.Amounts()));
+                    return Extended(ResponseType.STATUS, number, AuthorizationResponse.Cmd, new AuthorizationResponse(_state.CharacterId, _state.CharacterName, _state.SessionId, ByteString.CopyFrom(SettingsPackage.Build().ToByteArray()), _state.Rooms, _state.Features, _state.Amounts(), new AchievementContainer(_state.Achievements)));
                 case RequestType.SET_CHARACTER_NAME:
                     return SetCharacterName(request);
                 case RequestType.SET_UNIT_NAME:

@@ -1,6 +1,7 @@
 // The game server stand-in: the settings package it sends with the authorization, in its plainest working form
 // (a few resources, rooms, travel zones and points, rewards, equipment and abilities), built from the game's own
 // settings messages.
+using System;
 using System.Collections.Generic;
 using Sh.Settings;
 using Welrevel.Settings;
@@ -66,6 +67,7 @@ namespace ServerStandIn
                 unitStats: new[] { new UnitStatDescription(UnitStat.FIGHTER, "fighter", "LID.Stats.Fighter"), new UnitStatDescription(UnitStat.HEALTH, "health", "LID.Stats.Health") },
                 chests: new[] { new Chest(ChestId, "LID.Chests.Wooden", "wooden", null, ChestRewardPackId) },
                 rewardPacks: new[] { new ReusableRewardPack(ChestRewardPackId, new RewardPack(new[] { new RewardElement(Gold(50)) })) },
+                achievements: new[] { Achievement(1, 10, 20), Achievement(2, 5, 10) },
                 locationBounds: new LocationBounds(-50f, 50f, -50f, 50f),
                 battleSettings: new BattleSettings(defaultBattleDuration: 90f),
                 defences: new DefencesSettings(),
@@ -137,6 +139,12 @@ namespace ServerStandIn
         private static GlobalClanSettings.Types.ClanRoleDefinition Role(ClanMemberRole role, bool leads)
         {
             return new GlobalClanSettings.Types.ClanRoleDefinition(role, leads, "LID.Clans.Role." + role, role != ClanMemberRole.SOLDIER, leads, leads, leads, leads);
+        }
+
+        /// <summary>An achievement whose levels end at the given limits.</summary>
+        private static Sh.Settings.Achievement Achievement(int id, params int[] limits)
+        {
+            return new Sh.Settings.Achievement(id, Array.ConvertAll(limits, limit => new Sh.Settings.Achievement.Types.AchievementLevel(limit)));
         }
 
         private static Resources Amounts(int gold, int food, int diamonds)

@@ -4,6 +4,8 @@ using Sh;
 using Sh.Quests;
 using Sh.ServerInteraction;
 using Sh.UnityUI;
+using Sh.UnityUI.Dialogs;
+using Sh.UnityUI.Dialogs.Achievements;
 using Sh.UnityUI.GuiSystem;
 using UnityEngine;
 using Object = UnityEngine.Object;
@@ -65,6 +67,27 @@ namespace Game.Tests
             _game.RunUntil(() => animation == null, "the animation's end");
             Assert.Equal(1, parent.transform.childCount);
             Object.Destroy(parent);
+        }
+        [Fact]
+        public void OurAchievementsComeWithTheAuthorizationAndOpenFromTheMainScreen()
+        {
+            var profile = new OurNormalLocationProfileAchievementsData();
+            Assert.Equal(3, profile.CurrentProgress);
+            Assert.Equal(4, profile.TotalProgress);
+            Assert.Equal(new[] { 20, 3 }, AchievementsContainer.CreateForOurLocation().AchievementList.Select(a => a.Entry.Progress));
+
+            Sh.Game.Instance.GetMainScreen().GetContextButton(ButtonType.Achievements).Value.button.onClick.Invoke();
+            _game.RunUntil(() => Main.Instance.GuiManager.HasDialog<AchievementDialog>(), "the achievements dialog");
+        }
+        [Fact]
+        public void AVisitedLocationsAchievementsCountTheLevelsItsEntriesReached()
+        {
+            // The first achievement's second level is at its limit; the second's first is not.
+            var profile = new VisitLocationProfileAchievementsData(new AchievementContainer(new[] { new AchievementEntry(1, 2, 20), new AchievementEntry(2, 1, 3) }).AchievementsList);
+            Assert.Equal(2, profile.CurrentProgress);
+            Assert.Equal(4, profile.TotalProgress);
+            profile.OpenAchievementsDialog();
+            _game.RunUntil(() => Main.Instance.GuiManager.HasDialog<AchievementDialog>(), "the achievements dialog");
         }
     }
 }

@@ -23,6 +23,7 @@ namespace Sh.ServerInteraction {
     private sco::ReadOnlyCollection<global::Sh.ServerInteraction.RoomEntry> rooms_;
     private sco::ReadOnlyCollection<global::Sh.ServerInteraction.LocationFeatureState> features_;
     private global::Sh.Settings.Resources resources_;
+    private global::Sh.ServerInteraction.AchievementContainer achievements_;
 
     private AuthorizationResponse() {
       rooms_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.RoomEntry>();
@@ -36,7 +37,8 @@ namespace Sh.ServerInteraction {
         pb::ByteString settings = null,
         scg::IList<global::Sh.ServerInteraction.RoomEntry> rooms = null,
         scg::IList<global::Sh.ServerInteraction.LocationFeatureState> features = null,
-        global::Sh.Settings.Resources resources = null) {
+        global::Sh.Settings.Resources resources = null,
+        global::Sh.ServerInteraction.AchievementContainer achievements = null) {
       this.characterId_ = characterId;
       this.name_ = name;
       this.sessionId_ = sessionId;
@@ -44,6 +46,7 @@ namespace Sh.ServerInteraction {
       this.rooms_ = rooms == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.RoomEntry>() : new sco::ReadOnlyCollection<global::Sh.ServerInteraction.RoomEntry>(rooms);
       this.features_ = features == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.LocationFeatureState>() : new sco::ReadOnlyCollection<global::Sh.ServerInteraction.LocationFeatureState>(features);
       this.resources_ = resources;
+      this.achievements_ = achievements;
     }
 
     public AuthorizationResponse(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -67,6 +70,7 @@ namespace Sh.ServerInteraction {
           case 42: { rooms_ = input.ReadMessageArray<global::Sh.ServerInteraction.RoomEntry>(tag, global::Sh.ServerInteraction.RoomEntry.DefaultInstance, extensionRegistry); break; }
           case 50: { features_ = input.ReadMessageArray<global::Sh.ServerInteraction.LocationFeatureState>(tag, global::Sh.ServerInteraction.LocationFeatureState.DefaultInstance, extensionRegistry); break; }
           case 58: { resources_ = input.ReadMessage<global::Sh.Settings.Resources>(global::Sh.Settings.Resources.DefaultInstance, extensionRegistry); break; }
+          case 66: { achievements_ = input.ReadMessage<global::Sh.ServerInteraction.AchievementContainer>(global::Sh.ServerInteraction.AchievementContainer.DefaultInstance, extensionRegistry); break; }
         }
       }
       if (rooms_ == null) {
@@ -93,6 +97,8 @@ namespace Sh.ServerInteraction {
     public sco::ReadOnlyCollection<global::Sh.ServerInteraction.LocationFeatureState> FeaturesList { get { return features_; } }
     public bool HasResources { get { return resources_ != null; } }
     public global::Sh.Settings.Resources Resources { get { return resources_; } }
+    public bool HasAchievements { get { return achievements_ != null; } }
+    public global::Sh.ServerInteraction.AchievementContainer Achievements { get { return achievements_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       output.WriteInt32(1, characterId_);
@@ -102,6 +108,7 @@ namespace Sh.ServerInteraction {
       if (rooms_.Count > 0) { output.WriteMessageArray(5, rooms_); }
       if (features_.Count > 0) { output.WriteMessageArray(6, features_); }
       if (resources_ != null) { output.WriteMessage(7, resources_); }
+      if (achievements_ != null) { output.WriteMessage(8, achievements_); }
     }
 
     public override int SerializedSize { get { return CalcSerializedSize(); } }
@@ -115,6 +122,7 @@ namespace Sh.ServerInteraction {
       foreach (global::Sh.ServerInteraction.RoomEntry element in rooms_) { size += pb::CodedOutputStream.ComputeMessageSize(5, element); }
       foreach (global::Sh.ServerInteraction.LocationFeatureState element in features_) { size += pb::CodedOutputStream.ComputeMessageSize(6, element); }
       if (resources_ != null) { size += pb::CodedOutputStream.ComputeMessageSize(7, resources_); }
+      if (achievements_ != null) { size += pb::CodedOutputStream.ComputeMessageSize(8, achievements_); }
       return size;
     }
 
@@ -128,6 +136,7 @@ namespace Sh.ServerInteraction {
       if (!object.Equals(sessionId_, other.sessionId_)) return false;
       if (!object.Equals(settings_, other.settings_)) return false;
       if (!object.Equals(resources_, other.resources_)) return false;
+      if (!object.Equals(achievements_, other.achievements_)) return false;
       return true;
     }
 
@@ -139,6 +148,7 @@ namespace Sh.ServerInteraction {
       PrintField("rooms", rooms_, writer);
       PrintField("features", features_, writer);
       PrintField("resources", resources_ != null, resources_, writer);
+      PrintField("achievements", achievements_ != null, achievements_, writer);
     }
   }
 }
