@@ -3,6 +3,7 @@ using ServerStandIn;
 using Sh;
 using Sh.Quests;
 using Sh.ServerInteraction;
+using Sh.Tutorial;
 using Sh.UnityUI;
 using Sh.UnityUI.Dialogs;
 using Sh.UnityUI.Dialogs.Achievements;
@@ -88,6 +89,29 @@ namespace Game.Tests
             Assert.Equal(4, profile.TotalProgress);
             profile.OpenAchievementsDialog();
             _game.RunUntil(() => Main.Instance.GuiManager.HasDialog<AchievementDialog>(), "the achievements dialog");
+        }
+        [Fact]
+        public void ATutorialStepShowsTheViewWithTheArrowOnItsUnitAndItsEndHidesIt()
+        {
+            // The location scene's camera.
+            var camera = new GameObject("Main Camera", typeof(Camera)) { tag = "MainCamera" };
+            var unit = new GameObject("Lisa").AddComponent<Sh.Units.Unit>();
+            unit.Init(new UnitEntry(id: 7), null);
+            unit.transform.position = new Vector3(1, 2, 0);
+            Sh.Game.Instance.Location.Units.Add(unit);
+            var step = TutorialStepBuilder.Create().AddActionShowArrowOnUnit(unit.Id).Build();
+            Main.Instance.Session.Tutorial.ScheduleSubtutorial(step);
+            var view = Main.Instance.GuiManager.TutorialGui.GetTutorialView();
+            var arrow = view.GetComponentsInChildren<RectTransform>(true).Single(t => t.name == "arrow");
+            _game.RunUntil(() => arrow.gameObject.activeSelf, "the arrow");
+            Vector3 head = Camera.main.WorldToScreenPoint(unit.GetHeadPos());
+            Assert.Equal(new Vector2(head.x, head.y), (Vector2)arrow.position);
+
+            step.Finish();
+            Assert.Null(Main.Instance.GuiManager.TutorialGui.GetTutorialView());
+            Assert.True(view == null || !view.gameObject.activeSelf);
+            Object.Destroy(unit.gameObject);
+            Object.Destroy(camera);
         }
     }
 }

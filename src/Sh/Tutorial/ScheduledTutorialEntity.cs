@@ -41,6 +41,10 @@ namespace Sh.Tutorial
             {
                 Scheduled[0].OnBecameCurrent();
             }
+            else if (wasCurrent)
+            {
+                Main.Instance.GuiManager.TutorialGui.StopTutorialView();
+            }
         }
 
         /// <summary>

@@ -13,6 +13,12 @@ namespace Sh.Tutorial
             UnitId = unitId;
         }
 
+        public override void Start()
+        {
+            var unit = Game.Instance.Location.Units.GetUnitById(UnitId);
+            Main.Instance.GuiManager.TutorialGui.GetTutorialView().FocusObject(unit.gameObject.name, Settings.ArrowOrientation.DOWN);
+        }
+
         public override bool IsComplete()
         {
             return false;

@@ -23,6 +23,7 @@ namespace Sh.Tutorial
 
         protected override void OnBecameCurrent()
         {
+            Main.Instance.GuiManager.TutorialGui.ShowTutorialView();
             foreach (var action in _actions)
             {
                 action.Start();

@@ -41,7 +41,7 @@ namespace Sh.UnityUI.GuiSystem
             _createGui = createGui;
             _screenManager = new ScreenManager(createGui, transform);
             _dialogsQueue = new DialogsQueue(ShowDialog, () => _dialogs.Count > 0);
-            _tutorialGui = new TutorialGuiManager();
+            _tutorialGui = new TutorialGuiManager(createGui);
             _blurredBackground = new BlurredBackgroundDisplay(CreateChild("BlurredBackground"));
             _disconnectDisplay = new DisconnectDisplay(CreateChild("DisconnectDisplay"));
             _styles = new StyleController();

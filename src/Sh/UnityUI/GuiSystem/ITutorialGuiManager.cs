@@ -11,5 +11,10 @@ namespace Sh.UnityUI.GuiSystem
         /// The shown tutorial view, or null.
         /// </summary>
         Sh.UnityUI.Tutorial.TutorialViewController GetTutorialView();
+
+        /// <summary>
+        /// Shows the tutorial view, made anew when none is shown, as the shown one.
+        /// </summary>
+        Sh.UnityUI.Tutorial.TutorialViewController ShowTutorialView();
     }
 }

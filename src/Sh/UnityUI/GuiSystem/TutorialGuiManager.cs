@@ -2,7 +2,22 @@ namespace Sh.UnityUI.GuiSystem
 {
     public class TutorialGuiManager : ITutorialGuiManager
     {
+        private readonly System.Func<System.Type, GuiBase> _createGui;
         private GuiBase _tutorialView;
+
+        public TutorialGuiManager(System.Func<System.Type, GuiBase> createGui)
+        {
+            _createGui = createGui;
+        }
+
+        public Sh.UnityUI.Tutorial.TutorialViewController ShowTutorialView()
+        {
+            var view = GetTutorialView() ?? (Sh.UnityUI.Tutorial.TutorialViewController)_createGui(typeof(Sh.UnityUI.Tutorial.TutorialViewController));
+            SetTutorialView(view);
+            view.Show();
+            view.Init();
+            return view;
+        }
 
         /// <summary>
         /// Makes view the shown tutorial view, stopping the previous one.
