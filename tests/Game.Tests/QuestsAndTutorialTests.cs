@@ -113,5 +113,28 @@ namespace Game.Tests
             Object.Destroy(unit.gameObject);
             Object.Destroy(camera);
         }
+        [Fact]
+        public void TheTutorialFingerSlidesFromTheUnitToTheRoomUntilTheHintStops()
+        {
+            var unit = new GameObject("Lisa").AddComponent<Sh.Units.Unit>();
+            var room = new GameObject("Workshop").AddComponent<Sh.Rooms.RoomBase>();
+            room.InitWithRoomProto(DataHelper.GetRoom(SettingsPackage.WorkshopRoomId, 1, 1));
+            room.transform.position = new Vector3(5, 0, 0);
+            var view = Main.Instance.GuiManager.TutorialGui.ShowTutorialView();
+
+            view.ShowDragAndDropEffect(unit, room);
+            var finger = Object.FindObjectOfType<TutorialFinger>();
+            Assert.Equal(new Vector3(0.1f, 1f, 0), finger.transform.position);
+            // The finger starts to slide once its drag_start clip has played.
+            _game.RunUntil(() => finger.transform.position.x > 0.2f, "the finger's slide");
+            _game.RunUntil(() => ((Vector2)(finger.transform.position - room.GetCenter())).magnitude < 0.1f, "the finger at the room");
+
+            view.StopDragAndDropEffect();
+            EngineLoop.RunFrame(0.1f);
+            Assert.True(finger == null);
+            Main.Instance.GuiManager.TutorialGui.StopTutorialView();
+            Object.Destroy(unit.gameObject);
+            Object.Destroy(room.gameObject);
+        }
     }
 }
