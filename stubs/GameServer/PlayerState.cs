@@ -48,6 +48,24 @@ namespace ServerStandIn
             ChapterQuests = new Dictionary<int, int> { { SettingsPackage.FinishedQuestId, 1 }, { SettingsPackage.OpenQuestId, 0 } };
         }
 
+        /// <summary>Responses the server sends unasked with its next answer.</summary>
+        public List<BaseResponse> Pushes { get; } = new List<BaseResponse>();
+
+        /// <summary>Purchased offers whose notifications the client has not applied yet, by notification id.</summary>
+        public Dictionary<int, int> PurchasedOffers { get; } = new Dictionary<int, int>();
+
+        /// <summary>The offer is bought (as on another device): its purchase notification is pushed.</summary>
+        public void PurchaseOffer(int offerId)
+        {
+            int id = PurchasedOffers.Count + 1;
+            PurchasedOffers[id] = offerId;
+            Notification notification = new Notification(id, (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds());
+            notification.SetExtension(OfferPurchasedNotification.Ext, new OfferPurchasedNotification(new OfferState(offerId, notification.OperationTime + 3600, SettingsPackage.OfferRewards, new Sh.Settings.SkusInfo("gold.pack", "gold.pack", 1.99f)), "payment" + id));
+            BaseResponse push = new BaseResponse(BaseResponse.Types.Type.NOTIFICATION);
+            push.SetExtension(Notification.Cmd, notification);
+            Pushes.Add(push);
+        }
+
         /// <summary>The player's achievement levels and progress.</summary>
         public List<AchievementEntry> Achievements { get; private set; }
 

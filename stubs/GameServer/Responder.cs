@@ -28,11 +28,16 @@ namespace ServerStandIn
         {
             lock (_state)
             {
-                if (request.Type == RequestType.COMMANDS_PACK)
+                BaseResponse answer = request.Type == RequestType.COMMANDS_PACK ? AnswerPack(request) : AnswerSingle(request);
+                if (_state.Pushes.Count == 0)
                 {
-                    return AnswerPack(request);
+                    return answer;
                 }
-                return AnswerSingle(request);
+                // Pushed responses (numbered 0) follow the answer in a pack.
+                List<BaseResponse> responses = new List<BaseResponse> { answer };
+                responses.AddRange(_state.Pushes);
+                _state.Pushes.Clear();
+                return Extended(ResponseType.COMMANDS_PACK, request.Number, CommandsPackResponse.Cmd, new CommandsPackResponse(responses));
             }
         }
 
@@ -171,6 +176,8 @@ namespace ServerStandIn
                 case RequestType.GET_QUEST_STATE:
                 case RequestType.CLAIM_QUEST_REWARD:
                     return Quests(request);
+                case RequestType.APPLY_NOTIFICATION:
+                    return Plain(_state.PurchasedOffers.Remove(request.GetExtension(ApplyNotificationRequest.Cmd).NotificationId) ? ResponseType.STATUS : ResponseType.ERROR, number);
                 default:
                     return Plain(ResponseType.ERROR, number);
             }

@@ -45,6 +45,8 @@ namespace ServerStandIn
         public const int FinishedQuestId = 1;
         public const int OpenQuestId = 2;
         public static readonly Reward[] QuestRewards = { Gold(10) };
+        public const int OfferId = 1;
+        public static readonly Reward[] OfferRewards = { Gold(100) };
 
         public static Settings Build()
         {
@@ -77,7 +79,7 @@ namespace ServerStandIn
                 clanEmblemsAndColors: new ClanEmblemsAndColors(new[] { new ClanEmblemBack(1, "clanBack1", 1) }, new[] { new ClanColor(1, "#C03020") }),
                 locales: new[] { new Locale(1, "LID.Locales.English") },
                 portal: new Portal(new Portal.Types.Shop(new[] { new Portal.Types.ShopCategory("LID.Portal.Shop", new[] { ShopGoods[2] }) })),
-                offers: new OffersSettings(),
+                offers: new OffersSettings(new[] { new Sh.Settings.Offer(OfferId, display: new OfferDisplay(new NewsMessage("LID.Offers.Gold.Title", "LID.Offers.Gold.Description", "gold_pack"))) }),
                 shop: new Shop(null, new[] { ShopGoods[0], ShopGoods[1], Good(PeriodicChestGoodId, ShopGood.Types.Type.PERIODIC_CHEST_GOOD, PeriodicChestGood.Ext, new PeriodicChestGood(24 * 60 * 60, ChestId)),
                     Good(AdsChestGoodId, ShopGood.Types.Type.ADS_CHEST, AdsChestGood.Ext, new AdsChestGood(ChestId, 2, 60, Amounts(10, 0, 0), "ads_chest")) }),
                 trophySettings: new TrophySettings(),

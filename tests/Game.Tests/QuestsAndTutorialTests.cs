@@ -136,5 +136,26 @@ namespace Game.Tests
             Object.Destroy(unit.gameObject);
             Object.Destroy(room.gameObject);
         }
+        [Fact]
+        public void AnOfferBoughtElsewhereComesAsNewsWhoseRewardsAreCollected()
+        {
+            _game.Deliver(() => _game.Server.State.PurchaseOffer(SettingsPackage.OfferId));
+            SimpleDialog popup = null;
+            _game.RunUntil(() => Main.Instance.GuiManager.TryPerformActionOnActiveDialog<SimpleDialog>(shown => popup = shown), "the purchase popup");
+            popup.transform.Find("okButton").GetComponent<UnityEngine.UI.Button>().onClick.Invoke();
+            _game.RunUntil(() => Main.Instance.GuiManager.HasDialog<NewsDialog>(), "the news");
+
+            var message = Main.Instance.Session.NewsAggregator.Messages.OfType<Sh.Offers.OfferNewsMessage>().Single();
+            Assert.Equal(Localization.Get("LID.Offers.Gold.Title"), message.LocalizedHeader);
+            Assert.Equal(SettingsPackage.OfferRewards, message.Rewards);
+            Assert.True(message.ShouldBeDisplayedInAdvancedContent() && message.IsValuable());
+            int gold = Sh.Game.Instance.Location.OurResources.Current[Sh.Settings.ResourceType.GOLD];
+
+            _game.Deliver(() => message.CollectRewards());
+            Assert.Equal(gold + 100, Sh.Game.Instance.Location.OurResources.Current[Sh.Settings.ResourceType.GOLD]);
+            Assert.Empty(_game.Server.State.PurchasedOffers);
+            message.SetWasRead();
+            Assert.False(message.IsValuable());
+        }
     }
 }

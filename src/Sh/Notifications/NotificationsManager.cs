@@ -1,3 +1,4 @@
+using Sh.ServerInteraction;
 using Sh.UnityUI.Dialogs.News;
 
 namespace Sh.Notifications
@@ -12,6 +13,17 @@ namespace Sh.Notifications
 		public NotificationsManager(CustomNewsAggregator newsAggregator)
 		{
 			this._newsAggregator = newsAggregator;
+		}
+
+		/// <summary>
+		/// A notification the server sent: an offer's purchase goes to the offers, which make its news.
+		/// </summary>
+		public void Process(Notification notification)
+		{
+			if (notification.GetExtension(OfferPurchasedNotification.Ext) != null)
+			{
+				Main.Instance.Session.Offers.ProcessPurchased(notification);
+			}
 		}
 
 		public void Dispose()

@@ -91,6 +91,7 @@ namespace Sh.ServerInteraction {
         RATE_ME_STATE = 28,
         QUEST_STATE = 29,
         NEW_DEFENDS = 30,
+        NOTIFICATION = 31,
       }
 
     }

@@ -49,6 +49,7 @@ namespace Sh.ServerInteraction
 			this.Add(BaseResponse.Types.Type.NEW_DEFENDS, AttackLogCommand.ProcessNewDefends);
 			this.Add(BaseResponse.Types.Type.GIFTS_STATE, response => Main.Instance.Session.GiftsManager.Init(response.GetExtension(GiftsStateResponse.Cmd)));
 			this.Add(BaseResponse.Types.Type.NEW_GIFT_WAS_DELIVERED, response => Main.Instance.Session.GiftsManager.ReceivedGift(response.GetExtension(NewGiftWasDeliveredResponse.Cmd)));
+			this.Add(BaseResponse.Types.Type.NOTIFICATION, response => Main.Instance.Session.Notifications.Process(response.GetExtension(Notification.Cmd)));
 		}
 
 		public void Add(BaseResponse.Types.Type type, Action<BaseResponse> process)

@@ -9,6 +9,8 @@ namespace Sh.ServerInteraction {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class Notification : pb::ExtendableMessageLite<Notification> {
     private static readonly Notification defaultInstance = new Notification();
+    public const int CmdFieldNumber = 902;
+    public static pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseResponse, global::Sh.ServerInteraction.Notification> Cmd;
     static Notification() {
       object.ReferenceEquals(global::Sh.ServerInteraction.Notifications.Descriptor, null);
     }

@@ -13,6 +13,7 @@ namespace Sh.ServerInteraction {
       registry.Add(global::Sh.ServerInteraction.OfferPurchasedNotification.Ext);
       registry.Add(global::Sh.ServerInteraction.PremiumReward.Ext);
       registry.Add(global::Sh.ServerInteraction.CompleteOfferRequest.Cmd);
+      registry.Add(global::Sh.ServerInteraction.Notification.Cmd);
       registry.Add(global::Sh.ServerInteraction.TrainUnitForEquipmentOfferState.Ext);
       registry.Add(global::Sh.ServerInteraction.UpgradeSettlerPotentialOfferState.Ext);
     }
@@ -26,6 +27,7 @@ namespace Sh.ServerInteraction {
       global::Sh.ServerInteraction.OfferPurchasedNotification.Ext = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.Notification, global::Sh.ServerInteraction.OfferPurchasedNotification>("Sh.ServerInteraction.OfferPurchasedNotification.ext", global::Sh.ServerInteraction.Notification.DefaultInstance, null, global::Sh.ServerInteraction.OfferPurchasedNotification.DefaultInstance, null, 17, pbd::FieldType.Message);
       global::Sh.ServerInteraction.PremiumReward.Ext = new pb::GeneratedExtensionLite<global::Sh.Settings.Reward, global::Sh.ServerInteraction.PremiumReward>("Sh.ServerInteraction.PremiumReward.ext", global::Sh.Settings.Reward.DefaultInstance, null, global::Sh.ServerInteraction.PremiumReward.DefaultInstance, null, 109, pbd::FieldType.Message);
       global::Sh.ServerInteraction.CompleteOfferRequest.Cmd = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseRequest, global::Sh.ServerInteraction.CompleteOfferRequest>("Sh.ServerInteraction.CompleteOfferRequest.cmd", global::Sh.ServerInteraction.BaseRequest.DefaultInstance, null, global::Sh.ServerInteraction.CompleteOfferRequest.DefaultInstance, null, 901, pbd::FieldType.Message);
+      global::Sh.ServerInteraction.Notification.Cmd = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseResponse, global::Sh.ServerInteraction.Notification>("Sh.ServerInteraction.Notification.cmd", global::Sh.ServerInteraction.BaseResponse.DefaultInstance, null, global::Sh.ServerInteraction.Notification.DefaultInstance, null, 902, pbd::FieldType.Message);
       global::Sh.ServerInteraction.TrainUnitForEquipmentOfferState.Ext = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.OfferState, global::Sh.ServerInteraction.TrainUnitForEquipmentOfferState>("Sh.ServerInteraction.TrainUnitForEquipmentOfferState.ext", global::Sh.ServerInteraction.OfferState.DefaultInstance, null, global::Sh.ServerInteraction.TrainUnitForEquipmentOfferState.DefaultInstance, null, 100, pbd::FieldType.Message);
       global::Sh.ServerInteraction.UpgradeSettlerPotentialOfferState.Ext = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.OfferState, global::Sh.ServerInteraction.UpgradeSettlerPotentialOfferState>("Sh.ServerInteraction.UpgradeSettlerPotentialOfferState.ext", global::Sh.ServerInteraction.OfferState.DefaultInstance, null, global::Sh.ServerInteraction.UpgradeSettlerPotentialOfferState.DefaultInstance, null, 101, pbd::FieldType.Message);
     }

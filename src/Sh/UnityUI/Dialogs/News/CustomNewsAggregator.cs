@@ -10,6 +10,11 @@ namespace Sh.UnityUI.Dialogs.News
 	{
 		private readonly List<INewsMessage> _messages = new List<INewsMessage>();
 
+		public IEnumerable<INewsMessage> Messages
+		{
+			get { return _messages; }
+		}
+
 		/// <summary>
 		/// The same message object is kept once.
 		/// </summary>
