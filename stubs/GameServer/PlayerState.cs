@@ -57,7 +57,8 @@ namespace ServerStandIn
         /// <summary>The offer is bought (as on another device): its purchase notification is pushed.</summary>
         public void PurchaseOffer(int offerId)
         {
-            int id = PurchasedOffers.Count + 1;
+            // Notification ids are unique over time, as the client keeps what it saw by id.
+            int id = (int)(DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() % 1000000000);
             PurchasedOffers[id] = offerId;
             Notification notification = new Notification(id, (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds());
             notification.SetExtension(OfferPurchasedNotification.Ext, new OfferPurchasedNotification(new OfferState(offerId, notification.OperationTime + 3600, SettingsPackage.OfferRewards, new Sh.Settings.SkusInfo("gold.pack", "gold.pack", 1.99f)), "payment" + id));
