@@ -45,8 +45,31 @@ namespace ServerStandIn
             }
             Rooms[3].SetExtension(WorkshopRoomEntry.Ext, new WorkshopRoomEntry());
             PortalEnd = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 2 * 3600;
+            Achievements = new List<AchievementEntry> { new AchievementEntry(1, 2, 20), new AchievementEntry(2, 1, 3) };
             ChapterQuests = new Dictionary<int, int> { { SettingsPackage.FinishedQuestId, 1 }, { SettingsPackage.OpenQuestId, 0 } };
         }
+
+        /// <summary>Responses the server sends unasked with its next answer.</summary>
+        public List<BaseResponse> Pushes { get; } = new List<BaseResponse>();
+
+        /// <summary>Purchased offers whose notifications the client has not applied yet, by notification id.</summary>
+        public Dictionary<int, int> PurchasedOffers { get; } = new Dictionary<int, int>();
+
+        /// <summary>The offer is bought (as on another device): its purchase notification is pushed.</summary>
+        public void PurchaseOffer(int offerId)
+        {
+            // Notification ids are unique over time, as the client keeps what it saw by id.
+            int id = (int)(DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() % 1000000000);
+            PurchasedOffers[id] = offerId;
+            Notification notification = new Notification(id, (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds());
+            notification.SetExtension(OfferPurchasedNotification.Ext, new OfferPurchasedNotification(new OfferState(offerId, notification.OperationTime + 3600, SettingsPackage.OfferRewards, new Sh.Settings.SkusInfo("gold.pack", "gold.pack", 1.99f)), "payment" + id));
+            BaseResponse push = new BaseResponse(BaseResponse.Types.Type.NOTIFICATION);
+            push.SetExtension(Notification.Cmd, notification);
+            Pushes.Add(push);
+        }
+
+        /// <summary>The player's achievement levels and progress.</summary>
+        public List<AchievementEntry> Achievements { get; private set; }
 
         /// <summary>The unclaimed quests of the current chapter: progress by quest id (each task's limit is 1).</summary>
         public Dictionary<int, int> ChapterQuests { get; private set; }

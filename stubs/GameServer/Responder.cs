@@ -31,11 +31,16 @@ namespace ServerStandIn
         {
             lock (_state)
             {
-                if (request.Type == RequestType.COMMANDS_PACK)
+                BaseResponse answer = request.Type == RequestType.COMMANDS_PACK ? AnswerPack(request) : AnswerSingle(request);
+                if (_state.Pushes.Count == 0)
                 {
-                    return AnswerPack(request);
+                    return answer;
                 }
-                return AnswerSingle(request);
+                // Pushed responses (numbered 0) follow the answer in a pack.
+                List<BaseResponse> responses = new List<BaseResponse> { answer };
+                responses.AddRange(_state.Pushes);
+                _state.Pushes.Clear();
+                return Extended(ResponseType.COMMANDS_PACK, request.Number, CommandsPackResponse.Cmd, new CommandsPackResponse(responses));
             }
         }
 
@@ -90,7 +95,7 @@ namespace ServerStandIn
                     return Plain(ResponseType.STATUS, number);
                 case RequestType.AUTHORIZE:
                     _state.SessionId = Guid.NewGuid().ToString("N");
-                    return Extended(ResponseType.STATUS, number, AuthorizationResponse.Cmd, new AuthorizationResponse(_state.CharacterId, _state.CharacterName, _state.SessionId, ByteString.CopyFrom(SettingsPackage.Build().ToByteArray()), _state.Rooms, _state.Features, _state.Amounts(), _state.Offers));
+                    return Extended(ResponseType.STATUS, number, AuthorizationResponse.Cmd, new AuthorizationResponse(_state.CharacterId, _state.CharacterName, _state.SessionId, ByteString.CopyFrom(SettingsPackage.Build().ToByteArray()), _state.Rooms, _state.Features, _state.Amounts(), _state.Offers, new AchievementContainer(_state.Achievements)));
                 case RequestType.SET_CHARACTER_NAME:
                     return SetCharacterName(request);
                 case RequestType.SET_UNIT_NAME:
@@ -184,6 +189,8 @@ namespace ServerStandIn
                     return Plain(_state.RateMe != null ? ResponseType.STATUS : ResponseType.ERROR, number);
                 case RequestType.SET_CLAN_MESSAGE_OF_THE_DAY:
                     return SetMessageOfTheDay(request);
+                case RequestType.APPLY_NOTIFICATION:
+                    return Plain(_state.PurchasedOffers.Remove(request.GetExtension(ApplyNotificationRequest.Cmd).NotificationId) ? ResponseType.STATUS : ResponseType.ERROR, number);
                 default:
                     return Plain(ResponseType.ERROR, number);
             }

@@ -1,6 +1,7 @@
 // The game server stand-in: the settings package it sends with the authorization, in its plainest working form
 // (a few resources, rooms, travel zones and points, rewards, equipment and abilities), built from the game's own
 // settings messages.
+using System;
 using System.Collections.Generic;
 using Sh.Settings;
 using Welrevel.Settings;
@@ -51,6 +52,8 @@ namespace ServerStandIn
         public static readonly Reward[] QuestRewards = { Gold(10) };
         public const int InvasionId = 1;
         public const string SeasonEventName = "LID.SeasonEvents.Winter";
+        public const int OfferId = 1;
+        public static readonly Reward[] OfferRewards = { Gold(100) };
 
         public static Settings Build()
         {
@@ -76,6 +79,7 @@ namespace ServerStandIn
                 chests: new[] { new Chest(ChestId, "LID.Chests.Wooden", "wooden", null, ChestRewardPackId), new Chest(PremiumChestId, "LID.Chests.Royal", "royal", null, PremiumChestId) },
                 rewardPacks: new[] { new ReusableRewardPack(ChestRewardPackId, new RewardPack(new[] { new RewardElement(Gold(50)) })),
                     new ReusableRewardPack(PremiumChestId, new RewardPack(new[] { new RewardElement(Gold(50)), new RewardElement(ResourceReward(ResourceType.FOOD, 30), restriction: new Welrevel.Settings.Restriction()) })) },
+                achievements: new[] { Achievement(1, 10, 20), Achievement(2, 5, 10) },
                 locationBounds: new LocationBounds(-50f, 50f, -50f, 50f),
                 battleSettings: new BattleSettings(defaultBattleDuration: 90f),
                 defences: new DefencesSettings(),
@@ -85,7 +89,7 @@ namespace ServerStandIn
                 clanEmblemsAndColors: new ClanEmblemsAndColors(new[] { new ClanEmblemBack(1, "clanBack1", 1) }, new[] { new ClanColor(1, "#C03020") }),
                 locales: new[] { new Locale(1, "LID.Locales.English") },
                 portal: new Portal(new Portal.Types.Shop(new[] { new Portal.Types.ShopCategory("LID.Portal.Shop", new[] { ShopGoods[2] }) })),
-                offers: new OffersSettings(new[] { new Offer(OfferWithNewsId, display: new OfferDisplay(new NewsMessage("LID.Offers.Starter", "LID.Offers.Starter.Text", "starter"))) }),
+                offers: new OffersSettings(new[] { new Offer(OfferWithNewsId, display: new OfferDisplay(new NewsMessage("LID.Offers.Starter", "LID.Offers.Starter.Text", "starter"))), new Sh.Settings.Offer(OfferId, display: new OfferDisplay(new NewsMessage("LID.Offers.Gold.Title", "LID.Offers.Gold.Description", "gold_pack"))) }),
                 shop: new Shop(null, new[] { ShopGoods[0], ShopGoods[1], Good(PeriodicChestGoodId, ShopGood.Types.Type.PERIODIC_CHEST_GOOD, PeriodicChestGood.Ext, new PeriodicChestGood(24 * 60 * 60, ChestId)),
                     Good(AdsChestGoodId, ShopGood.Types.Type.ADS_CHEST, AdsChestGood.Ext, new AdsChestGood(ChestId, 2, 60, Amounts(10, 0, 0), "ads_chest")),
                     Premium(new PremiumGood(1, PremiumFor("premium.week", 7), PremiumFor("premium.month", 30), icon: "premium")) }),
@@ -151,6 +155,12 @@ namespace ServerStandIn
         private static GlobalClanSettings.Types.ClanRoleDefinition Role(ClanMemberRole role, bool leads)
         {
             return new GlobalClanSettings.Types.ClanRoleDefinition(role, leads, "LID.Clans.Role." + role, role != ClanMemberRole.SOLDIER, leads, leads, leads, leads);
+        }
+
+        /// <summary>An achievement whose levels end at the given limits.</summary>
+        private static Sh.Settings.Achievement Achievement(int id, params int[] limits)
+        {
+            return new Sh.Settings.Achievement(id, Array.ConvertAll(limits, limit => new Sh.Settings.Achievement.Types.AchievementLevel(limit)));
         }
 
         private static Resources Amounts(int gold, int food, int diamonds)

@@ -3,7 +3,10 @@ using ServerStandIn;
 using Sh;
 using Sh.Quests;
 using Sh.ServerInteraction;
+using Sh.Tutorial;
 using Sh.UnityUI;
+using Sh.UnityUI.Dialogs;
+using Sh.UnityUI.Dialogs.Achievements;
 using Sh.UnityUI.GuiSystem;
 using UnityEngine;
 using Object = UnityEngine.Object;
@@ -66,6 +69,94 @@ namespace Game.Tests
             _game.RunUntil(() => animation == null, "the animation's end");
             Assert.Equal(1, parent.transform.childCount);
             Object.Destroy(parent);
+        }
+        [Fact]
+        public void OurAchievementsComeWithTheAuthorizationAndOpenFromTheMainScreen()
+        {
+            var profile = new OurNormalLocationProfileAchievementsData();
+            Assert.Equal(3, profile.CurrentProgress);
+            Assert.Equal(4, profile.TotalProgress);
+            Assert.Equal(new[] { 20, 3 }, AchievementsContainer.CreateForOurLocation().AchievementList.Select(a => a.Entry.Progress));
+
+            Sh.Game.Instance.GetMainScreen().GetContextButton(ButtonType.Achievements).Value.button.onClick.Invoke();
+            _game.RunUntil(() => Main.Instance.GuiManager.HasDialog<AchievementDialog>(), "the achievements dialog");
+        }
+        [Fact]
+        public void AVisitedLocationsAchievementsCountTheLevelsItsEntriesReached()
+        {
+            // The first achievement's second level is at its limit; the second's first is not.
+            var profile = new VisitLocationProfileAchievementsData(new AchievementContainer(new[] { new AchievementEntry(1, 2, 20), new AchievementEntry(2, 1, 3) }).AchievementsList);
+            Assert.Equal(2, profile.CurrentProgress);
+            Assert.Equal(4, profile.TotalProgress);
+            profile.OpenAchievementsDialog();
+            _game.RunUntil(() => Main.Instance.GuiManager.HasDialog<AchievementDialog>(), "the achievements dialog");
+        }
+        [Fact]
+        public void ATutorialStepShowsTheViewWithTheArrowOnItsUnitAndItsEndHidesIt()
+        {
+            // The location scene's camera.
+            var camera = new GameObject("Main Camera", typeof(Camera)) { tag = "MainCamera" };
+            var unit = new GameObject("Lisa").AddComponent<Sh.Units.Unit>();
+            unit.Init(new UnitEntry(id: 7), null);
+            unit.transform.position = new Vector3(1, 2, 0);
+            Sh.Game.Instance.Location.Units.Add(unit);
+            var step = TutorialStepBuilder.Create().AddActionShowArrowOnUnit(unit.Id).Build();
+            Main.Instance.Session.Tutorial.ScheduleSubtutorial(step);
+            var view = Main.Instance.GuiManager.TutorialGui.GetTutorialView();
+            var arrow = view.GetComponentsInChildren<RectTransform>(true).Single(t => t.name == "arrow");
+            _game.RunUntil(() => arrow.gameObject.activeSelf, "the arrow");
+            Vector3 head = Camera.main.WorldToScreenPoint(unit.GetHeadPos());
+            Assert.Equal(new Vector2(head.x, head.y), (Vector2)arrow.position);
+
+            step.Finish();
+            Assert.Null(Main.Instance.GuiManager.TutorialGui.GetTutorialView());
+            Assert.True(view == null || !view.gameObject.activeSelf);
+            Object.Destroy(unit.gameObject);
+            Object.Destroy(camera);
+        }
+        [Fact]
+        public void TheTutorialFingerSlidesFromTheUnitToTheRoomUntilTheHintStops()
+        {
+            var unit = new GameObject("Lisa").AddComponent<Sh.Units.Unit>();
+            var room = new GameObject("Workshop").AddComponent<Sh.Rooms.RoomBase>();
+            room.InitWithRoomProto(DataHelper.GetRoom(SettingsPackage.WorkshopRoomId, 1, 1));
+            room.transform.position = new Vector3(5, 0, 0);
+            var view = Main.Instance.GuiManager.TutorialGui.ShowTutorialView();
+
+            view.ShowDragAndDropEffect(unit, room);
+            var finger = Object.FindObjectOfType<TutorialFinger>();
+            Assert.Equal(new Vector3(0.1f, 1f, 0), finger.transform.position);
+            // The finger starts to slide once its drag_start clip has played.
+            _game.RunUntil(() => finger.transform.position.x > 0.2f, "the finger's slide");
+            _game.RunUntil(() => ((Vector2)(finger.transform.position - room.GetCenter())).magnitude < 0.1f, "the finger at the room");
+
+            view.StopDragAndDropEffect();
+            EngineLoop.RunFrame(0.1f);
+            Assert.True(finger == null);
+            Main.Instance.GuiManager.TutorialGui.StopTutorialView();
+            Object.Destroy(unit.gameObject);
+            Object.Destroy(room.gameObject);
+        }
+        [Fact]
+        public void AnOfferBoughtElsewhereComesAsNewsWhoseRewardsAreCollected()
+        {
+            _game.Deliver(() => _game.Server.State.PurchaseOffer(SettingsPackage.OfferId));
+            SimpleDialog popup = null;
+            _game.RunUntil(() => Main.Instance.GuiManager.TryPerformActionOnActiveDialog<SimpleDialog>(shown => popup = shown), "the purchase popup");
+            popup.transform.Find("okButton").GetComponent<UnityEngine.UI.Button>().onClick.Invoke();
+            _game.RunUntil(() => Main.Instance.GuiManager.HasDialog<NewsDialog>(), "the news");
+
+            var message = Main.Instance.Session.NewsAggregator.Messages.OfType<Sh.Offers.OfferNewsMessage>().Single();
+            Assert.Equal(Localization.Get("LID.Offers.Gold.Title"), message.LocalizedHeader);
+            Assert.Equal(SettingsPackage.OfferRewards, message.Rewards);
+            Assert.True(message.ShouldBeDisplayedInAdvancedContent() && message.IsValuable());
+            int gold = Sh.Game.Instance.Location.OurResources.Current[Sh.Settings.ResourceType.GOLD];
+
+            _game.Deliver(() => message.CollectRewards());
+            Assert.Equal(gold + 100, Sh.Game.Instance.Location.OurResources.Current[Sh.Settings.ResourceType.GOLD]);
+            Assert.Empty(_game.Server.State.PurchasedOffers);
+            message.SetWasRead();
+            Assert.False(message.IsValuable());
         }
     }
 }

@@ -24,6 +24,7 @@ namespace Sh.ServerInteraction {
     private sco::ReadOnlyCollection<global::Sh.ServerInteraction.LocationFeatureState> features_;
     private global::Sh.Settings.Resources resources_;
     private sco::ReadOnlyCollection<global::Sh.ServerInteraction.OfferState> offers_;
+    private global::Sh.ServerInteraction.AchievementContainer achievements_;
 
     private AuthorizationResponse() {
       rooms_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.RoomEntry>();
@@ -39,7 +40,8 @@ namespace Sh.ServerInteraction {
         scg::IList<global::Sh.ServerInteraction.RoomEntry> rooms = null,
         scg::IList<global::Sh.ServerInteraction.LocationFeatureState> features = null,
         global::Sh.Settings.Resources resources = null,
-        scg::IList<global::Sh.ServerInteraction.OfferState> offers = null) {
+        scg::IList<global::Sh.ServerInteraction.OfferState> offers = null,
+        global::Sh.ServerInteraction.AchievementContainer achievements = null) {
       this.characterId_ = characterId;
       this.name_ = name;
       this.sessionId_ = sessionId;
@@ -48,6 +50,7 @@ namespace Sh.ServerInteraction {
       this.features_ = features == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.LocationFeatureState>() : new sco::ReadOnlyCollection<global::Sh.ServerInteraction.LocationFeatureState>(features);
       this.resources_ = resources;
       this.offers_ = offers == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.OfferState>() : new sco::ReadOnlyCollection<global::Sh.ServerInteraction.OfferState>(offers);
+      this.achievements_ = achievements;
     }
 
     public AuthorizationResponse(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -72,6 +75,7 @@ namespace Sh.ServerInteraction {
           case 50: { features_ = input.ReadMessageArray<global::Sh.ServerInteraction.LocationFeatureState>(tag, global::Sh.ServerInteraction.LocationFeatureState.DefaultInstance, extensionRegistry); break; }
           case 58: { resources_ = input.ReadMessage<global::Sh.Settings.Resources>(global::Sh.Settings.Resources.DefaultInstance, extensionRegistry); break; }
           case 66: { offers_ = input.ReadMessageArray<global::Sh.ServerInteraction.OfferState>(tag, global::Sh.ServerInteraction.OfferState.DefaultInstance, extensionRegistry); break; }
+          case 74: { achievements_ = input.ReadMessage<global::Sh.ServerInteraction.AchievementContainer>(global::Sh.ServerInteraction.AchievementContainer.DefaultInstance, extensionRegistry); break; }
         }
       }
       if (rooms_ == null) {
@@ -102,6 +106,8 @@ namespace Sh.ServerInteraction {
     public bool HasResources { get { return resources_ != null; } }
     public global::Sh.Settings.Resources Resources { get { return resources_; } }
     public sco::ReadOnlyCollection<global::Sh.ServerInteraction.OfferState> OffersList { get { return offers_; } }
+    public bool HasAchievements { get { return achievements_ != null; } }
+    public global::Sh.ServerInteraction.AchievementContainer Achievements { get { return achievements_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       output.WriteInt32(1, characterId_);
@@ -112,6 +118,7 @@ namespace Sh.ServerInteraction {
       if (features_.Count > 0) { output.WriteMessageArray(6, features_); }
       if (resources_ != null) { output.WriteMessage(7, resources_); }
       if (offers_.Count > 0) { output.WriteMessageArray(8, offers_); }
+      if (achievements_ != null) { output.WriteMessage(9, achievements_); }
     }
 
     public override int SerializedSize { get { return CalcSerializedSize(); } }
@@ -126,6 +133,7 @@ namespace Sh.ServerInteraction {
       foreach (global::Sh.ServerInteraction.LocationFeatureState element in features_) { size += pb::CodedOutputStream.ComputeMessageSize(6, element); }
       if (resources_ != null) { size += pb::CodedOutputStream.ComputeMessageSize(7, resources_); }
       foreach (global::Sh.ServerInteraction.OfferState element in offers_) { size += pb::CodedOutputStream.ComputeMessageSize(8, element); }
+      if (achievements_ != null) { size += pb::CodedOutputStream.ComputeMessageSize(9, achievements_); }
       return size;
     }
 
@@ -139,6 +147,7 @@ namespace Sh.ServerInteraction {
       if (!object.Equals(sessionId_, other.sessionId_)) return false;
       if (!object.Equals(settings_, other.settings_)) return false;
       if (!object.Equals(resources_, other.resources_)) return false;
+      if (!object.Equals(achievements_, other.achievements_)) return false;
       return true;
     }
 
@@ -151,6 +160,7 @@ namespace Sh.ServerInteraction {
       PrintField("features", features_, writer);
       PrintField("resources", resources_ != null, resources_, writer);
       PrintField("offers", offers_, writer);
+      PrintField("achievements", achievements_ != null, achievements_, writer);
     }
   }
 }
