@@ -37,8 +37,16 @@ namespace Game.Tests
             damage.SetExtension(ChangeHealthAbility.Ext, new ChangeHealthAbility());
             Ability heal = new Ability(12, AbilityType.CHANGE_HEALTH, useChance: 1f, cooldown: 9f, targetSettings: new[] { Targets(TargetTypeTeam.TEAMMATES) });
             heal.SetExtension(ChangeHealthAbility.Ext, new ChangeHealthAbility());
-            Sh.Settings.Settings abilities = new Sh.Settings.Settings(abilities: new[] { attack, buff, damage, heal,
-                new Ability(13, AbilityType.DISABLE, useChance: 1f, cooldown: 9f, targetSettings: new[] { Targets(TargetTypeTeam.ENEMY) }) });
+            Ability shield = Cast(15, AbilityType.SHIELD, TargetTypeTeam.TEAMMATES);
+            shield.SetExtension(ShieldAbility.Ext, new ShieldAbility(shieldDuration: 5f));
+            Ability teleport = Cast(17, AbilityType.TELEPORT, TargetTypeTeam.TEAMMATES);
+            teleport.SetExtension(TeleportAbility.Ext, new TeleportAbility(teleportDuration: 5f));
+            Ability revive = new Ability(24, AbilityType.REVIVE, useChance: 1f, cooldown: 9f, targetSettings: new[] { new TargetSettings(TargetType.DEAD, TargetTypeTeam.TEAMMATES) });
+            revive.SetExtension(ReviveAbility.Ext, new ReviveAbility(reviveDuration: 0.5f));
+            Sh.Settings.Settings abilities = new Sh.Settings.Settings(abilities: new[] { attack, buff, damage, heal, Cast(13, AbilityType.DISABLE, TargetTypeTeam.ENEMY), shield,
+                Cast(16, AbilityType.SILENCE, TargetTypeTeam.ENEMY), teleport, Cast(18, AbilityType.CHANGE_ATTACK_TARGET, TargetTypeTeam.ENEMY), Cast(19, AbilityType.INVERT_UNIT_SIDE, TargetTypeTeam.ENEMY),
+                Cast(20, AbilityType.REVIVE_BAN, TargetTypeTeam.ENEMY, 5f), Cast(21, AbilityType.FATAL_BONDS, TargetTypeTeam.ENEMY), Cast(22, AbilityType.EMPTY, TargetTypeTeam.TEAMMATES, 5f),
+                Cast(23, AbilityType.STOP_EFFECTS, TargetTypeTeam.ENEMY), revive, Cast(25, AbilityType.SUMMON, TargetTypeTeam.TEAMMATES) });
             DataHelper.LoadSettings(SettingsPackage.Build().ToByteArray().Concat(abilities.ToByteArray()).ToArray());
         }
 
@@ -66,6 +74,15 @@ namespace Game.Tests
         [InlineData(12, true)]
         [InlineData(13, false)]
         [InlineData(14, true)]
+        [InlineData(15, true)]
+        [InlineData(16, false)]
+        [InlineData(17, true)]
+        [InlineData(18, false)]
+        [InlineData(19, false)]
+        [InlineData(20, false)]
+        [InlineData(21, false)]
+        [InlineData(22, true)]
+        [InlineData(23, false)]
         public void AbilityActsOnTheNearestUnitOfItsTeam(int abilityId, bool onTeammate)
         {
             BattleCalculator battle = new BattleCalculator(DataHelper.BattleDataProvider, _events, 7, null, null);
@@ -73,6 +90,10 @@ namespace Game.Tests
             entry.SetExtension(ChangeHealthAbilityEntry.Ext, new ChangeHealthAbilityEntry(new[] { new DamageValueModifier(DamageType.MAGICAL, new ValueModifier(absolute: 30)) }, new ValueModifier(absolute: 30)));
             entry.SetExtension(DisableAbilityEntry.Ext, new DisableAbilityEntry(5f));
             entry.SetExtension(BuffAbilityEntry.Ext, new BuffAbilityEntry(new[] { new StatValueModifier(UnitStat.PHYSICAL_ARMOR, new ValueModifier(absolute: 5)) }));
+            entry.SetExtension(ShieldAbilityEntry.Ext, new ShieldAbilityEntry(new[] { new DamageValueModifier(DamageType.PHYSICAL, new ValueModifier(absolute: 30)) }));
+            entry.SetExtension(SilenceAbilityEntry.Ext, new SilenceAbilityEntry(5f));
+            entry.SetExtension(ChangeAttackTargetAbilityEntry.Ext, new ChangeAttackTargetAbilityEntry(5f));
+            entry.SetExtension(InvertUnitSideAbilityEntry.Ext, new InvertUnitSideAbilityEntry(5f));
             Unit(battle, 1, Side.ATTACKER, 0, 100, 100, false, AttackEntry(1), new BattleObject.Types.ObjectAbility(2, null, entry));
             BattleUnit teammate = Unit(battle, 3, Side.ATTACKER, -4, 50, 100, false, AttackEntry(1));
             BattleUnit enemy = Unit(battle, 4, Side.DEFENDER, 5, 100, 100, false, AttackEntry(1));
@@ -90,7 +111,60 @@ namespace Game.Tests
                 case 12: Assert.True(target.GetCurStat(UnitStat.HEALTH) > 50); break;
                 case 13: Assert.True(target.IsDisabled()); break;
                 case 14: Assert.Equal(5, target.GetCurStat(UnitStat.PHYSICAL_ARMOR)); break;
+                case 15: Assert.Equal(10, target.Damage(enemy, enemy.GetDefaultAttackAbility(), new DamageEntry(DamageType.PHYSICAL, 40, false, true, false))); break;
+                case 17: Assert.True(target.IsTeleport()); break;
+                case 19: Assert.Equal(Side.ATTACKER, target.Side); break;
+                case 20: Assert.True(target.IsReviveBanned); break;
+                case 21: case 23: break;
+                default: Assert.Contains(target.GetEffectAbilities().Concat(target.GetPendingEffectAbilities()), effect => effect.AbilityData.Ability.Id == abilityId); break;
             }
+        }
+
+        [Fact]
+        public void ReviveRaisesADeadTeammateWithItsReviveHealth()
+        {
+            BattleCalculator battle = new BattleCalculator(DataHelper.BattleDataProvider, _events, 7, null, null);
+            AbilityEntry entry = new AbilityEntry(24);
+            entry.SetExtension(ReviveAbilityEntry.Ext, new ReviveAbilityEntry(new ValueModifier(relative: 0.5f)));
+            Unit(battle, 1, Side.ATTACKER, 0, 100, 100, false, AttackEntry(1), new BattleObject.Types.ObjectAbility(2, null, entry));
+            BattleUnit dead = Unit(battle, 3, Side.ATTACKER, -4, 100, 100, false, AttackEntry(1));
+            Unit(battle, 4, Side.DEFENDER, 5, 100, 100, false, AttackEntry(1));
+            dead.SuddenDeath(null, null, true);
+
+            for (double time = 0.1; time < 2; time += 0.1)
+            {
+                battle.Process(time);
+            }
+
+            Assert.True(dead.IsAlive());
+            Assert.Equal(50, dead.GetCurStat(UnitStat.HEALTH));
+        }
+
+        [Fact]
+        public void SummonPutsItsMobsOnTheFieldBesideTheTarget()
+        {
+            BattleCalculator battle = null;
+            battle = new BattleCalculator(DataHelper.BattleDataProvider, _events, 7, (id, summonerId, summoner, info) =>
+            {
+                BattleUnit mob = new BattleUnit(battle);
+                mob.Init(id, info.MobId, summonerId, summoner.Side, new[] { AttackEntry(1) }, 0, WeaponRole.UNKNOWN_ROLE, 10, new[] { new UnitStatValue(UnitStat.HEALTH, 10) }, new VariableDamage[0], false, false, true);
+                return mob;
+            }, null);
+            AbilityEntry entry = new AbilityEntry(25);
+            entry.SetExtension(SummonAbilityEntry.Ext, new SummonAbilityEntry(new[] { new SummonInfo(mobId: 9, mobCount: 2) }));
+            Unit(battle, 1, Side.ATTACKER, 0, 100, 100, false, AttackEntry(1), new BattleObject.Types.ObjectAbility(2, null, entry));
+            Unit(battle, 3, Side.ATTACKER, -4, 100, 100, false, AttackEntry(1));
+            Unit(battle, 4, Side.DEFENDER, 5, 100, 100, false, AttackEntry(1));
+
+            for (double time = 0.1; time < 2; time += 0.1)
+            {
+                battle.Process(time);
+            }
+
+            List<BattleUnit> mobs = battle.GetActiveBattleUnitList().Where(unit => unit.Id > 4).ToList();
+            Assert.Equal(new[] { 5, 6 }, mobs.Select(mob => mob.Id));
+            Assert.All(mobs, mob => Assert.Equal(Side.ATTACKER, mob.Side));
+            Assert.All(mobs, mob => Assert.Equal(-4, mob.CurPos.x));
         }
 
         [Theory]
@@ -108,6 +182,9 @@ namespace Game.Tests
             screen.Init(new BattleResult(result, state, new BattleChanges(new[] { gold })), units, Side.ATTACKER, null);
 
             Assert.Equal(label, Field<UnityEngine.UI.Text>(screen, "_resultLabel").text);
+            Sh.UnityUI.BaseRewardSlot[] slots = Field<UnityEngine.UI.GridLayoutGroup>(screen, "_rewardLayout").GetComponentsInChildren<Sh.UnityUI.BaseRewardSlot>(true);
+            Assert.Equal(result == BattleResultType.WIN ? new[] { (ResourceType.GOLD, 40) } : new (ResourceType, int)[0],
+                slots.SelectMany(slot => slot.GetAllRewards()).Select(reward => reward.GetExtension(ResourcesReward.Ext).Resources.ValuesList[0]).Select(value => (value.Type, value.Value)));
         }
 
         [Theory]
@@ -122,6 +199,11 @@ namespace Game.Tests
             Assert.Equal(description, Field<UnityEngine.UI.Text>(dialog, "_description").text);
             Assert.Equal(button, Field<UnityEngine.UI.Text>(dialog, "_buttonLabel").text);
             dialog.Hide(false);
+        }
+
+        private static Ability Cast(int id, AbilityType type, TargetTypeTeam team, float duration = 0f)
+        {
+            return new Ability(id, type, useChance: 1f, cooldown: 9f, duration: duration, targetSettings: new[] { Targets(team) });
         }
 
         private static TargetSettings Targets(TargetTypeTeam team)
