@@ -168,6 +168,54 @@ namespace Game.Tests
             Assert.Equal(Color.red, label.color);
         }
 
+        [Fact]
+        public void MultiImageButtonTintsEveryGraphicUnderItWithTheColourOfItsState()
+        {
+            GameObject go = new GameObject("BuyButton", typeof(RectTransform));
+            Graphic[] graphics = { Child(go, "Icon").AddComponent<Image>(), Child(go, "Label").AddComponent<Text>() };
+            Sh.UI.MultiImageButton button = go.AddComponent<Sh.UI.MultiImageButton>();
+            PointerEventData pointer = new PointerEventData(EventSystem.current);
+            List<Color> tints = new List<Color>();
+            System.Action<System.Action> tintAfter = act => { act(); tints.AddRange(graphics.Select(graphic => graphic.canvasRenderer.GetColor()).Distinct()); };
+            tintAfter(() => button.OnPointerEnter(pointer));
+            tintAfter(() => button.OnPointerDown(pointer));
+            tintAfter(() => button.interactable = false);
+            Assert.Equal(new[] { button.colors.highlightedColor, button.colors.pressedColor, button.colors.disabledColor }, tints);
+            Object.Destroy(go);
+        }
+
+        [Fact]
+        public void DraggingOneFingerOverTheLocationMovesItsCameraTheOtherWay()
+        {
+            // The location scene's camera, which the scene hands to the touch handler.
+            GameObject camera = new GameObject("Main Camera", typeof(Camera)) { tag = "MainCamera" };
+            LocationTouchHandler touch = Sh.Game.Instance.TouchHandler;
+            typeof(LocationTouchHandler).GetField("_gameCamera", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(touch, camera.GetComponent<Camera>());
+            System.Func<float, PointerEventData> finger = x => new PointerEventData(EventSystem.current) { pointerId = 1, position = new Vector2(x, 100) };
+            touch.OnPointerDown(finger(100));
+            touch.OnDrag(finger(100));
+            touch.OnDrag(finger(200));
+            Assert.Equal(new Vector2(-1000f / Screen.height, 0), (Vector2)camera.transform.position);
+            touch.OnPointerUp(finger(200));
+            Object.Destroy(camera);
+        }
+
+        [Fact]
+        public void ActivatedSkinHidesAndShowsTheObjectsItsToggleProviderLists()
+        {
+            GameObject root = new GameObject("Skinned", typeof(RectTransform));
+            BaseSkin skin = root.AddComponent<BaseSkin>();
+            ToggleGameObjectsSkinProvider<BaseSkin> provider = root.AddComponent<ToggleGameObjectsSkinProvider<BaseSkin>>();
+            GameObject plain = Child(root, "Plain"), festive = Child(root, "Festive");
+            festive.SetActive(false);
+            foreach ((string list, GameObject go) in new[] { ("_gameObjectsToHide", plain), ("_gameObjectsToShow", festive) })
+                typeof(ToggleGameObjectsSkinProvider<BaseSkin>).GetField(list, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(provider, new List<GameObject> { go });
+            EngineLoop.RunFrame(0.1f);
+            skin.Activate();
+            Assert.Equal((false, true), (plain.activeSelf, festive.activeSelf));
+            Object.Destroy(root);
+        }
+
         private static GameObject Child(GameObject parent, string name)
         {
             GameObject child = new GameObject(name, typeof(RectTransform));

@@ -12,7 +12,7 @@ namespace UnityEngine.UI
         private bool m_RaycastTarget = true;
         [SerializeField]
         private Material m_Material;
-        private Color m_CrossFadeColor = Color.white;
+        private readonly CanvasRenderer m_CanvasRenderer = new CanvasRenderer();
 
         public virtual Color color
         {
@@ -49,20 +49,22 @@ namespace UnityEngine.UI
             get { return GetComponentInParent<Canvas>(); }
         }
 
-        /// <summary>The tint a cross-fade has set (it ends at once here), times the alpha.</summary>
-        internal Color crossFadeColor
+        /// <summary>Holds the tint a cross-fade has set, times the alpha.</summary>
+        public CanvasRenderer canvasRenderer
         {
-            get { return m_CrossFadeColor; }
+            get { return m_CanvasRenderer; }
         }
 
         public virtual void CrossFadeColor(Color targetColor, float duration, bool ignoreTimeScale, bool useAlpha)
         {
-            m_CrossFadeColor = useAlpha ? targetColor : new Color(targetColor.r, targetColor.g, targetColor.b, m_CrossFadeColor.a);
+            Color current = m_CanvasRenderer.GetColor();
+            m_CanvasRenderer.SetColor(useAlpha ? targetColor : new Color(targetColor.r, targetColor.g, targetColor.b, current.a));
         }
 
         public virtual void CrossFadeAlpha(float alpha, float duration, bool ignoreTimeScale)
         {
-            m_CrossFadeColor = new Color(m_CrossFadeColor.r, m_CrossFadeColor.g, m_CrossFadeColor.b, alpha);
+            Color current = m_CanvasRenderer.GetColor();
+            m_CanvasRenderer.SetColor(new Color(current.r, current.g, current.b, alpha));
         }
 
         public virtual void SetAllDirty()
