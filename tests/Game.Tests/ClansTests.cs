@@ -11,6 +11,9 @@ using Sh.Clans.Events;
 using Sh.ServerInteraction;
 using Sh.UnityUI;
 using Sh.UnityUI.Dialogs.Clans;
+using Sh.UnityUI.Dialogs.ClanWars.ClanWarResult;
+using Sh.UnityUI.Dialogs.News.CustomNews;
+using Scripts.UnityUI.Dialogs.AdminMessages;
 using Sh.UnityUI.ProgressBars;
 using Sh.Rooms;
 using Scripts.UnityUI.Dialogs;
@@ -296,6 +299,68 @@ namespace Game.Tests
             _game.Deliver(() => point.UpdateIfDirty(null));
             Assert.Equal(1, received);
             Assert.DoesNotContain(_game.Requests.Skip(before), request => request.Type == BaseRequest.Types.Type.GET_CLAN_WAR_SQUADS_IN_POINT);
+        }
+
+        [Fact]
+        public void DistributedClanCraftPiecesShowInTheResourceInfoDialogAndShareToTheClanChat()
+        {
+            RandomResourcesInfoDialog dialog = Main.Instance.GuiManager.ShowDialog<RandomResourcesInfoDialog>();
+            dialog.Init(new DistributeClanCraftPiecesInfoProvider(2, 3));
+
+            Assert.Equal(Localization.Get("LID.CraftPieces.Luck"), Field<Text>(dialog, "_resourcesNameLabel").text);
+            Assert.Equal("3", Field<Text>(dialog, "_resourcesValueLabel").text);
+            Assert.Equal(RarityColors.InventoryItem[Sh.Settings.Rarity.COMMON], Field<Image>(dialog, "_backgroundImage").color);
+            dialog.OnShareClick();
+            Assert.True(Main.Instance.GuiManager.HasDialog<Sh.UnityUI.Dialogs.ShareToChat.ShareToChatDialog>());
+            Main.Instance.GuiManager.CloseActiveDialogs();
+        }
+
+        private T NewsOfNotification<T>(System.Action<Notification> extend) where T : Sh.News.INewsMessage
+        {
+            Notification notification = new Notification((int)(System.DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() % 1000000000));
+            extend(notification);
+            BaseResponse push = new BaseResponse(BaseResponse.Types.Type.NOTIFICATION);
+            push.SetExtension(Notification.Cmd, notification);
+            _game.Deliver(() => _game.Server.State.Pushes.Add(push));
+            T message = default(T);
+            _game.RunUntil(() => (message = Main.Instance.Session.NewsAggregator.Messages.OfType<T>().FirstOrDefault()) != null, typeof(T).Name);
+            return message;
+        }
+
+        [Fact]
+        public void AClanWarResultNotificationBecomesNewsShowingThePlacesAndRewards()
+        {
+            ClanWarScoresResult scores = new ClanWarScoresResult(new[] {
+                new ClanWarScoresResult.Types.ClanScore(2, new ClanInfo(2, "Bears"), 300), new ClanWarScoresResult.Types.ClanScore(1, new ClanInfo(1, "Wolves"), 500) });
+            ClanWarResultNewsMessage message = NewsOfNotification<ClanWarResultNewsMessage>(n => n.SetExtension(ClanWarResultNotification.Ext,
+                new ClanWarResultNotification(7, scores, true, ServerStandIn.SettingsPackage.QuestRewards)));
+            ClanWarResultNewsMessageContent content = Object.Instantiate(Prefab<ClanWarResultNewsMessageContent>());
+
+            content.Refresh(message, null);
+
+            Assert.Equal(Localization.Get("LID.ClanWarResult.News.Header"), Field<Text>(content, "_headerText").text);
+            Assert.True(Field<Text>(content, "_winAtPositionText").gameObject.activeSelf);
+            Transform rows = Field<Transform>(content, "_clanInfoItemsContainer");
+            Assert.Equal(new[] { "Wolves", "Bears" }, Enumerable.Range(0, rows.childCount).Select(i => Field<Text>(rows.GetChild(i).GetComponent<ClanWarResultClanInfoRowItem>(), "_clanName").text));
+            Assert.True(Field<NewsItemRewards>(content, "_rewards").gameObject.activeSelf);
+            Assert.Equal(ServerStandIn.SettingsPackage.QuestRewards, message.Rewards);
+            Object.Destroy(content.gameObject);
+        }
+
+        [Fact]
+        public void AClanWarChestRewardNotificationBecomesNewsShowingItsReward()
+        {
+            ClanWarRewardFromChestNewsMessage message = NewsOfNotification<ClanWarRewardFromChestNewsMessage>(n => n.SetExtension(ClanWarRewardFromChest.Ext,
+                new ClanWarRewardFromChest(ServerStandIn.SettingsPackage.QuestRewards[0])));
+            ClanWarRewardFromChestNewsMessageContent content = Object.Instantiate(Prefab<ClanWarRewardFromChestNewsMessageContent>());
+
+            content.Refresh(message, null);
+
+            Assert.Equal(Localization.Get("LID.ClanWarRewardFromChest.SubHeader"), Field<Text>(content, "_subHeaderText").text);
+            Assert.True(Field<GameObject>(content, "_lights").activeSelf);
+            Assert.Equal(1, Field<RectTransform>(content, "RewardsContainer").childCount);
+            Assert.Equal(ServerStandIn.SettingsPackage.QuestRewards[0], message.Reward);
+            Object.Destroy(content.gameObject);
         }
     }
 }

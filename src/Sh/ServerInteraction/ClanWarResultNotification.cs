@@ -9,6 +9,11 @@ namespace Sh.ServerInteraction {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class ClanWarResultNotification : pb::GeneratedMessageLite<ClanWarResultNotification> {
     private static readonly ClanWarResultNotification defaultInstance = new ClanWarResultNotification();
+    public const int ExtFieldNumber = 18;
+    public static pb::GeneratedExtensionLite<global::Sh.ServerInteraction.Notification, global::Sh.ServerInteraction.ClanWarResultNotification> Ext;
+    static ClanWarResultNotification() {
+      object.ReferenceEquals(global::Sh.ServerInteraction.Notifications.Descriptor, null);
+    }
 
     private int clanWarId_;
     private global::Sh.ServerInteraction.ClanWarScoresResult result_;

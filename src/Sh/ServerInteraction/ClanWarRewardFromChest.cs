@@ -9,6 +9,11 @@ namespace Sh.ServerInteraction {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class ClanWarRewardFromChest : pb::GeneratedMessageLite<ClanWarRewardFromChest> {
     private static readonly ClanWarRewardFromChest defaultInstance = new ClanWarRewardFromChest();
+    public const int ExtFieldNumber = 19;
+    public static pb::GeneratedExtensionLite<global::Sh.ServerInteraction.Notification, global::Sh.ServerInteraction.ClanWarRewardFromChest> Ext;
+    static ClanWarRewardFromChest() {
+      object.ReferenceEquals(global::Sh.ServerInteraction.Notifications.Descriptor, null);
+    }
 
     private global::Sh.Settings.Reward reward_;
 
