@@ -21,7 +21,7 @@ namespace ServerStandIn
 
         public PlayerState()
         {
-            Resources = new Dictionary<string, int> { { Gold, 1000 }, { Diamonds, 50 } };
+            Resources = new Dictionary<string, int> { { Gold, 1000 }, { "food", 100 }, { Diamonds, 50 } };
             Units = new Dictionary<int, Unit> { { 1, new Unit("Unit 1") }, { 2, new Unit("Unit 2") } };
             PvePoints = new List<int> { 1, 2, 3 };
             PvpOpponents = new Dictionary<int, int> { { 101, NextOpponent() }, { 102, NextOpponent() } };

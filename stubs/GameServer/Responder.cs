@@ -191,6 +191,8 @@ namespace ServerStandIn
                     return SetMessageOfTheDay(request);
                 case RequestType.APPLY_NOTIFICATION:
                     return Plain(_state.PurchasedOffers.Remove(request.GetExtension(ApplyNotificationRequest.Cmd).NotificationId) ? ResponseType.STATUS : ResponseType.ERROR, number);
+                case RequestType.GO_TO_TRAVEL_POINT:
+                    return GoToTravelPoint(request);
                 default:
                     return Plain(ResponseType.ERROR, number);
             }
@@ -414,6 +416,21 @@ namespace ServerStandIn
             }
             PvpPointInfo info = new PvpPointInfo(data.PointId, Opponent(data.PointId));
             return Extended(ResponseType.PVP_POINT_INFO, request.Number, PvpPointInfoResponse.Cmd, new PvpPointInfoResponse(info));
+        }
+
+        /// <summary>A PvE point of the travel map, for its food price, starts its battle: the player's units against the point's mob.</summary>
+        private BaseResponse GoToTravelPoint(BaseRequest request)
+        {
+            TravelPointRequest data = request.GetExtension(TravelPointRequest.Cmd);
+            Sh.Settings.TravelPoint point = data == null ? null : SettingsPackage.Build().TravelMapList.SelectMany(zone => zone.TravelPointsList).FirstOrDefault(p => p.Id == data.PointId);
+            if (point == null || !_state.PvePoints.Contains(point.Id) || !_state.TrySpend("food", point.FoodPrice))
+            {
+                return Plain(ResponseType.ERROR, request.Number);
+            }
+            List<BattleObject> objects = _state.Units.Keys.Select(id => new BattleObject(id, BattleObject.Types.Side.ATTACKER, new UnitEntry(id: id))).ToList();
+            objects.Add(new BattleObject(point.Id * 10, BattleObject.Types.Side.DEFENDER, new UnitEntry(id: point.Id * 10)));
+            BattleInitialState battle = new BattleInitialState(Sh.Settings.BattleType.PVE_BATTLE_TYPE, objects, attacker: new BattleInitialState.Types.Participant(_state.CharacterId, _state.CharacterName), travelPointId: point.Id);
+            return Extended(ResponseType.STATUS, request.Number, GoToBattleResponse.Cmd, new GoToBattleResponse(battle));
         }
 
         /// <summary>The location of the opponent on the PvP point, named by its point; an empty point cannot be scouted.</summary>

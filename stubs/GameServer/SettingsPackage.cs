@@ -100,7 +100,7 @@ namespace ServerStandIn
                 runeSettings: new RuneSettings(),
                 gemstoneSettings: new GemstoneSettings(),
                 refundSettings: new RefundSettings(),
-                crusadeSettings: new CrusadeSettings(),
+                crusadeSettings: new CrusadeSettings(maxUnitsCount: 5, minUnitsCount: 1, minThroneRoomGrade: 1),
                 crusadeBattleShop: new CrusadeBattleShopSettings(),
                 captcha: new CaptchaSettings(),
                 customizeCastleSettings: new CustomizeCastleSettings(),

@@ -15,6 +15,7 @@ using Sh.UnityUI.Screens.BattleMap;
 using Sh.UnityUI.Screens.MainScreen;
 using Sh.UnityUI.Tooltips;
 using UnityEngine;
+using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
@@ -139,8 +140,9 @@ namespace Game.Tests
             Leave();
         }
 
+        /// <summary>Crusades are on in the settings and the throne room allows them: the ship is available, its kraken offering the free run.</summary>
         [Fact]
-        public void TheGlobalMapShowsTheDefaultIslandAndADisabledCrusadeShipWithoutCrusades()
+        public void TheGlobalMapShowsTheDefaultIslandAndAnAvailableCrusadeShipWithAFreeRun()
         {
             OpenGlobalMap();
             GlobalMapView map = Sh.Game.Instance.Location.BattleMapViews.ShowGlobalMap();
@@ -148,7 +150,8 @@ namespace Game.Tests
             Assert.True(map.island.festivalIslandObjects.All(island => !island.activeSelf));
             Transform ship = map.transform.Find("Ship");
             EngineLoop.RunFrame(0.02f);
-            Assert.False(ship.Find("kraken").gameObject.activeSelf);
+            EngineLoop.RunFrame(0.02f);
+            Assert.True(ship.Find("kraken").gameObject.activeSelf);
             Assert.False(ship.Find("cannons").GetComponent<Animator>().enabled);
             Leave();
         }
@@ -177,6 +180,55 @@ namespace Game.Tests
             Assert.Contains(shown, Texts(dialog));
             dialog.OnClick();
             Assert.False(Main.Instance.GuiManager.HasDialog<PveMobDescription>());
+        }
+
+        /// <summary>The battle scene is not in the project: the way stops once it is loaded, and the test comes back as the battle's end does, by a reload.</summary>
+        [Fact]
+        public void GoOnAPvePointsTravelInfoPaysItsFoodAndLoadsTheBattleOfThePoint()
+        {
+            OpenGlobalMap();
+            Main.Instance.TravelMap.ShowZoneMapPoint(1, 2);
+            int food = _game.Server.State.Amount(Sh.Settings.ResourceType.FOOD);
+            Main.Instance.GuiManager.TryPerformActionOnActiveDialog<TravelInfoDialog>(dialog => dialog.OnGoClick());
+            _game.RunUntil(() => SceneManager.GetActiveScene().name == Sh.Battle.LoadingTasks.LoadingTasksFactory.BattleSceneName, "the battle scene");
+            Assert.Equal(2, _game.Requests.Last(request => request.Type == BaseRequest.Types.Type.GO_TO_TRAVEL_POINT).GetExtension(TravelPointRequest.Cmd).PointId);
+            Assert.Equal(food - Sh.DataHelper.GetTravelPointById(2).FoodPrice, _game.Server.State.Amount(Sh.Settings.ResourceType.FOOD));
+
+            Main.Instance.SceneController.Reload(SceneController.ReloadReason.ReturnFromBattle);
+            _game.RunUntil(() => SceneManager.GetActiveScene().name == "Location" && Sh.Game.Instance != null && Sh.Game.Instance.Location.GetState() is Sh.LocationState.MainStateDefault, "the location");
+            ReloadTravelMap();
+        }
+
+        /// <summary>The tourney zone is locked by its requirements and disabled by maintenance or switching off: either hides its fight; any other state shows it.</summary>
+        [Theory]
+        [InlineData(null, true)]
+        [InlineData(Sh.ServerInteraction.TourneyStateUnavailable.Types.Reason.TOURNEY_UNAVAILABLE_REASON_REQUIREMENTS, false)]
+        [InlineData(Sh.ServerInteraction.TourneyStateUnavailable.Types.Reason.TOURNEY_UNAVAILABLE_REASON_DISABLED, false)]
+        public void TheTourneyZoneShowsItsFightOnlyWhileTheTourneyIsOpen(Sh.ServerInteraction.TourneyStateUnavailable.Types.Reason? reason, bool open)
+        {
+            _game.Server.State.TourneyClosedFor = reason;
+            _game.Deliver(TourneyCommands.RequestState);
+            BattleMapScreen screen = OpenGlobalMap();
+            Assert.Equal(open, Sh.Game.Instance.Location.BattleMapViews.TourneyFightAnimation.activeSelf);
+            ZoneView zone = screen.GetComponentsInChildren<ZoneView>().Single(view => view.name == "TourneyZone");
+            Assert.Equal(!open, ((GameObject)typeof(ZoneView).GetField("_tapeTitleObject", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(zone)).activeSelf);
+            _game.Server.State.TourneyClosedFor = null;
+            _game.Deliver(TourneyCommands.RequestState);
+            Leave();
+        }
+
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void TheGlobalMapsPortalAndTourneyOpenTheirDialogs(bool portal)
+        {
+            _game.Deliver(PortalCommands.SendGetPortalState);
+            OpenGlobalMap();
+            GlobalMapView map = Sh.Game.Instance.Location.BattleMapViews.ShowGlobalMap();
+            if (portal) map.PortalClicked(); else map.TourneyClicked();
+            Assert.Equal(portal, Main.Instance.GuiManager.HasDialog<Sh.UnityUI.Portal.PortalDialog>());
+            Assert.Equal(!portal, Main.Instance.GuiManager.HasDialog<Sh.UnityUI.Dialogs.Tourney.TourneyDialog>());
+            Leave();
         }
     }
 }
