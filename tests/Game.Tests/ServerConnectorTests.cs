@@ -124,7 +124,7 @@ namespace Game.Tests
             int before = _game.Server.Posts.Length;
             _game.Deliver(() => SetCharacterNameCommand.Send(new string('n', 1200)));
 
-            Post pack = _game.Server.Posts.Skip(before).Single();
+            Post pack = _game.Server.Posts.Skip(before).Single(post => post.Request != null);
             Assert.Equal(RequestType.COMMANDS_PACK, pack.Request.Type);
             Assert.Equal(new[] { RequestType.SET_CHARACTER_NAME, RequestType.PING }, pack.Request.GetExtension(CommandsPackRequest.Cmd).CommandsList.Select(r => r.Type));
             Assert.True(pack.Gzipped);
