@@ -31,6 +31,7 @@ namespace ServerStandIn
         public const int PresentsGroupId = 1;
         public const int PresentForGoldId = 1;
         public const int PresentForMoneyId = 2;
+        public const int TulipId = 3;
         public const int NormalGoodId = 1;
         public const int RealMoneyGoodId = 2;
         public const int PortalGoodId = 3;
@@ -107,6 +108,8 @@ namespace ServerStandIn
                 lossRecoverySettings: new LossRecoverySettings(),
                 presentsSettings: new PresentSettings(new[] { new PresentSettings.Types.PresentGroup(PresentsGroupId, new[] {
                     new PresentSettings.Types.Present(PresentForGoldId, nameLid: "LID.Presents.Rose", iconName: "rose", resourcesPrice: new Resources(new[] { new Resources.Types.ResourceValue(ResourceType.GOLD, 100) }), viewData: new PresentSettings.Types.Present.Types.ViewData("rose")),
+                    new PresentSettings.Types.Present(TulipId, nameLid: "LID.Presents.Tulip", iconName: "tulip", resourcesPrice: new Resources(new[] { new Resources.Types.ResourceValue(ResourceType.GOLD, 50) })),
+                    new PresentSettings.Types.Present(TulipId + 1, nameLid: "LID.Presents.Lily", iconName: "lily", resourcesPrice: new Resources(new[] { new Resources.Types.ResourceValue(ResourceType.GOLD, 50) })),
                     new PresentSettings.Types.Present(PresentForMoneyId, new SkusInfo("present.ring", "present.ring", 0.99f), "LID.Presents.Ring", "ring", lifeTimeSeconds: 24 * 60 * 60, reward: Gold(30)) }) }),
                 friendsGifts: new FriendsGifts(new[] { new FriendsGifts.Types.GiftByThroneLevel(1, new Resources(new[] { new Resources.Types.ResourceValue(ResourceType.GOLD, 20) })) }, PlayerState.GiftTakesPerInterval, 5, 3),
                 questsDaily: new DailyQuests(null, null, null, null),

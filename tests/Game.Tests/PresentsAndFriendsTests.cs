@@ -84,27 +84,42 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void ThePurchaseDialogSendsTheCentredPresentForGoldOnceConfirmed()
+        public void ThePurchaseDialogSendsThePresentForGoldItsCarouselCentresOnceConfirmed()
         {
-            Sh.Game.Instance.Location.OurResources.DeltaResources(DataHelper.Presents.GetPresent(SettingsPackage.PresentForGoldId).GetResourcesPrice());
+            var template = Field<PresentsPurchaseDialog>(Main.Instance.GuiFactory, "_presentPurchaseDialog");
+            LayOut(Field<PresentsPurchaseCarousel>(template, "_resourcesPresentsCarousel"));
+            LayOut(Field<PresentsWithRewardPurchaseCarousel>(template, "_realPurchasePresentsCarousel"));
+            Sh.Game.Instance.Location.OurResources.DeltaResources(DataHelper.Presents.GetPresent(SettingsPackage.TulipId).GetResourcesPrice());
             int sends = _game.Requests.Count(request => request.Type == RequestType.SEND_PRESENT);
             PresentsPurchasePresenter.ShowDialog(new Profile(Friend));
             var dialog = Object.FindObjectOfType<PresentsPurchaseDialog>();
-            var carousel = Field<PresentsPurchaseCarousel>(dialog, "_resourcesPresentsCarousel");
-            IPresentData rose = Assert.Single(carousel.GetDataList());
             Assert.Equal(("Player 2", true), (Child(dialog, "recipientNameLabel").GetComponent<Text>().text, Field<Component>(Field<PresentsPurchaseTabs>(dialog, "_tabs"), "_realPurchasePresentsTab").gameObject.activeSelf));
-            // The carousel's snap to its centred present, which blank art never lays out, selects it.
-            var scroller = Field<Component>(carousel, "_scroller");
-            scroller.GetType().GetMethod("SelectElement", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(scroller, new object[] { rose });
-            Assert.Equal("LID.Presents.Rose", Child(dialog, "currentPresentNameLabel").GetComponent<Text>().text);
+            // Three presents fill the 250 wide view; its scroller snaps the nearest to its middle, the second, and selects it.
+            _game.RunUntil(() => Child(dialog, "currentPresentNameLabel").GetComponent<Text>().text == "LID.Presents.Tulip", "the centred present to be selected");
 
             Child(dialog, "sendCurrentPresentButton").GetComponent<Button>().onClick.Invoke();
             _game.Deliver(Object.FindObjectOfType<BuyForResourceDialog>().OnBuyClick);
 
             Assert.Equal(sends + 1, _game.Requests.Count(request => request.Type == RequestType.SEND_PRESENT));
             SendPresentRequest sent = LastRequest(RequestType.SEND_PRESENT, SendPresentRequest.Cmd);
-            Assert.Equal((SettingsPackage.PresentForGoldId, Friend), (sent.PresentId, sent.RecipientId));
+            Assert.Equal((SettingsPackage.TulipId, Friend), (sent.PresentId, sent.RecipientId));
             Assert.True(dialog == null);
+        }
+
+        [Fact]
+        public void TheProfileCarouselShowsAPreviewOfEachReceivedPresent()
+        {
+            IPresentPresenter[] presenters = { new PresentPresenter(Received(12, SettingsPackage.PresentForGoldId, 120), new Profile(Sh.Game.Id)), new PresentPresenter(Received(13, SettingsPackage.PresentForMoneyId, 130), new Profile(Sh.Game.Id)) };
+            var prefab = Resources.Load<PresentsProfileCarousel>("PresentsProfileCarousel");
+            LayOut(prefab);
+            PresentsProfileCarousel carousel = Object.Instantiate(prefab);
+
+            carousel.Init(presenters);
+            EngineLoop.RunFrame(0.1f);
+
+            Assert.Equal(presenters, carousel.GetVisibleItems().Select(view => view.Data));
+            Assert.All(carousel.GetVisibleItems(), view => Assert.True(Child(view, "glow").gameObject.activeSelf));
+            Object.Destroy(carousel.gameObject);
         }
 
         [Fact]
@@ -240,6 +255,25 @@ namespace Game.Tests
 
             Assert.Equal(confirm ? 1 : 0, _game.Requests.Count(request => request.Type == RequestType.SEND_FRIEND_GIFT && request.GetExtension(SendFriendGiftRequest.Cmd).GameId == friend));
             Assert.False(Main.Instance.Session.GiftsManager.IsGiftSendingTo(friend));
+        }
+
+        /// <summary>
+        /// Lays a carousel's blank art out as its prefab does: a 250 wide view, the content a one-row grid of 100 wide
+        /// cells growing from its left edge; a scroller watches that scroll rect (instead of a blank one of its own).
+        /// </summary>
+        private static void LayOut(Component carousel)
+        {
+            var scroll = Field<CarouselScrollRect>(carousel, "_scrollRect");
+            if (scroll.content.GetComponent<GridLayoutGroup>() != null) return;
+            ((RectTransform)scroll.transform).sizeDelta = scroll.viewport.sizeDelta = new Vector2(250, 100);
+            scroll.content.anchorMin = scroll.content.anchorMax = scroll.content.pivot = new Vector2(0, 0.5f);
+            GridLayoutGroup grid = scroll.content.gameObject.AddComponent<GridLayoutGroup>();
+            (grid.cellSize, grid.constraint, grid.constraintCount) = (new Vector2(100, 100), GridLayoutGroup.Constraint.FixedRowCount, 1);
+            scroll.content.gameObject.AddComponent<ContentSizeFitter>().horizontalFit = ContentSizeFitter.FitMode.PreferredSize;
+            Component scroller = carousel.GetComponentInChildren<PresentsScroller>();
+            if (scroller == null) return;
+            Object.DestroyImmediate(Field<Component>(scroller, "_carousel").gameObject);
+            scroller.GetType().GetField("_carousel", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(scroller, scroll);
         }
 
         private sealed class Profile : IProfilePresentsData
