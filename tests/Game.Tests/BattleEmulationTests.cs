@@ -43,10 +43,16 @@ namespace Game.Tests
             teleport.SetExtension(TeleportAbility.Ext, new TeleportAbility(teleportDuration: 5f));
             Ability revive = new Ability(24, AbilityType.REVIVE, useChance: 1f, cooldown: 9f, targetSettings: new[] { new TargetSettings(TargetType.DEAD, TargetTypeTeam.TEAMMATES) });
             revive.SetExtension(ReviveAbility.Ext, new ReviveAbility(reviveDuration: 0.5f));
+            Ability subDamage = new Ability(29, AbilityType.CHANGE_HEALTH, useChance: 1f, startDelay: 99f, targetSettings: new[] { new TargetSettings(TargetType.PARENT_ABILITY_SUBJECTS, TargetTypeTeam.ENEMY) });
+            subDamage.SetExtension(ChangeHealthAbility.Ext, new ChangeHealthAbility());
+            Ability chain = new Ability(28, AbilityType.CHAIN_PROJECTILE, useChance: 1f, cooldown: 9f, distance: 3f, targetSettings: new[] { Targets(TargetTypeTeam.ENEMY) });
+            Ability refund = new Ability(30, AbilityType.REFUND_SPELL, useChance: 1f, cooldown: 9f, targetSettings: new[] { Targets(TargetTypeTeam.TEAMMATES) },
+                activateTrigger: new ActivateTrigger(ActivateType.ON_ABILITY_START, player: true));
             Sh.Settings.Settings abilities = new Sh.Settings.Settings(abilities: new[] { attack, buff, damage, heal, Cast(13, AbilityType.DISABLE, TargetTypeTeam.ENEMY), shield,
                 Cast(16, AbilityType.SILENCE, TargetTypeTeam.ENEMY), teleport, Cast(18, AbilityType.CHANGE_ATTACK_TARGET, TargetTypeTeam.ENEMY), Cast(19, AbilityType.INVERT_UNIT_SIDE, TargetTypeTeam.ENEMY),
                 Cast(20, AbilityType.REVIVE_BAN, TargetTypeTeam.ENEMY, 5f), Cast(21, AbilityType.FATAL_BONDS, TargetTypeTeam.ENEMY), Cast(22, AbilityType.EMPTY, TargetTypeTeam.TEAMMATES, 5f),
-                Cast(23, AbilityType.STOP_EFFECTS, TargetTypeTeam.ENEMY), revive, Cast(25, AbilityType.SUMMON, TargetTypeTeam.TEAMMATES) });
+                Cast(23, AbilityType.STOP_EFFECTS, TargetTypeTeam.ENEMY), revive, Cast(25, AbilityType.SUMMON, TargetTypeTeam.TEAMMATES),
+                Cast(26, AbilityType.SUBABILITY_WAVES, TargetTypeTeam.ENEMY), Cast(27, AbilityType.SUBABILITY_CUSTOM_APPLY, TargetTypeTeam.ENEMY), chain, subDamage, refund });
             DataHelper.LoadSettings(SettingsPackage.Build().ToByteArray().Concat(abilities.ToByteArray()).ToArray());
         }
 
@@ -167,6 +173,71 @@ namespace Game.Tests
             Assert.All(mobs, mob => Assert.Equal(-4, mob.CurPos.x));
         }
 
+        /// <summary>A wave sets off the caster's sub-abilities on its target at once; a delayed charge when its duration has run out.</summary>
+        [Theory]
+        [InlineData(26, 0.0, 0.5)]
+        [InlineData(27, 1.0, 1.5)]
+        public void SubAbilitiesGoOffOnTheTargetOfTheirParent(int abilityId, double earliest, double latest)
+        {
+            BattleCalculator battle = new BattleCalculator(DataHelper.BattleDataProvider, _events, 7, null, null);
+            AbilityEntry entry = new AbilityEntry(abilityId, new[] { new AbilityEntry(29) });
+            entry.SetExtension(SubabilityCustomApplyAbilityEntry.Ext, new SubabilityCustomApplyAbilityEntry(1f));
+            Unit(battle, 1, Side.ATTACKER, 0, 100, 100, false, AttackEntry(1), new BattleObject.Types.ObjectAbility(2, null, entry), SubDamage(2));
+            BattleUnit enemy = Unit(battle, 4, Side.DEFENDER, 5, 100, 100, false, AttackEntry(1));
+
+            double time = 0;
+            while (enemy.GetCurStat(UnitStat.HEALTH) == 100 && time < 3)
+            {
+                battle.Process(time += 0.1);
+            }
+
+            Assert.Contains((1, enemy.Id, abilityId), _events.Results);
+            Assert.Contains((1, enemy.Id, 29), _events.Results);
+            Assert.InRange(time, earliest, latest);
+        }
+
+        /// <summary>A chain projectile hits its target and hops to each enemy within its distance of the last one hit, setting off its sub-abilities on each.</summary>
+        [Fact]
+        public void ChainProjectileHopsFromEnemyToEnemyWithinItsDistance()
+        {
+            BattleCalculator battle = new BattleCalculator(DataHelper.BattleDataProvider, _events, 7, null, null);
+            AbilityEntry entry = new AbilityEntry(28, new[] { new AbilityEntry(29) });
+            Unit(battle, 1, Side.ATTACKER, 0, 100, 100, false, AttackEntry(1), new BattleObject.Types.ObjectAbility(2, null, entry), SubDamage(2));
+            BattleUnit[] enemies = { Unit(battle, 4, Side.DEFENDER, 3, 100, 100, false, AttackEntry(1)), Unit(battle, 5, Side.DEFENDER, 5.5, 100, 100, false, AttackEntry(1)),
+                Unit(battle, 6, Side.DEFENDER, 12, 100, 100, false, AttackEntry(1)) };
+
+            for (double time = 0.1; time < 2; time += 0.1)
+            {
+                battle.Process(time);
+            }
+
+            Assert.Equal(new[] { 4, 5 }, _events.Results.Where(result => result.Item3 == 28).Select(result => result.Item2));
+            Assert.Equal(new[] { true, true, false }, enemies.Select(enemy => enemy.GetCurStat(UnitStat.HEALTH) < 100));
+        }
+
+        /// <summary>A spell (an ability of the side's own object, id 0) fires the side's refund trigger, which gives it back; a unit's ability does not.</summary>
+        [Theory]
+        [InlineData(0, true)]
+        [InlineData(5, false)]
+        public void UsedSpellIsRefundedThroughTheSideTrigger(int casterId, bool refunded)
+        {
+            BattleCalculator battle = new BattleCalculator(DataHelper.BattleDataProvider, _events, 7, null, null);
+            AbilityEntry spell = new AbilityEntry(11);
+            spell.SetExtension(ChangeHealthAbilityEntry.Ext, new ChangeHealthAbilityEntry(new[] { new DamageValueModifier(DamageType.MAGICAL, new ValueModifier(absolute: 30)) }));
+            AbilityEntry refund = new AbilityEntry(30);
+            refund.SetExtension(RefundSpellAbilityEntry.Ext, new RefundSpellAbilityEntry(1f));
+            Unit(battle, casterId, Side.ATTACKER, 0, 100, 100, false, AttackEntry(1), new BattleObject.Types.ObjectAbility(2, null, spell));
+            Unit(battle, 3, Side.ATTACKER, -4, 100, 100, false, AttackEntry(1), new BattleObject.Types.ObjectAbility(2, null, refund));
+            Unit(battle, 4, Side.DEFENDER, 5, 100, 100, false, AttackEntry(1));
+
+            for (double time = 0.1; time < 2; time += 0.1)
+            {
+                battle.Process(time);
+            }
+
+            Assert.Equal(refunded ? new[] { (Side.ATTACKER, 11) } : new (Side, int)[0], _events.Refunds);
+        }
+
         [Theory]
         [InlineData(BattleResultType.WIN, "LID.Window.BattleEnd.Victory")]
         [InlineData(BattleResultType.DEFEAT, "LID.Window.BattleEnd.Defeat")]
@@ -218,6 +289,13 @@ namespace Game.Tests
             return new BattleObject.Types.ObjectAbility(1, null, entry);
         }
 
+        private static BattleObject.Types.ObjectAbility SubDamage(int parentId)
+        {
+            AbilityEntry entry = new AbilityEntry(29);
+            entry.SetExtension(ChangeHealthAbilityEntry.Ext, new ChangeHealthAbilityEntry(new[] { new DamageValueModifier(DamageType.MAGICAL, new ValueModifier(absolute: 30)) }));
+            return new BattleObject.Types.ObjectAbility(3, parentId, entry);
+        }
+
         private static BattleUnit Unit(BattleCalculator battle, int id, Side side, double x, int health, int maxHealth, bool canMove, params BattleObject.Types.ObjectAbility[] abilities)
         {
             BattleUnit unit = new BattleUnit(battle);
@@ -247,7 +325,8 @@ namespace Game.Tests
             public void UnitMaxHealthChanged(int objectId, int maxHealth) { }
             public void UnitSummoned(int objectId, int summonerId, Vector2d pos) { }
             public void UnitDie(int objectId) { Dead.Add(objectId); }
-            public void SpellRefunded(Side side, BattleAbilityData spellAbilityData) { }
+            public readonly List<(Side, int)> Refunds = new List<(Side, int)>();
+            public void SpellRefunded(Side side, BattleAbilityData spellAbilityData) { Refunds.Add((side, spellAbilityData.Ability.Id)); }
         }
     }
 }
