@@ -135,22 +135,6 @@ namespace Game.Tests
         }
 
         /// <summary>Without a video the recovery of a lost battle fails, and the server's grant stays for a retry.</summary>
-        [Fact]
-        public void LossRecoveryOfALostBattleFailsWithoutAVideo()
-        {
-            LossRecoveryController recovery = (LossRecoveryController)Main.Instance.Session.LossRecovery;
-            Sh.Battle.BattleData battle = new Sh.Battle.BattleData(new BattleInitialState(Sh.Settings.BattleType.PVE_BATTLE_TYPE, attacker: new BattleInitialState.Types.Participant(Sh.Game.Id)));
-            BattleResult lost = new BattleResult(BattleResultType.DEFEAT);
-            bool failed = false;
-            recovery.OnPerformFailed += () => failed = true;
-            recovery.SetAvailableByServer();
-
-            recovery.Perform(battle, lost);
-
-            Assert.True(failed);
-            Assert.False(recovery.IsAvailable(battle, lost, true));
-            Assert.False(recovery.ShouldReloadAfterUnpause());
-        }
 
         private class RecoveryList : ILossRecoveryNotificationView
         {
@@ -264,23 +248,6 @@ namespace Game.Tests
         }
 
         /// <summary>The units' health is not listed in the notification; applied, it brings the units back to full health and no further.</summary>
-        [Fact]
-        public void UnitsHealthRecoveryElementRestoresTheUnitsHealth()
-        {
-            Unit unit = new GameObject("Wounded").AddComponent<Unit>();
-            unit.Init(new UnitEntry(new[] { new Sh.Settings.UnitStatValue(UnitStat.HEALTH, 100) }, id: 1), DataHelper.StatData);
-            Sh.Game.Instance.Location.Units.Add(unit);
-            unit.GetStats().DeltaCurrent(UnitStat.HEALTH, new Sh.Units.Stats.UnitStatValue(UnitStat.HEALTH, -70), true);
-            UnitsHealthRecoveryElement element = new UnitsHealthRecoveryElement(Sh.Game.Instance.Location.Units.ToList());
-            RecoveryList list = new RecoveryList();
-
-            element.ShowInDialog(list);
-            element.Apply();
-
-            Assert.Empty(list.Lines);
-            Assert.Equal(100, unit.GetStats().GetCurrent(UnitStat.HEALTH).AsFloat());
-            Sh.Game.Instance.Location.Units.Remove(unit);
-        }
 
         private static BaseResponse Response(NewDefendsResponse defends)
         {

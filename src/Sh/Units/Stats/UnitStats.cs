@@ -88,15 +88,6 @@ namespace Sh.Units.Stats
         }
 
         /// <summary>
-        /// The current value of a stat: the base with modifiers until first changed.
-        /// </summary>
-        public UnitStatValue GetCurrent(UnitStat stat)
-        {
-            float current;
-            return _currentValues.TryGetValue(stat, out current) ? new UnitStatValue(stat, current) : GetBaseWithModifiers(stat);
-        }
-
-        /// <summary>
         /// Changes the current value of a stat (full, base with modifiers, until first changed), never below 0;
         /// limited keeps it at most the base with modifiers.
         /// </summary>
