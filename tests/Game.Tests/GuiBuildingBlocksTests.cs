@@ -252,6 +252,13 @@ namespace Game.Tests
                 scroll.content.gameObject.AddComponent<ContentSizeFitter>().horizontalFit = ContentSizeFitter.FitMode.PreferredSize;
             }
             CharactersRatingCarousel carousel = Object.Instantiate(prefab).GetComponent<CharactersRatingCarousel>();
+            // A frame before its data, as a dialog's carousel has, updates it as an empty one.
+            List<string> errors = new List<string>();
+            Application.LogCallback onLog = (text, stack, type) => { if (type == LogType.Exception) errors.Add(text); };
+            Application.logMessageReceived += onLog;
+            EngineLoop.RunFrame(0.1f);
+            Application.logMessageReceived -= onLog;
+            Assert.Empty(errors);
             carousel.Init(entries, scrollTo);
             EngineLoop.RunFrame(0.1f);
             return carousel;

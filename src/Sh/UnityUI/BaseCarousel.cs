@@ -23,6 +23,14 @@ namespace Sh.UnityUI
         }
 
         /// <summary>
+        /// The scroll rect gets the carousel's delegates on waking, so it updates as an empty carousel until Init.
+        /// </summary>
+        private void Awake()
+        {
+            _carousel = Carousel;
+        }
+
+        /// <summary>
         /// Shows the data, scrolled to the given element, or to the first one when it is absent.
         /// </summary>
         public virtual void Init(IList<TData> data, TData scrollToThisElement = default(TData))
