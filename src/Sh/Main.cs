@@ -202,16 +202,16 @@ namespace Sh
 		}
 
 		/// <summary>
-		/// Makes the location's Game object once the location scene has loaded, or reuses the one
-		/// the scene holds, and builds the location from the server's data.
+		/// Makes the location's Game object once the location scene has loaded, and builds the
+		/// location from the server's data; the previous location's Game goes with its scene.
 		/// </summary>
 		public Game InitGameInstance(ILocationFactory factory, LocationData locationData, CustomizeCastleManager customizeCastles)
 		{
-			var game = Game.Instance;
-			if (game == null)
+			if (Game.Instance != null)
 			{
-				game = new GameObject("Game").AddComponent<Game>();
+				DestroyImmediate(Game.Instance.gameObject);
 			}
+			var game = new GameObject("Game").AddComponent<Game>();
 			game.Init(factory, locationData, customizeCastles);
 			return game;
 		}

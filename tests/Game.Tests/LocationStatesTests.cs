@@ -80,6 +80,8 @@ namespace Game.Tests
 
             Assert.Same(MainStateDefault.Instance, Sh.Game.Instance.Location.GetState());
             Assert.True(Main.Instance.ScreenManager.IsCurrentScreen<MainScreen>());
+            // The reloaded location is a new one: no state of the old one is left after its GUI is gone.
+            Assert.DoesNotContain("MainStateBase.DisableButtons no main screen", logs);
         }
     }
 }
