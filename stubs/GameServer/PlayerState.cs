@@ -196,6 +196,12 @@ namespace ServerStandIn
             return have;
         }
 
+        /// <summary>Adds the amount (taken when negative) to what the player has.</summary>
+        public void Add(Sh.Settings.ResourceType type, int amount)
+        {
+            Resources[NameOf(type)] = Amount(type) + amount;
+        }
+
         /// <summary>The player's resources as the protocol writes them.</summary>
         public Sh.Settings.Resources Amounts()
         {

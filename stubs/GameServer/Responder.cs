@@ -209,13 +209,13 @@ namespace ServerStandIn
             }
             foreach (Sh.Settings.Resources.Types.ResourceValue value in good.Price.ValuesList)
             {
-                _state.Resources[PlayerState.NameOf(value.Type)] = _state.Amount(value.Type) - value.Value;
+                _state.Add(value.Type, -value.Value);
             }
             foreach (Sh.Settings.Reward reward in good.GetExtension(Sh.Settings.RewardListGood.Ext).RewardsList)
             {
                 foreach (Sh.Settings.Resources.Types.ResourceValue value in reward.GetExtension(Sh.Settings.ResourcesReward.Ext).Resources.ValuesList)
                 {
-                    _state.Resources[PlayerState.NameOf(value.Type)] = _state.Amount(value.Type) + value.Value;
+                    _state.Add(value.Type, value.Value);
                 }
             }
             return true;
@@ -559,8 +559,7 @@ namespace ServerStandIn
             List<Sh.Settings.Reward> rewards = settings.RewardPacksList.First(p => p.Id == chest.RewardPackId).RewardPack.ElementsList.Select(e => e.Reward).ToList();
             foreach (Sh.Settings.Resources.Types.ResourceValue value in rewards.Where(r => r.Type == Sh.Settings.Reward.Types.Type.RESOURCES_REWARD).SelectMany(r => r.GetExtension(Sh.Settings.ResourcesReward.Ext).Resources.ValuesList))
             {
-                string name = value.Type.ToString().ToLowerInvariant();
-                _state.Resources[name] = (_state.Resources.TryGetValue(name, out left) ? left : 0) + value.Value;
+                _state.Add(value.Type, value.Value);
             }
             return Extended(ResponseType.STATUS, request.Number, OpenChestResponse.Cmd, new OpenChestResponse(chestId, rewards));
         }
