@@ -95,13 +95,14 @@ namespace Sh
             }
 
             var action = CreatePurchaseAction() as PurchaseAction;
+            var strategy = action == null && shop != null ? shop.CreatePurchaseStrategy(ShopGood) : null;
             if (action != null)
             {
                 action.SendPurchaseToServer();
             }
-            else if (shop != null && shop.CreatePurchaseStrategy(ShopGood) != null)
+            else if (strategy != null)
             {
-                shop.CreatePurchaseStrategy(ShopGood).SendPurchase(this);
+                strategy.SendPurchase(this);
             }
 
             if (shop != null)
