@@ -83,8 +83,7 @@ namespace UnityEngine
                 bool engineField = field.DeclaringType.Assembly == typeof(Object).Assembly;
                 object current = field.GetValue(target);
                 Type fieldType = field.FieldType;
-                if (!engineField && fieldType.IsValueType && fieldType.IsSerializable && !fieldType.IsPrimitive && !fieldType.IsEnum
-                    && fieldType.Assembly != typeof(object).Assembly && fieldType.Assembly != typeof(Object).Assembly)
+                if (!engineField && fieldType.IsSerializable && IsGameStruct(fieldType))
                 {
                     // A serialized struct of the game's own is deserialized with its fields, as a class is; its
                     // objects are grouped under a child of its name, as a layout is in a prefab.
@@ -200,11 +199,16 @@ namespace UnityEngine
             return concrete;
         }
 
+        /// <summary>A struct of the game's own, not of the runtime or the engine.</summary>
+        private static bool IsGameStruct(Type type)
+        {
+            return type.IsValueType && !type.IsPrimitive && !type.IsEnum && type.Assembly != typeof(object).Assembly && type.Assembly != typeof(Object).Assembly;
+        }
+
         /// <summary>The enum field of a serialized struct whose other fields are all objects, or null.</summary>
         private static FieldInfo EnumKey(Type element)
         {
-            if (!element.IsValueType || element.IsPrimitive || element.IsEnum || element.Assembly == typeof(object).Assembly
-                || element.Assembly == typeof(Object).Assembly)
+            if (!IsGameStruct(element))
             {
                 return null;
             }
