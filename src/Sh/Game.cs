@@ -104,10 +104,6 @@ namespace Sh
 					// The player's own resources, as the server keeps them.
 					Location.OurResources.DeltaResources(ResourcesCollection.CreateFromData(authorization.Resources));
 				}
-				if (authorization.HasAchievements)
-				{
-					Main.Instance.Session.Achievements.Load(authorization.Achievements.AchievementsList);
-				}
 			}
 			Location.Storage.Load(locationData);
 			Location.Rooms.Load(locationData.Rooms);

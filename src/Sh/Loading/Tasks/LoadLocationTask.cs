@@ -43,6 +43,10 @@ namespace Sh.Loading.Tasks
             Main.Instance.InitGameInstance(null, new LocationData(_authorization.FullResponse), new CustomizeCastleManager());
             Main.Instance.Session.Features.SetFeatures(_authorization.Response.FeaturesList);
             Main.Instance.Session.Offers.ProcessAllLocationOffers(_authorization.Response.OffersList);
+            if (_authorization.Response.HasAchievements)
+            {
+                Main.Instance.Session.Achievements.Load(_authorization.Response.Achievements.AchievementsList);
+            }
             Game.Instance.Location.SetState(MainStateDefault.Instance);
             Main.Instance.Audio.PlayMusic(MusicIds.MainTheme);
             // The travel map (points, opponents, passed points) comes with every load of the location.
