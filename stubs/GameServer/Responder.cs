@@ -36,8 +36,9 @@ namespace ServerStandIn
                 {
                     return answer;
                 }
-                // Pushed responses (numbered 0) follow the answer in a pack.
-                List<BaseResponse> responses = new List<BaseResponse> { answer };
+                // Pushed responses (numbered 0) follow the answer in a pack, or the answers of a pack in it.
+                List<BaseResponse> responses = answer.Type == ResponseType.COMMANDS_PACK
+                    ? new List<BaseResponse>(answer.GetExtension(CommandsPackResponse.Cmd).ResponsesList) : new List<BaseResponse> { answer };
                 responses.AddRange(_state.Pushes);
                 _state.Pushes.Clear();
                 return Extended(ResponseType.COMMANDS_PACK, request.Number, CommandsPackResponse.Cmd, new CommandsPackResponse(responses));

@@ -232,7 +232,7 @@ namespace UnityEngine
             return child;
         }
 
-        private static Component SharedPrefab(Type type)
+        internal static Component SharedPrefab(Type type)
         {
             if (s_SharedPrefabs.TryGetValue(type, out Component cached) && Object.IsAlive(cached))
             {
@@ -244,6 +244,10 @@ namespace UnityEngine
             if (!(component is null))
             {
                 Fill(component, go, 0, new List<Type>());
+                if (PrefabView.Exists(go.name))
+                {
+                    PrefabView.Apply(go, go.name);
+                }
             }
             return component;
         }

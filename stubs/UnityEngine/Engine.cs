@@ -98,7 +98,8 @@ namespace UnityEngine
                 {
                     if (required != null && go.GetComponent(required) is null)
                     {
-                        AddComponent(go, required);
+                        // A required graphic is, on blank art, an image.
+                        AddComponent(go, required == typeof(UI.Graphic) ? typeof(UI.Image) : required);
                     }
                 }
             }
@@ -449,6 +450,23 @@ namespace UnityEngine
             {
                 b.m_Awoken = false;
                 Call(b, "OnDestroy");
+            }
+        }
+
+        /// <summary>Destroys the root objects of the scenes that are no longer loaded (not those marked DontDestroyOnLoad); those made before any scene join the new one.</summary>
+        internal static void UnloadSceneObjects(ICollection<int> loaded, int newScene)
+        {
+            foreach (Transform root in s_Roots.ToArray())
+            {
+                GameObject go = root.m_GameObject;
+                if (go.m_Scene == 0)
+                {
+                    go.m_Scene = newScene;
+                }
+                else if (!go.m_DontDestroyOnLoad && !loaded.Contains(go.m_Scene))
+                {
+                    DestroyNow(go);
+                }
             }
         }
 

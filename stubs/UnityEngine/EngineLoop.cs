@@ -20,7 +20,7 @@ namespace UnityEngine
         /// <summary>True once Application.Quit has been called; Run stops then.</summary>
         public static bool QuitRequested { get; internal set; }
 
-        /// <summary>One frame: Time, async operations, Start, Update, coroutines, LateUpdate, UI layout, destroys, end-of-frame coroutines.</summary>
+        /// <summary>One frame: Time, async operations, Start, Update, animation events, coroutines, LateUpdate, UI layout, destroys, end-of-frame coroutines.</summary>
         public static void RunFrame(float deltaTime)
         {
             if (s_InFrame)
@@ -37,6 +37,7 @@ namespace UnityEngine
                 Engine.TickOperations();
                 Engine.RunStarts();
                 Engine.RunCallbacks("Update");
+                Animator.FireClipEvents();
                 CoroutineRunner.RunPhase(false);
                 Engine.RunCallbacks("LateUpdate");
                 UI.CanvasUpdateRegistry.PerformUpdate();
@@ -120,6 +121,7 @@ namespace UnityEngine
                 throw new InvalidOperationException("Reset cannot be called from inside a frame.");
             }
             Engine.Reset();
+            Animator.Reset();
             CoroutineRunner.Reset();
             Resources.Reset();
             SceneManagement.SceneManager.Reset();

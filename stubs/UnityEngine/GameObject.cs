@@ -13,6 +13,8 @@ namespace UnityEngine
         // A blank placeholder prefab from Resources (or its clone): it has the game's script components that are asked of it.
         internal bool m_Placeholder;
         internal bool m_DontDestroyOnLoad;
+        // The scene that was active when the object was made (0 before any scene is loaded: it joins the first one).
+        internal int m_Scene = SceneManagement.SceneManager.s_Active;
         private string m_Tag = "Untagged";
 
         public GameObject() : this("New Game Object")

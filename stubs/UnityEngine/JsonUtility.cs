@@ -10,7 +10,7 @@ namespace UnityEngine
 {
     public static class JsonUtility
     {
-        private static readonly JsonSerializerOptions s_Compact = CreateOptions(false);
+        internal static readonly JsonSerializerOptions s_Compact = CreateOptions(false);
         private static readonly JsonSerializerOptions s_Pretty = CreateOptions(true);
 
         public static string ToJson(object obj)

@@ -87,6 +87,10 @@ namespace UnityEngine
                 go = BlankAssets.CreatePrefab(FileName(path));
                 go.m_Placeholder = true;
                 s_Prefabs[path] = go;
+                if (PrefabView.Exists(go.name))
+                {
+                    PrefabView.Apply(go, go.name);
+                }
             }
             return go;
         }

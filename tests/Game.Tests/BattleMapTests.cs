@@ -32,9 +32,9 @@ namespace Game.Tests
             _game = game;
         }
 
-        private static BattleMapScreen OpenGlobalMap()
+        private BattleMapScreen OpenGlobalMap()
         {
-            Sh.Game.Instance.GetMainScreen().GetContextButton(ButtonType.ToBattle).Value.button.onClick.Invoke();
+            _game.Tap(Sh.Game.Instance.GetMainScreen().GetContextButton(ButtonType.ToBattle).Value.button.gameObject);
             EngineLoop.RunFrame(0.02f);
             return Main.Instance.ScreenManager.GetScreen<BattleMapScreen>();
         }
@@ -164,7 +164,7 @@ namespace Game.Tests
             TravelInfoDialog dialog = Main.Instance.GuiManager.ShowDialog<TravelInfoDialog>();
             dialog.InitDuel(new DuelBidInfoResponse(new[] { unit, unit }), () => started = true);
             Assert.Contains("50", Texts(dialog));
-            dialog.OnGoClick();
+            _game.Tap(dialog.transform.Find("GoButton").gameObject);
             Assert.True(started);
             Assert.False(Main.Instance.GuiManager.HasDialog<TravelInfoDialog>());
         }
@@ -189,7 +189,7 @@ namespace Game.Tests
             OpenGlobalMap();
             Main.Instance.TravelMap.ShowZoneMapPoint(1, 2);
             int food = _game.Server.State.Amount(Sh.Settings.ResourceType.FOOD);
-            Main.Instance.GuiManager.TryPerformActionOnActiveDialog<TravelInfoDialog>(dialog => dialog.OnGoClick());
+            Main.Instance.GuiManager.TryPerformActionOnActiveDialog<TravelInfoDialog>(dialog => _game.Tap(dialog.transform.Find("GoButton").gameObject));
             _game.RunUntil(() => SceneManager.GetActiveScene().name == Sh.Battle.LoadingTasks.LoadingTasksFactory.BattleSceneName, "the battle scene");
             Assert.Equal(2, _game.Requests.Last(request => request.Type == BaseRequest.Types.Type.GO_TO_TRAVEL_POINT).GetExtension(TravelPointRequest.Cmd).PointId);
             Assert.Equal(food - Sh.DataHelper.GetTravelPointById(2).FoodPrice, _game.Server.State.Amount(Sh.Settings.ResourceType.FOOD));

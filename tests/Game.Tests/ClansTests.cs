@@ -51,11 +51,6 @@ namespace Game.Tests
             return (T)FieldOf(owner, name).GetValue(owner);
         }
 
-        private static void SetField(object owner, string name, object value)
-        {
-            FieldOf(owner, name).SetValue(owner, value);
-        }
-
         private static T Prefab<T>() where T : Component
         {
             return Resources.Load<GameObject>(typeof(T).Name).GetComponent<T>();
@@ -65,26 +60,24 @@ namespace Game.Tests
         public void ClanInfoPageShowsTheClanWithItsMembersThenJoinsAndLeavesIt()
         {
             ClanDialog dialog = Main.Instance.GuiManager.ShowDialog<ClanDialog>();
-            // What the placeholder prefab leaves blank: the dialog's pages array and the member carousel's (abstract) scroll rect.
-            ClanInfoPage page = Object.Instantiate(Prefab<ClanInfoPage>());
-            SetField(dialog, "_pages", new AbstractClanPage[] { page });
+            ClanInfoPage page = Field<AbstractClanPage[]>(dialog, "_pages").OfType<ClanInfoPage>().Single();
             ClanMembersCarousel carousel = Field<ClanMembersCarousel>(page, "_carousel");
-            SetField(carousel, "_scrollRect", Prefab<Welrevel.UnityUI.HorizontalCarouselScrollRect>());
 
             _game.Deliver(() => dialog.Init(false, new ClanData(new ClanInfo(1, "Wolves", localeId: 1)), null));
             Assert.Equal("Wolves", Field<Text>(page, "_clanName").text);
             Assert.Equal("2/30", Field<Text>(page, "_membersCount").text);
             Assert.Equal(new[] { 3, 2 }, carousel.GetDataList().Select(item => item.Member.GameId));
+            Assert.Equal(2, carousel.GetVisibleItems().Count);
             Assert.True(Field<Image>(page, "_joinButton").gameObject.activeSelf);
 
-            _game.Deliver(page.OnJoinClanClicked);
+            _game.Deliver(() => _game.Tap(Field<Image>(page, "_joinButton").gameObject));
             Assert.Equal(1, Main.Instance.Session.ClanManager.GetPlayerClan().Id);
             Assert.Equal(new[] { 3, 2, 1 }, carousel.GetDataList().Select(item => item.Member.GameId));
             Assert.True(carousel.GetDataList().All(item => item.ShowExtendedInfo));
             Assert.True(Field<RectTransform>(page, "_leaveButton").gameObject.activeSelf);
 
-            page.OnLeaveClanClicked();
-            _game.Deliver(() => Field<SimpleDialog>(page, "_leaveConfirmDialog").OnYesNo(true));
+            _game.Tap(Field<RectTransform>(page, "_leaveButton").gameObject);
+            _game.Deliver(() => _game.Tap(Field<SimpleDialog>(page, "_leaveConfirmDialog").transform.Find("yesButton").gameObject));
             Assert.False(Main.Instance.Session.ClanManager.IsPlayerInClan());
             Assert.False(_game.Server.State.Clans[1].Members.ContainsKey(1));
             dialog.Hide(false);

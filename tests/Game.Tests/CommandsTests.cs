@@ -68,6 +68,7 @@ namespace Game.Tests
             TutorialCommand.WaitTutorialStepReward();
             BaseResponse tourney = null;
             int opponent = _game.Server.State.PvpOpponents[101];
+            int before = _game.Requests.Count();
             _game.Deliver(() =>
             {
                 TrophiesCommand.SendGetTrophyState();
@@ -82,7 +83,7 @@ namespace Game.Tests
             Assert.NotEqual(opponent, _game.Server.State.PvpOpponents[101]);
             Assert.False(TutorialCommand.IsTutorialStepRewardWaiting());
             Assert.Equal(new[] { RequestType.GET_TROPHY_STATE, RequestType.CLAIM_ALL_TROPHIES_GRADES, RequestType.GET_ACTIVE_SEASON_EVENT },
-                _game.Requests.Select(r => r.Type).Where(t => t == RequestType.GET_TROPHY_STATE || t == RequestType.CLAIM_ALL_TROPHIES_GRADES || t == RequestType.GET_ACTIVE_SEASON_EVENT));
+                _game.Requests.Skip(before).Select(r => r.Type).Where(t => t == RequestType.GET_TROPHY_STATE || t == RequestType.CLAIM_ALL_TROPHIES_GRADES || t == RequestType.GET_ACTIVE_SEASON_EVENT));
         }
 
         [Fact]

@@ -60,25 +60,20 @@ namespace Game.Tests
             CraftRules.Types.CraftElement element = DataHelper.GetCraftElement(2);
             GuiFactory.ShowCraftDialog(room, element);
             CraftDialog dialog = Active<CraftDialog>();
-            // The prefab's success stat sits in its own row, which the dialog hides and shows.
-            Transform layout = dialog.transform.Find("selectCraftElementLayout");
-            GameObject statRow = new GameObject("StatRow");
-            statRow.transform.SetParent(layout, false);
-            layout.Find("CraftSuccessStat").SetParent(statRow.transform, false);
-            layout.gameObject.SetActive(true);
 
-            dialog.OnAdditionalCraftPieceClicked();
+            _game.Tap(dialog.transform.Find("additionalCraftPieceLayout/Slot").gameObject);
             AdditionalCraftPieceCarouselItem luck = Active<SelectAdditionalCraftPieceDialog>()
                 .GetComponentsInChildren<AdditionalCraftPieceCarouselItem>().Single(item => item.Data.GetItemId() == 2);
             luck.OnClick();
-            _game.Deliver(dialog.OnStartCraftClicked);
+            _game.Deliver(() => _game.Tap(dialog.transform.Find("selectCraftElementLayout/StartCraftButton").gameObject));
 
             StartCraftRequest start = _game.Requests.Last(r => r.Type == BaseRequest.Types.Type.START_CRAFT).GetExtension(StartCraftRequest.Cmd);
             Assert.Equal(new[] { SettingsPackage.WorkshopRoomId, 2, 2 }, new[] { start.RoomId, start.ElementId, start.AdditionalPieceId });
             Assert.Empty(Sh.Game.Instance.Location.Storage.CraftPieces);
-            _game.RunUntil(room.GetWorkshop().CanCollectCraft, "the craft's end");
+            GameObject complete = dialog.transform.Find("selectCraftElementLayout/CompleteCraftButton").gameObject;
+            _game.RunUntil(() => complete.activeInHierarchy, "the craft's end");
 
-            _game.Deliver(dialog.OnCompleteCraft);
+            _game.Deliver(() => _game.Tap(complete));
             Assert.Contains(Localization.Get("LID.Tiers.Sword"), dialog.GetComponentsInChildren<Text>(true).Select(text => text.text));
             Assert.False(_game.Server.State.Rooms.Single(entry => entry.Id == SettingsPackage.WorkshopRoomId).GetExtension(WorkshopRoomEntry.Ext).HasCraftState);
         }

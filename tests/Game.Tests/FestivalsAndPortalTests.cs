@@ -61,18 +61,31 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void ThePortalDialogDescribesItsCurrencyInATooltip()
+        public void ThePortalDialogOpensFromTheMapShowsItsLevelsSwitchesItsPagesAndDescribesItsCurrency()
         {
             _game.Server.State.PortalEnd = Now + 7200;
             _game.Deliver(PortalCommands.SendGetPortalState);
-            Main.Instance.TravelMap.Portal.TryOpenUi();
+            var screen = OpenGlobalMap();
+            _game.Tap(screen.transform.Find("portalButton").gameObject);
             PortalDialog dialog = null;
             Main.Instance.GuiManager.TryPerformActionOnActiveDialog<PortalDialog>(shown => dialog = shown);
-            dialog.OnDarkSoulsClicked();
+            Transform pages = dialog.transform.Find("contentPageTransform");
+            _game.RunUntil(() => pages.GetComponentsInChildren<PortalLevelSlot>().Length == 1, "the portal's level");
 
+            // Each page comes after the close animation of the one before and its own open animation.
+            foreach (var (button, page) in new[] { ("shopButton", typeof(PortalDialogContentPageShop)), ("ratingButton", typeof(PortalDialogContentPageRating)), ("ratingButton", typeof(PortalDialogContentPageMain)) })
+            {
+                _game.Tap(dialog.transform.Find(button).gameObject);
+                _game.RunUntil(() => pages.childCount == 1 && pages.GetChild(0).GetComponent(page) != null, page.Name);
+                EngineLoop.RunFrames(11, 0.1f);
+            }
+            _game.Tap(dialog.transform.Find("resourceDescriptionBackground").gameObject);
             Assert.NotNull(UnityEngine.Object.FindObjectOfType<DarkSoulsTooltip>());
             Main.Instance.GuiManager.HideTooltips(dialog);
             Main.Instance.GuiManager.CloseActiveDialogs();
+            _game.Tap(screen.transform.Find("homeButton").gameObject);
+            EngineLoop.RunFrame(0.02f);
+            Assert.IsType<Sh.LocationState.MainStateDefault>(Sh.Game.Instance.Location.GetState());
         }
 
         [Fact]
@@ -203,7 +216,7 @@ namespace Game.Tests
             var icon = screen.GetComponentInChildren<Sh.UnityUI.Dialogs.PveActionProgress.PveActivityIcon>();
             Assert.True(icon.gameObject.activeSelf);
 
-            icon.OnClick();
+            _game.Tap(icon.gameObject);
             Sh.UnityUI.Dialogs.Invasions.PveActivityProgressDialog dialog = null;
             Main.Instance.GuiManager.TryPerformActionOnActiveDialog<Sh.UnityUI.Dialogs.Invasions.PveActivityProgressDialog>(shown => dialog = shown);
             Assert.Equal("LID.Invasion.Description", Field<UnityEngine.UI.Text>(dialog, "_description").text);
@@ -245,7 +258,7 @@ namespace Game.Tests
         {
             _game.Server.State.TourneyClosedFor = reason;
             _game.Deliver(Sh.ServerInteraction.Commands.TourneyCommands.RequestState);
-            OpenGlobalMap().OnTourneyClicked();
+            _game.Tap(OpenGlobalMap().transform.Find("tourneyRect").gameObject);
             EngineLoop.RunFrame(0.02f);
 
             Assert.Equal(opened, Main.Instance.GuiManager.HasDialog<Sh.UnityUI.Dialogs.Tourney.TourneyDialog>());
@@ -255,9 +268,9 @@ namespace Game.Tests
             LeaveMap();
         }
 
-        private static Sh.UnityUI.Screens.BattleMapScreen OpenGlobalMap()
+        private Sh.UnityUI.Screens.BattleMapScreen OpenGlobalMap()
         {
-            Sh.Game.Instance.GetMainScreen().GetContextButton(ButtonType.ToBattle).Value.button.onClick.Invoke();
+            _game.Tap(Sh.Game.Instance.GetMainScreen().GetContextButton(ButtonType.ToBattle).Value.button.gameObject);
             EngineLoop.RunFrame(0.02f);
             return Main.Instance.ScreenManager.GetScreen<Sh.UnityUI.Screens.BattleMapScreen>();
         }

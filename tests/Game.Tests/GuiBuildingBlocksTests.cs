@@ -234,24 +234,12 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// The carousel from its prefab, laid out as its art would be: a 300 wide view, the content
-        /// a one-row grid of 100 wide cells growing from its left edge.
+        /// The carousel from its prefab, laid out by its view: a 300 wide view, the content a one-row
+        /// grid of 100 wide cells growing from its left edge.
         /// </summary>
         private static CharactersRatingCarousel MakeCarousel(List<RatingEntry> entries, RatingEntry scrollTo)
         {
-            GameObject prefab = UnityEngine.Resources.Load<GameObject>("UI/CharactersRatingCarousel");
-            CarouselScrollRect scroll = prefab.GetComponent<CharactersRatingCarousel>().GetComponentInChildren<CarouselScrollRect>();
-            if (scroll.content.GetComponent<GridLayoutGroup>() == null)
-            {
-                ((RectTransform)scroll.transform).sizeDelta = scroll.viewport.sizeDelta = new Vector2(300, 100);
-                scroll.content.anchorMin = scroll.content.anchorMax = scroll.content.pivot = new Vector2(0, 0.5f);
-                GridLayoutGroup grid = scroll.content.gameObject.AddComponent<GridLayoutGroup>();
-                grid.cellSize = new Vector2(100, 100);
-                grid.constraint = GridLayoutGroup.Constraint.FixedRowCount;
-                grid.constraintCount = 1;
-                scroll.content.gameObject.AddComponent<ContentSizeFitter>().horizontalFit = ContentSizeFitter.FitMode.PreferredSize;
-            }
-            CharactersRatingCarousel carousel = Object.Instantiate(prefab).GetComponent<CharactersRatingCarousel>();
+            CharactersRatingCarousel carousel = Object.Instantiate(UnityEngine.Resources.Load<GameObject>("UI/CharactersRatingCarousel")).GetComponent<CharactersRatingCarousel>();
             // A frame before its data, as a dialog's carousel has, updates it as an empty one.
             List<string> errors = new List<string>();
             Application.LogCallback onLog = (text, stack, type) => { if (type == LogType.Exception) errors.Add(text); };

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Sh;
 using Sh.Clans.Data;
 using Sh.LocationState;
@@ -80,8 +81,10 @@ namespace Game.Tests
 
             Assert.Same(MainStateDefault.Instance, Sh.Game.Instance.Location.GetState());
             Assert.True(Main.Instance.ScreenManager.IsCurrentScreen<MainScreen>());
-            // The reloaded location is a new one: no state of the old one is left after its GUI is gone.
+            // The reloaded location is a new one: no state of the old one is left after its GUI is gone,
+            // and its scene took the old one's rooms.
             Assert.DoesNotContain("MainStateBase.DisableButtons no main screen", logs);
+            Assert.Equal(Sh.Game.Instance.Location.Rooms.Count(), Object.FindObjectsOfType<Sh.Rooms.RoomBase>().Length);
         }
     }
 }

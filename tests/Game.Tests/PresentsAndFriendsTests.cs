@@ -86,9 +86,6 @@ namespace Game.Tests
         [Fact]
         public void ThePurchaseDialogSendsThePresentForGoldItsCarouselCentresOnceConfirmed()
         {
-            var template = Field<PresentsPurchaseDialog>(Main.Instance.GuiFactory, "_presentPurchaseDialog");
-            LayOut(Field<PresentsPurchaseCarousel>(template, "_resourcesPresentsCarousel"));
-            LayOut(Field<PresentsWithRewardPurchaseCarousel>(template, "_realPurchasePresentsCarousel"));
             Sh.Game.Instance.Location.OurResources.DeltaResources(DataHelper.Presents.GetPresent(SettingsPackage.TulipId).GetResourcesPrice());
             int sends = _game.Requests.Count(request => request.Type == RequestType.SEND_PRESENT);
             PresentsPurchasePresenter.ShowDialog(new Profile(Friend));
@@ -97,8 +94,8 @@ namespace Game.Tests
             // Three presents fill the 250 wide view; its scroller snaps the nearest to its middle, the second, and selects it.
             _game.RunUntil(() => Child(dialog, "currentPresentNameLabel").GetComponent<Text>().text == "LID.Presents.Tulip", "the centred present to be selected");
 
-            Child(dialog, "sendCurrentPresentButton").GetComponent<Button>().onClick.Invoke();
-            _game.Deliver(Object.FindObjectOfType<BuyForResourceDialog>().OnBuyClick);
+            _game.Tap(Child(dialog, "sendCurrentPresentButton").gameObject);
+            _game.Deliver(() => _game.Tap(Child(Object.FindObjectOfType<BuyForResourceDialog>(), "BuyButton").gameObject));
 
             Assert.Equal(sends + 1, _game.Requests.Count(request => request.Type == RequestType.SEND_PRESENT));
             SendPresentRequest sent = LastRequest(RequestType.SEND_PRESENT, SendPresentRequest.Cmd);
@@ -110,9 +107,7 @@ namespace Game.Tests
         public void TheProfileCarouselShowsAPreviewOfEachReceivedPresent()
         {
             IPresentPresenter[] presenters = { new PresentPresenter(Received(12, SettingsPackage.PresentForGoldId, 120), new Profile(Sh.Game.Id)), new PresentPresenter(Received(13, SettingsPackage.PresentForMoneyId, 130), new Profile(Sh.Game.Id)) };
-            var prefab = Resources.Load<PresentsProfileCarousel>("PresentsProfileCarousel");
-            LayOut(prefab);
-            PresentsProfileCarousel carousel = Object.Instantiate(prefab);
+            PresentsProfileCarousel carousel = Object.Instantiate(Resources.Load<PresentsProfileCarousel>("PresentsProfileCarousel"));
 
             carousel.Init(presenters);
             EngineLoop.RunFrame(0.1f);
@@ -255,25 +250,6 @@ namespace Game.Tests
 
             Assert.Equal(confirm ? 1 : 0, _game.Requests.Count(request => request.Type == RequestType.SEND_FRIEND_GIFT && request.GetExtension(SendFriendGiftRequest.Cmd).GameId == friend));
             Assert.False(Main.Instance.Session.GiftsManager.IsGiftSendingTo(friend));
-        }
-
-        /// <summary>
-        /// Lays a carousel's blank art out as its prefab does: a 250 wide view, the content a one-row grid of 100 wide
-        /// cells growing from its left edge; a scroller watches that scroll rect (instead of a blank one of its own).
-        /// </summary>
-        private static void LayOut(Component carousel)
-        {
-            var scroll = Field<CarouselScrollRect>(carousel, "_scrollRect");
-            if (scroll.content.GetComponent<GridLayoutGroup>() != null) return;
-            ((RectTransform)scroll.transform).sizeDelta = scroll.viewport.sizeDelta = new Vector2(250, 100);
-            scroll.content.anchorMin = scroll.content.anchorMax = scroll.content.pivot = new Vector2(0, 0.5f);
-            GridLayoutGroup grid = scroll.content.gameObject.AddComponent<GridLayoutGroup>();
-            (grid.cellSize, grid.constraint, grid.constraintCount) = (new Vector2(100, 100), GridLayoutGroup.Constraint.FixedRowCount, 1);
-            scroll.content.gameObject.AddComponent<ContentSizeFitter>().horizontalFit = ContentSizeFitter.FitMode.PreferredSize;
-            Component scroller = carousel.GetComponentInChildren<PresentsScroller>();
-            if (scroller == null) return;
-            Object.DestroyImmediate(Field<Component>(scroller, "_carousel").gameObject);
-            scroller.GetType().GetField("_carousel", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(scroller, scroll);
         }
 
         private sealed class Profile : IProfilePresentsData

@@ -32,19 +32,16 @@ namespace Game.Tests
         public void TheQuestDialogListsTheChapterTasksAndTakesAFinishedTasksReward()
         {
             var dialog = Main.Instance.GuiManager.ShowDialog<QuestDialog>();
-            // The lists' art holds their layout groups.
-            foreach (var list in dialog.GetComponentsInChildren<RectTransform>(true).Where(t => t.name == "QuestsContainer"))
-                list.gameObject.AddComponent<UnityEngine.UI.VerticalLayoutGroup>();
             // The page control's Start selects the chapter tab.
             EngineLoop.RunFrame(0.02f);
             Assert.Equal(2, dialog.GetComponentsInChildren<QuestTask>(true).Length);
             int gold = _game.Server.State.Resources[PlayerState.Gold];
 
             // The stand-in's gold is over the storage, so the player is asked first.
-            dialog.OnClickClaimReward();
+            _game.Tap(dialog.transform.Find("questDescriptionPage/ClaimRewardButton").gameObject);
             SimpleDialog question = null;
             Main.Instance.GuiManager.TryPerformActionOnActiveDialog<SimpleDialog>(shown => question = shown);
-            _game.Deliver(() => question.OnYesNo(true));
+            _game.Deliver(() => _game.Tap(question.transform.Find("yesButton").gameObject));
 
             Assert.Equal(SettingsPackage.FinishedQuestId, _game.Requests.Last(r => r.Type == RequestType.CLAIM_QUEST_REWARD).GetExtension(ClaimQuestRewardRequest.Cmd).QuestId);
             Assert.Equal(gold + 10, _game.Server.State.Resources[PlayerState.Gold]);

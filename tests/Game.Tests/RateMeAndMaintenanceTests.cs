@@ -168,9 +168,6 @@ namespace Game.Tests
             _game.Deliver(() => Main.Instance.Session.ClanManager.RequestClanInfo(1));
             ChatPanelContent chat = Object.Instantiate(Resources.Load<GameObject>("ChatPanel")).GetComponent<ChatPanelContent>();
             MessageOfTheDayViewController controller = chat.GetComponentInChildren<MessageOfTheDayViewController>();
-            // The view's template carries the size fitter that the editing preview turns off, as its art would.
-            GameObject template = ((MessageOfTheDayView)typeof(MessageOfTheDayViewController).GetField("_messageOfTheDayPrefab", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(controller)).gameObject;
-            if (template.GetComponent<ContentSizeFitter>() == null) template.AddComponent<ContentSizeFitter>();
             _game.RunUntil(() => controller.GetComponentInChildren<MessageOfTheDayView>() != null, "the message of the day");
             Assert.Equal("Gather at dawn", controller.GetComponentInChildren<MessageOfTheDayView>().GetComponentInChildren<Text>().text);
 

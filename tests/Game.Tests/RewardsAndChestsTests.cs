@@ -103,7 +103,7 @@ namespace Game.Tests
             ChestContentInfoDialog info = Main.Instance.GuiManager.ShowDialog<ChestContentInfoDialog>();
             info.Init((PeriodicChestGoodEntity)DataHelper.Shop.GetShopGood(SettingsPackage.PeriodicChestGoodId));
 
-            _game.Deliver(info.OnOpenChest);
+            _game.Deliver(() => _game.Tap(info.GetComponentsInChildren<UnityEngine.UI.Button>().First(button => button.name == "openButton").gameObject));
             OpenChestDialog opened = Shown<OpenChestDialog>();
             bool continueShown = false;
             opened.OnContinueButtonEnabled += () => continueShown = true;
@@ -113,7 +113,7 @@ namespace Game.Tests
             Assert.Equal(gold + 50, _game.Server.State.Resources[PlayerState.Gold]);
             BaseRewardSlot slot = Object.FindObjectOfType<OpenChestAnimation>().GetComponentsInChildren<BaseRewardSlot>(true).Single();
             Assert.Equal(50, slot.GetAllRewards().Single().GetExtension(ResourcesReward.Ext).Resources.ValuesList[0].Value);
-            opened.ContinueClick();
+            _game.Tap(opened.transform.Find("continueButton").gameObject);
             Assert.Null(Shown<OpenChestDialog>());
         }
     

@@ -9,6 +9,7 @@ using Sh.LocationState;
 using Sh.ServerInteraction;
 using Sh.ServerInteraction.Commands;
 using UnityEngine;
+using UnityEngine.EventSystems;
 using UnityEngine.SceneManagement;
 using Xunit;
 using RequestType = Sh.ServerInteraction.BaseRequest.Types.Type;
@@ -79,6 +80,15 @@ namespace Game.Tests
             RunUntil(() => answered, "the answer");
             Application.logMessageReceived -= onLog;
             Assert.Empty(errors);
+        }
+
+        /// <summary>A tap on the object, as the event system sends it: press, release, click.</summary>
+        public void Tap(GameObject target)
+        {
+            PointerEventData data = new PointerEventData(EventSystem.current);
+            GameObject pressed = ExecuteEvents.ExecuteHierarchy(target, data, ExecuteEvents.pointerDownHandler);
+            ExecuteEvents.Execute(pressed ?? target, data, ExecuteEvents.pointerUpHandler);
+            ExecuteEvents.Execute(ExecuteEvents.GetEventHandler<IPointerClickHandler>(target), data, ExecuteEvents.pointerClickHandler);
         }
 
         public void Dispose()

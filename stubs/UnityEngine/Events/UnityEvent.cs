@@ -1,4 +1,4 @@
-// Part of the engine stand-in: an event without arguments, with listeners added at run time.
+// Part of the engine stand-in: an event without arguments, with listeners added at run time and calls set in a prefab's view.
 using System;
 
 namespace UnityEngine.Events
@@ -13,6 +13,7 @@ namespace UnityEngine.Events
 
         public void Invoke()
         {
+            InvokePersistent();
             foreach (Delegate listener in Snapshot())
             {
                 ((UnityAction)listener)();

@@ -1,14 +1,29 @@
-// Part of the engine stand-in: the listener list shared by UnityEvent and UnityEvent<T0>.
+// Part of the engine stand-in: the listener list shared by UnityEvent and UnityEvent<T0>, and the calls a prefab's view sets.
 using System;
 using System.Collections.Generic;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
 
 namespace UnityEngine.Events
 {
     [Serializable]
     public abstract class UnityEventBase
     {
+        /// <summary>A call set in the prefab (its view): a public method without arguments of an object of the prefab.</summary>
+        [Serializable]
+        internal sealed class PersistentCall
+        {
+            [SerializeField]
+            internal Object m_Target;
+            [SerializeField]
+            internal string m_MethodName;
+        }
+
         [NonSerialized]
         private List<Delegate> m_Listeners = new List<Delegate>();
+
+        [SerializeField]
+        private List<PersistentCall> m_PersistentCalls = new List<PersistentCall>();
 
         private List<Delegate> Listeners
         {
@@ -23,6 +38,11 @@ namespace UnityEngine.Events
             }
         }
 
+        internal void AddPersistent(Object target, string methodName)
+        {
+            m_PersistentCalls.Add(new PersistentCall { m_Target = target, m_MethodName = methodName });
+        }
+
         public void RemoveAllListeners()
         {
             Listeners.Clear();
@@ -31,6 +51,27 @@ namespace UnityEngine.Events
         internal Delegate[] Snapshot()
         {
             return Listeners.ToArray();
+        }
+
+        /// <summary>The persistent calls go first, as in Unity; a destroyed target is skipped.</summary>
+        internal void InvokePersistent()
+        {
+            foreach (PersistentCall call in m_PersistentCalls.ToArray())
+            {
+                if (!Object.IsAlive(call.m_Target))
+                {
+                    continue;
+                }
+                try
+                {
+                    call.m_Target.GetType().GetMethod(call.m_MethodName, BindingFlags.Instance | BindingFlags.Public, null, Type.EmptyTypes, null)
+                        .Invoke(call.m_Target, null);
+                }
+                catch (TargetInvocationException e)
+                {
+                    ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+                }
+            }
         }
     }
 }

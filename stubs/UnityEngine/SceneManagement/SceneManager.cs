@@ -1,4 +1,5 @@
-// Part of the engine stand-in: keeps the names of loaded scenes. Scenes hold no content here, so loading one destroys no objects.
+// Part of the engine stand-in: keeps the names of loaded scenes. A scene holds the root objects made while it was active
+// (or before any scene was loaded); loading another destroys them, but for those marked DontDestroyOnLoad.
 using System.Collections.Generic;
 
 namespace UnityEngine.SceneManagement
@@ -15,7 +16,7 @@ namespace UnityEngine.SceneManagement
         private static readonly Dictionary<int, SceneData> s_Scenes = new Dictionary<int, SceneData>();
         private static readonly Dictionary<string, int> s_BuildIndices = new Dictionary<string, int>();
         private static int s_NextHandle = 1;
-        private static int s_Active;
+        internal static int s_Active;
 
         /// <summary>Loads the scene at the start of the next frame, replacing the loaded ones.</summary>
         public static void LoadScene(string sceneName)
@@ -73,6 +74,7 @@ namespace UnityEngine.SceneManagement
                     s_Scenes.Remove(pair.Key);
                 }
             }
+            Engine.UnloadSceneObjects(s_Scenes.Keys, handle);
             data.m_Loaded = true;
             s_Active = handle;
         }

@@ -53,6 +53,10 @@ namespace Sh.Loading.Tasks
             TravelMapCommand.GetTravelMap();
             Main.Instance.Session.FriendsManager.RequestFriends();
             QuestCommands.GetQuestState();
+            // The states of the map's events, which only their own dialogs ask for again.
+            PortalCommands.SendGetPortalState();
+            TourneyCommands.RequestState();
+            SeasonEventsCommand.SendGetActiveSeasonEventState();
             Logger.LogFormat("LoadLocationTask: location loaded after reload {0}", _reason);
             if (_reason == SceneController.ReloadReason.GameStart)
             {
