@@ -107,6 +107,7 @@ namespace Sh
 			}
 			Location.Storage.Load(locationData);
 			Location.Rooms.Load(locationData.Rooms);
+			Location.Units.Load(locationData.Units);
 			CustomizeCastles = customizeCastles;
 			if (IsOurNormalLocation())
 			{

@@ -46,6 +46,7 @@ namespace Sh
 		private bool _inputTimerActive;
 		private float _lastInputTime;
 		private bool _applicationPaused;
+		private SimpleDialog _criticalErrorMessage;
 
 		public static Main Instance { get; private set; }
 
@@ -113,6 +114,7 @@ namespace Sh
 			ChestResourcesManager = new ChestResourcesManager();
 			// Until the reload task authorizes the player, the session belongs to no character.
 			InitSession(AuthorizationResponse.DefaultInstance);
+			ErrorHandler.CriticalErrorOccurred += OnCriticalError;
 		}
 
 		private void Start()
@@ -184,7 +186,23 @@ namespace Sh
 			if (Instance == this)
 			{
 				Instance = null;
+				ErrorHandler.CriticalErrorOccurred -= OnCriticalError;
 			}
+		}
+
+		/// <summary>
+		/// A critical error stops the game where it is: the player is told so by the error type's
+		/// text, and the message's buttons reload the game. Errors that follow the first wait for it.
+		/// </summary>
+		private void OnCriticalError(ErrorType errorType, string message)
+		{
+			if (_criticalErrorMessage != null)
+			{
+				return;
+			}
+			_criticalErrorMessage = GuiFactory.ShowMessage(Localization.Get("LID.Errors.Game"), Localization.Get(errorType.GetDescriptionForUserLID()),
+				Localization.Get("LID.Ok"), () => SceneController.Reload(SceneController.ReloadReason.FromError), true);
+			_criticalErrorMessage.IsHandleBackForbidden = true;
 		}
 
 		/// <summary>

@@ -115,6 +115,9 @@ namespace ServerStandIn
         {
             try
             {
+                // Each answer closes its connection: a kept-alive one would be dropped by the listener while the client
+                // still pools it.
+                context.Response.KeepAlive = false;
                 BaseResponse response = Answer(context.Request);
                 byte[] body = response == null ? new byte[0] : response.ToByteArray();
                 if (response == null && context.Request.Url.AbsolutePath.Trim('/') != "client_errors")

@@ -1,6 +1,7 @@
 // The game server stand-in: the in-memory state of its one player, changed by the requests it answers.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Sh.ServerInteraction;
 using ClanMemberRole = Welrevel.ServerInteraction.ClanMemberRole;
 
@@ -29,6 +30,8 @@ namespace ServerStandIn
             TutorialAssistants = new List<int>();
             CharacterId = 1;
             Accounts = new Dictionary<AccountType, string>();
+            SocialAccounts = new Dictionary<string, int> { { "fb-2", 2 }, { "fb-3", 3 } };
+            ChatMessages = new List<SendChatMessageRequest>();
             SentGifts = new List<int>();
             InboundGifts = new Dictionary<int, int>();
             GiftTakesLeft = GiftTakesPerInterval;
@@ -110,6 +113,12 @@ namespace ServerStandIn
         public int CharacterId { get; private set; }
 
         /// <summary>The social or store accounts the player linked (SET_ACCOUNT_DATA): the account id by kind.</summary>
+        /// <summary>The chat messages the player sent, oldest first.</summary>
+        public List<SendChatMessageRequest> ChatMessages { get; private set; }
+
+        /// <summary>The other players' linked social accounts: social id, character id.</summary>
+        public Dictionary<string, int> SocialAccounts { get; private set; }
+
         public Dictionary<AccountType, string> Accounts { get; private set; }
 
         /// <summary>Game ids the player sent a gift to in the current gifts interval.</summary>
@@ -200,6 +209,13 @@ namespace ServerStandIn
         public void Add(Sh.Settings.ResourceType type, int amount)
         {
             Resources[NameOf(type)] = Amount(type) + amount;
+        }
+
+        /// <summary>The player's units as the client gets them: id, name and trained stats.</summary>
+        public List<UnitEntry> UnitEntries()
+        {
+            return Units.Select(unit => new UnitEntry(unit.Value.Stats.Select(stat => new Sh.Settings.UnitStatValue((Sh.Settings.UnitStat)stat.Key, stat.Value)).ToList(),
+                id: unit.Key, name: unit.Value.Name)).ToList();
         }
 
         /// <summary>The player's resources as the protocol writes them.</summary>

@@ -96,7 +96,7 @@ namespace ServerStandIn
                     return Plain(ResponseType.STATUS, number);
                 case RequestType.AUTHORIZE:
                     _state.SessionId = Guid.NewGuid().ToString("N");
-                    return Extended(ResponseType.STATUS, number, AuthorizationResponse.Cmd, new AuthorizationResponse(_state.CharacterId, _state.CharacterName, _state.SessionId, ByteString.CopyFrom(SettingsPackage.Build().ToByteArray()), _state.Rooms, _state.Features, _state.Amounts(), _state.Offers, new AchievementContainer(_state.Achievements)));
+                    return Extended(ResponseType.STATUS, number, AuthorizationResponse.Cmd, new AuthorizationResponse(_state.CharacterId, _state.CharacterName, _state.SessionId, ByteString.CopyFrom(SettingsPackage.Build().ToByteArray()), _state.Rooms, _state.Features, _state.Amounts(), _state.Offers, new AchievementContainer(_state.Achievements), _state.UnitEntries()));
                 case RequestType.SET_CHARACTER_NAME:
                     return SetCharacterName(request);
                 case RequestType.SET_UNIT_NAME:
@@ -145,6 +145,14 @@ namespace ServerStandIn
                 case RequestType.ATTACK_TOURNEY_PARTICIPANT:
                     // No response type names a tourney battle; the request's own delegate reads the extension.
                     return Extended(ResponseType.STATUS, number, TourneyBattleResponse.Cmd, new TourneyBattleResponse());
+                case RequestType.SEND_CHAT_MESSAGE:
+                    SendChatMessageRequest message = request.GetExtension(SendChatMessageRequest.Cmd);
+                    if (message == null || message.Body == null)
+                    {
+                        return Plain(ResponseType.ERROR, number);
+                    }
+                    _state.ChatMessages.Add(message);
+                    return Plain(ResponseType.STATUS, number);
                 case RequestType.FIND_FRIENDS:
                     return FindFriends(request);
                 case RequestType.SEND_FRIEND_GIFT:
@@ -244,7 +252,7 @@ namespace ServerStandIn
             return Plain(ResponseType.STATUS, request.Number);
         }
 
-        /// <summary>The one player this server knows is found when the player linked one of the ids.</summary>
+        /// <summary>The other players who linked one of the social ids are found.</summary>
         private BaseResponse FindFriends(BaseRequest request)
         {
             FindFriendsRequest data = request.GetExtension(FindFriendsRequest.Cmd);
@@ -253,10 +261,9 @@ namespace ServerStandIn
                 return Plain(ResponseType.ERROR, request.Number);
             }
             List<FindFriendsResponse.Types.SocialFriend> friends = new List<FindFriendsResponse.Types.SocialFriend>();
-            string linked;
-            if (_state.Accounts.TryGetValue(data.AccountType, out linked) && data.SocialIdsList.Contains(linked))
+            foreach (string socialId in data.SocialIdsList.Where(_state.SocialAccounts.ContainsKey))
             {
-                friends.Add(new FindFriendsResponse.Types.SocialFriend(data.AccountType, linked, PlayerInfo(_state.CharacterId, _state.CharacterName)));
+                friends.Add(new FindFriendsResponse.Types.SocialFriend(data.AccountType, socialId, PlayerInfo(_state.SocialAccounts[socialId], null)));
             }
             return Extended(ResponseType.FIND_FRIENDS, request.Number, FindFriendsResponse.Cmd, new FindFriendsResponse(friends));
         }
@@ -280,15 +287,28 @@ namespace ServerStandIn
         {
             TakeFriendGiftRequest data = request.GetExtension(TakeFriendGiftRequest.Cmd);
             _state.RollGiftsInterval(ServerTime);
-            if (data == null || _state.GiftTakesLeft <= 0 || !_state.InboundGifts.Remove(data.DonorGameId))
+            int throneLevel;
+            if (data == null || _state.GiftTakesLeft <= 0 || !_state.InboundGifts.TryGetValue(data.DonorGameId, out throneLevel))
             {
                 return Plain(ResponseType.ERROR, request.Number);
             }
+            _state.InboundGifts.Remove(data.DonorGameId);
             _state.GiftTakesLeft--;
+            // The gift of the donor's throne level, as the settings give it.
+            foreach (Sh.Settings.FriendsGifts.Types.GiftByThroneLevel gift in SettingsPackage.Build().FriendsGifts.GiftsList.Where(gift => gift.ThroneLevel == throneLevel))
+            {
+                foreach (Sh.Settings.Resources.Types.ResourceValue value in gift.Resources.ValuesList)
+                {
+                    _state.Add(value.Type, value.Value);
+                }
+            }
             return GiftsState(request.Number);
         }
 
-        /// <summary>A present of the settings goes to another player; any other is reported unavailable.</summary>
+        /// <summary>
+        /// A present of the settings goes to another player, its price in resources paid when the player has it; any other
+        /// is reported unavailable.
+        /// </summary>
         private BaseResponse SendPresent(BaseRequest request)
         {
             SendPresentRequest data = request.GetExtension(SendPresentRequest.Cmd);
@@ -296,7 +316,13 @@ namespace ServerStandIn
             {
                 return Plain(ResponseType.ERROR, request.Number);
             }
-            bool sent = data.RecipientId != _state.CharacterId && SettingsPackage.Build().PresentsSettings.GroupsList.Any(group => group.PresentsList.Any(present => present.Id == data.PresentId));
+            Sh.Settings.PresentSettings.Types.Present present = SettingsPackage.Build().PresentsSettings.GroupsList.SelectMany(group => group.PresentsList).FirstOrDefault(entry => entry.Id == data.PresentId);
+            IList<Sh.Settings.Resources.Types.ResourceValue> price = present != null && present.HasResourcesPrice ? present.ResourcesPrice.ValuesList : new Sh.Settings.Resources.Types.ResourceValue[0];
+            bool sent = data.RecipientId != _state.CharacterId && present != null && price.All(value => _state.Amount(value.Type) >= value.Value);
+            foreach (Sh.Settings.Resources.Types.ResourceValue value in sent ? price : new Sh.Settings.Resources.Types.ResourceValue[0])
+            {
+                _state.Add(value.Type, -value.Value);
+            }
             return Extended(ResponseType.STATUS, request.Number, SendPresentResultResponse.Cmd, new SendPresentResultResponse(sent, sent ? null : new[] { data.PresentId }));
         }
 
@@ -491,7 +517,7 @@ namespace ServerStandIn
                 return Plain(ResponseType.ERROR, number);
             }
             List<ClanMemberEntry> members = clan.Members.Select(member => new ClanMemberEntry(new Character(member.Key,
-                member.Key == _state.CharacterId ? _state.CharacterName : "Player " + member.Key, rating: 10 * member.Key,
+                PlayerInfo(member.Key, member.Key == _state.CharacterId ? _state.CharacterName : null).Character.Name, rating: 10 * member.Key,
                 clanMember: new ClanMember(clanId, member.Value)), member.Key, 0)).ToList();
             ClanInfo info = new ClanInfo(clanId, clan.Name, 100 * clanId, clan.Policy, new ClanInfo.Types.ClanEmblem(1, 1, 1), "The " + clan.Name,
                 membersCount: members.Count, localeId: 1, clanWarRating: 0, messageOfTheDay: clan.MessageOfTheDay);

@@ -73,6 +73,7 @@ namespace Game.Tests
             _game.Deliver(() => _game.Tap(Field<Image>(page, "_joinButton").gameObject));
             Assert.Equal(1, Main.Instance.Session.ClanManager.GetPlayerClan().Id);
             Assert.Equal(new[] { 3, 2, 1 }, carousel.GetDataList().Select(item => item.Member.GameId));
+            Assert.Equal("Player 1", carousel.GetDataList().Last().Member.Name);
             Assert.True(carousel.GetDataList().All(item => item.ShowExtendedInfo));
             Assert.True(Field<RectTransform>(page, "_leaveButton").gameObject.activeSelf);
 
@@ -295,7 +296,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void DistributedClanCraftPiecesShowInTheResourceInfoDialogAndShareToTheClanChat()
+        public void DistributedClanCraftPiecesShowInTheResourceInfoDialogAndAreSharedToTheClanChat()
         {
             RandomResourcesInfoDialog dialog = Main.Instance.GuiManager.ShowDialog<RandomResourcesInfoDialog>();
             dialog.Init(new DistributeClanCraftPiecesInfoProvider(2, 3));
@@ -303,8 +304,11 @@ namespace Game.Tests
             Assert.Equal(Localization.Get("LID.CraftPieces.Luck"), Field<Text>(dialog, "_resourcesNameLabel").text);
             Assert.Equal("3", Field<Text>(dialog, "_resourcesValueLabel").text);
             Assert.Equal(RarityColors.InventoryItem[Sh.Settings.Rarity.COMMON], Field<Image>(dialog, "_backgroundImage").color);
-            dialog.OnShareClick();
-            Assert.True(Main.Instance.GuiManager.HasDialog<Sh.UnityUI.Dialogs.ShareToChat.ShareToChatDialog>());
+            _game.Tap(dialog.transform.Find("shareButton").gameObject);
+            Sh.UnityUI.Dialogs.ShareToChat.ShareToChatDialog share = null;
+            Assert.True(Main.Instance.GuiManager.TryPerformActionOnActiveDialog<Sh.UnityUI.Dialogs.ShareToChat.ShareToChatDialog>(shown => share = shown));
+            _game.Deliver(() => _game.Tap(share.transform.Find("clanChatButton").gameObject));
+            Assert.Equal(ChatType.CLAN, _game.Server.State.ChatMessages.Last().ChatType);
             Main.Instance.GuiManager.CloseActiveDialogs();
         }
 

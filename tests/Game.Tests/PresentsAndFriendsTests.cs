@@ -74,12 +74,14 @@ namespace Game.Tests
             IPresentData rose = DataHelper.Presents.GetPresent(SettingsPackage.PresentForGoldId);
             Sh.Game.Instance.Location.OurResources.DeltaResources(rose.GetResourcesPrice());
             int gold = Gold;
+            int serverGold = _game.Server.State.Resources[PlayerState.Gold];
 
             _game.Deliver(() => Presents.TryBuyOrSendPresent(rose, recipient, Visibility.ONLY_RECIPIENT, "for you"));
 
             SendPresentRequest sent = LastRequest(RequestType.SEND_PRESENT, SendPresentRequest.Cmd);
             Assert.Equal((rose.GetId(), recipient, "for you"), (sent.PresentId, sent.RecipientId, sent.Description));
             Assert.Equal(gold - 100, Gold);
+            Assert.Equal(serverGold - (listed ? 100 : 0), _game.Server.State.Resources[PlayerState.Gold]);
             Assert.Equal(listed, Presents.GetReceivedPresents(recipient).Any(present => present.GetId() == rose.GetId() && present.GetDescription() == "for you"));
         }
 
@@ -189,7 +191,8 @@ namespace Game.Tests
             }
 
             Assert.Equal(59, LastRequest(RequestType.FIND_FRIENDS, FindFriendsRequest.Cmd).SocialIdsList.Count);
-            Assert.Equal("fb-55", Assert.Single(Main.Instance.Session.FriendsManager.Friends).SocialId);
+            // Player 2 linked fb-2; fb-3 (player 3) does not play, and the player's own fb-55 is no friend.
+            Assert.Equal("fb-2", Assert.Single(Main.Instance.Session.FriendsManager.Friends).SocialId);
             Assert.True(Main.Instance.Session.FriendsManager.IsInitialized());
         }
 
@@ -211,10 +214,11 @@ namespace Game.Tests
             Assert.True(gifts.IsGiftSentOrSendingTo(Friend));
             lock (_game.Server.State) Assert.Equal(_game.Server.State.SentGifts.Count, gifts.SentGiftsCount);
             int gold = Gold;
+            int serverGold = _game.Server.State.Resources[PlayerState.Gold];
 
             _game.Deliver(() => gifts.TakeGift(Assert.Single(gifts.ReceivedGifts)));
 
-            Assert.Equal(gold + 20, Gold);
+            Assert.Equal((gold + 20, serverGold + 20), (Gold, _game.Server.State.Resources[PlayerState.Gold]));
             Assert.Empty(gifts.ReceivedGifts);
             Assert.Equal(PlayerState.GiftTakesPerInterval - 1, gifts.LeastTakeAmount);
         }

@@ -201,7 +201,8 @@ namespace Game.Tests
             GuiFactory.ShowRoomInfoDialog(Room(type));
             BaseRoomDialogWithUnitsPanel dialog = Shown<BaseRoomDialogWithUnitsPanel>();
 
-            UnitSlot[] slots = dialog.GetComponentsInChildren<UnitSlot>(true);
+            // The worker places, not the units panel's units.
+            UnitSlot[] slots = dialog.GetComponentsInChildren<UnitSlot>(true).Where(slot => slot.GetComponentInParent<UnitsPanel>() == null).ToArray();
             Assert.Equal(new[] { 1, 2 }, slots.Select(slot => slot.GetId()));
             Assert.All(slots, slot => Assert.True(slot.IsEmpty() && slot.transform.Find("addWorker").gameObject.activeSelf));
             Assert.Contains(value, Texts(dialog));

@@ -8,6 +8,7 @@ using Sh;
 using Sh.LocationState;
 using Sh.ServerInteraction;
 using Sh.ServerInteraction.Commands;
+using Sh.UnityUI;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.SceneManagement;
@@ -151,8 +152,9 @@ namespace Game.Tests
             _game.RunUntil(() => _game.Server.Posts.Skip(before).Any(post => post.Request != null && post.Request.Type == RequestType.PING), "a ping");
         }
 
+        /// <summary>Given up, the request's failure stops the game: the player is told, and the message reloads it once the server is back.</summary>
         [Fact]
-        public void FailedPostIsResentAndGivenUpAfterTheThirdAttempt()
+        public void FailedPostIsResentGivenUpAfterTheThirdAttemptAndTheErrorMessageReloadsTheGame()
         {
             GameUrls urls = GameSettings.GameUrls;
             string session = ServerConnector.Instance.GetSessionId();
@@ -164,10 +166,14 @@ namespace Game.Tests
             ServerConnector.Instance.Send(request);
             _game.RunUntil(() => failure != null, "the request to fail");
             GameSettings.GameUrls = urls;
-            ServerConnector.Instance.SetSessionId(session);
 
             Assert.Equal(3, _game.Server.Posts.Skip(before).Count(post => post.Path == "/down"));
             Assert.NotEqual("answered", failure);
+            SimpleDialog message = null;
+            Assert.True(Main.Instance.GuiManager.TryPerformActionOnActiveDialog<SimpleDialog>(shown => message = shown));
+            Assert.Equal("LID.Errors.ConnectionError", message.transform.Find("message").GetComponent<UnityEngine.UI.Text>().text);
+            _game.Tap(message.transform.Find("resetGameButton").gameObject);
+            _game.RunUntil(() => ServerConnector.Instance.IsOnline() && ServerConnector.Instance.GetSessionId() != session && Sh.Game.Instance != null && Sh.Game.Instance.Location.GetState() is MainStateDefault, "the reload");
         }
 
         [Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Linq;
 using System.Threading;
 using ServerStandIn;
 using Sh;
@@ -27,9 +28,9 @@ namespace Game.Tests
                 new GameObject("Main", typeof(Main));
 
                 Stopwatch clock = Stopwatch.StartNew();
-                while (Sh.Game.Instance == null || !(Sh.Game.Instance.Location.GetState() is MainStateDefault))
+                while (Sh.Game.Instance == null || !(Sh.Game.Instance.Location.GetState() is MainStateDefault) || !Main.Instance.TravelMap.Portal.IsBattlesAvailable())
                 {
-                    Assert.True(clock.Elapsed < Limit, "the location's default state was not entered");
+                    Assert.True(clock.Elapsed < Limit, "the location's default state and its events' states were not reached");
                     EngineLoop.RunFrame(0.02f);
                     Thread.Sleep(2);
                 }
@@ -37,6 +38,7 @@ namespace Game.Tests
                 Assert.Equal(server.State.CharacterId, Main.Instance.Session.Owner.Id);
                 Assert.Equal(SettingsPackage.ThroneRoomId, DataHelper.GetRoom(SettingsPackage.ThroneRoomId, 1, 1).Id);
                 Assert.Equal(server.State.Amount(ResourceType.GOLD), Sh.Game.Instance.Location.OurResources.Current.Opt(ResourceType.GOLD));
+                Assert.Equal(server.State.Units.Select(unit => unit.Value.Name), Sh.Game.Instance.Location.Units.Select(unit => unit.UnitName));
             }
         }
     }

@@ -27,5 +27,17 @@ namespace Sh.Location
                 return authorization != null ? authorization.RoomsList : scout != null ? scout.RoomsList : (System.Collections.Generic.IList<RoomEntry>)new RoomEntry[0];
             }
         }
+
+        /// <summary>
+        /// The units living on the location: the player's own in the authorization.
+        /// </summary>
+        public System.Collections.Generic.IList<UnitEntry> Units
+        {
+            get
+            {
+                AuthorizationResponse authorization = Response.GetExtension(AuthorizationResponse.Cmd);
+                return authorization != null ? authorization.UnitsList : (System.Collections.Generic.IList<UnitEntry>)new UnitEntry[0];
+            }
+        }
     }
 }

@@ -1,6 +1,8 @@
 using System.Collections;
 using System.Collections.Generic;
+using Sh.ServerInteraction;
 using Sh.Units;
+using UnityEngine;
 
 namespace Sh.Location
 {
@@ -16,6 +18,19 @@ namespace Sh.Location
         public LocationUnits()
         {
             SelectionHelper = new UnitsSelectionHelper(this);
+        }
+
+        /// <summary>
+        /// Makes a unit object for each entry, with its stats from the settings.
+        /// </summary>
+        public void Load(IEnumerable<UnitEntry> entries)
+        {
+            foreach (UnitEntry entry in entries)
+            {
+                Unit unit = new GameObject("Unit" + entry.Id).AddComponent<Unit>();
+                unit.Init(entry, DataHelper.StatData);
+                Add(unit);
+            }
         }
 
         public void Add(Unit unit)

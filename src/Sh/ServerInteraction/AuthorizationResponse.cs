@@ -25,11 +25,13 @@ namespace Sh.ServerInteraction {
     private global::Sh.Settings.Resources resources_;
     private sco::ReadOnlyCollection<global::Sh.ServerInteraction.OfferState> offers_;
     private global::Sh.ServerInteraction.AchievementContainer achievements_;
+    private sco::ReadOnlyCollection<global::Sh.ServerInteraction.UnitEntry> units_;
 
     private AuthorizationResponse() {
       rooms_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.RoomEntry>();
       features_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.LocationFeatureState>();
       offers_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.OfferState>();
+      units_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.UnitEntry>();
     }
 
     public AuthorizationResponse(
@@ -41,7 +43,8 @@ namespace Sh.ServerInteraction {
         scg::IList<global::Sh.ServerInteraction.LocationFeatureState> features = null,
         global::Sh.Settings.Resources resources = null,
         scg::IList<global::Sh.ServerInteraction.OfferState> offers = null,
-        global::Sh.ServerInteraction.AchievementContainer achievements = null) {
+        global::Sh.ServerInteraction.AchievementContainer achievements = null,
+        scg::IList<global::Sh.ServerInteraction.UnitEntry> units = null) {
       this.characterId_ = characterId;
       this.name_ = name;
       this.sessionId_ = sessionId;
@@ -51,6 +54,7 @@ namespace Sh.ServerInteraction {
       this.resources_ = resources;
       this.offers_ = offers == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.OfferState>() : new sco::ReadOnlyCollection<global::Sh.ServerInteraction.OfferState>(offers);
       this.achievements_ = achievements;
+      this.units_ = units == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.UnitEntry>() : new sco::ReadOnlyCollection<global::Sh.ServerInteraction.UnitEntry>(units);
     }
 
     public AuthorizationResponse(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -76,6 +80,7 @@ namespace Sh.ServerInteraction {
           case 58: { resources_ = input.ReadMessage<global::Sh.Settings.Resources>(global::Sh.Settings.Resources.DefaultInstance, extensionRegistry); break; }
           case 66: { offers_ = input.ReadMessageArray<global::Sh.ServerInteraction.OfferState>(tag, global::Sh.ServerInteraction.OfferState.DefaultInstance, extensionRegistry); break; }
           case 74: { achievements_ = input.ReadMessage<global::Sh.ServerInteraction.AchievementContainer>(global::Sh.ServerInteraction.AchievementContainer.DefaultInstance, extensionRegistry); break; }
+          case 82: { units_ = input.ReadMessageArray<global::Sh.ServerInteraction.UnitEntry>(tag, global::Sh.ServerInteraction.UnitEntry.DefaultInstance, extensionRegistry); break; }
         }
       }
       if (rooms_ == null) {
@@ -86,6 +91,9 @@ namespace Sh.ServerInteraction {
       }
       if (offers_ == null) {
         offers_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.OfferState>();
+      }
+      if (units_ == null) {
+        units_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.UnitEntry>();
       }
     }
 
@@ -108,6 +116,7 @@ namespace Sh.ServerInteraction {
     public sco::ReadOnlyCollection<global::Sh.ServerInteraction.OfferState> OffersList { get { return offers_; } }
     public bool HasAchievements { get { return achievements_ != null; } }
     public global::Sh.ServerInteraction.AchievementContainer Achievements { get { return achievements_; } }
+    public sco::ReadOnlyCollection<global::Sh.ServerInteraction.UnitEntry> UnitsList { get { return units_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       output.WriteInt32(1, characterId_);
@@ -119,6 +128,7 @@ namespace Sh.ServerInteraction {
       if (resources_ != null) { output.WriteMessage(7, resources_); }
       if (offers_.Count > 0) { output.WriteMessageArray(8, offers_); }
       if (achievements_ != null) { output.WriteMessage(9, achievements_); }
+      if (units_.Count > 0) { output.WriteMessageArray(10, units_); }
     }
 
     public override int SerializedSize { get { return CalcSerializedSize(); } }
@@ -134,6 +144,7 @@ namespace Sh.ServerInteraction {
       if (resources_ != null) { size += pb::CodedOutputStream.ComputeMessageSize(7, resources_); }
       foreach (global::Sh.ServerInteraction.OfferState element in offers_) { size += pb::CodedOutputStream.ComputeMessageSize(8, element); }
       if (achievements_ != null) { size += pb::CodedOutputStream.ComputeMessageSize(9, achievements_); }
+      foreach (global::Sh.ServerInteraction.UnitEntry element in units_) { size += pb::CodedOutputStream.ComputeMessageSize(10, element); }
       return size;
     }
 
@@ -161,6 +172,7 @@ namespace Sh.ServerInteraction {
       PrintField("resources", resources_ != null, resources_, writer);
       PrintField("offers", offers_, writer);
       PrintField("achievements", achievements_ != null, achievements_, writer);
+      PrintField("units", units_, writer);
     }
   }
 }

@@ -99,7 +99,7 @@ namespace Sh.UnityUI
             IEnumerable<Unit> units = Game.Instance.Location.Units;
             if (_sortByStat)
             {
-                units = units.OrderByDescending(unit => unit.GetStats().GetBaseWithModifiers(_preferedStat));
+                units = units.OrderByDescending(unit => unit.GetStats().GetBaseWithModifiers(_preferedStat).AsFloat());
             }
 
             foreach (Unit unit in units)
