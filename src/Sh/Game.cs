@@ -3,6 +3,7 @@ using Sh.Location;
 using Sh.ServerInteraction;
 using Sh.UnityUI;
 using UnityEngine;
+using UnityEngine.EventSystems;
 using UnityEngine.UI;
 
 namespace Sh
@@ -77,6 +78,7 @@ namespace Sh
 			Location = new LocationController();
 			CameraNavigator = gameObject.AddComponent<CameraNavigator>();
 			TouchHandler = gameObject.AddComponent<LocationTouchHandler>();
+			CreateSceneObjects();
 			TimedGameObjectsCollection = new LocationTimedObjectCollection();
 			if (Main.Instance != null)
 			{
@@ -108,11 +110,62 @@ namespace Sh
 			Location.Storage.Load(locationData);
 			Location.Rooms.Load(locationData.Rooms);
 			Location.Units.Load(locationData.Units);
+			FrameRooms();
 			CustomizeCastles = customizeCastles;
 			if (IsOurNormalLocation())
 			{
 				Location.InitBattleMapViews();
 			}
+		}
+
+		/// <summary>
+		/// The Location scene's camera, and the catcher of the touches on the location behind the GUI,
+		/// which hands them to the touch handler.
+		/// </summary>
+		private void CreateSceneObjects()
+		{
+			var camera = new GameObject("Main Camera", typeof(Camera)) { tag = "MainCamera" };
+			TouchHandler.SetGameCamera(camera.GetComponent<Camera>());
+			var input = new GameObject("LocationInput", typeof(RectTransform), typeof(Canvas), typeof(GraphicRaycaster));
+			input.GetComponent<Canvas>().sortingOrder = -1;
+			input.AddComponent<Image>().color = Color.clear;
+			var trigger = input.AddComponent<EventTrigger>();
+			AddTrigger(trigger, EventTriggerType.PointerDown, TouchHandler.OnPointerDown);
+			AddTrigger(trigger, EventTriggerType.PointerUp, TouchHandler.OnPointerUp);
+			AddTrigger(trigger, EventTriggerType.PointerClick, TouchHandler.OnPointerClick);
+			AddTrigger(trigger, EventTriggerType.Drag, TouchHandler.OnDrag);
+		}
+
+		private static void AddTrigger(EventTrigger trigger, EventTriggerType type, UnityEngine.Events.UnityAction<BaseEventData> call)
+		{
+			var entry = new EventTrigger.Entry { eventID = type };
+			entry.callback.AddListener(call);
+			trigger.triggers.Add(entry);
+		}
+
+		/// <summary>
+		/// The camera shows all the rooms of the location.
+		/// </summary>
+		private void FrameRooms()
+		{
+			Camera camera = MainCamera;
+			Bounds? all = null;
+			foreach (var room in Location.Rooms)
+			{
+				foreach (var renderer in room.GetComponentsInChildren<Renderer>())
+				{
+					Bounds bounds = all ?? renderer.bounds;
+					bounds.Encapsulate(renderer.bounds.min);
+					bounds.Encapsulate(renderer.bounds.max);
+					all = bounds;
+				}
+			}
+			if (camera == null || all == null)
+			{
+				return;
+			}
+			camera.transform.position = all.Value.center + new Vector3(0f, 0f, -10f);
+			camera.orthographicSize = Mathf.Max(all.Value.extents.y, all.Value.extents.x / camera.aspect) * 1.2f;
 		}
 
 		/// <summary>

@@ -26,6 +26,14 @@ namespace Sh
 		
 		private bool _willBeDestroyed = false;
 		
+		/// <summary>
+		/// The camera that shows the location, as the scene sets it.
+		/// </summary>
+		public void SetGameCamera(Camera gameCamera)
+		{
+			_gameCamera = gameCamera;
+		}
+
 		public void Clear()
 		{
 			_firstDrag  = new DragInfo();

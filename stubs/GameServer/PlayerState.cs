@@ -42,9 +42,11 @@ namespace ServerStandIn
             Features = new List<LocationFeatureState>();
             Offers = new List<OfferState>();
             Rooms = new List<RoomEntry>();
-            foreach (int id in new[] { SettingsPackage.ThroneRoomId, SettingsPackage.StorageRoomId, SettingsPackage.BarracksRoomId, SettingsPackage.WorkshopRoomId, SettingsPackage.TrainingRoomId, SettingsPackage.ProductionRoomId })
+            // The rooms stand three a floor, the throne room's floor on top.
+            int[] rooms = { SettingsPackage.ThroneRoomId, SettingsPackage.StorageRoomId, SettingsPackage.BarracksRoomId, SettingsPackage.WorkshopRoomId, SettingsPackage.TrainingRoomId, SettingsPackage.ProductionRoomId };
+            for (int i = 0; i < rooms.Length; i++)
             {
-                Rooms.Add(new RoomEntry(id, 1, 1));
+                Rooms.Add(new RoomEntry(rooms[i], 1, 1, i % 3, 1 - i / 3));
             }
             Rooms[3].SetExtension(WorkshopRoomEntry.Ext, new WorkshopRoomEntry());
             PortalEnd = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 2 * 3600;

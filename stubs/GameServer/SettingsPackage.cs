@@ -3,6 +3,7 @@
 // settings messages.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Sh.Settings;
 using Welrevel.Settings;
 using Reward = Sh.Settings.Reward;
@@ -104,7 +105,11 @@ namespace ServerStandIn
                 crusadeSettings: new CrusadeSettings(maxUnitsCount: 5, minUnitsCount: 1, minThroneRoomGrade: 1),
                 crusadeBattleShop: new CrusadeBattleShopSettings(),
                 captcha: new CaptchaSettings(),
-                customizeCastleSettings: new CustomizeCastleSettings(),
+                // Walls and rooftops: the first of each free, the second for gold.
+                customizeCastleSettings: new CustomizeCastleSettings(categories: new[] { CustomizeCastleType.CUSTOMIZE_WALLS, CustomizeCastleType.CUSTOMIZE_ROOFTOP }.Select(type =>
+                    new CustomizeCastleCategory(type, new[] { new CustomizeCastleItemInfo(1, textureName: "default"),
+                        new CustomizeCastleItemInfo(2, new CustomizeCastleItemInfo.Types.ObtainRules(new Resources(new[] { new Resources.Types.ResourceValue(ResourceType.GOLD, 300) })), textureName: "stone") },
+                        "LID.Customize." + type)).ToList()),
                 lossRecoverySettings: new LossRecoverySettings(),
                 presentsSettings: new PresentSettings(new[] { new PresentSettings.Types.PresentGroup(PresentsGroupId, new[] {
                     new PresentSettings.Types.Present(PresentForGoldId, nameLid: "LID.Presents.Rose", iconName: "rose", resourcesPrice: new Resources(new[] { new Resources.Types.ResourceValue(ResourceType.GOLD, 100) }), viewData: new PresentSettings.Types.Present.Types.ViewData("rose")),

@@ -39,6 +39,11 @@ namespace UnityEngine
             get { return new Color(1f, 0f, 0f, 1f); }
         }
 
+        public static Color clear
+        {
+            get { return new Color(0f, 0f, 0f, 0f); }
+        }
+
         public float grayscale
         {
             get { return 0.299f * r + 0.587f * g + 0.114f * b; }

@@ -14,9 +14,13 @@ namespace UnityEngine
         [field: SerializeField]
         public Vector4 lightmapScaleOffset { get; set; } = new Vector4(1f, 1f, 0f, 0f);
 
+        /// <summary>The box the drawn mesh covers around the object, empty on blank art unless set.</summary>
+        [field: SerializeField]
+        public Bounds localBounds { get; set; }
+
         public Bounds bounds
         {
-            get { return new Bounds(transform.position, Vector3.zero); }
+            get { return new Bounds(transform.position + Vector3.Scale(localBounds.center, transform.lossyScale), Vector3.Scale(localBounds.size, transform.lossyScale)); }
         }
 
         public Material[] sharedMaterials

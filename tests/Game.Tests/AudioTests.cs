@@ -42,7 +42,7 @@ namespace Game.Tests
 
         /// <summary>
         /// Radius 10: at 2.5 from the camera the eased volume is 0.9375 (a fifth of it muffled); at the radius it stops.
-        /// The camera is the Location scene's, which the running game lacks (the scene's root objects are Main alone).
+        /// The camera is the Location scene's.
         /// </summary>
         [Theory]
         [InlineData(2.5f, false, 0.9375f, true)]
@@ -53,9 +53,8 @@ namespace Game.Tests
             AudioSource2DPositioned positioned = Object.Instantiate(Resources.Load<AudioSource2DPositioned>("Location/AmbientSound"));
             typeof(AudioSource2DPositioned).GetField("_radius", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(positioned, 10f);
             AudioSource source = (AudioSource)typeof(AudioSource2DPositioned).GetField("_audioSource", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(positioned);
-            GameObject camera = new GameObject("Main Camera", typeof(Camera)) { tag = "MainCamera" };
-            camera.transform.localPosition = new Vector3(3f, 4f, -10f);
-            positioned.transform.localPosition = new Vector3(3f + distance, 4f, 0f);
+            Transform camera = Camera.main.transform;
+            positioned.transform.localPosition = camera.position + new Vector3(distance, 0f, 10f);
             positioned.SetupSound("ambience_fire");
 
             EngineLoop.RunFrame(0.1f);
@@ -63,7 +62,6 @@ namespace Game.Tests
 
             Assert.Equal((volume, playing), (source.volume, source.isPlaying));
             Object.Destroy(positioned.gameObject);
-            Object.Destroy(camera);
         }
     }
 }

@@ -187,17 +187,20 @@ namespace Game.Tests
         [Fact]
         public void DraggingOneFingerOverTheLocationMovesItsCameraTheOtherWay()
         {
-            // The location scene's camera, which the scene hands to the touch handler.
-            GameObject camera = new GameObject("Main Camera", typeof(Camera)) { tag = "MainCamera" };
-            LocationTouchHandler touch = Sh.Game.Instance.TouchHandler;
-            typeof(LocationTouchHandler).GetField("_gameCamera", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(touch, camera.GetComponent<Camera>());
-            System.Func<float, PointerEventData> finger = x => new PointerEventData(EventSystem.current) { pointerId = 1, position = new Vector2(x, 100) };
-            touch.OnPointerDown(finger(100));
-            touch.OnDrag(finger(100));
-            touch.OnDrag(finger(200));
-            Assert.Equal(new Vector2(-1000f / Screen.height, 0), (Vector2)camera.transform.position);
-            touch.OnPointerUp(finger(200));
-            Object.Destroy(camera);
+            // The location scene's camera, its view as high as twice its orthographic size.
+            Camera camera = Camera.main;
+            Vector3 start = camera.transform.position;
+            // The first move past the drag threshold starts the drag, the next one moves the camera.
+            foreach (int x in new[] { 100, 150, 250 })
+            {
+                EngineLoop.SetMouse(new Vector2(x, 100), true);
+                EngineLoop.RunFrame(0.02f);
+            }
+            Assert.Equal(-100f * 2f * camera.orthographicSize / Screen.height, camera.transform.position.x - start.x, 3);
+            Assert.Equal(start.y, camera.transform.position.y, 3);
+            EngineLoop.SetMouse(new Vector2(250, 100), false);
+            EngineLoop.RunFrame(0.02f);
+            camera.transform.position = start;
         }
 
         [Fact]

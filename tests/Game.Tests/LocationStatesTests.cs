@@ -4,10 +4,16 @@ using Sh;
 using Sh.Clans.Data;
 using Sh.LocationState;
 using Sh.ServerInteraction;
+using Sh.Settings;
 using Sh.UnityUI;
+using Sh.UnityUI.Craft;
+using Sh.UnityUI.Dialogs;
+using Sh.UnityUI.Dialogs.Components;
+using Sh.UnityUI.GuiSystem;
 using Sh.UnityUI.Screens;
 using Sh.UnityUI.Screens.MainScreen;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 namespace Game.Tests
@@ -66,6 +72,65 @@ namespace Game.Tests
             Assert.True(Main.Instance.ScreenManager.IsCurrentScreen<ClanWarMapScreen>());
 
             _game.Deliver(Main.Instance.Session.ClanManager.LeaveClan);
+            Assert.Same(MainStateDefault.Instance, Sh.Game.Instance.Location.GetState());
+            Assert.True(Main.Instance.ScreenManager.IsCurrentScreen<MainScreen>());
+        }
+
+        /// <summary>A tapped room shows the buttons of its dialogs, each opening its dialog for the room; a tap on empty ground goes back.</summary>
+        [Theory]
+        [InlineData(Room.Types.Type.TRAINING, new[] { ButtonType.RoomInfo, ButtonType.UpgradeRoom }, new[] { typeof(TrainingRoomInfoDialog), typeof(TrainingRoomUpgradeDialog) })]
+        [InlineData(Room.Types.Type.WORKSHOP, new[] { ButtonType.RoomInfo, ButtonType.Craft }, new[] { typeof(WorkshopRoomInfoDialog), typeof(SelectCraftGroupDialog) })]
+        public void ATappedRoomIsSelectedWithTheButtonsOfItsDialogsUntilATapOnEmptyGround(Room.Types.Type type, ButtonType[] buttons, System.Type[] dialogs)
+        {
+            _game.TapRoom(type);
+            var state = Assert.IsType<MainStateSelectedRoom>(Sh.Game.Instance.Location.GetState());
+            for (int i = 0; i < buttons.Length; i++)
+            {
+                _game.Tap(Sh.Game.Instance.GetMainScreen().GetContextButton(buttons[i]).Value.button.gameObject);
+                BaseDialog shown = null;
+                Assert.True(Main.Instance.GuiManager.TryPerformActionOnActiveDialog<BaseDialog>(dialog => shown = dialog));
+                Assert.IsType(dialogs[i], shown);
+                Main.Instance.GuiManager.CloseActiveDialogs();
+                EngineLoop.RunFrame(0.02f);
+            }
+
+            _game.TapScreen(new Vector2(5, 5));
+            Assert.Same(MainStateDefault.Instance, Sh.Game.Instance.Location.GetState());
+            Assert.Null(Sh.Game.Instance.GetMainScreen().GetContextButton(ButtonType.RoomInfo));
+        }
+
+        /// <summary>The units of the location are listed in the training room's dialog.</summary>
+        [Fact]
+        public void TheTrainingRoomsDialogListsTheLocationsUnits()
+        {
+            _game.TapRoom(Room.Types.Type.TRAINING);
+            _game.Tap(Sh.Game.Instance.GetMainScreen().GetContextButton(ButtonType.RoomInfo).Value.button.gameObject);
+            TrainingRoomInfoDialog dialog = null;
+            Main.Instance.GuiManager.TryPerformActionOnActiveDialog<TrainingRoomInfoDialog>(shown => dialog = shown);
+            Assert.Equal(_game.Server.State.Units.Keys.OrderBy(id => id), dialog.GetComponentInChildren<UnitsPanel>().GetComponentsInChildren<UnitSlot>().Select(slot => slot.GetUnitId()).OrderBy(id => id));
+            Main.Instance.GuiManager.CloseActiveDialogs();
+            _game.TapScreen(new Vector2(5, 5));
+        }
+
+        /// <summary>The throne room's customization lists the categories; the editor opens from a selected room and the back key closes it.</summary>
+        [Fact]
+        public void TheThroneRoomOffersTheCastlesCustomizationAndTheEditorWhichTheBackKeyCloses()
+        {
+            _game.TapRoom(Room.Types.Type.THRONE);
+            _game.Tap(Sh.Game.Instance.GetMainScreen().GetContextButton(ButtonType.CustomizeCastle).Value.button.gameObject);
+            CustomizeCastleDialog customize = null;
+            Main.Instance.GuiManager.TryPerformActionOnActiveDialog<CustomizeCastleDialog>(shown => customize = shown);
+            Assert.Contains("LID.Customize.CUSTOMIZE_WALLS: 1, 2 (GOLD 300)", customize.GetComponentsInChildren<Text>().Select(text => text.text));
+            EngineLoop.PressKey(KeyCode.Escape);
+            EngineLoop.RunFrame(0.02f);
+            Assert.False(Main.Instance.GuiManager.HasDialog<CustomizeCastleDialog>());
+
+            _game.Tap(Sh.Game.Instance.GetMainScreen().GetContextButton(ButtonType.EditLocation).Value.button.gameObject);
+            Assert.True(Sh.Game.Instance.Location.Editor.IsOpen);
+            Assert.True(Main.Instance.ScreenManager.IsCurrentScreen<LocationEditorScreen>());
+            EngineLoop.PressKey(KeyCode.Escape);
+            EngineLoop.RunFrame(0.02f);
+            Assert.False(Sh.Game.Instance.Location.Editor.IsOpen);
             Assert.Same(MainStateDefault.Instance, Sh.Game.Instance.Location.GetState());
             Assert.True(Main.Instance.ScreenManager.IsCurrentScreen<MainScreen>());
         }

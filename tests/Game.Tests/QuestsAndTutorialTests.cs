@@ -45,6 +45,8 @@ namespace Game.Tests
 
             Assert.Equal(SettingsPackage.FinishedQuestId, _game.Requests.Last(r => r.Type == RequestType.CLAIM_QUEST_REWARD).GetExtension(ClaimQuestRewardRequest.Cmd).QuestId);
             Assert.Equal(gold + 10, _game.Server.State.Resources[PlayerState.Gold]);
+            // The main screen shows the resources as they change.
+            Assert.Contains("GOLD " + Sh.Game.Instance.Location.OurResources.Current[Sh.Settings.ResourceType.GOLD], Sh.Game.Instance.GetMainScreen().transform.Find("resourcesLabel").GetComponent<UnityEngine.UI.Text>().text);
             Assert.Equal(new[] { SettingsPackage.OpenQuestId }, Sh.Game.Instance.Location.Quests.ChapterQuests.QuestEntryList.Select(q => q.Id));
             _game.RunUntil(() => dialog.GetComponentsInChildren<QuestTask>(true).Length == 1, "the list without the claimed task");
         }
@@ -91,8 +93,6 @@ namespace Game.Tests
         [Fact]
         public void ATutorialStepShowsTheViewWithTheArrowOnItsUnitAndItsEndHidesIt()
         {
-            // The location scene's camera.
-            var camera = new GameObject("Main Camera", typeof(Camera)) { tag = "MainCamera" };
             var unit = new GameObject("Lisa").AddComponent<Sh.Units.Unit>();
             unit.Init(new UnitEntry(id: 7), null);
             unit.transform.position = new Vector3(1, 2, 0);
@@ -109,7 +109,6 @@ namespace Game.Tests
             Assert.Null(Main.Instance.GuiManager.TutorialGui.GetTutorialView());
             Assert.True(view == null || !view.gameObject.activeSelf);
             Object.Destroy(unit.gameObject);
-            Object.Destroy(camera);
         }
         [Fact]
         public void TheTutorialFingerSlidesFromTheUnitToTheRoomUntilTheHintStops()

@@ -92,6 +92,22 @@ namespace Game.Tests
             ExecuteEvents.Execute(ExecuteEvents.GetEventHandler<IPointerClickHandler>(target), data, ExecuteEvents.pointerClickHandler);
         }
 
+        /// <summary>A finger put down and lifted at the screen position, as the event system gets it from the frame loop.</summary>
+        public void TapScreen(Vector2 position)
+        {
+            EngineLoop.SetMouse(position, true);
+            EngineLoop.RunFrames(2, 0.02f);
+            EngineLoop.SetMouse(position, false);
+            EngineLoop.RunFrames(2, 0.02f);
+        }
+
+        /// <summary>A tap in the middle of the room's art on the location.</summary>
+        public void TapRoom(Sh.Settings.Room.Types.Type type)
+        {
+            Sh.Rooms.RoomBase room = Sh.Game.Instance.Location.Rooms.GetRoomByType(type);
+            TapScreen(Camera.main.WorldToScreenPoint(room.GetComponent<Renderer>().bounds.center));
+        }
+
         public void Dispose()
         {
             Server.Dispose();

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Sh.Rooms;
 using Sh.Settings;
+using Sh.UI;
 using Sh.UnityUI;
 using UnityEngine;
 
@@ -9,8 +10,7 @@ namespace Sh.LocationState
 {
     /// <summary>
     /// A room of the location is selected: the main buttons stay, and the room's context buttons
-    /// (edit location, and castle customization for the throne room) are shown. A tap elsewhere
-    /// selects what is there, or goes back to the default state.
+    /// are shown. A tap elsewhere selects what is there, or goes back to the default state.
     /// </summary>
     public sealed class MainStateSelectedRoom : MainStateBase
     {
@@ -44,13 +44,23 @@ namespace Sh.LocationState
             ShowMainScreenOnly();
             base.OnEnter();
             EnableContextButtons();
+            Game.Instance.Location.Editor.Opened += OnEditorOpened;
         }
 
         public override void OnExit()
         {
             base.OnExit();
+            Game.Instance.Location.Editor.Opened -= OnEditorOpened;
             DisableContextButtons();
             DisableMainButtons();
+        }
+
+        /// <summary>
+        /// The edit button opened the editor: it shows at this room.
+        /// </summary>
+        void OnEditorOpened()
+        {
+            Game.Instance.Location.SetState(new MainStateSwitchToEditor(_room));
         }
 
         public override void OnLocationClick(Vector2 screenPosition)
@@ -61,9 +71,22 @@ namespace Sh.LocationState
             }
         }
 
+        /// <summary>
+        /// The room's info and, while a next grade exists, its upgrade; a workshop's craft; the editor; the throne room's
+        /// castle customization.
+        /// </summary>
         void EnableContextButtons()
         {
             MainScreen screen = Game.Instance.GetMainScreen();
+            screen.EnableButton(ButtonType.RoomInfo, new List<Action> { AnyButtonClick, () => GuiFactory.ShowRoomInfoDialog(_room) });
+            if (DataHelper.GetRoomMaxGrade(_room.Room).Grade > _room.Room.Grade)
+            {
+                screen.EnableButton(ButtonType.UpgradeRoom, new List<Action> { AnyButtonClick, () => GuiFactory.ShowRoomUpgradeDialog(_room) });
+            }
+            if (_room.Room.Type == Room.Types.Type.WORKSHOP)
+            {
+                screen.EnableButton(ButtonType.Craft, new List<Action> { AnyButtonClick, () => GuiFactory.ShowCraftDialog(_room) });
+            }
             if (CanOpenEditor(notifyAboutEvents: false))
             {
                 screen.EnableButton(ButtonType.EditLocation, new List<Action> { AnyButtonClick, EditLocation });

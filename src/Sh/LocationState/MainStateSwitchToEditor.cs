@@ -1,18 +1,25 @@
+using Sh.Rooms;
+using Sh.UnityUI.Screens;
 using UnityEngine;
 
 namespace Sh.LocationState
 {
     /// <summary>
-    /// A long press on a room opens the location editor at that room; the state lasts while the
-    /// editor is open and goes back to the default state when it closes.
+    /// A long press on a room, or the selected room's edit button, opens the location editor at
+    /// that room; the state shows the editor's screen while the editor is open and goes back to
+    /// the default state when it closes.
     /// </summary>
     public sealed class MainStateSwitchToEditor : MainStateBase
     {
-        private readonly Vector2 _pressPosition;
+        private readonly RoomBase _room;
 
-        public MainStateSwitchToEditor(Vector2 pressPosition)
+        public MainStateSwitchToEditor(Vector2 pressPosition) : this(Game.Instance.Location.Rooms.GetInScreenPosition(pressPosition))
         {
-            _pressPosition = pressPosition;
+        }
+
+        public MainStateSwitchToEditor(RoomBase room)
+        {
+            _room = room;
             DefaultCameraMoveEnabled = false;
         }
 
@@ -41,7 +48,8 @@ namespace Sh.LocationState
             }
             var editor = Game.Instance.Location.Editor;
             editor.Closed += OnEditorClosed;
-            editor.Open(Game.Instance.Location.Rooms.GetInScreenPosition(_pressPosition));
+            editor.Open(_room);
+            ScreenManager.ShowScreen<LocationEditorScreen>();
         }
 
         public override void OnExit()

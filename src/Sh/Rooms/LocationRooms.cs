@@ -27,13 +27,22 @@ namespace Sh.Rooms
         }
 
         /// <summary>
-        /// Places a room for each entry, its state holders loaded from the entry.
+        /// The size of a room's cell on the location, in world units; a room is as many cells wide as its stack size.
+        /// </summary>
+        public static readonly Vector2 CellSize = new Vector2(4f, 3f);
+
+        /// <summary>
+        /// Places a room for each entry at its cell, its state holders loaded from the entry.
         /// </summary>
         public void Load(IEnumerable<Sh.ServerInteraction.RoomEntry> entries)
         {
             foreach (var entry in entries)
             {
                 var room = new GameObject("Room" + entry.Id).AddComponent<RoomBase>();
+                room.transform.position = new Vector3(entry.X * CellSize.x, entry.Y * CellSize.y, 0f);
+                // The room's art covers its cells.
+                var size = new Vector3(entry.StackSize * CellSize.x, CellSize.y, 0f);
+                room.gameObject.AddComponent<MeshRenderer>().localBounds = new Bounds(size * 0.5f, size);
                 room.InitWithRoomProto(DataHelper.GetRoom(entry.Id, entry.Grade, entry.StackSize));
                 if (room.Room.Type == Room.Types.Type.WORKSHOP)
                 {
@@ -41,6 +50,7 @@ namespace Sh.Rooms
                     workshop.InitWithRoomProto(room.Room);
                     workshop.Load(entry);
                     room.gameObject.AddComponent<WorkshopWorkersInactiveStateHolder>();
+                    room.gameObject.AddComponent<WorkshopCraftCollectable>();
                 }
                 else if (room.Room.Type == Room.Types.Type.TRAINING)
                 {

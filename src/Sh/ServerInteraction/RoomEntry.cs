@@ -14,14 +14,20 @@ namespace Sh.ServerInteraction {
     private int id_;
     private int grade_;
     private int stackSize_;
+    private int x_;
+    private int y_;
 
     public RoomEntry(
         int id = 0,
         int grade = 0,
-        int stackSize = 0) {
+        int stackSize = 0,
+        int x = 0,
+        int y = 0) {
       this.id_ = id;
       this.grade_ = grade;
       this.stackSize_ = stackSize;
+      this.x_ = x;
+      this.y_ = y;
     }
 
     public RoomEntry(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -41,6 +47,8 @@ namespace Sh.ServerInteraction {
           case 8: { input.ReadInt32(out id_); break; }
           case 16: { input.ReadInt32(out grade_); break; }
           case 24: { input.ReadInt32(out stackSize_); break; }
+          case 32: { input.ReadInt32(out x_); break; }
+          case 40: { input.ReadInt32(out y_); break; }
         }
       }
     }
@@ -56,6 +64,9 @@ namespace Sh.ServerInteraction {
     public int Id { get { return id_; } }
     public int Grade { get { return grade_; } }
     public int StackSize { get { return stackSize_; } }
+    /// <summary>The room's place on the location: the cell of its left end.</summary>
+    public int X { get { return x_; } }
+    public int Y { get { return y_; } }
 
     #region Nested types
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -75,6 +86,8 @@ namespace Sh.ServerInteraction {
       output.WriteInt32(1, id_);
       output.WriteInt32(2, grade_);
       output.WriteInt32(3, stackSize_);
+      output.WriteInt32(4, x_);
+      output.WriteInt32(5, y_);
       extensionWriter.WriteUntil(536870912, output);
     }
 
@@ -85,6 +98,8 @@ namespace Sh.ServerInteraction {
       size += pb::CodedOutputStream.ComputeInt32Size(1, id_);
       size += pb::CodedOutputStream.ComputeInt32Size(2, grade_);
       size += pb::CodedOutputStream.ComputeInt32Size(3, stackSize_);
+      size += pb::CodedOutputStream.ComputeInt32Size(4, x_);
+      size += pb::CodedOutputStream.ComputeInt32Size(5, y_);
       size += ExtensionsSerializedSize;
       return size;
     }
@@ -94,7 +109,7 @@ namespace Sh.ServerInteraction {
     public override bool Equals(object obj) {
       RoomEntry other = obj as RoomEntry;
       if (other == null) return false;
-      if (id_ != other.id_ || grade_ != other.grade_ || stackSize_ != other.stackSize_) return false;
+      if (id_ != other.id_ || grade_ != other.grade_ || stackSize_ != other.stackSize_ || x_ != other.x_ || y_ != other.y_) return false;
       return base.Equals(other);
     }
 
@@ -102,6 +117,8 @@ namespace Sh.ServerInteraction {
       PrintField("id", true, id_, writer);
       PrintField("grade", true, grade_, writer);
       PrintField("stack_size", true, stackSize_, writer);
+      PrintField("x", true, x_, writer);
+      PrintField("y", true, y_, writer);
       base.PrintTo(writer);
     }
   }

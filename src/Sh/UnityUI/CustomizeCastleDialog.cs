@@ -1,13 +1,21 @@
+using System.Linq;
 using Sh.Location;
+using Sh.UI;
 using Sh.UnityUI.GuiSystem;
+using UnityEngine;
+using UnityEngine.UI;
 
 namespace Sh.UnityUI
 {
     /// <summary>
-    /// The castle customization of the player's location, opened from the throne room.
+    /// The castle customization of the player's location, opened from the throne room: a row for
+    /// each category of the settings, naming its items, with the unlock price of those not free.
     /// </summary>
     public class CustomizeCastleDialog : BaseDialog
     {
+        [SerializeField] private RectTransform _categoriesContainer;
+        [SerializeField] private Text _categoryTemplate;
+
         private CustomizeCastleManager _customizeCastles;
 
         /// <summary>
@@ -16,6 +24,17 @@ namespace Sh.UnityUI
         public void Init()
         {
             _customizeCastles = Game.Instance.CustomizeCastles;
+            _categoriesContainer.DestroyChildren();
+            foreach (Settings.CustomizeCastleCategory category in DataHelper.CastleCustomize.GetCategories())
+            {
+                Text row = Instantiate(_categoryTemplate, _categoriesContainer, false);
+                row.gameObject.SetActive(true);
+                row.text = Localization.Get(category.NameLid) + ": " + string.Join(", ", category.ItemsList.Select(item =>
+                    DataHelper.CastleCustomize.IsItemFree(category.Type, item.Id)
+                        ? item.Id.ToString()
+                        : item.Id + " (" + string.Join(" ", ResourcesCollection.CreateFromData(DataHelper.CastleCustomize.GetItemPrice(category.Type, item.Id))
+                            .Select(price => price.Key + " " + price.Value)) + ")"));
+            }
         }
     }
 }

@@ -28,6 +28,35 @@ namespace Sh.UnityUI
         private Text _resourcesLabel;
 
         private readonly Dictionary<ButtonType, Button> _buttons = new Dictionary<ButtonType, Button>();
+        private Sh.Location.LocationResources _shownResources;
+
+        /// <summary>
+        /// While shown, the screen follows the resources of the location loaded now.
+        /// </summary>
+        private void OnEnable()
+        {
+            if (Game.Instance == null || Game.Instance.Location == null)
+            {
+                return;
+            }
+            _shownResources = Game.Instance.Location.OurResources;
+            _shownResources.OnResourceChanged += OnResourceChanged;
+            ForceUpdateResources();
+        }
+
+        private void OnDisable()
+        {
+            if (_shownResources != null)
+            {
+                _shownResources.OnResourceChanged -= OnResourceChanged;
+                _shownResources = null;
+            }
+        }
+
+        private void OnResourceChanged(Sh.Settings.ResourceType type)
+        {
+            ForceUpdateResources();
+        }
 
         /// <summary>
         /// Shows the button of this type, made from the template on first use, and makes its

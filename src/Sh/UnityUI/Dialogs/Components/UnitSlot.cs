@@ -100,7 +100,7 @@ namespace Sh.UnityUI.Dialogs.Components
 
         public void SetStatValue(UnitStat stat)
         {
-            _statValue.text = _unit == null ? string.Empty : _unit.GetStats().GetBaseWithModifiers(stat).ToString();
+            _statValue.text = _unit == null ? string.Empty : _unit.GetStats().GetBaseWithModifiers(stat).ExactInt().ToString();
         }
 
         public void OnPointerClick(PointerEventData eventData)
