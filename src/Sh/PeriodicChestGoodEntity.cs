@@ -17,6 +17,16 @@ namespace Sh
             return ShopGoodContentType.PeriodicChest;
         }
 
+        /// <summary>
+        /// The chest's content, where it is opened.
+        /// </summary>
+        protected override Sh.UnityUI.IPurchaseInfoDialog ShowDefaultPurchaseInfo()
+        {
+            var dialog = Main.Instance.GuiManager.ShowDialog<Sh.UnityUI.ChestContentInfoDialog>();
+            dialog.Init(this);
+            return dialog;
+        }
+
         public Chest GetChest()
         {
             return DataHelper.GetChest(ShopGoodExtension.ChestId);

@@ -14,7 +14,7 @@ namespace Sh
 
         public void SendPurchase(IShopGoodEntity shopGood)
         {
-            ServerInteraction.Commands.TourneyCommands.SendBuyShopGood(shopGood.GetId().AsInt());
+            ServerInteraction.ShopCommands.SendBuyShopGood(ServerInteraction.BaseRequest.Types.Type.BUY_TOURNEY_SHOP_GOOD, shopGood);
         }
     }
 }

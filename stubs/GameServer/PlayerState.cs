@@ -40,7 +40,8 @@ namespace ServerStandIn
             AdsWatched = new Dictionary<int, int>();
             Clans = new Dictionary<int, Clan> { { 1, new Clan("Wolves", ClanInvitePolicy.OPEN, 2) }, { 2, new Clan("Ravens", ClanInvitePolicy.PRIVATE, 4) } };
             Features = new List<LocationFeatureState>();
-            Offers = new List<OfferState>();
+            // The gold offer runs for a day, sold in the store.
+            Offers = new List<OfferState> { new OfferState(SettingsPackage.OfferId, (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 24 * 3600, SettingsPackage.OfferRewards, new Sh.Settings.SkusInfo("gold.pack", "gold.pack", 1.99f)) };
             Rooms = new List<RoomEntry>();
             // The rooms stand three a floor, the throne room's floor on top.
             int[] rooms = { SettingsPackage.ThroneRoomId, SettingsPackage.StorageRoomId, SettingsPackage.BarracksRoomId, SettingsPackage.WorkshopRoomId, SettingsPackage.TrainingRoomId, SettingsPackage.ProductionRoomId };

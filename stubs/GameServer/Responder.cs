@@ -96,7 +96,8 @@ namespace ServerStandIn
                     return Plain(ResponseType.STATUS, number);
                 case RequestType.AUTHORIZE:
                     _state.SessionId = Guid.NewGuid().ToString("N");
-                    return Extended(ResponseType.STATUS, number, AuthorizationResponse.Cmd, new AuthorizationResponse(_state.CharacterId, _state.CharacterName, _state.SessionId, ByteString.CopyFrom(SettingsPackage.Build().ToByteArray()), _state.Rooms, _state.Features, _state.Amounts(), _state.Offers, new AchievementContainer(_state.Achievements), _state.UnitEntries()));
+                    return Extended(ResponseType.STATUS, number, AuthorizationResponse.Cmd, new AuthorizationResponse(_state.CharacterId, _state.CharacterName, _state.SessionId, ByteString.CopyFrom(SettingsPackage.Build().ToByteArray()), _state.Rooms, _state.Features, _state.Amounts(), _state.Offers, new AchievementContainer(_state.Achievements), _state.UnitEntries(),
+                        _state.StoredChests.Where(chest => chest.Value > 0).Select(chest => new StoredChestEntry(chest.Key, chest.Value)).ToList()));
                 case RequestType.SET_CHARACTER_NAME:
                     return SetCharacterName(request);
                 case RequestType.SET_UNIT_NAME:
@@ -199,7 +200,7 @@ namespace ServerStandIn
                 case RequestType.SET_CLAN_MESSAGE_OF_THE_DAY:
                     return SetMessageOfTheDay(request);
                 case RequestType.APPLY_NOTIFICATION:
-                    return Plain(_state.PurchasedOffers.Remove(request.GetExtension(ApplyNotificationRequest.Cmd).NotificationId) ? ResponseType.STATUS : ResponseType.ERROR, number);
+                    return ApplyNotification(request);
                 case RequestType.GO_TO_TRAVEL_POINT:
                     return GoToTravelPoint(request);
                 default:
@@ -228,6 +229,20 @@ namespace ServerStandIn
                 }
             }
             return true;
+        }
+
+        /// <summary>An applied purchase notification gives the offer's rewards, once.</summary>
+        private BaseResponse ApplyNotification(BaseRequest request)
+        {
+            if (!_state.PurchasedOffers.Remove(request.GetExtension(ApplyNotificationRequest.Cmd).NotificationId))
+            {
+                return Plain(ResponseType.ERROR, request.Number);
+            }
+            foreach (Sh.Settings.Resources.Types.ResourceValue value in SettingsPackage.OfferRewards.SelectMany(reward => reward.GetExtension(Sh.Settings.ResourcesReward.Ext).Resources.ValuesList))
+            {
+                _state.Add(value.Type, value.Value);
+            }
+            return Plain(ResponseType.STATUS, request.Number);
         }
 
         private BaseResponse SetCharacterName(BaseRequest request)

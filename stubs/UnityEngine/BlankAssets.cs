@@ -31,12 +31,17 @@ namespace UnityEngine
             {
                 Fill(component, go, depth, path);
             }
+            AddLabel(go, component, depth, path);
+            return component;
+        }
+
+        private static void AddLabel(GameObject go, Component component, int depth, List<Type> path)
+        {
             if (component is UI.Button && go.GetComponentInChildren<UI.Text>(true) is null)
             {
                 // A button comes with its label, as the engine's own button does.
                 AddBlank(Child(go, "Text"), typeof(UI.Text), depth + 1, path);
             }
-            return component;
         }
 
         internal static Object CreateAsset(Type type, string name)
@@ -244,6 +249,7 @@ namespace UnityEngine
             if (!(component is null))
             {
                 Fill(component, go, 0, new List<Type>());
+                AddLabel(go, component, 0, new List<Type>());
                 if (PrefabView.Exists(go.name))
                 {
                     PrefabView.Apply(go, go.name);

@@ -4,7 +4,7 @@
 // The file maps paths of the prefab's objects ("" is its root, "a/b" the children b of each child a; a missing one is
 // made) to what they hold, in file order:
 //   "<Component type>": { "<serialized field>": value, ... }  the component (added blank if missing) and its fields;
-//                       a field of objects takes a path ("path:Type" names the concrete type) or a list of them;
+//                       a field of objects takes a path ("path:Type" names the concrete type), an array or list a list of them;
 //                       { "prefab": "<script>" } is a prefab of its own, named after its script
 //   "active": false      the object is inactive (a template inside the dialog)
 //   "parent": "<path>"   the object sits under that one
@@ -85,7 +85,8 @@ namespace UnityEngine
                 FieldInfo field = Array.Find(SerializedFields.Of(component.GetType()), f => f.Name == property.Name)
                     ?? throw new InvalidDataException("View " + view + ": " + component.GetType().Name + " has no serialized field " + property.Name);
                 Type fieldType = field.FieldType;
-                Type element = fieldType.IsArray ? fieldType.GetElementType() : fieldType;
+                bool list = fieldType.IsGenericType && fieldType.GetGenericTypeDefinition() == typeof(List<>);
+                Type element = fieldType.IsArray ? fieldType.GetElementType() : list ? fieldType.GetGenericArguments()[0] : fieldType;
                 if (typeof(Object).IsAssignableFrom(element))
                 {
                     List<Object> objects = new List<Object>();
@@ -96,21 +97,21 @@ namespace UnityEngine
                             : ObjectAt(root, path.GetString(), element));
                     }
                     object previous = field.GetValue(component);
-                    if (fieldType.IsArray)
+                    if (fieldType.IsArray || list)
                     {
                         Array array = Array.CreateInstance(element, objects.Count);
                         for (int i = 0; i < array.Length; i++)
                         {
                             array.SetValue(objects[i], i);
                         }
-                        field.SetValue(component, array);
+                        field.SetValue(component, list ? Activator.CreateInstance(fieldType, array) : array);
                     }
                     else
                     {
                         field.SetValue(component, objects[0]);
                     }
                     // The blank objects the placeholder made for the field are not in the prefab.
-                    foreach (object blank in previous is Array blanks ? (System.Collections.IEnumerable)blanks : new[] { previous })
+                    foreach (object blank in previous is System.Collections.IList blanks ? blanks : new[] { previous })
                     {
                         GameObject go = (blank as Component)?.gameObject ?? blank as GameObject;
                         if (!(go is null) && go != root && go.transform.IsChildOf(root.transform) && !objects.Exists(o => (o as Component)?.gameObject == go || o == go))
@@ -164,8 +165,7 @@ namespace UnityEngine
             {
                 foreach (Component c in t.m_GameObject.m_Components)
                 {
-                    if ((typeName == null || c.GetType().Name == typeName)
-                        && c.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public, null, Type.EmptyTypes, null) != null)
+                    if ((typeName == null || c.GetType().Name == typeName) && Events.UnityEventBase.FindMethod(c.GetType(), method) != null)
                     {
                         button.onClick.AddPersistent(c, method);
                         return;

@@ -7,6 +7,7 @@ using Sh.ServerInteraction;
 using Sh.Settings;
 using Sh.Storage;
 using Sh.UnityUI;
+using Sh.UnityUI.Dialogs;
 using Sh.UnityUI.Dialogs.Chests;
 using Sh.UnityUI.Dialogs.Components.Rewards;
 using Sh.UnityUI.Dialogs.PveActionProgress;
@@ -95,13 +96,17 @@ namespace Game.Tests
             Assert.Equal(merged, content.definitelyRewards.SingleOrDefault()?.range.ToString());
         }
 
+        /// <summary>The shop's periodic chest shows its content, whose open gives what came out on both sides.</summary>
         [Fact]
-        public void OpenChestDialogOpensAPeriodicChestAndShowsWhatCameOut()
+        public void OpenChestDialogOpensAPeriodicChestOfTheShopAndShowsWhatCameOut()
         {
             _game.Server.State.ChestsOpenedAt.Clear();
             int gold = _game.Server.State.Resources[PlayerState.Gold];
-            ChestContentInfoDialog info = Main.Instance.GuiManager.ShowDialog<ChestContentInfoDialog>();
-            info.Init((PeriodicChestGoodEntity)DataHelper.Shop.GetShopGood(SettingsPackage.PeriodicChestGoodId));
+            int clientGold = Sh.Game.Instance.Location.OurResources.Current[ResourceType.GOLD];
+            _game.Tap(Sh.Game.Instance.GetMainScreen().GetContextButton(ButtonType.Shop).Value.button.gameObject);
+            EngineLoop.RunFrame(0.02f);
+            _game.Tap(Object.FindObjectsOfType<Sh.UnityUI.Portal.PortalShopGood>().Single(good => good.ShopGood.GetId().AsInt() == SettingsPackage.PeriodicChestGoodId).gameObject);
+            ChestContentInfoDialog info = Shown<ChestContentInfoDialog>();
 
             _game.Deliver(() => _game.Tap(info.GetComponentsInChildren<UnityEngine.UI.Button>().First(button => button.name == "openButton").gameObject));
             OpenChestDialog opened = Shown<OpenChestDialog>();
@@ -110,11 +115,44 @@ namespace Game.Tests
             _game.RunUntil(() => continueShown, "the chest's opening");
 
             Assert.Equal(SettingsPackage.PeriodicChestGoodId, _game.Requests.Last(r => r.Type == RequestType.OPEN_PERIODIC_CHEST).GetExtension(OpenPeriodicChestRequest.Cmd).GoodId);
-            Assert.Equal(gold + 50, _game.Server.State.Resources[PlayerState.Gold]);
+            Assert.Equal((gold + 50, clientGold + 50), (_game.Server.State.Resources[PlayerState.Gold], Sh.Game.Instance.Location.OurResources.Current[ResourceType.GOLD]));
             BaseRewardSlot slot = Object.FindObjectOfType<OpenChestAnimation>().GetComponentsInChildren<BaseRewardSlot>(true).Single();
             Assert.Equal(50, slot.GetAllRewards().Single().GetExtension(ResourcesReward.Ext).Resources.ValuesList[0].Value);
             _game.Tap(opened.transform.Find("continueButton").gameObject);
             Assert.Null(Shown<OpenChestDialog>());
+            Main.Instance.GuiManager.CloseActiveDialogs();
+        }
+
+        /// <summary>The storage lists the chests the server keeps for the player; each opens from its content, one at a time.</summary>
+        [Fact]
+        public void TheStorageListsTheServersChestsWhichOpenFromTheirContentOneAtATime()
+        {
+            _game.Server.State.StoredChests[SettingsPackage.ChestId] = 2;
+            Sh.Game before = Sh.Game.Instance;
+            EngineLoop.SendApplicationPause(true);
+            EngineLoop.RunFrame(0.02f);
+            EngineLoop.SendApplicationPause(false);
+            _game.RunUntil(() => Sh.Game.Instance != null && Sh.Game.Instance != before && Sh.Game.Instance.Location.GetState() is Sh.LocationState.MainStateDefault, "the reload");
+            int gold = _game.Server.State.Resources[PlayerState.Gold];
+            Assert.Equal(gold, Sh.Game.Instance.Location.OurResources.Current[ResourceType.GOLD]);
+
+            foreach (int left in new[] { 1, 0 })
+            {
+                _game.Tap(Sh.Game.Instance.GetMainScreen().GetContextButton(ButtonType.Storage).Value.button.gameObject);
+                StorageDialog storage = Shown<StorageDialog>();
+                UnityEngine.UI.Button row = storage.transform.Find("itemsContainer").GetComponentInChildren<UnityEngine.UI.Button>();
+                Assert.Equal("LID.Chests.Wooden x" + (left + 1), row.GetComponentInChildren<UnityEngine.UI.Text>().text);
+                _game.Tap(row.gameObject);
+                ChestContentInfoDialog info = Shown<ChestContentInfoDialog>();
+                _game.Deliver(() => _game.Tap(info.GetComponentsInChildren<UnityEngine.UI.Button>().First(button => button.name == "openButton").gameObject));
+                Assert.NotNull(Shown<OpenChestDialog>());
+                Assert.Equal(left, _game.Server.State.StoredChests[SettingsPackage.ChestId]);
+                Main.Instance.GuiManager.CloseActiveDialogs();
+                EngineLoop.RunFrame(0.02f);
+            }
+
+            Assert.Equal((gold + 100, gold + 100), (_game.Server.State.Resources[PlayerState.Gold], Sh.Game.Instance.Location.OurResources.Current[ResourceType.GOLD]));
+            Assert.Empty(Sh.Game.Instance.Location.Storage.Chests);
         }
     
         /// <summary>The stand-in opens a stored chest while one is left, a periodic one once its period passed, an ads one once its ads are watched.</summary>

@@ -7,6 +7,7 @@ using Sh.Location;
 using Sh.Offers;
 using Sh.ServerInteraction;
 using Sh.UnityUI;
+using Sh.UnityUI.Offer;
 using Sh.UnityUI.Portal;
 using UnityEngine.UI;
 using Sh.Settings;
@@ -78,6 +79,46 @@ namespace Game.Tests
             Assert.Equal(50, Resources.Current[ResourceType.GOLD]);
             Assert.Equal(gold - 100, ServerAmount(ResourceType.GOLD));
             Assert.Equal(food + 30, ServerAmount(ResourceType.FOOD));
+            Assert.Equal(ServerAmount(ResourceType.FOOD), Resources.Current[ResourceType.FOOD]);
+        }
+
+        /// <summary>The shop from the main screen: a tapped good is paid and its reward given on both sides; the back key closes the shop.</summary>
+        [Fact]
+        public void TheShopSellsATappedGoodOnBothSidesAndTheBackKeyReturnsToTheLocation()
+        {
+            SetGold(ServerAmount(ResourceType.GOLD));
+            _game.Tap(Sh.Game.Instance.GetMainScreen().GetContextButton(ButtonType.Shop).Value.button.gameObject);
+            ShopDialog dialog = null;
+            Assert.True(Main.Instance.GuiManager.TryPerformActionOnActiveDialog<ShopDialog>(shown => dialog = shown));
+            EngineLoop.RunFrame(0.02f);
+            PortalShopGood food = dialog.GetComponentsInChildren<PortalShopGood>().Single(good => good.ShopGood.GetId().AsInt() == SettingsPackage.NormalGoodId);
+
+            _game.Deliver(() => _game.Tap(food.gameObject));
+
+            Assert.Equal((ServerAmount(ResourceType.GOLD), ServerAmount(ResourceType.FOOD)), (Resources.Current[ResourceType.GOLD], Resources.Current[ResourceType.FOOD]));
+            EngineLoop.PressKey(KeyCode.Escape);
+            EngineLoop.RunFrame(0.02f);
+            Assert.False(Main.Instance.GuiManager.HasDialog<ShopDialog>());
+            Assert.Same(Sh.LocationState.MainStateDefault.Instance, Sh.Game.Instance.Location.GetState());
+            Assert.NotNull(Sh.Game.Instance.GetMainScreen().GetContextButton(ButtonType.Shop));
+        }
+
+        /// <summary>A purchase the server refuses (it has less gold than the client thought) gives the price back.</summary>
+        [Fact]
+        public void APurchaseTheServerRefusesGivesThePriceBack()
+        {
+            SetGold(500);
+            int serverGold = ServerAmount(ResourceType.GOLD);
+            lock (_game.Server.State) _game.Server.State.Resources[PlayerState.Gold] = 50;
+            try
+            {
+                _game.Deliver(Good("normal", SettingsPackage.NormalGoodId).TryPurchase);
+            }
+            finally
+            {
+                lock (_game.Server.State) _game.Server.State.Resources[PlayerState.Gold] = serverGold;
+            }
+            Assert.Equal(500, Resources.Current[ResourceType.GOLD]);
         }
 
         [Fact]
@@ -86,7 +127,9 @@ namespace Game.Tests
             SetGold(99);
             int requests = _game.Requests.Count();
 
-            _game.Deliver(Good("normal", SettingsPackage.NormalGoodId).TryPurchase);
+            Good("normal", SettingsPackage.NormalGoodId).TryPurchase();
+            Assert.Contains("LID.Errors.NotEnoughResources", ((Component)Main.Instance.GuiManager).GetComponentsInChildren<Text>().Select(text => text.text));
+            _game.Deliver(() => { });
 
             Assert.DoesNotContain(_game.Requests.Skip(requests), request => request.Type == RequestType.BUY_SHOP_GOOD);
             Assert.Equal(99, Resources.Current[ResourceType.GOLD]);
@@ -136,11 +179,12 @@ namespace Game.Tests
         {
             Offers.ProcessNewOfferFromServer(new OfferState(31, GameTime.ServerTime + 1, null, new SkusInfo("offer.31")));
             OffersLocker locker = Offers.LockOffers();
-            _game.RunUntil(() => GameTime.ServerTime > Offers.GetOffersForDialog().Single().GetDeadTime() + 1, "the offer's end");
-            Assert.True(Offers.HasAnyOffersForDialog());
+            IOfferPageContent offer = Offers.GetOffersForDialog().Single(content => ((IOffer)content).GetId() == 31);
+            _game.RunUntil(() => GameTime.ServerTime > offer.GetDeadTime() + 1, "the offer's end");
+            Assert.Contains(offer, Offers.GetOffersForDialog());
 
             locker.Unlock();
-            _game.RunUntil(() => !Offers.HasAnyOffersForDialog(), "the offer to go");
+            _game.RunUntil(() => !Offers.GetOffersForDialog().Contains(offer), "the offer to go");
         }
 
         [Fact]
@@ -179,9 +223,9 @@ namespace Game.Tests
             EngineLoop.RunFrame(0.02f);
             EngineLoop.SendApplicationPause(false);
             _game.RunUntil(() => Offers.GetOffersForDialog().Any(offer => ((IOffer)offer).GetId() == 34) && Sh.Game.Instance != null && Sh.Game.Instance.Location.GetState() is Sh.LocationState.MainStateDefault, "the reload with the offer");
-            _game.Server.State.Offers.Clear();
+            _game.Server.State.Offers.RemoveAll(offer => offer.OfferId == 34);
 
-            Assert.Equal(new[] { 34 }, Offers.GetOffersForDialog().Select(offer => ((IOffer)offer).GetId()));
+            Assert.Equal(new[] { SettingsPackage.OfferId, 34 }, Offers.GetOffersForDialog().Select(offer => ((IOffer)offer).GetId()).OrderBy(id => id));
         }
 
         [Fact]
@@ -247,21 +291,52 @@ namespace Game.Tests
         }
     
 
+        /// <summary>The Offers button shows the player's offer with its rewards, price and time left; buying it ends unpaid, close closes it.</summary>
         [Fact]
-        public void PurchasedOfferLeavesTheOffersAndItsNewsShowsThePurchaseCompleteDialog()
+        public void TheOffersButtonShowsTheOfferWhoseBuyGoesToTheStoreAndCloseClosesIt()
         {
-            OfferState state = new OfferState(SettingsPackage.OfferWithNewsId, GameTime.ServerTime + 3600, null, new SkusInfo("offer.35"));
-            Offers.ProcessNewOfferFromServer(state);
-            Notification notification = new Notification(41, GameTime.ServerTime);
-            notification.SetExtension(OfferPurchasedNotification.Ext, new OfferPurchasedNotification(state, "payment.41"));
+            // The player's gold offer alone, without those other tests made.
+            foreach (IOffer other in Offers.GetOffersForDialog().OfType<IOffer>().Where(offer => offer.GetId() != SettingsPackage.OfferId).ToList())
+            {
+                Offers.TryRemoveOffer(other.GetId());
+            }
+            _game.Tap(Sh.Game.Instance.GetMainScreen().GetContextButton(ButtonType.Offers).Value.button.gameObject);
+            OfferDialog dialog = null;
+            Assert.True(Main.Instance.GuiManager.TryPerformActionOnActiveDialog<OfferDialog>(shown => dialog = shown));
+            EngineLoop.RunFrame(0.02f);
+            Assert.Equal(new[] { "LID.Offers.Gold.Title", "LID.Resources.Gold 100", "$1.99" }, new[] { "titleLabel", "rewardsLabel", "priceLabel" }.Select(label => dialog.transform.Find(label).GetComponent<Text>().text));
 
-            Offers.ProcessPurchased(notification);
+            _game.Tap(dialog.transform.Find("BuyButton").gameObject);
+            Assert.Equal("gold.pack", MRGSBank.LastSku);
+            Assert.False(ShopManager.DiamondPurchaseInProgress);
+            _game.Tap(dialog.transform.Find("CloseButton").gameObject);
+            Assert.False(Main.Instance.GuiManager.HasDialog<OfferDialog>());
+        }
 
-            Assert.DoesNotContain(Offers.GetOffersForDialog(), offer => ((IOffer)offer).GetId() == SettingsPackage.OfferWithNewsId);
-            SimpleDialog dialog = null;
-            _game.RunUntil(() => Main.Instance.GuiManager.TryPerformActionOnActiveDialog<SimpleDialog>(shown => dialog = shown), "the purchase complete dialog");
-            Assert.Contains("LID.Offers.PurchaseComplete.Caption", dialog.GetComponentsInChildren<Text>(true).Select(text => text.text));
-            dialog.Hide(true);
+        /// <summary>
+        /// An offer bought on another device: its purchase message leads to its news, whose collect gives the rewards on both
+        /// sides, once.
+        /// </summary>
+        [Fact]
+        public void AnOfferBoughtElsewhereIsToldLeadsToItsNewsAndItsRewardsAreCollectedThere()
+        {
+            Main.Instance.GuiManager.CloseActiveDialogs();
+            SetGold(ServerAmount(ResourceType.GOLD));
+            _game.Deliver(() => _game.Server.State.PurchaseOffer(SettingsPackage.OfferWithNewsId));
+            SimpleDialog message = null;
+            _game.RunUntil(() => Main.Instance.GuiManager.TryPerformActionOnActiveDialog<SimpleDialog>(shown => message = shown), "the purchase complete message");
+            Assert.Equal("LID.Offers.PurchaseComplete.Caption", message.transform.Find("caption").GetComponent<Text>().text);
+            _game.Tap(message.transform.Find("okButton").gameObject);
+
+            NewsDialog news = null;
+            Assert.True(Main.Instance.GuiManager.TryPerformActionOnActiveDialog<NewsDialog>(shown => news = shown));
+            Assert.Equal("LID.Offers.Starter", news.transform.Find("messagePanel/headerLabel").GetComponent<Text>().text);
+            int gold = Resources.Current[ResourceType.GOLD];
+            _game.Deliver(() => _game.Tap(news.transform.Find("messagePanel/collectButton").gameObject));
+
+            Assert.Equal((gold + 100, gold + 100), (Resources.Current[ResourceType.GOLD], ServerAmount(ResourceType.GOLD)));
+            Assert.False(news.transform.Find("messagePanel/collectButton").gameObject.activeSelf);
+            Main.Instance.GuiManager.CloseActiveDialogs();
         }
     }
 }

@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using Sh.Settings;
+
 namespace Sh.News
 {
 	/// <summary>
@@ -6,5 +9,11 @@ namespace Sh.News
 	/// </summary>
 	public interface INewsMessage
 	{
+		string LocalizedHeader { get; }
+		string LocalizedText { get; }
+		IList<Reward> Rewards { get; }
+		bool RewardWasClaimed { get; }
+		void SetWasRead();
+		void CollectRewards();
 	}
 }

@@ -26,12 +26,14 @@ namespace Sh.ServerInteraction {
     private sco::ReadOnlyCollection<global::Sh.ServerInteraction.OfferState> offers_;
     private global::Sh.ServerInteraction.AchievementContainer achievements_;
     private sco::ReadOnlyCollection<global::Sh.ServerInteraction.UnitEntry> units_;
+    private sco::ReadOnlyCollection<global::Sh.ServerInteraction.StoredChestEntry> chests_;
 
     private AuthorizationResponse() {
       rooms_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.RoomEntry>();
       features_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.LocationFeatureState>();
       offers_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.OfferState>();
       units_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.UnitEntry>();
+      chests_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.StoredChestEntry>();
     }
 
     public AuthorizationResponse(
@@ -44,7 +46,8 @@ namespace Sh.ServerInteraction {
         global::Sh.Settings.Resources resources = null,
         scg::IList<global::Sh.ServerInteraction.OfferState> offers = null,
         global::Sh.ServerInteraction.AchievementContainer achievements = null,
-        scg::IList<global::Sh.ServerInteraction.UnitEntry> units = null) {
+        scg::IList<global::Sh.ServerInteraction.UnitEntry> units = null,
+        scg::IList<global::Sh.ServerInteraction.StoredChestEntry> chests = null) {
       this.characterId_ = characterId;
       this.name_ = name;
       this.sessionId_ = sessionId;
@@ -55,6 +58,7 @@ namespace Sh.ServerInteraction {
       this.offers_ = offers == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.OfferState>() : new sco::ReadOnlyCollection<global::Sh.ServerInteraction.OfferState>(offers);
       this.achievements_ = achievements;
       this.units_ = units == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.UnitEntry>() : new sco::ReadOnlyCollection<global::Sh.ServerInteraction.UnitEntry>(units);
+      this.chests_ = chests == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.StoredChestEntry>() : new sco::ReadOnlyCollection<global::Sh.ServerInteraction.StoredChestEntry>(chests);
     }
 
     public AuthorizationResponse(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -81,6 +85,7 @@ namespace Sh.ServerInteraction {
           case 66: { offers_ = input.ReadMessageArray<global::Sh.ServerInteraction.OfferState>(tag, global::Sh.ServerInteraction.OfferState.DefaultInstance, extensionRegistry); break; }
           case 74: { achievements_ = input.ReadMessage<global::Sh.ServerInteraction.AchievementContainer>(global::Sh.ServerInteraction.AchievementContainer.DefaultInstance, extensionRegistry); break; }
           case 82: { units_ = input.ReadMessageArray<global::Sh.ServerInteraction.UnitEntry>(tag, global::Sh.ServerInteraction.UnitEntry.DefaultInstance, extensionRegistry); break; }
+          case 90: { chests_ = input.ReadMessageArray<global::Sh.ServerInteraction.StoredChestEntry>(tag, global::Sh.ServerInteraction.StoredChestEntry.DefaultInstance, extensionRegistry); break; }
         }
       }
       if (rooms_ == null) {
@@ -94,6 +99,9 @@ namespace Sh.ServerInteraction {
       }
       if (units_ == null) {
         units_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.UnitEntry>();
+      }
+      if (chests_ == null) {
+        chests_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.StoredChestEntry>();
       }
     }
 
@@ -117,6 +125,8 @@ namespace Sh.ServerInteraction {
     public bool HasAchievements { get { return achievements_ != null; } }
     public global::Sh.ServerInteraction.AchievementContainer Achievements { get { return achievements_; } }
     public sco::ReadOnlyCollection<global::Sh.ServerInteraction.UnitEntry> UnitsList { get { return units_; } }
+    /// <summary>The chests the player keeps in storage.</summary>
+    public sco::ReadOnlyCollection<global::Sh.ServerInteraction.StoredChestEntry> ChestsList { get { return chests_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       output.WriteInt32(1, characterId_);
@@ -129,6 +139,7 @@ namespace Sh.ServerInteraction {
       if (offers_.Count > 0) { output.WriteMessageArray(8, offers_); }
       if (achievements_ != null) { output.WriteMessage(9, achievements_); }
       if (units_.Count > 0) { output.WriteMessageArray(10, units_); }
+      if (chests_.Count > 0) { output.WriteMessageArray(11, chests_); }
     }
 
     public override int SerializedSize { get { return CalcSerializedSize(); } }
@@ -145,6 +156,7 @@ namespace Sh.ServerInteraction {
       foreach (global::Sh.ServerInteraction.OfferState element in offers_) { size += pb::CodedOutputStream.ComputeMessageSize(8, element); }
       if (achievements_ != null) { size += pb::CodedOutputStream.ComputeMessageSize(9, achievements_); }
       foreach (global::Sh.ServerInteraction.UnitEntry element in units_) { size += pb::CodedOutputStream.ComputeMessageSize(10, element); }
+      foreach (global::Sh.ServerInteraction.StoredChestEntry element in chests_) { size += pb::CodedOutputStream.ComputeMessageSize(11, element); }
       return size;
     }
 
@@ -173,6 +185,7 @@ namespace Sh.ServerInteraction {
       PrintField("offers", offers_, writer);
       PrintField("achievements", achievements_ != null, achievements_, writer);
       PrintField("units", units_, writer);
+      PrintField("chests", chests_, writer);
     }
   }
 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using Sh.Storage;
 using Sh.UnityUI;
 using Sh.UnityUI.Inventory;
@@ -6,7 +7,7 @@ using Sh.Utils.Log;
 namespace Sh.ServerInteraction
 {
 	/// <summary>
-	/// Asks the server to open a chest; its answer plays the opening in OpenChestDialog.
+	/// Asks the server to open a chest; its answer gives what came out and plays the opening in OpenChestDialog.
 	/// </summary>
 	public static class OpenChestCommand
 	{
@@ -51,6 +52,15 @@ namespace Sh.ServerInteraction
 				{
 					Logger.Warning("OpenChestCommand: no chest in the response of type " + response.Type);
 					return;
+				}
+
+				// What came out is the player's; a stored chest leaves the storage.
+				RewardsManager.GiveWithoutCheck(opened.RewardsList);
+				var storage = Game.Instance.Location.Storage;
+				var stored = itemIndex == null ? null : storage.Chests.FirstOrDefault(chest => chest.GetItemId() == itemIndex.ItemId);
+				if (stored != null)
+				{
+					storage.Remove(storage.IndexOf(stored), 1);
 				}
 
 				OpenChestDialog target = dialog != null ? dialog : Main.Instance.GuiManager.ShowDialog<OpenChestDialog>();

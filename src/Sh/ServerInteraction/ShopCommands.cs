@@ -1,3 +1,5 @@
+using Sh.ClientCore.Scripts.Shop.ShopGoods;
+
 namespace Sh.ServerInteraction
 {
     /// <summary>
@@ -5,10 +7,34 @@ namespace Sh.ServerInteraction
     /// </summary>
     public static class ShopCommands
     {
+        /// <summary>
+        /// Once the server has sold it, a good of rewards gives them; a refused purchase gives its price back.
+        /// </summary>
         public static void SendBuyShopGood(BaseRequest.Types.Type type, IShopGoodEntity shopGood)
         {
-            ServerConnector.Instance.Send(new ExtendedGameRequest<BuyShopGoodRequest>(type, BuyShopGoodRequest.Cmd,
-                new BuyShopGoodRequest(shopGood.GetId().AsInt())));
+            var request = new ExtendedGameRequest<BuyShopGoodRequest>(type, BuyShopGoodRequest.Cmd,
+                new BuyShopGoodRequest(shopGood.GetId().AsInt()));
+            request.SetAnyResponseCompleteDelegate(response =>
+            {
+                if (response.Type == BaseResponse.Types.Type.ERROR)
+                {
+                    GiveBackPrice(shopGood);
+                }
+                else if (shopGood is RewardListGoodEntity)
+                {
+                    RewardsManager.GiveWithoutCheck(((RewardListGoodEntity) shopGood).Rewards);
+                }
+            }, error => GiveBackPrice(shopGood));
+            ServerConnector.Instance.Send(request);
+        }
+
+        private static void GiveBackPrice(IShopGoodEntity shopGood)
+        {
+            ResourcesCollection price = shopGood.GetPrice();
+            if (price != null && Game.LocationExists())
+            {
+                Game.Instance.Location.OurResources.DeltaResources(price);
+            }
         }
     }
 }

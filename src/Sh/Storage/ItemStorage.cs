@@ -30,11 +30,16 @@ namespace Sh.Storage
         }
 
         /// <summary>
-        /// A new location starts with an empty storage.
+        /// A new location's storage holds what the server's answer for it lists (the player's chests).
         /// </summary>
         public void Load(Location.LocationData location)
         {
             _items.Clear();
+            var authorization = location.Response.GetExtension(Sh.ServerInteraction.AuthorizationResponse.Cmd);
+            foreach (var entry in authorization != null ? authorization.ChestsList : (IList<Sh.ServerInteraction.StoredChestEntry>)new Sh.ServerInteraction.StoredChestEntry[0])
+            {
+                _items.Add(new StoredChest(entry.ChestId, DataHelper.GetChest(entry.ChestId), entry.Count, Settings.Rarity.COMMON));
+            }
             OnItemsChanged.Call();
         }
 
@@ -53,6 +58,14 @@ namespace Sh.Storage
             }
             OnItemsChanged.Call();
             return stack;
+        }
+
+        /// <summary>
+        /// The position of the stack in the storage.
+        /// </summary>
+        public StoredItemIndex IndexOf(StoredItem item)
+        {
+            return new StoredItemIndex(_items.IndexOf(item));
         }
 
         public bool Remove(StoredItemIndex index, int count)

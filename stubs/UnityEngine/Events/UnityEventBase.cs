@@ -9,7 +9,7 @@ namespace UnityEngine.Events
     [Serializable]
     public abstract class UnityEventBase
     {
-        /// <summary>A call set in the prefab (its view): a public method without arguments of an object of the prefab.</summary>
+        /// <summary>A call set in the prefab (its view): a public method of an object of the prefab, without arguments.</summary>
         [Serializable]
         internal sealed class PersistentCall
         {
@@ -53,6 +53,13 @@ namespace UnityEngine.Events
             return Listeners.ToArray();
         }
 
+        /// <summary>A public method of the name that takes no arguments, or only optional ones (called with their defaults).</summary>
+        internal static MethodInfo FindMethod(Type type, string name)
+        {
+            return Array.Find(type.GetMethods(BindingFlags.Instance | BindingFlags.Public),
+                method => method.Name == name && Array.TrueForAll(method.GetParameters(), parameter => parameter.IsOptional));
+        }
+
         /// <summary>The persistent calls go first, as in Unity; a destroyed target is skipped.</summary>
         internal void InvokePersistent()
         {
@@ -64,8 +71,8 @@ namespace UnityEngine.Events
                 }
                 try
                 {
-                    call.m_Target.GetType().GetMethod(call.m_MethodName, BindingFlags.Instance | BindingFlags.Public, null, Type.EmptyTypes, null)
-                        .Invoke(call.m_Target, null);
+                    MethodInfo method = FindMethod(call.m_Target.GetType(), call.m_MethodName);
+                    method.Invoke(call.m_Target, Array.ConvertAll(method.GetParameters(), parameter => parameter.DefaultValue));
                 }
                 catch (TargetInvocationException e)
                 {
