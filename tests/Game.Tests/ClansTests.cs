@@ -331,9 +331,7 @@ namespace Game.Tests
                 new ClanWarScoresResult.Types.ClanScore(2, new ClanInfo(2, "Bears"), 300), new ClanWarScoresResult.Types.ClanScore(1, new ClanInfo(1, "Wolves"), 500) });
             ClanWarResultNewsMessage message = NewsOfNotification<ClanWarResultNewsMessage>(n => n.SetExtension(ClanWarResultNotification.Ext,
                 new ClanWarResultNotification(7, scores, true, ServerStandIn.SettingsPackage.QuestRewards)));
-            ClanWarResultNewsMessageContent content = Object.Instantiate(Prefab<ClanWarResultNewsMessageContent>());
-
-            content.Refresh(message, null);
+            ClanWarResultNewsMessageContent content = ShownInTheNews<ClanWarResultNewsMessageContent>(message);
 
             Assert.Equal(Localization.Get("LID.ClanWarResult.News.Header"), Field<Text>(content, "_headerText").text);
             Assert.True(Field<Text>(content, "_winAtPositionText").gameObject.activeSelf);
@@ -341,7 +339,7 @@ namespace Game.Tests
             Assert.Equal(new[] { "Wolves", "Bears" }, Enumerable.Range(0, rows.childCount).Select(i => Field<Text>(rows.GetChild(i).GetComponent<ClanWarResultClanInfoRowItem>(), "_clanName").text));
             Assert.True(Field<NewsItemRewards>(content, "_rewards").gameObject.activeSelf);
             Assert.Equal(ServerStandIn.SettingsPackage.QuestRewards, message.Rewards);
-            Object.Destroy(content.gameObject);
+            Main.Instance.GuiManager.CloseActiveDialogs();
         }
 
         [Fact]
@@ -349,15 +347,32 @@ namespace Game.Tests
         {
             ClanWarRewardFromChestNewsMessage message = NewsOfNotification<ClanWarRewardFromChestNewsMessage>(n => n.SetExtension(ClanWarRewardFromChest.Ext,
                 new ClanWarRewardFromChest(ServerStandIn.SettingsPackage.QuestRewards[0])));
-            ClanWarRewardFromChestNewsMessageContent content = Object.Instantiate(Prefab<ClanWarRewardFromChestNewsMessageContent>());
-
-            content.Refresh(message, null);
+            ClanWarRewardFromChestNewsMessageContent content = ShownInTheNews<ClanWarRewardFromChestNewsMessageContent>(message);
 
             Assert.Equal(Localization.Get("LID.ClanWarRewardFromChest.SubHeader"), Field<Text>(content, "_subHeaderText").text);
             Assert.True(Field<GameObject>(content, "_lights").activeSelf);
             Assert.Equal(1, Field<RectTransform>(content, "RewardsContainer").childCount);
             Assert.Equal(ServerStandIn.SettingsPackage.QuestRewards[0], message.Reward);
-            Object.Destroy(content.gameObject);
+
+            // Collected from the news, the reward is the player's and the notification is applied.
+            int gold = Sh.Game.Instance.Location.OurResources.Current[Sh.Settings.ResourceType.GOLD];
+            NewsDialog news = content.GetComponentInParent<NewsDialog>();
+            _game.Deliver(() => _game.Tap(news.transform.Find("collectButton").gameObject));
+            Assert.Equal(gold + 10, Sh.Game.Instance.Location.OurResources.Current[Sh.Settings.ResourceType.GOLD]);
+            Assert.True(message.RewardWasClaimed);
+            Main.Instance.GuiManager.CloseActiveDialogs();
+        }
+
+        /// <summary>The news dialog from the main screen, showing the message tapped in its list.</summary>
+        private T ShownInTheNews<T>(Sh.News.INewsMessage message) where T : Component
+        {
+            Main.Instance.GuiManager.CloseActiveDialogs();
+            _game.Tap(Sh.Game.Instance.GetMainScreen().GetContextButton(ButtonType.News).Value.button.gameObject);
+            EngineLoop.RunFrame(0.02f);
+            NewsDialog news = null;
+            Main.Instance.GuiManager.TryPerformActionOnActiveDialog<NewsDialog>(shown => news = shown);
+            _game.Tap(news.transform.Find("messagesContainer").GetComponentsInChildren<Button>().Last(row => row.GetComponentInChildren<Text>().text == message.LocalizedHeader).gameObject);
+            return news.GetComponentInChildren<T>();
         }
     }
 }

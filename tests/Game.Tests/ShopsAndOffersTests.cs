@@ -332,10 +332,10 @@ namespace Game.Tests
             Assert.True(Main.Instance.GuiManager.TryPerformActionOnActiveDialog<NewsDialog>(shown => news = shown));
             Assert.Equal("LID.Offers.Starter", news.transform.Find("messagePanel/headerLabel").GetComponent<Text>().text);
             int gold = Resources.Current[ResourceType.GOLD];
-            _game.Deliver(() => _game.Tap(news.transform.Find("messagePanel/collectButton").gameObject));
+            _game.Deliver(() => _game.Tap(news.transform.Find("collectButton").gameObject));
 
             Assert.Equal((gold + 100, gold + 100), (Resources.Current[ResourceType.GOLD], ServerAmount(ResourceType.GOLD)));
-            Assert.False(news.transform.Find("messagePanel/collectButton").gameObject.activeSelf);
+            Assert.False(news.transform.Find("collectButton").gameObject.activeSelf);
             Main.Instance.GuiManager.CloseActiveDialogs();
         }
     }

@@ -11,8 +11,8 @@ namespace Sh.UnityUI
 {
     /// <summary>
     /// The session's news: a row for each message; the selected one is shown by its own content
-    /// (a client-built message) or by its header, text and rewards, with a collect while its rewards
-    /// wait.
+    /// (a client-built message) or by its header, text and rewards, and a collect shows while its
+    /// rewards wait.
     /// </summary>
     public class NewsDialog : BaseDialog
     {
@@ -53,6 +53,7 @@ namespace Sh.UnityUI
                 return;
             }
             message.SetWasRead();
+            _collectButton.gameObject.SetActive(message.Rewards.Count > 0 && !message.RewardWasClaimed);
             if (message is CustomNewsMessage)
             {
                 _customMessageContainer.Show(message, Collect);
@@ -62,7 +63,6 @@ namespace Sh.UnityUI
             _headerLabel.text = message.LocalizedHeader;
             _textLabel.text = message.LocalizedText;
             _rewardsLabel.text = string.Join(", ", message.Rewards.Select(RewardsHelper.GetLocalizedFullName));
-            _collectButton.gameObject.SetActive(message.Rewards.Count > 0 && !message.RewardWasClaimed);
         }
 
         public void OnCollectClicked()
