@@ -171,6 +171,10 @@ namespace Sh.Clans
 				if (clan.Members.Any(member => member.GameId == Game.Id))
 				{
 					this._clanWars.ShortInfo.ClanWarId = info.ClanWarId;
+					if (info.ClanWarId != 0)
+					{
+						Main.Instance.Session.ClanWarMaps.GetOrCreate(info.ClanWarId).SetPoints(info.ClanWarPointsList);
+					}
 					this.SetPlayerClan(clan);
 					this.SetMessageOfTheDay(info.ClanInfo.MessageOfTheDay);
 				}

@@ -18,18 +18,22 @@ namespace Sh.ServerInteraction {
     private global::Sh.ServerInteraction.ClanInfo clanInfo_;
     private sco::ReadOnlyCollection<global::Sh.ServerInteraction.ClanMemberEntry> members_;
     private int clanWarId_;
+    private sco::ReadOnlyCollection<global::Sh.ServerInteraction.ClanWarPoint> clanWarPoints_;
 
     private ClanInfoResponse() {
       members_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.ClanMemberEntry>();
+      clanWarPoints_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.ClanWarPoint>();
     }
 
     public ClanInfoResponse(
         global::Sh.ServerInteraction.ClanInfo clanInfo = null,
         scg::IList<global::Sh.ServerInteraction.ClanMemberEntry> members = null,
-        int clanWarId = 0) {
+        int clanWarId = 0,
+        scg::IList<global::Sh.ServerInteraction.ClanWarPoint> clanWarPoints = null) {
       this.clanInfo_ = clanInfo;
       this.members_ = members == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.ClanMemberEntry>() : new sco::ReadOnlyCollection<global::Sh.ServerInteraction.ClanMemberEntry>(members);
       this.clanWarId_ = clanWarId;
+      this.clanWarPoints_ = clanWarPoints == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.ClanWarPoint>() : new sco::ReadOnlyCollection<global::Sh.ServerInteraction.ClanWarPoint>(clanWarPoints);
     }
 
     public ClanInfoResponse(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -49,10 +53,14 @@ namespace Sh.ServerInteraction {
           case 10: { clanInfo_ = input.ReadMessage(global::Sh.ServerInteraction.ClanInfo.DefaultInstance, extensionRegistry); break; }
           case 18: { members_ = input.ReadMessageArray<global::Sh.ServerInteraction.ClanMemberEntry>(tag, global::Sh.ServerInteraction.ClanMemberEntry.DefaultInstance, extensionRegistry); break; }
           case 24: { input.ReadInt32(out clanWarId_); break; }
+          case 34: { clanWarPoints_ = input.ReadMessageArray<global::Sh.ServerInteraction.ClanWarPoint>(tag, global::Sh.ServerInteraction.ClanWarPoint.DefaultInstance, extensionRegistry); break; }
         }
       }
       if (members_ == null) {
         members_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.ClanMemberEntry>();
+      }
+      if (clanWarPoints_ == null) {
+        clanWarPoints_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.ClanWarPoint>();
       }
     }
 
@@ -67,11 +75,14 @@ namespace Sh.ServerInteraction {
     public bool MembersNullOrEmpty { get { return members_.Count == 0; } }
     public sco::ReadOnlyCollection<global::Sh.ServerInteraction.ClanMemberEntry> MembersList { get { return members_; } }
     public int ClanWarId { get { return clanWarId_; } }
+    /// <summary>The points of the map of the clan war the clan takes part in.</summary>
+    public sco::ReadOnlyCollection<global::Sh.ServerInteraction.ClanWarPoint> ClanWarPointsList { get { return clanWarPoints_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       if (clanInfo_ != null) { output.WriteMessage(1, clanInfo_); }
       if (members_.Count > 0) { output.WriteMessageArray(2, members_); }
       if (clanWarId_ != 0) { output.WriteInt32(3, clanWarId_); }
+      if (clanWarPoints_.Count > 0) { output.WriteMessageArray(4, clanWarPoints_); }
     }
 
     public override int SerializedSize { get { return CalcSerializedSize(); } }
@@ -81,6 +92,7 @@ namespace Sh.ServerInteraction {
       if (clanInfo_ != null) { size += pb::CodedOutputStream.ComputeMessageSize(1, clanInfo_); }
       foreach (global::Sh.ServerInteraction.ClanMemberEntry element in members_) { size += pb::CodedOutputStream.ComputeMessageSize(2, element); }
       if (clanWarId_ != 0) { size += pb::CodedOutputStream.ComputeInt32Size(3, clanWarId_); }
+      foreach (global::Sh.ServerInteraction.ClanWarPoint element in clanWarPoints_) { size += pb::CodedOutputStream.ComputeMessageSize(4, element); }
       return size;
     }
 
@@ -100,6 +112,7 @@ namespace Sh.ServerInteraction {
       PrintField("clan_info", clanInfo_ != null, clanInfo_, writer);
       PrintField("members", members_, writer);
       PrintField("clan_war_id", clanWarId_ != 0, clanWarId_, writer);
+      PrintField("clan_war_points", clanWarPoints_, writer);
     }
   }
 }
