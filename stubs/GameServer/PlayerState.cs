@@ -139,6 +139,9 @@ namespace ServerStandIn
         /// <summary>Stored chests: the count by chest id (a stack's item id is its chest's id).</summary>
         public Dictionary<int, int> StoredChests { get; private set; }
 
+        /// <summary>The equipment the workshop crafted for the player, kept in its storage.</summary>
+        public List<Sh.Settings.EquipmentEntry> CraftedEquipment { get; } = new List<Sh.Settings.EquipmentEntry>();
+
         /// <summary>When each periodic chest good was last opened, by good id.</summary>
         public Dictionary<int, int> ChestsOpenedAt { get; private set; }
 

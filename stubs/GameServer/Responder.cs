@@ -524,14 +524,16 @@ namespace ServerStandIn
             return Extended(ResponseType.STATUS, number, ClanInfoResponse.Cmd, new ClanInfoResponse(info, members, clan.ClanWarId));
         }
 
-        /// <summary>The crafted item: the first equipment of the element's rarity.</summary>
-        private static BaseResponse CompleteCraft(int number, int elementId)
+        /// <summary>The crafted item, kept in the player's storage: the first equipment of the element's rarity (else the first).</summary>
+        private BaseResponse CompleteCraft(int number, int elementId)
         {
             Sh.Settings.Settings settings = SettingsPackage.Build();
             Sh.Settings.Rarity rarity = settings.CraftRulesList.SelectMany(rules => rules.ElementGroupsList).SelectMany(group => group.ElementsList).First(element => element.Id == elementId).Rarity;
-            Sh.Settings.Equipment equipment = settings.EquipmentsList.First(item => item.Rarity == rarity);
+            Sh.Settings.Equipment equipment = settings.EquipmentsList.FirstOrDefault(item => item.Rarity == rarity) ?? settings.EquipmentsList.First();
+            Sh.Settings.EquipmentEntry crafted = new Sh.Settings.EquipmentEntry(equipment.Id, settings.EquipmentTiersList.First(tier => tier.Tag == equipment.TierTag).Id);
+            _state.CraftedEquipment.Add(crafted);
             Sh.Settings.Reward reward = new Sh.Settings.Reward(Sh.Settings.Reward.Types.Type.EQUIPMENT_REWARD);
-            reward.SetExtension(EquipmentReward.Ext, new EquipmentReward(new Sh.Settings.EquipmentEntry(equipment.Id, settings.EquipmentTiersList.First(tier => tier.Tag == equipment.TierTag).Id)));
+            reward.SetExtension(EquipmentReward.Ext, new EquipmentReward(crafted));
             return Extended(ResponseType.STATUS, number, CompleteCraftResponse.Cmd, new CompleteCraftResponse(new[] { reward }));
         }
 
@@ -591,7 +593,7 @@ namespace ServerStandIn
             return Extended(ResponseType.STATUS, request.Number, OpenChestResponse.Cmd, new OpenChestResponse(chestId, rewards));
         }
 
-        /// <summary>Starts the element's craft in a workshop without one, for its resources; completing clears it, giving no rewards.</summary>
+        /// <summary>Starts the element's craft in a workshop without one, for its resources; completing (forcing for the diamonds it names) clears it and gives the crafted item.</summary>
         private BaseResponse Craft(BaseRequest request)
         {
             bool start = request.Type == RequestType.START_CRAFT;
@@ -599,7 +601,8 @@ namespace ServerStandIn
             RoomEntry room = _state.Rooms.FirstOrDefault(r => r.Id == roomId && r.GetExtension(WorkshopRoomEntry.Ext) != null);
             Sh.Settings.CraftRules.Types.CraftElement element = start ? SettingsPackage.Build().CraftRulesList.Where(rules => rules.WorkshopId == roomId)
                 .SelectMany(rules => rules.ElementGroupsList).SelectMany(group => group.ElementsList).FirstOrDefault(e => e.Id == request.GetExtension(StartCraftRequest.Cmd).ElementId) : null;
-            if (room == null || start == room.GetExtension(WorkshopRoomEntry.Ext).HasCraftState || start && (element == null || !_state.TrySpend(PlayerState.Gold, element.CraftResources.ValuesList[0].Value)))
+            if (room == null || start == room.GetExtension(WorkshopRoomEntry.Ext).HasCraftState || start && (element == null || !_state.TrySpend(PlayerState.Gold, element.CraftResources.ValuesList[0].Value))
+                || !start && !_state.TrySpend(PlayerState.Diamonds, request.GetExtension(CompleteCraftRequest.Cmd).Price))
             {
                 return Plain(ResponseType.ERROR, request.Number);
             }

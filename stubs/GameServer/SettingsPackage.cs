@@ -65,7 +65,7 @@ namespace ServerStandIn
                     ClanHall(1), ClanHall(2),
                     new Room(WorkshopRoomId, 1, 1, RoomType.WORKSHOP, 1, "LID.Rooms.Workshop"), Training(1, 10), Training(2, 20), Production(1, 100, 500), Production(2, 150, 800) },
                 craftRules: new[] { new CraftRules(WorkshopRoomId, 1, new[] { new CraftRules.Types.CraftElementGroup(new[] { new CraftRules.Types.CraftElement(1, Sh.Settings.Rarity.COMMON, 600, Amounts(10, 0, 0)),
-                    new CraftRules.Types.CraftElement(2, Sh.Settings.Rarity.COMMON, 1, Amounts(0, 0, 0), new[] { new CraftRules.Types.CraftPiecePack(1, 2) }, new Sh.Settings.IntRange(1, 10)) }, "LID.Craft.Weapons") }) },
+                    new CraftRules.Types.CraftElement(2, Sh.Settings.Rarity.RARE, 1, Amounts(0, 0, 0), new[] { new CraftRules.Types.CraftPiecePack(1, 2) }, new Sh.Settings.IntRange(1, 10)) }, "LID.Craft.Weapons") }) },
                 trainingAdsSettings: new[] { new TrainingAdsSettings(UnitStat.FIGHTER, "training_fighter", null, 600) },
                 throneRoom: new[] { new ThroneRoomArticle(1, Amounts(1000, 500, 100), null, new[] { new ThroneRoomArticle.Types.RoomCount(StorageRoomId, 1), new ThroneRoomArticle.Types.RoomCount(BarracksRoomId, 1) }) },
                 travelMap: new[] { new TravelZone(1, TravelZone.Types.ZoneType.DEFAULT, "LID.Zones.First", null, new[] { Point(1, PointType.PVE, 0), Point(2, PointType.PVE, 10), Point(3, PointType.FESTIVAL, 15), Point(101, PointType.PVP, 20) }) },

@@ -1,4 +1,4 @@
-// Part of the engine stand-in: keeps what a sound player would play (clip, volume, loop, time); it plays nothing, and a clip ends after its length.
+// Part of the engine stand-in: keeps what a sound player would play (clip, volume, loop, time, a delayed start); it plays nothing, and a clip ends after its length.
 namespace UnityEngine
 {
     public sealed class AudioSource : Behaviour
@@ -31,7 +31,8 @@ namespace UnityEngine
                 {
                     return 0f;
                 }
-                float t = Time.unscaledTime - m_StartTime;
+                // A delayed sound stays at its start until its delay is over.
+                float t = Mathf.Max(0f, Time.unscaledTime - m_StartTime);
                 return loop && clip.length > 0f ? t % clip.length : t;
             }
             set { m_StartTime = Time.unscaledTime - value; }
@@ -41,6 +42,12 @@ namespace UnityEngine
         {
             m_Playing = clip != null;
             m_StartTime = Time.unscaledTime;
+        }
+
+        public void PlayDelayed(float delay)
+        {
+            Play();
+            m_StartTime += delay;
         }
 
         public void Stop()

@@ -138,7 +138,18 @@ namespace UnityEngine
             }
             if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>))
             {
-                return Activator.CreateInstance(type);
+                // A list pairing an enum with the prefab's parts holds one entry per value, its parts children of the owner.
+                Type element = type.GetGenericArguments()[0];
+                FieldInfo key = EnumKey(element);
+                System.Collections.IList list = (System.Collections.IList)Activator.CreateInstance(type);
+                foreach (object value in key is null || owner is null ? new object[0] : (System.Collections.IEnumerable)Enum.GetValues(key.FieldType))
+                {
+                    object entry = Activator.CreateInstance(element);
+                    key.SetValue(entry, value);
+                    Fill(entry, owner, depth + 1, path);
+                    list.Add(entry);
+                }
+                return list;
             }
             if (type.IsValueType)
             {

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using Sh;
@@ -28,16 +29,41 @@ namespace Game.Tests
             Assert.True(music.isPlaying);
         }
 
-        /// <summary>The volume of the audio data is in percent, 100 when not given.</summary>
+        /// <summary>The volume of the audio data is in percent, 100 when not given; a delayed sound starts after its delay.</summary>
         [Theory]
-        [InlineData("click", "click", 0.8f)]
-        [InlineData("UI_Battle_Win", "battle_win", 1f)]
-        public void ASoundPlaysOnceItsFileAtTheVolumeOfItsAudioData(string soundId, string clip, float volume)
+        [InlineData("click", "click", 0.8f, 0.2f)]
+        [InlineData("UI_Battle_Win", "battle_win", 1f, 0.2f)]
+        [InlineData("UI_Battle_Lose", "battle_lose", 0.9f, 0f)]
+        public void ASoundPlaysOnceItsFileAtTheVolumeAndAfterTheDelayOfItsAudioData(string soundId, string clip, float volume, float time)
         {
             Main.Instance.Audio.PlaySound(soundId);
+            EngineLoop.RunFrame(0.2f);
 
             AudioSource sound = Main.Instance.Audio.GetComponents<AudioSource>().Last();
             Assert.Equal((clip, false, volume, true), (sound.clip.name, sound.loop, sound.volume, sound.isPlaying));
+            Assert.Equal(time, sound.time, 3);
+        }
+
+        /// <summary>Every sound id the game plays has its audio data; a main screen button plays the click.</summary>
+        [Fact]
+        public void EverySoundOfTheGameAndAMainScreenButtonsClickPlay()
+        {
+            List<string> errors = new List<string>();
+            Application.LogCallback onLog = (text, stack, type) =>
+            {
+                if (type == LogType.Error) errors.Add(text);
+            };
+            Application.logMessageReceived += onLog;
+            foreach (FieldInfo id in typeof(SoundIds).GetFields(BindingFlags.Public | BindingFlags.Static))
+            {
+                Main.Instance.Audio.PlaySound((string)id.GetValue(null));
+            }
+            Application.logMessageReceived -= onLog;
+            Assert.Empty(errors);
+
+            _game.Tap(Sh.Game.Instance.GetMainScreen().GetContextButton(Sh.UnityUI.ButtonType.Achievements).Value.button.gameObject);
+            Assert.Equal("click", Main.Instance.Audio.GetComponents<AudioSource>().Last().clip.name);
+            Main.Instance.GuiManager.CloseActiveDialogs();
         }
 
         /// <summary>

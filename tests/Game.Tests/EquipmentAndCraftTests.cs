@@ -18,7 +18,7 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>
-    /// Jobs: the craft dialog crafts an item from pieces with an additional piece; equipment, ability and unit
+    /// Jobs: the workshop crafts an item from pieces with an additional piece; equipment, ability and unit
     /// dialogs show their item through the game's own classes.
     /// </summary>
     [Collection("Engine")]
@@ -31,19 +31,6 @@ namespace Game.Tests
             _game = game;
         }
 
-        /// <summary>The workshop as the location would place it: the room's article, then its saved state.</summary>
-        private static RoomBase Workshop()
-        {
-            RoomBase room = new GameObject("Workshop").AddComponent<RoomBase>();
-            room.InitWithRoomProto(DataHelper.GetRoomAnySizeAndGrade(SettingsPackage.WorkshopRoomId));
-            WorkshopRoomStateHolder workshop = room.gameObject.AddComponent<WorkshopRoomStateHolder>();
-            workshop.InitWithRoomProto(room.Room);
-            RoomEntry entry = new RoomEntry();
-            entry.SetExtension(WorkshopRoomEntry.Ext, new WorkshopRoomEntry());
-            workshop.Load(entry);
-            return room;
-        }
-
         private static T Active<T>() where T : Sh.UnityUI.GuiSystem.BaseDialog
         {
             T found = null;
@@ -51,33 +38,48 @@ namespace Game.Tests
             return found;
         }
 
+        /// <summary>
+        /// The workshop's Craft button opens its craft groups; the group's rare element is refused without its pieces,
+        /// then crafted from them with an additional piece, and the crafted item goes to the storage.
+        /// </summary>
         [Fact]
-        public void CraftDialogCraftsAnItemFromPiecesWithAnAdditionalPiece()
+        public void TheWorkshopCraftsAGroupsElementFromPiecesIntoTheStorage()
         {
-            RoomBase room = Workshop();
+            _game.TapRoom(Room.Types.Type.WORKSHOP);
+            _game.Tap(Sh.Game.Instance.GetMainScreen().GetContextButton(ButtonType.Craft).Value.button.gameObject);
+            _game.Tap(Active<SelectCraftGroupDialog>().GetComponentsInChildren<Button>().Single().gameObject);
+            CraftDialog dialog = Active<CraftDialog>();
+            _game.Tap(dialog.GetComponentsInChildren<SelectCraftElement>().Single(slot => slot.Rarity == Rarity.RARE).GetComponentInChildren<Button>().gameObject);
+            GameObject start = dialog.transform.Find("selectCraftElementLayout/StartCraftButton").gameObject;
+            int requests = _game.Requests.Count();
+            _game.Tap(start);
+            Assert.Equal(requests, _game.Requests.Count());
+            Assert.Contains(Localization.Get("LID.Craft.NotEnoughCraftPieces"), Object.FindObjectsOfType<Text>().Select(text => text.text));
+
             Sh.Game.Instance.Location.Storage.Add(new StoredCraftPiece(DataHelper.GetCraftPiece(1), 2, default(StoredItemIndex)));
             Sh.Game.Instance.Location.Storage.Add(new StoredCraftPiece(DataHelper.GetCraftPiece(2), 1, default(StoredItemIndex)));
-            CraftRules.Types.CraftElement element = DataHelper.GetCraftElement(2);
-            GuiFactory.ShowCraftDialog(room, element);
-            CraftDialog dialog = Active<CraftDialog>();
-
             _game.Tap(dialog.transform.Find("additionalCraftPieceLayout/Slot").gameObject);
             AdditionalCraftPieceCarouselItem luck = Active<SelectAdditionalCraftPieceDialog>()
                 .GetComponentsInChildren<AdditionalCraftPieceCarouselItem>().Single(item => item.Data.GetItemId() == 2);
             luck.OnClick();
-            _game.Deliver(() => _game.Tap(dialog.transform.Find("selectCraftElementLayout/StartCraftButton").gameObject));
+            _game.Deliver(() => _game.Tap(start));
 
-            StartCraftRequest start = _game.Requests.Last(r => r.Type == BaseRequest.Types.Type.START_CRAFT).GetExtension(StartCraftRequest.Cmd);
-            Assert.Equal(new[] { SettingsPackage.WorkshopRoomId, 2, 2 }, new[] { start.RoomId, start.ElementId, start.AdditionalPieceId });
+            StartCraftRequest started = _game.Requests.Last(r => r.Type == BaseRequest.Types.Type.START_CRAFT).GetExtension(StartCraftRequest.Cmd);
+            Assert.Equal(new[] { SettingsPackage.WorkshopRoomId, 2, 2 }, new[] { started.RoomId, started.ElementId, started.AdditionalPieceId });
             Assert.Empty(Sh.Game.Instance.Location.Storage.CraftPieces);
             GameObject complete = dialog.transform.Find("selectCraftElementLayout/CompleteCraftButton").gameObject;
             _game.RunUntil(() => complete.activeInHierarchy, "the craft's end");
 
             _game.Deliver(() => _game.Tap(complete));
             Assert.Contains(Localization.Get("LID.Tiers.Sword"), dialog.GetComponentsInChildren<Text>(true).Select(text => text.text));
+            Assert.Equal("LID.Tiers.Sword", Sh.Game.Instance.Location.Storage.Equipments.Single().GetName());
+            Assert.Single(_game.Server.State.CraftedEquipment);
             Assert.False(_game.Server.State.Rooms.Single(entry => entry.Id == SettingsPackage.WorkshopRoomId).GetExtension(WorkshopRoomEntry.Ext).HasCraftState);
+            _game.Tap(dialog.transform.Find("selectCraftElementLayout/ClaimRewardButton").gameObject);
+            Assert.True(start.activeInHierarchy);
+            Main.Instance.GuiManager.CloseActiveDialogs();
         }
-    
+
         private static EquipmentEntry Sword(params ParameterEntry[] parameters)
         {
             return new EquipmentEntry(1, 1, parameters: parameters);

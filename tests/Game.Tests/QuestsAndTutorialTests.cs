@@ -29,16 +29,24 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void TheQuestDialogListsTheChapterTasksAndTakesAFinishedTasksReward()
+        public void TheQuestDialogListsTheChapterTasksAndClaimsOnlyAFinishedTasksReward()
         {
             var dialog = Main.Instance.GuiManager.ShowDialog<QuestDialog>();
             // The page control's Start selects the chapter tab.
             EngineLoop.RunFrame(0.02f);
-            Assert.Equal(2, dialog.GetComponentsInChildren<QuestTask>(true).Length);
+            QuestTask[] rows = dialog.GetComponentsInChildren<QuestTask>(true);
+            Assert.Equal(2, rows.Length);
             int gold = _game.Server.State.Resources[PlayerState.Gold];
+            GameObject claim = dialog.transform.Find("questDescriptionPage/ClaimRewardButton").gameObject;
+
+            // An unfinished quest offers no claim; the finished one does.
+            _game.Tap(rows.Single(row => row.QuestInfo.GetQuest().Id == SettingsPackage.OpenQuestId).transform.Find("button").gameObject);
+            Assert.False(claim.activeInHierarchy);
+            _game.Tap(rows.Single(row => row.QuestInfo.GetQuest().Id == SettingsPackage.FinishedQuestId).transform.Find("button").gameObject);
+            Assert.True(claim.activeInHierarchy);
 
             // The stand-in's gold is over the storage, so the player is asked first.
-            _game.Tap(dialog.transform.Find("questDescriptionPage/ClaimRewardButton").gameObject);
+            _game.Tap(claim);
             SimpleDialog question = null;
             Main.Instance.GuiManager.TryPerformActionOnActiveDialog<SimpleDialog>(shown => question = shown);
             _game.Deliver(() => _game.Tap(question.transform.Find("yesButton").gameObject));

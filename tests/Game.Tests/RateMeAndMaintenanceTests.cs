@@ -1,10 +1,8 @@
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using Scripts.UnityUI.Dialogs.RateMe;
 using ServerStandIn;
 using Sh;
-using Sh.ResourceLoading;
 using Sh.ServerInteraction;
 using Sh.Settings;
 using Sh.UnityUI;
@@ -126,36 +124,27 @@ namespace Game.Tests
             Assert.True(sent.LastShownTime > GameTime.ServerTime - 60);
         }
 
+        /// <summary>The maintenance data of the build: the notice's default text, a game and two links, each opening its address.</summary>
         [Fact]
         public void MaintenanceTaskShowsTheNoticeWithItsGamesAndLinksAndReloadLeavesIt()
         {
-            string language = Application.systemLanguage.ToString().ToLower();
-            string json = "{\"text\":{\"en\":\"Back soon\"},\"games\":[{\"title\":{\"en\":\"Other game\"},\"text\":{\"en\":\"Play it\"},\"icon\":\"g\",\"url_android\":\"http://game.test\"}],"
-                + "\"social\":[{\"icon\":\"a\",\"url_android\":\"http://all.test\"},{\"icon\":\"b\",\"url_android\":\"http://mine.test\",\"countries\":[\"" + language + "\"]},"
-                + "{\"icon\":\"c\",\"url_android\":\"http://other.test\",\"countries\":[\"nowhere\"]}]}";
-            new ResourceLoaderFilesContainer(Path.Combine(Application.persistentDataPath, "resources")).SaveFile("maintenance/maintenance.json", System.Text.Encoding.UTF8.GetBytes(json), 1);
-
             Main.Instance.SceneController.LoadMaintenanceDialog();
             MaintenanceDialog dialog = null;
             _game.RunUntil(() => Main.Instance.GuiManager.TryPerformActionOnActiveDialog<MaintenanceDialog>(shown => dialog = shown)
                 && dialog.GetComponentsInChildren<MaintenanceGameElement>().Length == 1, "the maintenance notice");
-            Main.Instance.ResourcesManager.Delete("maintenance/maintenance.json");
 
-            Assert.Contains("Back soon", dialog.GetComponentsInChildren<Text>().Select(text => text.text));
-            dialog.GetComponentInChildren<MaintenanceGameElement>().OnClick();
-            Assert.Equal("http://game.test", EngineLoop.OpenedUrls.Last());
-            MaintenanceLinkElement[] links = dialog.GetComponentsInChildren<MaintenanceLinkElement>();
-            foreach (MaintenanceLinkElement link in links)
+            Assert.Contains(Localization.Get("LID.MaintenanceDialog.DefaultText"), dialog.GetComponentsInChildren<Text>().Select(text => text.text));
+            _game.Tap(dialog.GetComponentInChildren<MaintenanceGameElement>().gameObject);
+            foreach (MaintenanceLinkElement link in dialog.GetComponentsInChildren<MaintenanceLinkElement>())
             {
-                link.OnClick();
+                _game.Tap(link.gameObject);
             }
-            Assert.Equal(new[] { "http://all.test", "http://mine.test" }, EngineLoop.OpenedUrls.Skip(EngineLoop.OpenedUrls.Count - 2));
-            Assert.Equal(2, links.Length);
+            Assert.Equal(new[] { "https://games.example.com/", "https://forum.example.com/", "https://social.example.com/" }, EngineLoop.OpenedUrls.Skip(EngineLoop.OpenedUrls.Count - 3));
 
             bool reloaded = false;
             Application.LogCallback onLog = (text, stack, type) => reloaded |= text == "LoadLocationTask: location loaded after reload FromMaintenance";
             Application.logMessageReceived += onLog;
-            dialog.OnReloadClick();
+            _game.Tap(dialog.transform.Find("reloadButton").gameObject);
             _game.RunUntil(() => reloaded && !Main.Instance.GuiManager.HasDialog<MaintenanceDialog>(), "the reload from maintenance");
             Application.logMessageReceived -= onLog;
         }

@@ -13,7 +13,7 @@ namespace Sh.Audio
 		private readonly Dictionary<string, AudioClip> _cachedSounds = new Dictionary<string, AudioClip>();
 
 		/// <summary>
-		/// Plays a sound once, at the volume of its audio data; its clip is loaded from
+		/// Plays a sound once, at the volume and after the delay of its audio data; its clip is loaded from
 		/// Resources/Sounds on first use. An id without audio data plays nothing.
 		/// </summary>
 		public void PlaySound(string soundId)
@@ -47,7 +47,7 @@ namespace Sh.Audio
 			source.clip = clip;
 			source.loop = loop;
 			source.volume = data.Volume / 100f;
-			source.Play();
+			source.PlayDelayed(data.Delay);
 		}
 
 		/// <summary>

@@ -211,10 +211,10 @@ namespace Sh.Settings {
         public int Id { get { return id_; } }
         public global::Sh.Settings.Rarity Rarity { get { return rarity_; } }
         public int Duration { get { return duration_; } }
-        public global::Sh.Settings.Resources CraftResources { get { return craftResources_; } }
+        public global::Sh.Settings.Resources CraftResources { get { return craftResources_ ?? global::Sh.Settings.Resources.DefaultInstance; } }
         public bool CraftPiecesNullOrEmpty { get { return craftPieces_.Count == 0; } }
         public sco::ReadOnlyCollection<global::Sh.Settings.CraftRules.Types.CraftPiecePack> CraftPiecesList { get { return craftPieces_; } }
-        public global::Sh.Settings.IntRange SuitableFighterValue { get { return suitableFighterValue_; } }
+        public global::Sh.Settings.IntRange SuitableFighterValue { get { return suitableFighterValue_ ?? global::Sh.Settings.IntRange.DefaultInstance; } }
 
         public override void WriteTo(pb::ICodedOutputStream output) {
           output.WriteInt32(1, id_);

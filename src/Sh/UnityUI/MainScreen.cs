@@ -60,7 +60,7 @@ namespace Sh.UnityUI
 
         /// <summary>
         /// Shows the button of this type, made from the template on first use, and makes its
-        /// click run the actions in order; actions of an earlier enabling are dropped.
+        /// click play the click sound and run the actions in order; actions of an earlier enabling are dropped.
         /// </summary>
         public void EnableButton(ButtonType type, List<Action> actions)
         {
@@ -72,6 +72,7 @@ namespace Sh.UnityUI
                 _buttons[type] = button;
             }
             button.onClick.RemoveAllListeners();
+            button.onClick.AddListener(() => Main.Instance.Audio.PlaySound(Sh.Audio.SoundIds.Click));
             foreach (Action action in actions)
             {
                 button.onClick.AddListener(action.Invoke);

@@ -1,5 +1,6 @@
 using Sh.Rooms;
 using Sh.Settings;
+using Sh.Storage;
 using Sh.Utils.Log;
 
 namespace Sh.ServerInteraction.Commands
@@ -37,6 +38,15 @@ namespace Sh.ServerInteraction.Commands
 				{
 					Logger.Warning("CraftCommands: no craft rewards in the response of type " + response.Type);
 					return;
+				}
+
+				// The crafted items go to the storage before the workshop shows them.
+				foreach (Reward reward in completed.RewardsList)
+				{
+					if (reward.Type == Reward.Types.Type.EQUIPMENT_REWARD)
+					{
+						Game.Instance.Location.Storage.Add(StoredItemFactory.CreateEquipmentCandidate(reward.GetExtension(EquipmentReward.Ext).Equipment));
+					}
 				}
 
 				if (workshop != null)
