@@ -26,7 +26,8 @@ namespace ServerStandIn
             Units = new Dictionary<int, Unit> { { 1, new Unit("Unit 1") }, { 2, new Unit("Unit 2") } };
             PvePoints = new List<int> { 1, 2, 3 };
             PvpOpponents = new Dictionary<int, int> { { 101, NextOpponent() }, { 102, NextOpponent() } };
-            TutorialSteps = new Dictionary<int, int>();
+            // The player has played the main tutorial; a new player's steps are empty.
+            TutorialSteps = new Dictionary<int, int> { { SettingsPackage.MainTutorialId, SettingsPackage.MainTutorialSteps.Length } };
             TutorialAssistants = new List<int>();
             CharacterId = 1;
             Accounts = new Dictionary<AccountType, string>();

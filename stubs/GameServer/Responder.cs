@@ -191,6 +191,9 @@ namespace ServerStandIn
                 case RequestType.GET_FESTIVAL_CONTENT_STATE:
                     return Plain(ResponseType.STATUS, number);
                 case RequestType.GET_QUEST_STATE:
+                    // The tutorial's state comes unasked with the quests' state that the location's load asks for.
+                    _state.Pushes.Add(TutorialState());
+                    return Quests(request);
                 case RequestType.CLAIM_QUEST_REWARD:
                     return Quests(request);
                 case RequestType.SET_RATE_ME_STATE:
@@ -364,7 +367,20 @@ namespace ServerStandIn
                 return Plain(ResponseType.ERROR, request.Number);
             }
             _state.TutorialSteps[data.TutorialId] = data.StepId;
+            if (data.TutorialId == SettingsPackage.MainTutorialId && data.StepId == SettingsPackage.MainTutorialSteps.Length)
+            {
+                // The main tutorial's last step ends it.
+                _state.Pushes.Add(TutorialState());
+            }
             return Extended(ResponseType.TUTORIAL_STEP_REWARD, request.Number, TutorialStepRewardResponse.Cmd, new TutorialStepRewardResponse());
+        }
+
+        /// <summary>The main tutorial is active until the player passed its last step.</summary>
+        private BaseResponse TutorialState()
+        {
+            int step;
+            _state.TutorialSteps.TryGetValue(SettingsPackage.MainTutorialId, out step);
+            return Extended(ResponseType.TUTORIAL_STATE, 0, TutorialStateResponse.Cmd, new TutorialStateResponse(step < SettingsPackage.MainTutorialSteps.Length, SettingsPackage.MainTutorialId, step));
         }
 
         private BaseResponse ChangeTutorialAssistants(BaseRequest request)

@@ -52,6 +52,10 @@ namespace ServerStandIn
         public const int FinishedQuestId = 1;
         public const int OpenQuestId = 2;
         public static readonly Reward[] QuestRewards = { Gold(10) };
+        /// <summary>The main tutorial, an NPC's words a step, played by a player whose steps are empty.</summary>
+        public const int MainTutorialId = 2;
+        public static readonly TutorialShowNPC[] MainTutorialSteps = { new TutorialShowNPC("Oldman", "LID.Tutorial.Welcome", TutorialShowNPC.Types.Anchor.LEFT, "LID.Tutorial.Next"),
+            new TutorialShowNPC("Princess", "LID.Tutorial.Castle", TutorialShowNPC.Types.Anchor.RIGHT, "LID.Tutorial.Next"), new TutorialShowNPC("Oldman", "LID.Tutorial.GoodLuck", TutorialShowNPC.Types.Anchor.LEFT, "LID.Tutorial.Finish") };
         public const int InvasionId = 1;
         public const string SeasonEventName = "LID.SeasonEvents.Winter";
         public const int OfferId = 1;
@@ -121,6 +125,7 @@ namespace ServerStandIn
                 convertPrices: new ConvertPrices(new[] { new ProcessTimeCost(ProcessTimeCost.Types.ProcessType.CRAFT_PROCESS, 60) }),
                 craftPieces: new[] { new CraftPiece(1, "LID.CraftPieces.Iron", icon: "iron", showInCraftDialog: true), new CraftPiece(2, "LID.CraftPieces.Luck", icon: "luck", showInCraftDialog: true) },
                 quests: new[] { new Quest(FinishedQuestId, new Quest.Types.Task("LID.Quests.Build", 1), QuestRewards), new Quest(OpenQuestId, new Quest.Types.Task("LID.Quests.Win", 1), QuestRewards) },
+                tutorials: new[] { new Sh.Settings.Tutorial(MainTutorialId, MainTutorialSteps) },
                 questsChapter: new[] { new Chapter(ChapterId, ChestId, new[] { FinishedQuestId, OpenQuestId }) },
                 festivalGoods: new[] { ShopGoods[4], ShopGoods[5], ShopGoods[6] },
                 festivalShops: new[] { Merchant() },

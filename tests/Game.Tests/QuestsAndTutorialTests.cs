@@ -8,6 +8,7 @@ using Sh.UnityUI;
 using Sh.UnityUI.Dialogs;
 using Sh.UnityUI.Dialogs.Achievements;
 using Sh.UnityUI.GuiSystem;
+using Sh.UnityUI.Tutorial;
 using UnityEngine;
 using Object = UnityEngine.Object;
 using Welrevel.UnityUI;
@@ -117,6 +118,28 @@ namespace Game.Tests
             Assert.Null(Main.Instance.GuiManager.TutorialGui.GetTutorialView());
             Assert.True(view == null || !view.gameObject.activeSelf);
             Object.Destroy(unit.gameObject);
+        }
+        /// <summary>A player whose tutorial steps are empty plays the main tutorial from the start of the game, an NPC's words a step, to its end.</summary>
+        [Fact]
+        public void ANewPlayerPassesTheMainTutorialsStepsByTheNpcsButtonToItsEnd()
+        {
+            _game.Server.State.TutorialSteps.Clear();
+            Main.Instance.SceneController.Reload(SceneController.ReloadReason.GameStart);
+            _game.RunUntil(() => Main.Instance.Session.Tutorial.IsUnderMainTutorial() && Main.Instance.GuiManager.TutorialGui.GetTutorialView() != null, "the main tutorial");
+
+            for (int step = 1; step <= SettingsPackage.MainTutorialSteps.Length; step++)
+            {
+                TutorialViewController view = Main.Instance.GuiManager.TutorialGui.GetTutorialView();
+                Tutorial.TutorialBubble bubble = null;
+                // The bubble types its text out.
+                _game.RunUntil(() => (bubble = view.GetComponentInChildren<Tutorial.TutorialBubble>()) != null
+                    && bubble.transform.Find("text").GetComponent<UnityEngine.UI.Text>().text == SettingsPackage.MainTutorialSteps[step - 1].TextLid, "the NPC's words of step " + step);
+                _game.Deliver(() => _game.Tap(bubble.transform.Find("button").gameObject));
+                Assert.Equal(step, _game.Server.State.TutorialSteps[SettingsPackage.MainTutorialId]);
+            }
+
+            Assert.False(Main.Instance.Session.Tutorial.IsUnderMainTutorial());
+            _game.RunUntil(() => Main.Instance.GuiManager.TutorialGui.GetTutorialView() == null, "the tutorial's end");
         }
         [Fact]
         public void TheTutorialFingerSlidesFromTheUnitToTheRoomUntilTheHintStops()

@@ -17,16 +17,22 @@ namespace Sh.ServerInteraction {
 
     private bool mainTutorialActive_;
     private bool hasMainTutorialActive;
+    private int tutorialId_;
+    private int stepId_;
 
     private TutorialStateResponse() {
     }
 
     public TutorialStateResponse(
-        bool? mainTutorialActive = null) {
+        bool? mainTutorialActive = null,
+        int tutorialId = 0,
+        int stepId = 0) {
       if (mainTutorialActive != null) {
         this.mainTutorialActive_ = mainTutorialActive.Value;
         this.hasMainTutorialActive = true;
       }
+      this.tutorialId_ = tutorialId;
+      this.stepId_ = stepId;
     }
 
     public TutorialStateResponse(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -44,6 +50,8 @@ namespace Sh.ServerInteraction {
             break;
           }
           case 8: { hasMainTutorialActive = input.ReadBool(out mainTutorialActive_); break; }
+          case 16: { input.ReadInt32(out tutorialId_); break; }
+          case 24: { input.ReadInt32(out stepId_); break; }
         }
       }
     }
@@ -57,9 +65,13 @@ namespace Sh.ServerInteraction {
 
     public bool HasMainTutorialActive { get { return hasMainTutorialActive; } }
     public bool MainTutorialActive { get { return mainTutorialActive_; } }
+    public int TutorialId { get { return tutorialId_; } }
+    public int StepId { get { return stepId_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       if (hasMainTutorialActive) { output.WriteBool(1, mainTutorialActive_); }
+      output.WriteInt32(2, tutorialId_);
+      output.WriteInt32(3, stepId_);
     }
 
     public override int SerializedSize { get { return CalcSerializedSize(); } }
@@ -67,6 +79,8 @@ namespace Sh.ServerInteraction {
     private int CalcSerializedSize() {
       int size = 0;
       if (hasMainTutorialActive) { size += pb::CodedOutputStream.ComputeBoolSize(1, mainTutorialActive_); }
+      size += pb::CodedOutputStream.ComputeInt32Size(2, tutorialId_);
+      size += pb::CodedOutputStream.ComputeInt32Size(3, stepId_);
       return size;
     }
 
@@ -76,11 +90,15 @@ namespace Sh.ServerInteraction {
       TutorialStateResponse other = obj as TutorialStateResponse;
       if (other == null) return false;
       if (hasMainTutorialActive != other.hasMainTutorialActive || hasMainTutorialActive && !mainTutorialActive_.Equals(other.mainTutorialActive_)) return false;
+      if (!tutorialId_.Equals(other.tutorialId_)) return false;
+      if (!stepId_.Equals(other.stepId_)) return false;
       return true;
     }
 
     public override void PrintTo(global::System.IO.TextWriter writer) {
       PrintField("main_tutorial_active", hasMainTutorialActive, mainTutorialActive_, writer);
+      PrintField("tutorial_id", true, tutorialId_, writer);
+      PrintField("step_id", true, stepId_, writer);
     }
   }
 }

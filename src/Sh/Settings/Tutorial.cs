@@ -11,13 +11,17 @@ namespace Sh.Settings {
     private static readonly Tutorial defaultInstance = new Tutorial();
 
     private int id_;
+    private sco::ReadOnlyCollection<global::Sh.Settings.TutorialShowNPC> steps_;
 
     private Tutorial() {
+      steps_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.TutorialShowNPC>();
     }
 
     public Tutorial(
-        int id = 0) {
+        int id = 0,
+        scg::IList<global::Sh.Settings.TutorialShowNPC> steps = null) {
       this.id_ = id;
+      this.steps_ = steps == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.TutorialShowNPC>() : new sco::ReadOnlyCollection<global::Sh.Settings.TutorialShowNPC>(steps);
     }
 
     public Tutorial(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -35,7 +39,11 @@ namespace Sh.Settings {
             break;
           }
           case 8: { input.ReadInt32(out id_); break; }
+          case 18: { steps_ = input.ReadMessageArray<global::Sh.Settings.TutorialShowNPC>(tag, global::Sh.Settings.TutorialShowNPC.DefaultInstance, extensionRegistry); break; }
         }
+      }
+      if (steps_ == null) {
+        steps_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.TutorialShowNPC>();
       }
     }
 
@@ -47,9 +55,12 @@ namespace Sh.Settings {
     public override Tutorial DefaultInstanceForType { get { return DefaultInstance; } }
 
     public int Id { get { return id_; } }
+    public bool StepsNullOrEmpty { get { return steps_.Count == 0; } }
+    public sco::ReadOnlyCollection<global::Sh.Settings.TutorialShowNPC> StepsList { get { return steps_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       output.WriteInt32(1, id_);
+      if (steps_.Count > 0) { output.WriteMessageArray(2, steps_); }
     }
 
     public override int SerializedSize { get { return CalcSerializedSize(); } }
@@ -57,6 +68,7 @@ namespace Sh.Settings {
     private int CalcSerializedSize() {
       int size = 0;
       size += pb::CodedOutputStream.ComputeInt32Size(1, id_);
+      foreach (global::Sh.Settings.TutorialShowNPC element in steps_) { size += pb::CodedOutputStream.ComputeMessageSize(2, element); }
       return size;
     }
 
@@ -66,11 +78,14 @@ namespace Sh.Settings {
       Tutorial other = obj as Tutorial;
       if (other == null) return false;
       if (!id_.Equals(other.id_)) return false;
+      if (steps_.Count != other.steps_.Count) return false;
+      for (int ix = 0; ix < steps_.Count; ix++) { if (!object.Equals(steps_[ix], other.steps_[ix])) return false; }
       return true;
     }
 
     public override void PrintTo(global::System.IO.TextWriter writer) {
       PrintField("id", true, id_, writer);
+      PrintField("steps", steps_, writer);
     }
   }
 }

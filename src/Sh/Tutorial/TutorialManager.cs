@@ -37,11 +37,21 @@ namespace Sh.Tutorial
 		}
 
 		/// <summary>
-		/// Queues a subtutorial step; it plays when the steps scheduled before it have ended.
+		/// While the main tutorial is active its steps after the last one passed are scheduled, an
+		/// NPC's words each; the server's next state ends it.
 		/// </summary>
 		public void InitFromResponse(TutorialStateResponse response)
 		{
 			this._isMainTutorialActive = response.MainTutorialActive;
+			if (!this._isMainTutorialActive || ScheduledTutorialEntity.IsSchedulingNow())
+			{
+				return;
+			}
+			IList<Settings.TutorialShowNPC> steps = DataHelper.GetTutorial(response.TutorialId).StepsList;
+			for (int step = response.StepId; step < steps.Count; step++)
+			{
+				ScheduleSubtutorial(TutorialStepBuilder.Create().AddActionShowNpc(response.TutorialId, step + 1, steps[step]).Build());
+			}
 		}
 
 		public void InitTutorialAssistantsState(IList<TutorialAssistantEntry> assistants)
@@ -60,6 +70,9 @@ namespace Sh.Tutorial
 			}
 		}
 
+		/// <summary>
+		/// Queues a subtutorial step; it plays when the steps scheduled before it have ended.
+		/// </summary>
 		public void ScheduleSubtutorial(TutorialStep step)
 		{
 			step.Schedule();

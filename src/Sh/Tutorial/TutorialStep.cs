@@ -1,3 +1,4 @@
+using System.Collections;
 using System.Collections.Generic;
 
 namespace Sh.Tutorial
@@ -23,11 +24,23 @@ namespace Sh.Tutorial
 
         protected override void OnBecameCurrent()
         {
-            Main.Instance.GuiManager.TutorialGui.ShowTutorialView();
+            var view = Main.Instance.GuiManager.TutorialGui.ShowTutorialView();
             foreach (var action in _actions)
             {
                 action.Start();
             }
+            // Polled on the view, so the step ends (and the next one starts) in the frame after
+            // its actions are complete; the view's stop ends the polling.
+            view.StartCoroutine(FinishWhenComplete());
+        }
+
+        private IEnumerator FinishWhenComplete()
+        {
+            while (!IsComplete())
+            {
+                yield return null;
+            }
+            Finish();
         }
 
         protected override bool IsComplete()

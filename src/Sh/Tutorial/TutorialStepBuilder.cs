@@ -30,6 +30,12 @@ namespace Sh.Tutorial
             return this;
         }
 
+        public TutorialStepBuilder AddActionShowNpc(int tutorialId, int stepId, Settings.TutorialShowNPC npc)
+        {
+            _actions.Add(new ShowNpcTutorialAction(tutorialId, stepId, npc));
+            return this;
+        }
+
         public TutorialStep Build()
         {
             return new TutorialStep(_actions);
