@@ -26,7 +26,8 @@ namespace ServerStandIn
             Units = new Dictionary<int, Unit> { { 1, new Unit("Unit 1") }, { 2, new Unit("Unit 2") } };
             PvePoints = new List<int> { 1, 2, 3 };
             PvpOpponents = new Dictionary<int, int> { { 101, NextOpponent() }, { 102, NextOpponent() } };
-            TutorialSteps = new Dictionary<int, int>();
+            // The player has played the main tutorial; a new player's steps are empty.
+            TutorialSteps = new Dictionary<int, int> { { SettingsPackage.MainTutorialId, SettingsPackage.MainTutorialSteps.Length } };
             TutorialAssistants = new List<int>();
             CharacterId = 1;
             Accounts = new Dictionary<AccountType, string>();
@@ -139,6 +140,9 @@ namespace ServerStandIn
 
         /// <summary>Stored chests: the count by chest id (a stack's item id is its chest's id).</summary>
         public Dictionary<int, int> StoredChests { get; private set; }
+
+        /// <summary>The equipment the workshop crafted for the player, kept in its storage.</summary>
+        public List<Sh.Settings.EquipmentEntry> CraftedEquipment { get; } = new List<Sh.Settings.EquipmentEntry>();
 
         /// <summary>When each periodic chest good was last opened, by good id.</summary>
         public Dictionary<int, int> ChestsOpenedAt { get; private set; }

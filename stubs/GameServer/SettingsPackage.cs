@@ -52,6 +52,10 @@ namespace ServerStandIn
         public const int FinishedQuestId = 1;
         public const int OpenQuestId = 2;
         public static readonly Reward[] QuestRewards = { Gold(10) };
+        /// <summary>The main tutorial, an NPC's words a step, played by a player whose steps are empty.</summary>
+        public const int MainTutorialId = 2;
+        public static readonly TutorialShowNPC[] MainTutorialSteps = { new TutorialShowNPC("Oldman", "LID.Tutorial.Welcome", TutorialShowNPC.Types.Anchor.LEFT, "LID.Tutorial.Next"),
+            new TutorialShowNPC("Princess", "LID.Tutorial.Castle", TutorialShowNPC.Types.Anchor.RIGHT, "LID.Tutorial.Next"), new TutorialShowNPC("Oldman", "LID.Tutorial.GoodLuck", TutorialShowNPC.Types.Anchor.LEFT, "LID.Tutorial.Finish") };
         public const int InvasionId = 1;
         public const string SeasonEventName = "LID.SeasonEvents.Winter";
         public const int OfferId = 1;
@@ -65,7 +69,7 @@ namespace ServerStandIn
                     ClanHall(1), ClanHall(2),
                     new Room(WorkshopRoomId, 1, 1, RoomType.WORKSHOP, 1, "LID.Rooms.Workshop"), Training(1, 10), Training(2, 20), Production(1, 100, 500), Production(2, 150, 800) },
                 craftRules: new[] { new CraftRules(WorkshopRoomId, 1, new[] { new CraftRules.Types.CraftElementGroup(new[] { new CraftRules.Types.CraftElement(1, Sh.Settings.Rarity.COMMON, 600, Amounts(10, 0, 0)),
-                    new CraftRules.Types.CraftElement(2, Sh.Settings.Rarity.COMMON, 1, Amounts(0, 0, 0), new[] { new CraftRules.Types.CraftPiecePack(1, 2) }, new Sh.Settings.IntRange(1, 10)) }, "LID.Craft.Weapons") }) },
+                    new CraftRules.Types.CraftElement(2, Sh.Settings.Rarity.RARE, 1, Amounts(0, 0, 0), new[] { new CraftRules.Types.CraftPiecePack(1, 2) }, new Sh.Settings.IntRange(1, 10)) }, "LID.Craft.Weapons") }) },
                 trainingAdsSettings: new[] { new TrainingAdsSettings(UnitStat.FIGHTER, "training_fighter", null, 600) },
                 throneRoom: new[] { new ThroneRoomArticle(1, Amounts(1000, 500, 100), null, new[] { new ThroneRoomArticle.Types.RoomCount(StorageRoomId, 1), new ThroneRoomArticle.Types.RoomCount(BarracksRoomId, 1) }) },
                 travelMap: new[] { new TravelZone(1, TravelZone.Types.ZoneType.DEFAULT, "LID.Zones.First", null, new[] { Point(1, PointType.PVE, 0), Point(2, PointType.PVE, 10), Point(3, PointType.FESTIVAL, 15), Point(101, PointType.PVP, 20) }) },
@@ -121,6 +125,7 @@ namespace ServerStandIn
                 convertPrices: new ConvertPrices(new[] { new ProcessTimeCost(ProcessTimeCost.Types.ProcessType.CRAFT_PROCESS, 60) }),
                 craftPieces: new[] { new CraftPiece(1, "LID.CraftPieces.Iron", icon: "iron", showInCraftDialog: true), new CraftPiece(2, "LID.CraftPieces.Luck", icon: "luck", showInCraftDialog: true) },
                 quests: new[] { new Quest(FinishedQuestId, new Quest.Types.Task("LID.Quests.Build", 1), QuestRewards), new Quest(OpenQuestId, new Quest.Types.Task("LID.Quests.Win", 1), QuestRewards) },
+                tutorials: new[] { new Sh.Settings.Tutorial(MainTutorialId, MainTutorialSteps) },
                 questsChapter: new[] { new Chapter(ChapterId, ChestId, new[] { FinishedQuestId, OpenQuestId }) },
                 festivalGoods: new[] { ShopGoods[4], ShopGoods[5], ShopGoods[6] },
                 festivalShops: new[] { Merchant() },

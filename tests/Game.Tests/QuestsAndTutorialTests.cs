@@ -8,6 +8,7 @@ using Sh.UnityUI;
 using Sh.UnityUI.Dialogs;
 using Sh.UnityUI.Dialogs.Achievements;
 using Sh.UnityUI.GuiSystem;
+using Sh.UnityUI.Tutorial;
 using UnityEngine;
 using Object = UnityEngine.Object;
 using Welrevel.UnityUI;
@@ -29,16 +30,24 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void TheQuestDialogListsTheChapterTasksAndTakesAFinishedTasksReward()
+        public void TheQuestDialogListsTheChapterTasksAndClaimsOnlyAFinishedTasksReward()
         {
             var dialog = Main.Instance.GuiManager.ShowDialog<QuestDialog>();
             // The page control's Start selects the chapter tab.
             EngineLoop.RunFrame(0.02f);
-            Assert.Equal(2, dialog.GetComponentsInChildren<QuestTask>(true).Length);
+            QuestTask[] rows = dialog.GetComponentsInChildren<QuestTask>(true);
+            Assert.Equal(2, rows.Length);
             int gold = _game.Server.State.Resources[PlayerState.Gold];
+            GameObject claim = dialog.transform.Find("questDescriptionPage/ClaimRewardButton").gameObject;
+
+            // An unfinished quest offers no claim; the finished one does.
+            _game.Tap(rows.Single(row => row.QuestInfo.GetQuest().Id == SettingsPackage.OpenQuestId).transform.Find("button").gameObject);
+            Assert.False(claim.activeInHierarchy);
+            _game.Tap(rows.Single(row => row.QuestInfo.GetQuest().Id == SettingsPackage.FinishedQuestId).transform.Find("button").gameObject);
+            Assert.True(claim.activeInHierarchy);
 
             // The stand-in's gold is over the storage, so the player is asked first.
-            _game.Tap(dialog.transform.Find("questDescriptionPage/ClaimRewardButton").gameObject);
+            _game.Tap(claim);
             SimpleDialog question = null;
             Main.Instance.GuiManager.TryPerformActionOnActiveDialog<SimpleDialog>(shown => question = shown);
             _game.Deliver(() => _game.Tap(question.transform.Find("yesButton").gameObject));
@@ -109,6 +118,28 @@ namespace Game.Tests
             Assert.Null(Main.Instance.GuiManager.TutorialGui.GetTutorialView());
             Assert.True(view == null || !view.gameObject.activeSelf);
             Object.Destroy(unit.gameObject);
+        }
+        /// <summary>A player whose tutorial steps are empty plays the main tutorial from the start of the game, an NPC's words a step, to its end.</summary>
+        [Fact]
+        public void ANewPlayerPassesTheMainTutorialsStepsByTheNpcsButtonToItsEnd()
+        {
+            _game.Server.State.TutorialSteps.Clear();
+            Main.Instance.SceneController.Reload(SceneController.ReloadReason.GameStart);
+            _game.RunUntil(() => Main.Instance.Session.Tutorial.IsUnderMainTutorial() && Main.Instance.GuiManager.TutorialGui.GetTutorialView() != null, "the main tutorial");
+
+            for (int step = 1; step <= SettingsPackage.MainTutorialSteps.Length; step++)
+            {
+                TutorialViewController view = Main.Instance.GuiManager.TutorialGui.GetTutorialView();
+                Tutorial.TutorialBubble bubble = null;
+                // The bubble types its text out.
+                _game.RunUntil(() => (bubble = view.GetComponentInChildren<Tutorial.TutorialBubble>()) != null
+                    && bubble.transform.Find("text").GetComponent<UnityEngine.UI.Text>().text == SettingsPackage.MainTutorialSteps[step - 1].TextLid, "the NPC's words of step " + step);
+                _game.Deliver(() => _game.Tap(bubble.transform.Find("button").gameObject));
+                Assert.Equal(step, _game.Server.State.TutorialSteps[SettingsPackage.MainTutorialId]);
+            }
+
+            Assert.False(Main.Instance.Session.Tutorial.IsUnderMainTutorial());
+            _game.RunUntil(() => Main.Instance.GuiManager.TutorialGui.GetTutorialView() == null, "the tutorial's end");
         }
         [Fact]
         public void TheTutorialFingerSlidesFromTheUnitToTheRoomUntilTheHintStops()
