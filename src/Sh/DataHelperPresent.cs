@@ -68,6 +68,11 @@ namespace Sh
 			return result ?? GetPresentFromCollection(id, this._presentsForRealPurchase);
 		}
 
+		public List<int> GetGroupIds()
+		{
+			return this._groups.Keys.ToList();
+		}
+
 		public List<IPresentData> GetPresentsForResources(List<int> availableGroups)
 		{
 			return this.GetAvailabePresentsFromCollection(this._presentsForResources.Values, availableGroups);

@@ -52,6 +52,19 @@ namespace ServerStandIn
             PortalEnd = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 2 * 3600;
             Achievements = new List<AchievementEntry> { new AchievementEntry(1, 2, 20), new AchievementEntry(2, 1, 3) };
             ChapterQuests = new Dictionary<int, int> { { SettingsPackage.FinishedQuestId, 1 }, { SettingsPackage.OpenQuestId, 0 } };
+            Attacks = new List<AttackLogResponse.Types.Battle> { Battle(2, Sh.Settings.BattleResultType.WIN, 3600, 10), Battle(3, Sh.Settings.BattleResultType.DEFEAT, 1800, -5) };
+            Defends = new List<AttackLogResponse.Types.Battle> { Battle(4, Sh.Settings.BattleResultType.DEFEAT, 7200, 12), Battle(5, Sh.Settings.BattleResultType.WIN, 600, -8) };
+        }
+
+        /// <summary>The player's attacks, the attacker's result (the player's) with each.</summary>
+        public List<AttackLogResponse.Types.Battle> Attacks { get; private set; }
+
+        /// <summary>The attacks on the player, the attacker's result with each.</summary>
+        public List<AttackLogResponse.Types.Battle> Defends { get; private set; }
+
+        private static AttackLogResponse.Types.Battle Battle(int opponentId, Sh.Settings.BattleResultType result, int secondsAgo, int ratingDelta)
+        {
+            return new AttackLogResponse.Types.Battle(new Character(opponentId, "Player " + opponentId, level: opponentId), result, (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds() - secondsAgo, ratingDelta);
         }
 
         /// <summary>Responses the server sends unasked with its next answer.</summary>

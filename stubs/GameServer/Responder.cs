@@ -202,6 +202,10 @@ namespace ServerStandIn
                     return Plain(_state.PurchasedOffers.Remove(request.GetExtension(ApplyNotificationRequest.Cmd).NotificationId) ? ResponseType.STATUS : ResponseType.ERROR, number);
                 case RequestType.GO_TO_TRAVEL_POINT:
                     return GoToTravelPoint(request);
+                case RequestType.GET_RATING_TOP:
+                    return RatingTop(number);
+                case RequestType.GET_ATTACK_LOG:
+                    return Extended(ResponseType.STATUS, number, AttackLogResponse.Cmd, new AttackLogResponse(_state.Attacks, _state.Defends));
                 default:
                     return Plain(ResponseType.ERROR, number);
             }
@@ -252,7 +256,7 @@ namespace ServerStandIn
             return Plain(ResponseType.STATUS, request.Number);
         }
 
-        /// <summary>The other players who linked one of the social ids are found.</summary>
+        /// <summary>The other players who linked one of the social ids are found, the gifts' state pushed with them.</summary>
         private BaseResponse FindFriends(BaseRequest request)
         {
             FindFriendsRequest data = request.GetExtension(FindFriendsRequest.Cmd);
@@ -265,6 +269,8 @@ namespace ServerStandIn
             {
                 friends.Add(new FindFriendsResponse.Types.SocialFriend(data.AccountType, socialId, PlayerInfo(_state.SocialAccounts[socialId], null)));
             }
+            // The gifts between the player and its friends come with them.
+            _state.Pushes.Add(GiftsState(0));
             return Extended(ResponseType.FIND_FRIENDS, request.Number, FindFriendsResponse.Cmd, new FindFriendsResponse(friends));
         }
 
@@ -522,6 +528,16 @@ namespace ServerStandIn
             ClanInfo info = new ClanInfo(clanId, clan.Name, 100 * clanId, clan.Policy, new ClanInfo.Types.ClanEmblem(1, 1, 1), "The " + clan.Name,
                 membersCount: members.Count, localeId: 1, clanWarRating: 0, messageOfTheDay: clan.MessageOfTheDay);
             return Extended(ResponseType.STATUS, number, ClanInfoResponse.Cmd, new ClanInfoResponse(info, members, clan.ClanWarId));
+        }
+
+        /// <summary>The players the server knows (the player, the clans' members, the linked social accounts) and the clans, by rating.</summary>
+        private BaseResponse RatingTop(int number)
+        {
+            IEnumerable<int> ids = new[] { _state.CharacterId }.Concat(_state.Clans.Values.SelectMany(clan => clan.Members.Keys)).Concat(_state.SocialAccounts.Values).Distinct();
+            List<Character> characters = ids.Select(id => new Character(id, PlayerInfo(id, id == _state.CharacterId ? _state.CharacterName : null).Character.Name, level: id, rating: 10 * id))
+                .OrderByDescending(character => character.Rating).ToList();
+            List<ClanInfo> clans = _state.Clans.Keys.Select(id => ClanInfo(number, id).GetExtension(ClanInfoResponse.Cmd).ClanInfo).OrderByDescending(clan => clan.Rating).ToList();
+            return Extended(ResponseType.STATUS, number, RatingTopResponse.Cmd, new RatingTopResponse(characters, clans));
         }
 
         /// <summary>The crafted item: the first equipment of the element's rarity.</summary>

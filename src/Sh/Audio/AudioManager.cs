@@ -14,7 +14,8 @@ namespace Sh.Audio
 
 		/// <summary>
 		/// Plays a sound once, at the volume of its audio data; its clip is loaded from
-		/// Resources/Sounds on first use. An id without audio data plays nothing.
+		/// Resources/Sounds on first use. An id without audio data plays nothing, nor does any
+		/// while sounds are off.
 		/// </summary>
 		public void PlaySound(string soundId)
 		{
@@ -32,6 +33,10 @@ namespace Sh.Audio
 
 		private void Play(string id, bool loop)
 		{
+			if (!SoundsEnabled)
+			{
+				return;
+			}
 			AudioData data = AudioDataCollection.Instance.Find(id);
 			AudioClip clip;
 			if (!_cachedSounds.TryGetValue(id, out clip))
@@ -43,7 +48,9 @@ namespace Sh.Audio
 			{
 				return;
 			}
-			AudioSource source = gameObject.AddComponent<AudioSource>();
+			// A source whose sound has ended plays the next one.
+			AudioSource source = Array.Find(GetComponents<AudioSource>(), finished => !finished.isPlaying)
+				?? gameObject.AddComponent<AudioSource>();
 			source.clip = clip;
 			source.loop = loop;
 			source.volume = data.Volume / 100f;

@@ -10,6 +10,7 @@ namespace Sh.ServerInteraction {
     #region Extension registration
     public static void RegisterAllExtensions(pb::ExtensionRegistry registry) {
       registry.Add(global::Sh.ServerInteraction.NewDefendsResponse.Cmd);
+      registry.Add(global::Sh.ServerInteraction.AttackLogResponse.Cmd);
     }
     #endregion
     #region Static variables
@@ -18,6 +19,7 @@ namespace Sh.ServerInteraction {
     static AttackLog() {
       Descriptor = null;
       global::Sh.ServerInteraction.NewDefendsResponse.Cmd = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseResponse, global::Sh.ServerInteraction.NewDefendsResponse>("Sh.ServerInteraction.NewDefendsResponse.cmd", global::Sh.ServerInteraction.BaseResponse.DefaultInstance, null, global::Sh.ServerInteraction.NewDefendsResponse.DefaultInstance, null, 1221, pbd::FieldType.Message);
+      global::Sh.ServerInteraction.AttackLogResponse.Cmd = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseResponse, global::Sh.ServerInteraction.AttackLogResponse>("Sh.ServerInteraction.AttackLogResponse.cmd", global::Sh.ServerInteraction.BaseResponse.DefaultInstance, null, global::Sh.ServerInteraction.AttackLogResponse.DefaultInstance, null, 1222, pbd::FieldType.Message);
     }
     #endregion
   }

@@ -1,7 +1,11 @@
+using System;
+using Sh.Utils.Log;
+
 namespace Sh.ServerInteraction
 {
     /// <summary>
-    /// The attack log's server messages: the new defences, kept for NewDefencesDialog.
+    /// The attack log's server messages: the new defences, kept for NewDefencesDialog, and the
+    /// log of the player's attacks and defences, asked for by AttackLogDialog.
     /// </summary>
     public static class AttackLogCommand
     {
@@ -14,6 +18,28 @@ namespace Sh.ServerInteraction
             {
                 NewDefends.Set(defends);
             }
+        }
+
+        /// <summary>
+        /// onLog gets the log the server answers; a reply without it or a failed request only logs.
+        /// </summary>
+        public static void RequestLog(Action<AttackLogResponse> onLog)
+        {
+            var request = new EmptyGameRequest(BaseRequest.Types.Type.GET_ATTACK_LOG);
+            request.SetAnyResponseCompleteDelegate(delegate(BaseResponse response)
+            {
+                AttackLogResponse log = response.GetExtension(AttackLogResponse.Cmd);
+                if (log == null)
+                {
+                    Logger.Warning("AttackLogCommand: no log in the response of type " + response.Type);
+                    return;
+                }
+                onLog(log);
+            }, delegate(string error)
+            {
+                Logger.Warning("AttackLogCommand: " + error);
+            });
+            ServerConnector.Instance.Send(request);
         }
     }
 }

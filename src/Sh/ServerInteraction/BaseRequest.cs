@@ -139,6 +139,8 @@ namespace Sh.ServerInteraction {
         BUY_PORTAL_SHOP_GOOD = 68,
         BUY_FESTIVAL_SHOP_GOOD = 69,
         BUY_CRUSADE_SHOP_GOOD = 70,
+        GET_RATING_TOP = 130,
+        GET_ATTACK_LOG = 131,
       }
 
     }

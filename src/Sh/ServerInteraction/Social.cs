@@ -47,6 +47,7 @@ namespace Sh.ServerInteraction {
       registry.Add(global::Sh.ServerInteraction.RemovePresentRequest.Cmd);
       registry.Add(global::Sh.ServerInteraction.SendChatMessageRequest.Cmd);
       registry.Add(global::Sh.ServerInteraction.RequestDonateRequest.Cmd);
+      registry.Add(global::Sh.ServerInteraction.RatingTopResponse.Cmd);
     }
     #endregion
     #region Static variables
@@ -92,6 +93,7 @@ namespace Sh.ServerInteraction {
       global::Sh.ServerInteraction.RemovePresentRequest.Cmd = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseRequest, global::Sh.ServerInteraction.RemovePresentRequest>("Sh.ServerInteraction.RemovePresentRequest.cmd", global::Sh.ServerInteraction.BaseRequest.DefaultInstance, null, global::Sh.ServerInteraction.RemovePresentRequest.DefaultInstance, null, 809, pbd::FieldType.Message);
       global::Sh.ServerInteraction.SendChatMessageRequest.Cmd = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseRequest, global::Sh.ServerInteraction.SendChatMessageRequest>("Sh.ServerInteraction.SendChatMessageRequest.cmd", global::Sh.ServerInteraction.BaseRequest.DefaultInstance, null, global::Sh.ServerInteraction.SendChatMessageRequest.DefaultInstance, null, 810, pbd::FieldType.Message);
       global::Sh.ServerInteraction.RequestDonateRequest.Cmd = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseRequest, global::Sh.ServerInteraction.RequestDonateRequest>("Sh.ServerInteraction.RequestDonateRequest.cmd", global::Sh.ServerInteraction.BaseRequest.DefaultInstance, null, global::Sh.ServerInteraction.RequestDonateRequest.DefaultInstance, null, 811, pbd::FieldType.Message);
+      global::Sh.ServerInteraction.RatingTopResponse.Cmd = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseResponse, global::Sh.ServerInteraction.RatingTopResponse>("Sh.ServerInteraction.RatingTopResponse.cmd", global::Sh.ServerInteraction.BaseResponse.DefaultInstance, null, global::Sh.ServerInteraction.RatingTopResponse.DefaultInstance, null, 806, pbd::FieldType.Message);
     }
     #endregion
   }

@@ -31,6 +31,14 @@ namespace Sh.UnityUI
 			_rating.text = data.Character.Rating.ToString();
 		}
 
+		/// <summary>
+		/// Opens the player's profile.
+		/// </summary>
+		public void OnClick()
+		{
+			Main.Instance.GuiManager.ShowDialog<ProfileDialog>().Init(new CharacterProfilePresentsData(new Sh.ServerInteraction.CharacterWithClanInfo(Data.Character)));
+		}
+
 		public override void Clear()
 		{
 			Data = null;

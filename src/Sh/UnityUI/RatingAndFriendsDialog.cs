@@ -20,6 +20,32 @@ namespace Sh.UnityUI
 
         private static PageType _lastPage;
 
+        private void Start()
+        {
+            RestoreLastState();
+        }
+
+        public void OnPlayersClick()
+        {
+            ShowPage(PageType.Players);
+        }
+
+        public void OnClansClick()
+        {
+            ShowPage(PageType.Clans);
+        }
+
+        public void OnFriendsClick()
+        {
+            ShowPage(PageType.Friends);
+        }
+
+        private void ShowPage(PageType pageType)
+        {
+            _lastPage = pageType;
+            RestoreLastState();
+        }
+
         public override void Hide(bool immediate = false)
         {
             var visiblePage = _pages.FirstOrDefault(page => page.IsVisible());

@@ -1,11 +1,9 @@
-using Sh.UnityUI.GuiSystem;
-
 namespace Sh.UnityUI
 {
     /// <summary>
     /// The reduced settings shown during the main tutorial.
     /// </summary>
-    public class SettingsDialogTutorial : BaseDialog
+    public class SettingsDialogTutorial : SettingsDialog
     {
     }
 }

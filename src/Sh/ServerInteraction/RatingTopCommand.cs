@@ -1,0 +1,33 @@
+using System;
+using Sh.Utils.Log;
+
+namespace Sh.ServerInteraction
+{
+    /// <summary>
+    /// Asks the server for the rating tops: the players' and the clans', each best first.
+    /// </summary>
+    public static class RatingTopCommand
+    {
+        /// <summary>
+        /// onTop gets the tops the server answers; a reply without them or a failed request only logs.
+        /// </summary>
+        public static void Send(Action<RatingTopResponse> onTop)
+        {
+            var request = new EmptyGameRequest(BaseRequest.Types.Type.GET_RATING_TOP);
+            request.SetAnyResponseCompleteDelegate(delegate(BaseResponse response)
+            {
+                RatingTopResponse top = response.GetExtension(RatingTopResponse.Cmd);
+                if (top == null)
+                {
+                    Logger.Warning("RatingTopCommand: no top in the response of type " + response.Type);
+                    return;
+                }
+                onTop(top);
+            }, delegate(string error)
+            {
+                Logger.Warning("RatingTopCommand: " + error);
+            });
+            ServerConnector.Instance.Send(request);
+        }
+    }
+}
