@@ -270,6 +270,7 @@ namespace ServerStandIn
                 friends.Add(new FindFriendsResponse.Types.SocialFriend(data.AccountType, socialId, PlayerInfo(_state.SocialAccounts[socialId], null)));
             }
             // The gifts between the player and its friends come with them.
+            _state.RollGiftsInterval(ServerTime);
             _state.Pushes.Add(GiftsState(0));
             return Extended(ResponseType.FIND_FRIENDS, request.Number, FindFriendsResponse.Cmd, new FindFriendsResponse(friends));
         }
