@@ -1,0 +1,167 @@
+using System.Collections.Generic;
+using System.Linq;
+using Facebook.Unity;
+using ServerStandIn;
+using Sh;
+using Sh.ServerInteraction;
+using Sh.UI.Windows;
+using Sh.UnityUI;
+using Sh.UnityUI.Dialogs.Achievements;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+using RequestType = Sh.ServerInteraction.BaseRequest.Types.Type;
+using ResourceType = Sh.Settings.ResourceType;
+
+namespace Game.Tests
+{
+    /// <summary>The achievements, rating and friends, attack log and settings dialogs as the main screen's buttons open them.</summary>
+    [Collection("Engine")]
+    public class MainScreenDialogsTests : IClassFixture<RunningGame>
+    {
+        private readonly RunningGame _game;
+
+        public MainScreenDialogsTests(RunningGame game)
+        {
+            _game = game;
+        }
+
+        private static GameObject Child(Component root, string name)
+        {
+            return root.GetComponentsInChildren<Transform>(true).First(child => child.name == name).gameObject;
+        }
+
+        private static string[] Texts(Component row)
+        {
+            return row.GetComponentsInChildren<Text>(true).Select(text => text.text).Where(text => text != string.Empty).ToArray();
+        }
+
+        private static int Gold
+        {
+            get { return Sh.Game.Instance.Location.OurResources.Current[ResourceType.GOLD]; }
+        }
+
+        private T Open<T>(ButtonType button) where T : Component
+        {
+            _game.Deliver(() => _game.Tap(Child(Sh.Game.Instance.GetMainScreen(), button.ToString())));
+            EngineLoop.RunFrames(3, 0.1f);
+            return Object.FindObjectOfType<T>();
+        }
+
+        [Fact]
+        public void TheAchievementsButtonListsEachAchievementsLevelAndProgressWithTheCrowns()
+        {
+            var dialog = Open<AchievementDialog>(ButtonType.Achievements);
+
+            Assert.Equal("3/4", Child(dialog, "crownsLabel").GetComponent<Text>().text);
+            Assert.Equal(new[] { new[] { "2/2", "20/20" }, new[] { "1/2", "3/10" } }, dialog.GetComponentsInChildren<AchievementDialogItem>().Select(Texts));
+            Main.Instance.GuiManager.CloseActiveDialogs();
+        }
+
+        [Fact]
+        public void TheAttackLogButtonListsThePlayersAttacksAndItsPageButtonTheDefences()
+        {
+            var dialog = Open<AttackLogDialog>(ButtonType.AttackLog);
+            Assert.Equal(new[] { "Player 2", "Player 3" }, dialog.GetComponentsInChildren<AttackLogDialogElement>().Select(row => Texts(row)[0]));
+
+            _game.Tap(Child(dialog, "defensePageButton"));
+            EngineLoop.RunFrame(0.1f);
+
+            Assert.Equal(new[] { new[] { "Player 4", "4", "LID.AttackLog.Victory", "+12" }, new[] { "Player 5", "5", "LID.AttackLog.Lose", "-8" } },
+                dialog.GetComponentsInChildren<AttackLogDialogElement>().Select(Texts));
+            Main.Instance.GuiManager.CloseActiveDialogs();
+        }
+
+        [Fact]
+        public void SoundsSwitchedOffInTheSettingsPlayNoClick()
+        {
+            var dialog = Open<SettingsDialog>(ButtonType.Settings);
+            try
+            {
+                _game.Tap(Child(dialog, "soundToggle"));
+                int playing = Main.Instance.Audio.GetComponents<AudioSource>().Count(source => source.isPlaying);
+
+                Main.Instance.Audio.PlaySound("click");
+
+                Assert.False(Main.Instance.Audio.SoundsEnabled);
+                Assert.Equal(playing, Main.Instance.Audio.GetComponents<AudioSource>().Count(source => source.isPlaying));
+            }
+            finally
+            {
+                Main.Instance.Audio.SoundsEnabled = true;
+                Main.Instance.GuiManager.CloseActiveDialogs();
+            }
+        }
+
+        [Fact]
+        public void TheRatingButtonShowsThePlayersTopAndItsClansButtonTheClansTop()
+        {
+            var dialog = Open<RatingAndFriendsDialog>(ButtonType.Rating);
+            Assert.Equal(new[] { "1", "2", "3" }, dialog.GetComponentsInChildren<PlayersRatingCarouselItem>().Select(row => Texts(row)[0]));
+            Assert.Equal("Player 5", Texts(dialog.GetComponentsInChildren<PlayersRatingCarouselItem>().First())[1]);
+
+            _game.Deliver(() => _game.Tap(Child(dialog, "clansButton")));
+            EngineLoop.RunFrames(3, 0.1f);
+
+            Assert.Equal(new[] { "Ravens", "Wolves" }, dialog.GetComponentsInChildren<ClanRatingCarouselItem>().Select(row => Child(row, "clanName").GetComponent<Text>().text));
+            Main.Instance.GuiManager.CloseActiveDialogs();
+        }
+
+        /// <summary>A gift goes to a friend once an interval: the send button of a friend who got one does nothing.</summary>
+        [Fact]
+        public void TheFriendsPageSendsAFriendAGiftOnceAndTakesTheGiftAFriendSent()
+        {
+            Account played = AccountsManager.Instance.CurrentAccount;
+            AccountsManager.Instance.CurrentAccount = new Account(AccountType.FACEBOOK, "fb-me", null);
+            FB.LogInForTest("fb-me", new[] { new KeyValuePair<string, bool>("fb-2", true), new KeyValuePair<string, bool>("fb-3", true) }, true);
+            lock (_game.Server.State) _game.Server.State.InboundGifts[2] = 1;
+            try
+            {
+                var dialog = Open<RatingAndFriendsDialog>(ButtonType.Rating);
+                _game.Deliver(() => _game.Tap(Child(dialog, "friendsButton")));
+                Assert.Equal(new[] { "Player 2", "Player 3" }, dialog.GetComponentsInChildren<FriendsRatingPageItem>().Select(row => row.Data.FriendInfo.Character.Name));
+                FriendsRatingPageItem Row(int id) => dialog.GetComponentsInChildren<FriendsRatingPageItem>().First(row => row.Data.FriendInfo.Character.Id == id);
+
+                _game.Deliver(() => _game.Tap(Child(Row(3), "sendGiftButton")));
+                _game.Deliver(() => _game.Tap(Child(Row(3), "sendGiftButton")));
+                int gold = Gold;
+                _game.Deliver(() => _game.Tap(Child(Row(2), "takeGiftButton")));
+
+                Assert.Equal(1, _game.Requests.Count(request => request.Type == RequestType.SEND_FRIEND_GIFT && request.GetExtension(SendFriendGiftRequest.Cmd).GameId == 3));
+                Assert.Equal(2, _game.Requests.Last(request => request.Type == RequestType.TAKE_FRIEND_GIFT).GetExtension(TakeFriendGiftRequest.Cmd).DonorGameId);
+                Assert.Equal((gold + 20, gold + 20), (Gold, _game.Server.State.Resources[PlayerState.Gold]));
+                Assert.False(Child(Row(2), "takeGiftButton").activeSelf);
+            }
+            finally
+            {
+                FB.LogOut();
+                AccountsManager.Instance.CurrentAccount = played;
+                Main.Instance.GuiManager.CloseActiveDialogs();
+            }
+        }
+
+        /// <summary>The tulip costs 50 gold: without it the confirmation sends nothing and takes nothing.</summary>
+        [Theory]
+        [InlineData(1000, 50)]
+        [InlineData(20, 0)]
+        public void APlayersProfileInTheRatingSendsAPresentPaidOnBothSides(int gold, int paid)
+        {
+            Sh.Game.Instance.Location.OurResources.DeltaResources(new ResourcesCollection(ResourceType.GOLD, gold - Gold));
+            lock (_game.Server.State) _game.Server.State.Resources[PlayerState.Gold] = gold;
+            int sends = _game.Requests.Count(request => request.Type == RequestType.SEND_PRESENT);
+            var dialog = Open<RatingAndFriendsDialog>(ButtonType.Rating);
+            _game.Tap(dialog.GetComponentsInChildren<PlayersRatingCarouselItem>().First().gameObject);
+            var profile = Object.FindObjectOfType<ProfileDialog>();
+            _game.Tap(Child(profile, "sendPresentButton"));
+            var purchase = Object.FindObjectOfType<PresentsPurchaseDialog>();
+            _game.RunUntil(() => Child(purchase, "currentPresentNameLabel").GetComponent<Text>().text == "LID.Presents.Tulip", "the centred present to be selected");
+
+            _game.Tap(Child(purchase, "sendCurrentPresentButton"));
+            _game.Deliver(() => _game.Tap(Child(Object.FindObjectOfType<BuyForResourceDialog>(), "BuyButton")));
+
+            Assert.Equal(sends + (paid > 0 ? 1 : 0), _game.Requests.Count(request => request.Type == RequestType.SEND_PRESENT));
+            Assert.Equal((gold - paid, gold - paid), (Gold, _game.Server.State.Resources[PlayerState.Gold]));
+            Main.Instance.GuiManager.CloseActiveDialogs();
+        }
+    }
+}
