@@ -39,6 +39,7 @@ namespace ServerStandIn
             ChestsOpenedAt = new Dictionary<int, int>();
             AdsWatched = new Dictionary<int, int>();
             Clans = new Dictionary<int, Clan> { { 1, new Clan("Wolves", ClanInvitePolicy.OPEN, 2) }, { 2, new Clan("Ravens", ClanInvitePolicy.PRIVATE, 4) } };
+            Clans[1].MessageOfTheDay = "Hunt at dawn";
             Features = new List<LocationFeatureState>();
             Offers = new List<OfferState>();
             Rooms = new List<RoomEntry>();

@@ -528,7 +528,20 @@ namespace ServerStandIn
                 clanMember: new ClanMember(clanId, member.Value)), member.Key, 0)).ToList();
             ClanInfo info = new ClanInfo(clanId, clan.Name, 100 * clanId, clan.Policy, new ClanInfo.Types.ClanEmblem(1, 1, 1), "The " + clan.Name,
                 membersCount: members.Count, localeId: 1, clanWarRating: 0, messageOfTheDay: clan.MessageOfTheDay);
-            return Extended(ResponseType.STATUS, number, ClanInfoResponse.Cmd, new ClanInfoResponse(info, members, clan.ClanWarId));
+            // A member gets the clan's feed: the messages the player sent to the clan chat.
+            ClanEventsView events = null;
+            if (clan.Members.ContainsKey(_state.CharacterId))
+            {
+                List<BaseClanEvent> feed = new List<BaseClanEvent>();
+                foreach (SendChatMessageRequest message in _state.ChatMessages.Where(message => message.ChatType == ChatType.CLAN))
+                {
+                    BaseClanEvent clanEvent = new BaseClanEvent(feed.Count + 1, BaseClanEvent.Types.Type.CLAN_MSG, ServerTime);
+                    clanEvent.SetExtension(ClanMessageEvent.Event, new ClanMessageEvent(new ClanEventMember(_state.CharacterId, clan.Members[_state.CharacterId]), message.Body));
+                    feed.Add(clanEvent);
+                }
+                events = new ClanEventsView(feed, members.Select(member => member.Character).ToList());
+            }
+            return Extended(ResponseType.STATUS, number, ClanInfoResponse.Cmd, new ClanInfoResponse(info, members, clan.ClanWarId, events));
         }
 
         /// <summary>The players the server knows (the player, the clans' members, the linked social accounts) and the clans, by rating.</summary>

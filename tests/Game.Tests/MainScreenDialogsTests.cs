@@ -140,6 +140,33 @@ namespace Game.Tests
             }
         }
 
+        /// <summary>The chat shows the message of the day and the messages of the clan the player is in (the clan's dialog joins it).</summary>
+        [Fact]
+        public void TheChatButtonShowsTheClansMessageOfTheDayAndMessagesAndHidesThem()
+        {
+            var body = new ChatMsgBody(ChatMsgBody.Types.Type.SIMPLE_CHAT_MSG);
+            body.SetExtension(SimpleMsgBody.Ext, new SimpleMsgBody("hello clan"));
+            lock (_game.Server.State) _game.Server.State.ChatMessages.Add(new SendChatMessageRequest(ChatType.CLAN, body));
+            _game.Deliver(() => Main.Instance.Session.ClanManager.TryJoinClan(new Sh.Clans.Data.ClanData(new ClanInfo(1, "Wolves"))));
+            try
+            {
+                var chat = Object.FindObjectOfType<ChatPanel>();
+                Assert.False(Main.Instance.GuiManager.IsChatShowNow());
+
+                Open<ChatPanel>(ButtonType.Chat);
+
+                Assert.True(Main.Instance.GuiManager.IsChatShowNow());
+                Assert.Equal(new[] { "Hunt at dawn", "hello clan" }, Texts(chat));
+                _game.Tap(Child(Sh.Game.Instance.GetMainScreen(), ButtonType.Chat.ToString()));
+                Assert.False(Main.Instance.GuiManager.IsChatShowNow());
+            }
+            finally
+            {
+                _game.Deliver(Main.Instance.Session.ClanManager.LeaveClan);
+                lock (_game.Server.State) _game.Server.State.ChatMessages.Clear();
+            }
+        }
+
         /// <summary>The tulip costs 50 gold: without it the confirmation sends nothing and takes nothing.</summary>
         [Theory]
         [InlineData(1000, 50)]

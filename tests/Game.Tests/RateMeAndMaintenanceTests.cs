@@ -166,7 +166,9 @@ namespace Game.Tests
             _game.Server.State.Clans[1].Members[_game.Server.State.CharacterId] = ClanMemberRole.SUBSTITUTION;
             _game.Server.State.Clans[1].MessageOfTheDay = "Gather at dawn";
             _game.Deliver(() => Main.Instance.Session.ClanManager.RequestClanInfo(1));
-            ChatPanelContent chat = Object.Instantiate(Resources.Load<GameObject>("ChatPanel")).GetComponent<ChatPanelContent>();
+            ChatPanel panel = Object.Instantiate(Resources.Load<ChatPanel>("ChatPanel"));
+            panel.Show();
+            ChatPanelContent chat = panel.GetComponentInChildren<ChatPanelContent>(true);
             MessageOfTheDayViewController controller = chat.GetComponentInChildren<MessageOfTheDayViewController>();
             _game.RunUntil(() => controller.GetComponentInChildren<MessageOfTheDayView>() != null, "the message of the day");
             Assert.Equal("Gather at dawn", controller.GetComponentInChildren<MessageOfTheDayView>().GetComponentInChildren<Text>().text);
@@ -184,7 +186,7 @@ namespace Game.Tests
             _game.RunUntil(() => controller.GetComponentInChildren<MessageOfTheDayView>(true) == null, "the message removed");
             Assert.Null(_game.Server.State.Clans[1].MessageOfTheDay);
             _game.Deliver(Main.Instance.Session.ClanManager.LeaveClan);
-            Object.Destroy(chat.gameObject);
+            Object.Destroy(panel.gameObject);
         }
     }
 }

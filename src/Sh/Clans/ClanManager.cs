@@ -21,6 +21,8 @@ namespace Sh.Clans
 
 		private readonly ClanDonateSystem _donateSystem = new ClanDonateSystem();
 
+		private readonly ClanEvents _events = new ClanEvents();
+
 		private string _messageOfTheDay = string.Empty;
 
 		private int _messageOfTheDayTime;
@@ -38,6 +40,17 @@ namespace Sh.Clans
 			get
 			{
 				return this._clanWars;
+			}
+		}
+
+		/// <summary>
+		/// The player's clan's event feed, as the clan info brought it.
+		/// </summary>
+		public ClanEvents Events
+		{
+			get
+			{
+				return this._events;
 			}
 		}
 
@@ -146,6 +159,7 @@ namespace Sh.Clans
 		{
 			this._messageOfTheDay = string.Empty;
 			this._playerClan = null;
+			this._events.LeaveClan();
 			this._clanWars = new ClanWarsInfo();
 		}
 
@@ -173,6 +187,10 @@ namespace Sh.Clans
 					this._clanWars.ShortInfo.ClanWarId = info.ClanWarId;
 					this.SetPlayerClan(clan);
 					this.SetMessageOfTheDay(info.ClanInfo.MessageOfTheDay);
+					if (info.HasEvents)
+					{
+						this._events.Init(clan.Id, new ClanEventPerformContext(clan, this._clanWars), info.Events);
+					}
 				}
 				else if (this._playerClan != null && this._playerClan.Id == clan.Id)
 				{
@@ -191,6 +209,10 @@ namespace Sh.Clans
 		{
 			var entersOrLeaves = this.GetPlayerClanSafe().Id != (clan != null ? clan.Id : 0);
 			this._playerClan = clan;
+			if (clan == null)
+			{
+				this._events.LeaveClan();
+			}
 			if (entersOrLeaves)
 			{
 				this._eventDispatcher.DispatchPlayerEntersOrLeavesClan();

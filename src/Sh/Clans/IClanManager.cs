@@ -12,6 +12,11 @@ namespace Sh.Clans
 		ClanWarsInfo ClanWars { get; }
 
 		/// <summary>
+		/// The player's clan's event feed, shown in the clan chat.
+		/// </summary>
+		ClanEvents Events { get; }
+
+		/// <summary>
 		/// The player's clan, or a clan with Id 0 when the player is in none.
 		/// </summary>
 		IClanData GetPlayerClanSafe();

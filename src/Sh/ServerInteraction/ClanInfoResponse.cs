@@ -18,6 +18,7 @@ namespace Sh.ServerInteraction {
     private global::Sh.ServerInteraction.ClanInfo clanInfo_;
     private sco::ReadOnlyCollection<global::Sh.ServerInteraction.ClanMemberEntry> members_;
     private int clanWarId_;
+    private global::Sh.ServerInteraction.ClanEventsView events_;
 
     private ClanInfoResponse() {
       members_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.ClanMemberEntry>();
@@ -26,10 +27,12 @@ namespace Sh.ServerInteraction {
     public ClanInfoResponse(
         global::Sh.ServerInteraction.ClanInfo clanInfo = null,
         scg::IList<global::Sh.ServerInteraction.ClanMemberEntry> members = null,
-        int clanWarId = 0) {
+        int clanWarId = 0,
+        global::Sh.ServerInteraction.ClanEventsView events = null) {
       this.clanInfo_ = clanInfo;
       this.members_ = members == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.ClanMemberEntry>() : new sco::ReadOnlyCollection<global::Sh.ServerInteraction.ClanMemberEntry>(members);
       this.clanWarId_ = clanWarId;
+      this.events_ = events;
     }
 
     public ClanInfoResponse(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -49,6 +52,7 @@ namespace Sh.ServerInteraction {
           case 10: { clanInfo_ = input.ReadMessage(global::Sh.ServerInteraction.ClanInfo.DefaultInstance, extensionRegistry); break; }
           case 18: { members_ = input.ReadMessageArray<global::Sh.ServerInteraction.ClanMemberEntry>(tag, global::Sh.ServerInteraction.ClanMemberEntry.DefaultInstance, extensionRegistry); break; }
           case 24: { input.ReadInt32(out clanWarId_); break; }
+          case 34: { events_ = input.ReadMessage(global::Sh.ServerInteraction.ClanEventsView.DefaultInstance, extensionRegistry); break; }
         }
       }
       if (members_ == null) {
@@ -67,11 +71,14 @@ namespace Sh.ServerInteraction {
     public bool MembersNullOrEmpty { get { return members_.Count == 0; } }
     public sco::ReadOnlyCollection<global::Sh.ServerInteraction.ClanMemberEntry> MembersList { get { return members_; } }
     public int ClanWarId { get { return clanWarId_; } }
+    public bool HasEvents { get { return events_ != null; } }
+    public global::Sh.ServerInteraction.ClanEventsView Events { get { return events_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       if (clanInfo_ != null) { output.WriteMessage(1, clanInfo_); }
       if (members_.Count > 0) { output.WriteMessageArray(2, members_); }
       if (clanWarId_ != 0) { output.WriteInt32(3, clanWarId_); }
+      if (events_ != null) { output.WriteMessage(4, events_); }
     }
 
     public override int SerializedSize { get { return CalcSerializedSize(); } }
@@ -81,6 +88,7 @@ namespace Sh.ServerInteraction {
       if (clanInfo_ != null) { size += pb::CodedOutputStream.ComputeMessageSize(1, clanInfo_); }
       foreach (global::Sh.ServerInteraction.ClanMemberEntry element in members_) { size += pb::CodedOutputStream.ComputeMessageSize(2, element); }
       if (clanWarId_ != 0) { size += pb::CodedOutputStream.ComputeInt32Size(3, clanWarId_); }
+      if (events_ != null) { size += pb::CodedOutputStream.ComputeMessageSize(4, events_); }
       return size;
     }
 
@@ -93,6 +101,7 @@ namespace Sh.ServerInteraction {
       if (members_.Count != other.members_.Count) return false;
       for (int ix = 0; ix < members_.Count; ix++) { if (!object.Equals(members_[ix], other.members_[ix])) return false; }
       if (clanWarId_ != other.clanWarId_) return false;
+      if (!object.Equals(events_, other.events_)) return false;
       return true;
     }
 
@@ -100,6 +109,7 @@ namespace Sh.ServerInteraction {
       PrintField("clan_info", clanInfo_ != null, clanInfo_, writer);
       PrintField("members", members_, writer);
       PrintField("clan_war_id", clanWarId_ != 0, clanWarId_, writer);
+      PrintField("events", events_ != null, events_, writer);
     }
   }
 }

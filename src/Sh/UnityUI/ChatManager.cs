@@ -8,6 +8,8 @@ namespace Sh.UnityUI
 {
     public interface IChatManager
     {
+        void SetChat(IChatLifeCycle chat);
+
         void AddChatTo(Transform parent);
     
         void ShowChat();

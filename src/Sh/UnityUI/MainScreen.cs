@@ -31,6 +31,15 @@ namespace Sh.UnityUI
         private Sh.Location.LocationResources _shownResources;
 
         /// <summary>
+        /// The screen holds the chat, which the GUI manager shows and hides.
+        /// </summary>
+        private void Awake()
+        {
+            Main.Instance.GuiManager.SetChat(Instantiate(Main.Instance.SpriteStorages.ChatPanelPrefab));
+            Main.Instance.GuiManager.AddChatTo(transform);
+        }
+
+        /// <summary>
         /// While shown, the screen follows the resources of the location loaded now.
         /// </summary>
         private void OnEnable()
@@ -76,7 +85,24 @@ namespace Sh.UnityUI
             {
                 button.onClick.AddListener(action.Invoke);
             }
+            if (type == ButtonType.Chat)
+            {
+                // The chat's own action: the button shows the chat, or hides it when shown.
+                button.onClick.AddListener(ToggleChat);
+            }
             button.gameObject.SetActive(true);
+        }
+
+        private static void ToggleChat()
+        {
+            if (Main.Instance.GuiManager.IsChatShowNow())
+            {
+                Main.Instance.GuiManager.HideChat();
+            }
+            else
+            {
+                Main.Instance.GuiManager.ShowChat();
+            }
         }
 
         public void DisableButton(ButtonType type)
