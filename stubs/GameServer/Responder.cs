@@ -206,6 +206,10 @@ namespace ServerStandIn
                     return ApplyNotification(request);
                 case RequestType.GO_TO_TRAVEL_POINT:
                     return GoToTravelPoint(request);
+                case RequestType.GET_RATING_TOP:
+                    return RatingTop(number);
+                case RequestType.GET_ATTACK_LOG:
+                    return Extended(ResponseType.STATUS, number, AttackLogResponse.Cmd, new AttackLogResponse(_state.Attacks, _state.Defends));
                 default:
                     return Plain(ResponseType.ERROR, number);
             }
@@ -270,7 +274,7 @@ namespace ServerStandIn
             return Plain(ResponseType.STATUS, request.Number);
         }
 
-        /// <summary>The other players who linked one of the social ids are found.</summary>
+        /// <summary>The other players who linked one of the social ids are found, the gifts' state pushed with them.</summary>
         private BaseResponse FindFriends(BaseRequest request)
         {
             FindFriendsRequest data = request.GetExtension(FindFriendsRequest.Cmd);
@@ -283,6 +287,9 @@ namespace ServerStandIn
             {
                 friends.Add(new FindFriendsResponse.Types.SocialFriend(data.AccountType, socialId, PlayerInfo(_state.SocialAccounts[socialId], null)));
             }
+            // The gifts between the player and its friends come with them.
+            _state.RollGiftsInterval(ServerTime);
+            _state.Pushes.Add(GiftsState(0));
             return Extended(ResponseType.FIND_FRIENDS, request.Number, FindFriendsResponse.Cmd, new FindFriendsResponse(friends));
         }
 
@@ -552,7 +559,30 @@ namespace ServerStandIn
                 clanMember: new ClanMember(clanId, member.Value)), member.Key, 0)).ToList();
             ClanInfo info = new ClanInfo(clanId, clan.Name, 100 * clanId, clan.Policy, new ClanInfo.Types.ClanEmblem(1, 1, 1), "The " + clan.Name,
                 membersCount: members.Count, localeId: 1, clanWarRating: 0, messageOfTheDay: clan.MessageOfTheDay);
-            return Extended(ResponseType.STATUS, number, ClanInfoResponse.Cmd, new ClanInfoResponse(info, members, clan.ClanWarId));
+            // A member gets the clan's feed: the messages the player sent to the clan chat.
+            ClanEventsView events = null;
+            if (clan.Members.ContainsKey(_state.CharacterId))
+            {
+                List<BaseClanEvent> feed = new List<BaseClanEvent>();
+                foreach (SendChatMessageRequest message in _state.ChatMessages.Where(message => message.ChatType == ChatType.CLAN))
+                {
+                    BaseClanEvent clanEvent = new BaseClanEvent(feed.Count + 1, BaseClanEvent.Types.Type.CLAN_MSG, ServerTime);
+                    clanEvent.SetExtension(ClanMessageEvent.Event, new ClanMessageEvent(new ClanEventMember(_state.CharacterId, clan.Members[_state.CharacterId]), message.Body));
+                    feed.Add(clanEvent);
+                }
+                events = new ClanEventsView(feed, members.Select(member => member.Character).ToList());
+            }
+            return Extended(ResponseType.STATUS, number, ClanInfoResponse.Cmd, new ClanInfoResponse(info, members, clan.ClanWarId, events));
+        }
+
+        /// <summary>The players the server knows (the player, the clans' members, the linked social accounts) and the clans, by rating.</summary>
+        private BaseResponse RatingTop(int number)
+        {
+            IEnumerable<int> ids = new[] { _state.CharacterId }.Concat(_state.Clans.Values.SelectMany(clan => clan.Members.Keys)).Concat(_state.SocialAccounts.Values).Distinct();
+            List<Character> characters = ids.Select(id => new Character(id, PlayerInfo(id, id == _state.CharacterId ? _state.CharacterName : null).Character.Name, level: id, rating: 10 * id))
+                .OrderByDescending(character => character.Rating).ToList();
+            List<ClanInfo> clans = _state.Clans.Keys.Select(id => ClanInfo(number, id).GetExtension(ClanInfoResponse.Cmd).ClanInfo).OrderByDescending(clan => clan.Rating).ToList();
+            return Extended(ResponseType.STATUS, number, RatingTopResponse.Cmd, new RatingTopResponse(characters, clans));
         }
 
         /// <summary>The crafted item, kept in the player's storage: the first equipment of the element's rarity (else the first).</summary>

@@ -18,6 +18,7 @@ namespace Sh.ServerInteraction {
     private global::Sh.ServerInteraction.ClanInfo clanInfo_;
     private sco::ReadOnlyCollection<global::Sh.ServerInteraction.ClanMemberEntry> members_;
     private int clanWarId_;
+    private global::Sh.ServerInteraction.ClanEventsView events_;
     private sco::ReadOnlyCollection<global::Sh.ServerInteraction.ClanWarPoint> clanWarPoints_;
 
     private ClanInfoResponse() {
@@ -29,10 +30,12 @@ namespace Sh.ServerInteraction {
         global::Sh.ServerInteraction.ClanInfo clanInfo = null,
         scg::IList<global::Sh.ServerInteraction.ClanMemberEntry> members = null,
         int clanWarId = 0,
+        global::Sh.ServerInteraction.ClanEventsView events = null,
         scg::IList<global::Sh.ServerInteraction.ClanWarPoint> clanWarPoints = null) {
       this.clanInfo_ = clanInfo;
       this.members_ = members == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.ClanMemberEntry>() : new sco::ReadOnlyCollection<global::Sh.ServerInteraction.ClanMemberEntry>(members);
       this.clanWarId_ = clanWarId;
+      this.events_ = events;
       this.clanWarPoints_ = clanWarPoints == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.ClanWarPoint>() : new sco::ReadOnlyCollection<global::Sh.ServerInteraction.ClanWarPoint>(clanWarPoints);
     }
 
@@ -53,7 +56,8 @@ namespace Sh.ServerInteraction {
           case 10: { clanInfo_ = input.ReadMessage(global::Sh.ServerInteraction.ClanInfo.DefaultInstance, extensionRegistry); break; }
           case 18: { members_ = input.ReadMessageArray<global::Sh.ServerInteraction.ClanMemberEntry>(tag, global::Sh.ServerInteraction.ClanMemberEntry.DefaultInstance, extensionRegistry); break; }
           case 24: { input.ReadInt32(out clanWarId_); break; }
-          case 34: { clanWarPoints_ = input.ReadMessageArray<global::Sh.ServerInteraction.ClanWarPoint>(tag, global::Sh.ServerInteraction.ClanWarPoint.DefaultInstance, extensionRegistry); break; }
+          case 34: { events_ = input.ReadMessage(global::Sh.ServerInteraction.ClanEventsView.DefaultInstance, extensionRegistry); break; }
+          case 42: { clanWarPoints_ = input.ReadMessageArray<global::Sh.ServerInteraction.ClanWarPoint>(tag, global::Sh.ServerInteraction.ClanWarPoint.DefaultInstance, extensionRegistry); break; }
         }
       }
       if (members_ == null) {
@@ -75,6 +79,8 @@ namespace Sh.ServerInteraction {
     public bool MembersNullOrEmpty { get { return members_.Count == 0; } }
     public sco::ReadOnlyCollection<global::Sh.ServerInteraction.ClanMemberEntry> MembersList { get { return members_; } }
     public int ClanWarId { get { return clanWarId_; } }
+    public bool HasEvents { get { return events_ != null; } }
+    public global::Sh.ServerInteraction.ClanEventsView Events { get { return events_; } }
     /// <summary>The points of the map of the clan war the clan takes part in.</summary>
     public sco::ReadOnlyCollection<global::Sh.ServerInteraction.ClanWarPoint> ClanWarPointsList { get { return clanWarPoints_; } }
 
@@ -82,7 +88,8 @@ namespace Sh.ServerInteraction {
       if (clanInfo_ != null) { output.WriteMessage(1, clanInfo_); }
       if (members_.Count > 0) { output.WriteMessageArray(2, members_); }
       if (clanWarId_ != 0) { output.WriteInt32(3, clanWarId_); }
-      if (clanWarPoints_.Count > 0) { output.WriteMessageArray(4, clanWarPoints_); }
+      if (events_ != null) { output.WriteMessage(4, events_); }
+      if (clanWarPoints_.Count > 0) { output.WriteMessageArray(5, clanWarPoints_); }
     }
 
     public override int SerializedSize { get { return CalcSerializedSize(); } }
@@ -92,7 +99,8 @@ namespace Sh.ServerInteraction {
       if (clanInfo_ != null) { size += pb::CodedOutputStream.ComputeMessageSize(1, clanInfo_); }
       foreach (global::Sh.ServerInteraction.ClanMemberEntry element in members_) { size += pb::CodedOutputStream.ComputeMessageSize(2, element); }
       if (clanWarId_ != 0) { size += pb::CodedOutputStream.ComputeInt32Size(3, clanWarId_); }
-      foreach (global::Sh.ServerInteraction.ClanWarPoint element in clanWarPoints_) { size += pb::CodedOutputStream.ComputeMessageSize(4, element); }
+      if (events_ != null) { size += pb::CodedOutputStream.ComputeMessageSize(4, events_); }
+      foreach (global::Sh.ServerInteraction.ClanWarPoint element in clanWarPoints_) { size += pb::CodedOutputStream.ComputeMessageSize(5, element); }
       return size;
     }
 
@@ -105,6 +113,7 @@ namespace Sh.ServerInteraction {
       if (members_.Count != other.members_.Count) return false;
       for (int ix = 0; ix < members_.Count; ix++) { if (!object.Equals(members_[ix], other.members_[ix])) return false; }
       if (clanWarId_ != other.clanWarId_) return false;
+      if (!object.Equals(events_, other.events_)) return false;
       return true;
     }
 
@@ -112,6 +121,7 @@ namespace Sh.ServerInteraction {
       PrintField("clan_info", clanInfo_ != null, clanInfo_, writer);
       PrintField("members", members_, writer);
       PrintField("clan_war_id", clanWarId_ != 0, clanWarId_, writer);
+      PrintField("events", events_ != null, events_, writer);
       PrintField("clan_war_points", clanWarPoints_, writer);
     }
   }
