@@ -45,12 +45,13 @@ namespace ServerStandIn
             // The gold offer runs for a day, sold in the store.
             Offers = new List<OfferState> { new OfferState(SettingsPackage.OfferId, (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 24 * 3600, SettingsPackage.OfferRewards, new Sh.Settings.SkusInfo("gold.pack", "gold.pack", 1.99f)) };
             Rooms = new List<RoomEntry>();
-            // The rooms stand three a floor, the throne room's floor on top.
+            // The rooms stand three a floor, the throne room's floor on top, the clan hall alone above it.
             int[] rooms = { SettingsPackage.ThroneRoomId, SettingsPackage.StorageRoomId, SettingsPackage.BarracksRoomId, SettingsPackage.WorkshopRoomId, SettingsPackage.TrainingRoomId, SettingsPackage.ProductionRoomId };
             for (int i = 0; i < rooms.Length; i++)
             {
                 Rooms.Add(new RoomEntry(rooms[i], 1, 1, i % 3, 1 - i / 3));
             }
+            Rooms.Add(new RoomEntry(SettingsPackage.ClanHallRoomId, 1, 1, 0, 2));
             Rooms[3].SetExtension(WorkshopRoomEntry.Ext, new WorkshopRoomEntry());
             PortalEnd = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 2 * 3600;
             Achievements = new List<AchievementEntry> { new AchievementEntry(1, 2, 20), new AchievementEntry(2, 1, 3) };

@@ -572,7 +572,10 @@ namespace ServerStandIn
                 }
                 events = new ClanEventsView(feed, members.Select(member => member.Character).ToList());
             }
-            return Extended(ResponseType.STATUS, number, ClanInfoResponse.Cmd, new ClanInfoResponse(info, members, clan.ClanWarId, events));
+            // The map of the clan's war: a fort and a bridge, three slots each.
+            List<ClanWarPoint> points = clan.ClanWarId == 0 ? null : new[] { "LID.ClanWars.Points.Fort", "LID.ClanWars.Points.Bridge" }.Select((name, i) =>
+                new ClanWarPoint(i + 1, 10, 3, new ClanWarPointRestrictions(), new ClanWarPoint.Types.VisualSettings("point", name, new ClanWarPoint.Types.Coordinates(i * 10f, 0f, 0f)))).ToList();
+            return Extended(ResponseType.STATUS, number, ClanInfoResponse.Cmd, new ClanInfoResponse(info, members, clan.ClanWarId, events, points));
         }
 
         /// <summary>The players the server knows (the player, the clans' members, the linked social accounts) and the clans, by rating.</summary>

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using Scripts.UnityUI.Dialogs.Clans;
 using Sh;
 using Sh.Clans.Data;
 using Sh.LocationState;
@@ -61,19 +62,41 @@ namespace Game.Tests
             Assert.True(Main.Instance.ScreenManager.IsCurrentScreen<MainScreen>());
         }
 
+        /// <summary>
+        /// Without a clan, the clan hall's Clan button finds the region's clans to join one; the clans war's map then shows
+        /// its points until its back button, and leaving the clan from the map returns to the default state.
+        /// </summary>
         [Fact]
-        public void TheClanWarsButtonOpensTheMapOfTheClansWarAndLeavingTheClanReturnsToTheDefaultState()
+        public void TheClanHallFindsAClanToJoinWhoseWarsMapShowsItsPointsAndLeavingTheClanReturnsToTheDefaultState()
         {
             _game.Server.State.Clans[1].ClanWarId = 5;
-            _game.Deliver(() => Main.Instance.Session.ClanManager.TryJoinClan(new ClanData(new ClanInfo(1))));
-            Sh.Game.Instance.GetMainScreen().TryRefreshMainButtons();
-            Sh.Game.Instance.GetMainScreen().GetContextButton(ButtonType.ClanWarsActive).Value.button.onClick.Invoke();
-            Assert.IsType<MainStateClanWarMap>(Sh.Game.Instance.Location.GetState());
-            Assert.True(Main.Instance.ScreenManager.IsCurrentScreen<ClanWarMapScreen>());
+            _game.TapRoom(Room.Types.Type.CLAN_HALL);
+            _game.Tap(Sh.Game.Instance.GetMainScreen().GetContextButton(ButtonType.Clan).Value.button.gameObject);
+            SelectClanRegionDialog finder = null;
+            Assert.True(Main.Instance.GuiManager.TryPerformActionOnActiveDialog<SelectClanRegionDialog>(shown => finder = shown));
+            EngineLoop.RunFrame(0.02f);
+            _game.Deliver(() => _game.Tap(finder.GetComponentInChildren<ClanRegionCarouselItem>().gameObject));
+            EngineLoop.RunFrame(0.02f);
+            _game.Tap(finder.GetComponentsInChildren<ClanInfoCarouselItem>().Single(item => item.Data.GetClan().Id == 1).gameObject);
+            ClanDialog clan = null;
+            Assert.True(Main.Instance.GuiManager.TryPerformActionOnActiveDialog<ClanDialog>(shown => clan = shown));
+            _game.Deliver(() => _game.Tap(clan.transform.Find("infoPage/joinButton").gameObject));
+            Assert.Equal(1, Main.Instance.Session.ClanManager.GetPlayerClan().Id);
+            Main.Instance.GuiManager.CloseActiveDialogs();
+            _game.TapScreen(new Vector2(5, 5));
 
+            _game.Tap(Sh.Game.Instance.GetMainScreen().GetContextButton(ButtonType.ClanWarsActive).Value.button.gameObject);
+            Assert.IsType<MainStateClanWarMap>(Sh.Game.Instance.Location.GetState());
+            ClanWarMapScreen map = Main.Instance.ScreenManager.GetScreen<ClanWarMapScreen>();
+            Assert.Equal(new[] { "LID.ClanWars.Points.Fort 0/3", "LID.ClanWars.Points.Bridge 0/3" }, map.transform.Find("pointsContainer").GetComponentsInChildren<Text>().Select(text => text.text));
+            _game.Tap(map.transform.Find("BackButton").gameObject);
+            Assert.Same(MainStateDefault.Instance, Sh.Game.Instance.Location.GetState());
+
+            _game.Tap(Sh.Game.Instance.GetMainScreen().GetContextButton(ButtonType.ClanWarsActive).Value.button.gameObject);
             _game.Deliver(Main.Instance.Session.ClanManager.LeaveClan);
             Assert.Same(MainStateDefault.Instance, Sh.Game.Instance.Location.GetState());
             Assert.True(Main.Instance.ScreenManager.IsCurrentScreen<MainScreen>());
+            _game.Server.State.Clans[1].ClanWarId = 0;
         }
 
         /// <summary>A tapped room shows the buttons of its dialogs, each opening its dialog for the room; a tap on empty ground goes back.</summary>

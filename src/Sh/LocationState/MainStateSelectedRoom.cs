@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Scripts.UnityUI.Dialogs.Clans;
 using Sh.Rooms;
 using Sh.Settings;
 using Sh.UI;
@@ -56,6 +57,21 @@ namespace Sh.LocationState
         }
 
         /// <summary>
+        /// The player's clan, or the finding of one to join.
+        /// </summary>
+        static void OpenClan()
+        {
+            if (Main.Instance.Session.ClanManager.IsPlayerInClan())
+            {
+                Main.Instance.GuiManager.ShowDialog<ClanDialog>().Init(true, null, null);
+            }
+            else
+            {
+                Main.Instance.GuiManager.ShowDialog<SelectClanRegionDialog>();
+            }
+        }
+
+        /// <summary>
         /// The edit button opened the editor: it shows at this room.
         /// </summary>
         void OnEditorOpened()
@@ -72,8 +88,8 @@ namespace Sh.LocationState
         }
 
         /// <summary>
-        /// The room's info and, while a next grade exists, its upgrade; a workshop's craft; the editor; the throne room's
-        /// castle customization.
+        /// The room's info and, while a next grade exists, its upgrade; a workshop's craft; a clan hall's clan; the
+        /// editor; the throne room's castle customization.
         /// </summary>
         void EnableContextButtons()
         {
@@ -86,6 +102,10 @@ namespace Sh.LocationState
             if (_room.Room.Type == Room.Types.Type.WORKSHOP)
             {
                 screen.EnableButton(ButtonType.Craft, new List<Action> { AnyButtonClick, () => GuiFactory.ShowCraftDialog(_room) });
+            }
+            if (_room.Room.Type == Room.Types.Type.CLAN_HALL)
+            {
+                screen.EnableButton(ButtonType.Clan, new List<Action> { AnyButtonClick, OpenClan });
             }
             if (CanOpenEditor(notifyAboutEvents: false))
             {
