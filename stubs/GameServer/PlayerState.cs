@@ -103,6 +103,9 @@ namespace ServerStandIn
         /// <summary>The travel map's PvE points.</summary>
         public List<int> PvePoints { get; private set; }
 
+        /// <summary>The PvE points whose battle the player won.</summary>
+        public List<int> PassedPoints { get; } = new List<int>();
+
         /// <summary>The travel map's PvP points: point id to the id of the opponent placed there.</summary>
         public Dictionary<int, int> PvpOpponents { get; private set; }
 

@@ -202,6 +202,8 @@ namespace ServerStandIn
                     return Plain(_state.PurchasedOffers.Remove(request.GetExtension(ApplyNotificationRequest.Cmd).NotificationId) ? ResponseType.STATUS : ResponseType.ERROR, number);
                 case RequestType.GO_TO_TRAVEL_POINT:
                     return GoToTravelPoint(request);
+                case RequestType.FINISH_BATTLE:
+                    return FinishBattle(request);
                 default:
                     return Plain(ResponseType.ERROR, number);
             }
@@ -411,7 +413,7 @@ namespace ServerStandIn
             List<TravelMapResponse.Types.PvePoint> pve = new List<TravelMapResponse.Types.PvePoint>();
             foreach (int pointId in _state.PvePoints)
             {
-                pve.Add(new TravelMapResponse.Types.PvePoint(pointId, null, new[] { new BattleObject(pointId * 10, BattleObject.Types.Side.DEFENDER, new UnitEntry(id: pointId * 10)) }));
+                pve.Add(new TravelMapResponse.Types.PvePoint(pointId, SettingsPackage.PointRewards(pointId), new[] { Mob(pointId) }));
             }
             List<TravelMapResponse.Types.PvpPoint> pvp = new List<TravelMapResponse.Types.PvpPoint>();
             foreach (int pointId in _state.PvpOpponents.Keys)
@@ -419,7 +421,7 @@ namespace ServerStandIn
                 pvp.Add(new TravelMapResponse.Types.PvpPoint(pointId, Opponent(pointId)));
             }
             InvasionEntry[] invaded = _state.InvasionEnd > 0 ? new[] { new InvasionEntry(1) } : null;
-            return Extended(ResponseType.TRAVEL_MAP, number, TravelMapResponse.Cmd, new TravelMapResponse(invaded, pve, pvp));
+            return Extended(ResponseType.TRAVEL_MAP, number, TravelMapResponse.Cmd, new TravelMapResponse(invaded, pve, pvp, _state.PassedPoints));
         }
 
         /// <summary>The opponent placed on a PvP point: named and levelled by its id.</summary>
@@ -445,19 +447,72 @@ namespace ServerStandIn
             return Extended(ResponseType.PVP_POINT_INFO, request.Number, PvpPointInfoResponse.Cmd, new PvpPointInfoResponse(info));
         }
 
-        /// <summary>A PvE point of the travel map, for its food price, starts its battle: the player's units against the point's mob.</summary>
+        /// <summary>A point of the travel map, for its food price, starts its battle: the player's units against the PvE point's mob or the unit of the opponent
+        /// on the PvP point, each fighter with its stats and its default attack.</summary>
         private BaseResponse GoToTravelPoint(BaseRequest request)
         {
             TravelPointRequest data = request.GetExtension(TravelPointRequest.Cmd);
             Sh.Settings.TravelPoint point = data == null ? null : SettingsPackage.Build().TravelMapList.SelectMany(zone => zone.TravelPointsList).FirstOrDefault(p => p.Id == data.PointId);
-            if (point == null || !_state.PvePoints.Contains(point.Id) || !_state.TrySpend("food", point.FoodPrice))
+            bool pvp = point != null && _state.PvpOpponents.ContainsKey(point.Id);
+            if (point == null || !_state.PvePoints.Contains(point.Id) && !pvp || !_state.TrySpend("food", point.FoodPrice))
             {
                 return Plain(ResponseType.ERROR, request.Number);
             }
-            List<BattleObject> objects = _state.Units.Keys.Select(id => new BattleObject(id, BattleObject.Types.Side.ATTACKER, new UnitEntry(id: id))).ToList();
-            objects.Add(new BattleObject(point.Id * 10, BattleObject.Types.Side.DEFENDER, new UnitEntry(id: point.Id * 10)));
-            BattleInitialState battle = new BattleInitialState(Sh.Settings.BattleType.PVE_BATTLE_TYPE, objects, attacker: new BattleInitialState.Types.Participant(_state.CharacterId, _state.CharacterName), travelPointId: point.Id);
+            List<BattleObject> objects = _state.Units.Select(unit => Fighter(unit.Key, BattleObject.Types.Side.ATTACKER, unit.Key, SettingsPackage.UnitFighter,
+                unit.Value.Stats.Select(stat => new Sh.Settings.UnitStatValue((Sh.Settings.UnitStat)stat.Key, stat.Value)))).ToList();
+            if (!pvp)
+            {
+                objects.Add(Mob(point.Id));
+                BattleInitialState pve = new BattleInitialState(Sh.Settings.BattleType.PVE_BATTLE_TYPE, objects, attacker: new BattleInitialState.Types.Participant(_state.CharacterId, _state.CharacterName), travelPointId: point.Id);
+                return Extended(ResponseType.STATUS, request.Number, GoToBattleResponse.Cmd, new GoToBattleResponse(pve));
+            }
+            Character opponent = Opponent(point.Id).Character;
+            objects.Add(Fighter(100, BattleObject.Types.Side.DEFENDER, 1, SettingsPackage.OpponentFighter));
+            BattleInitialState battle = new BattleInitialState(Sh.Settings.BattleType.PVP_BATTLE_TYPE, objects, attacker: new BattleInitialState.Types.Participant(_state.CharacterId, _state.CharacterName),
+                defender: new BattleInitialState.Types.Participant(opponent.Id, opponent.Name), travelPointId: point.Id);
             return Extended(ResponseType.STATUS, request.Number, GoToBattleResponse.Cmd, new GoToBattleResponse(battle));
+        }
+
+        /// <summary>The mob of a PvE point, as a fighter of the settings package.</summary>
+        private static BattleObject Mob(int pointId)
+        {
+            return Fighter(pointId * 10, BattleObject.Types.Side.DEFENDER, pointId * 10, SettingsPackage.MobFighters[pointId * 10]);
+        }
+
+        /// <summary>A fighter of the battle: its health and speed with the given stats, and the settings' default attack with its damage.</summary>
+        private static BattleObject Fighter(int id, BattleObject.Types.Side side, int unitId, int[] fighter, IEnumerable<Sh.Settings.UnitStatValue> stats = null)
+        {
+            Sh.Settings.AbilityEntry attack = new Sh.Settings.AbilityEntry(1);
+            attack.SetExtension(Sh.Settings.DefaultAttackAbilityEntry.Ext, new Sh.Settings.DefaultAttackAbilityEntry(new[] { new Sh.Settings.VariableDamage(Sh.Settings.DamageType.PHYSICAL, new Sh.Settings.IntRange(fighter[1], fighter[1])) }));
+            List<Sh.Settings.UnitStatValue> all = new List<Sh.Settings.UnitStatValue> { new Sh.Settings.UnitStatValue(Sh.Settings.UnitStat.HEALTH, fighter[0]), new Sh.Settings.UnitStatValue(Sh.Settings.UnitStat.SPEED, 2) };
+            all.AddRange(stats ?? new Sh.Settings.UnitStatValue[0]);
+            return new BattleObject(id, side, new UnitEntry(all, id: unitId), abilities: new[] { new BattleObject.Types.ObjectAbility(1, null, attack) });
+        }
+
+        /// <summary>The end of a battle as the client played it: a won PvE point is passed and credits its rewards, which the answer lists; the rate-me state
+        /// follows, for the client to ask for a rating when it decides to.</summary>
+        private BaseResponse FinishBattle(BaseRequest request)
+        {
+            BattleResult result = request.GetExtension(BattleResult.Cmd);
+            if (result == null || result.InitialState == null)
+            {
+                return Plain(ResponseType.ERROR, request.Number);
+            }
+            int pointId = result.InitialState.TravelPointId;
+            List<Sh.Settings.Reward> rewards = new List<Sh.Settings.Reward>();
+            if (result.Result == Sh.Settings.BattleResultType.WIN && result.InitialState.BattleType == Sh.Settings.BattleType.PVE_BATTLE_TYPE && !_state.PassedPoints.Contains(pointId))
+            {
+                rewards.AddRange(SettingsPackage.PointRewards(pointId));
+                foreach (Sh.Settings.Resources.Types.ResourceValue value in rewards.SelectMany(reward => reward.GetExtension(Sh.Settings.ResourcesReward.Ext).Resources.ValuesList))
+                {
+                    _state.Add(value.Type, value.Value);
+                }
+                _state.PassedPoints.Add(pointId);
+            }
+            BaseResponse rateMe = Plain(ResponseType.RATE_ME_STATE, 0);
+            rateMe.SetExtension(RateMeStateResponse.Cmd, new RateMeStateResponse(_state.RateMe));
+            _state.Pushes.Add(rateMe);
+            return Extended(ResponseType.STATUS, request.Number, BattleChanges.Cmd, new BattleChanges(rewards));
         }
 
         /// <summary>The location of the opponent on the PvP point, named by its point; an empty point cannot be scouted.</summary>

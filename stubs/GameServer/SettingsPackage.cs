@@ -57,6 +57,18 @@ namespace ServerStandIn
         public const int OfferId = 1;
         public static readonly Reward[] OfferRewards = { Gold(100) };
 
+        /// <summary>The fighters of the battles, as health and the damage of their default attack: a player's unit (its trained stats added),
+        /// an opponent's unit on a PvP point and each PvE point's mob, by mob id (the point's id times 10); the first point's mob is beaten, the second's wins.</summary>
+        public static readonly int[] UnitFighter = { 100, 20 };
+        public static readonly int[] OpponentFighter = { 60, 5 };
+        public static readonly Dictionary<int, int[]> MobFighters = new Dictionary<int, int[]> { { 10, new[] { 60, 5 } }, { 20, new[] { 2000, 80 } }, { 30, new[] { 60, 5 } } };
+
+        /// <summary>What winning a PvE point gives: ten gold for each of its id.</summary>
+        public static Reward[] PointRewards(int pointId)
+        {
+            return new[] { Gold(10 * pointId) };
+        }
+
         public static Settings Build()
         {
             return new Settings(
@@ -76,7 +88,7 @@ namespace ServerStandIn
                 spells: new[] { new Spell(1, 2, icon: "fireball") }, portalSpells: new[] { new PortalSpell(1, 2, "portal_fire") },
                 happiness: new Happiness(new[] { new Happiness.Types.ScaleGrade(new[] { new Happiness.Types.ScaleGrade.Types.DefaultEquipment(2, 1) }), new Happiness.Types.ScaleGrade() }),
                 equipmentViews: new[] { new EquipmentView(1, 2, "LID.Views.Golden", "LID.Views.Golden.Descr", Sh.Settings.Rarity.RARE) },
-                abilities: new[] { new Ability(1, Ability.Types.Type.DEFAULT_ATTACK, useChance: 1f, cooldown: 1f, distance: 1.5f), new Ability(2, Ability.Types.Type.CHANGE_HEALTH, useChance: 0.5f, description: "LID.Abilities.Strike", mercIconId: "strike") },
+                abilities: new[] { DefaultAttack(), new Ability(2, Ability.Types.Type.CHANGE_HEALTH, useChance: 0.5f, description: "LID.Abilities.Strike", mercIconId: "strike") },
                 unitStats: new[] { new UnitStatDescription(UnitStat.FIGHTER, "fighter", "LID.Stats.Fighter"), new UnitStatDescription(UnitStat.HEALTH, "health", "LID.Stats.Health") },
                 chests: new[] { new Chest(ChestId, "LID.Chests.Wooden", "wooden", null, ChestRewardPackId), new Chest(PremiumChestId, "LID.Chests.Royal", "royal", null, PremiumChestId) },
                 rewardPacks: new[] { new ReusableRewardPack(ChestRewardPackId, new RewardPack(new[] { new RewardElement(Gold(50)) })),
@@ -111,6 +123,8 @@ namespace ServerStandIn
                         new CustomizeCastleItemInfo(2, new CustomizeCastleItemInfo.Types.ObtainRules(new Resources(new[] { new Resources.Types.ResourceValue(ResourceType.GOLD, 300) })), textureName: "stone") },
                         "LID.Customize." + type)).ToList()),
                 lossRecoverySettings: new LossRecoverySettings(),
+                // The rate-me prompt: from a won first point, 4 stars and up go to the store, at most 3 showings a day apart, 3 battles on a new build.
+                globalSettings: new GlobalSettings(rateMeDialogSettings: new GlobalSettings.Types.RateMeDialogSettings(true, 4, 1, 3, 3, 24 * 60 * 60)),
                 presentsSettings: new PresentSettings(new[] { new PresentSettings.Types.PresentGroup(PresentsGroupId, new[] {
                     new PresentSettings.Types.Present(PresentForGoldId, nameLid: "LID.Presents.Rose", iconName: "rose", resourcesPrice: new Resources(new[] { new Resources.Types.ResourceValue(ResourceType.GOLD, 100) }), viewData: new PresentSettings.Types.Present.Types.ViewData("rose")),
                     new PresentSettings.Types.Present(TulipId, nameLid: "LID.Presents.Tulip", iconName: "tulip", resourcesPrice: new Resources(new[] { new Resources.Types.ResourceValue(ResourceType.GOLD, 50) })),
@@ -127,6 +141,14 @@ namespace ServerStandIn
                 invasions: new[] { new Invasion(InvasionId, null, new Invasion.Types.InvasionSettingProfile("LID.Invasion.Title", "LID.Invasion.Description", "LID.Invasion.Info", "invasion"), new Invasion.Types.CompletedZonesPointCount(5)) },
                 seasonEvents: new SeasonEvents(new[] { new SeasonEvents.Types.SeasonEvent(SeasonEventName, "winter", new SeasonEvents.Types.SeasonEvent.Types.ZoneSettings(1)) }),
                 commanderPathSettings: new[] { new CommanderPathSettings(CommanderPathId, "LID.CommanderPath.Best", "commander_path", null, null, 10) });
+        }
+
+        /// <summary>The default attack of every fighter: once a second on the nearest enemy within 1.5.</summary>
+        private static Ability DefaultAttack()
+        {
+            Ability attack = new Ability(1, Ability.Types.Type.DEFAULT_ATTACK, useChance: 1f, cooldown: 1f, distance: 1.5f, targetSettings: new[] { new TargetSettings(TargetType.DEFAULT, TargetTypeTeam.ENEMY) });
+            attack.SetExtension(DefaultAttackAbility.Ext, new DefaultAttackAbility());
+            return attack;
         }
 
         private static Room Training(int grade, int cap)

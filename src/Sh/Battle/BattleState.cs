@@ -5,7 +5,7 @@ namespace Sh.Battle
 	/// </summary>
 	public class BattleState
 	{
-		public BattleData CurrentBattle { get; private set; }
+		public BattleData CurrentBattle { get; set; }
 
 		public void ClearBattle()
 		{

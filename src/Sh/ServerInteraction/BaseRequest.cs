@@ -139,6 +139,7 @@ namespace Sh.ServerInteraction {
         BUY_PORTAL_SHOP_GOOD = 68,
         BUY_FESTIVAL_SHOP_GOOD = 69,
         BUY_CRUSADE_SHOP_GOOD = 70,
+        FINISH_BATTLE = 131,
       }
 
     }

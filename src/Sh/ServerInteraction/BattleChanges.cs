@@ -9,6 +9,8 @@ namespace Sh.ServerInteraction {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class BattleChanges : pb::GeneratedMessageLite<BattleChanges> {
     private static readonly BattleChanges defaultInstance = new BattleChanges();
+    public const int CmdFieldNumber = 1311;
+    public static pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseResponse, global::Sh.ServerInteraction.BattleChanges> Cmd;
 
     private sco::ReadOnlyCollection<global::Sh.Settings.Reward> rewards_;
     private sco::ReadOnlyCollection<global::Sh.ServerInteraction.BonusBattleRewards> bonusRewards_;

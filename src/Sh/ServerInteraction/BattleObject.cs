@@ -14,19 +14,23 @@ namespace Sh.ServerInteraction {
     private global::Sh.ServerInteraction.BattleObject.Types.Side side_ = global::Sh.ServerInteraction.BattleObject.Types.Side.UNKNOWN_SIDE;
     private global::Sh.ServerInteraction.UnitEntry unit_;
     private int waveNum_;
+    private sco::ReadOnlyCollection<global::Sh.ServerInteraction.BattleObject.Types.ObjectAbility> abilities_;
 
     private BattleObject() {
+      abilities_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.BattleObject.Types.ObjectAbility>();
     }
 
     public BattleObject(
         int id = 0,
         global::Sh.ServerInteraction.BattleObject.Types.Side side = global::Sh.ServerInteraction.BattleObject.Types.Side.UNKNOWN_SIDE,
         global::Sh.ServerInteraction.UnitEntry unit = null,
-        int waveNum = 0) {
+        int waveNum = 0,
+        scg::IList<global::Sh.ServerInteraction.BattleObject.Types.ObjectAbility> abilities = null) {
       this.id_ = id;
       this.side_ = side;
       this.unit_ = unit;
       this.waveNum_ = waveNum;
+      this.abilities_ = abilities == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.BattleObject.Types.ObjectAbility>() : new sco::ReadOnlyCollection<global::Sh.ServerInteraction.BattleObject.Types.ObjectAbility>(abilities);
     }
 
     public BattleObject(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -47,7 +51,11 @@ namespace Sh.ServerInteraction {
           case 16: { input.ReadEnum(ref side_); break; }
           case 26: { unit_ = input.ReadMessage(global::Sh.ServerInteraction.UnitEntry.DefaultInstance, extensionRegistry); break; }
           case 32: { input.ReadInt32(out waveNum_); break; }
+          case 42: { abilities_ = input.ReadMessageArray<global::Sh.ServerInteraction.BattleObject.Types.ObjectAbility>(tag, global::Sh.ServerInteraction.BattleObject.Types.ObjectAbility.DefaultInstance, extensionRegistry); break; }
         }
+      }
+      if (abilities_ == null) {
+        abilities_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.BattleObject.Types.ObjectAbility>();
       }
     }
 
@@ -251,12 +259,15 @@ namespace Sh.ServerInteraction {
     public bool HasUnit { get { return unit_ != null; } }
     public global::Sh.ServerInteraction.UnitEntry Unit { get { return unit_; } }
     public int WaveNum { get { return waveNum_; } }
+    public bool AbilitiesNullOrEmpty { get { return abilities_.Count == 0; } }
+    public sco::ReadOnlyCollection<global::Sh.ServerInteraction.BattleObject.Types.ObjectAbility> AbilitiesList { get { return abilities_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       output.WriteInt32(1, id_);
       output.WriteEnum(2, (int) side_, side_);
       if (unit_ != null) { output.WriteMessage(3, unit_); }
       output.WriteInt32(4, waveNum_);
+      if (abilities_.Count > 0) { output.WriteMessageArray(5, abilities_); }
     }
 
     public override int SerializedSize { get { return CalcSerializedSize(); } }
@@ -267,6 +278,7 @@ namespace Sh.ServerInteraction {
       size += pb::CodedOutputStream.ComputeEnumSize(2, (int) side_);
       if (unit_ != null) { size += pb::CodedOutputStream.ComputeMessageSize(3, unit_); }
       size += pb::CodedOutputStream.ComputeInt32Size(4, waveNum_);
+      foreach (global::Sh.ServerInteraction.BattleObject.Types.ObjectAbility element in abilities_) { size += pb::CodedOutputStream.ComputeMessageSize(5, element); }
       return size;
     }
 
@@ -279,6 +291,8 @@ namespace Sh.ServerInteraction {
       if (!side_.Equals(other.side_)) return false;
       if (!object.Equals(unit_, other.unit_)) return false;
       if (!waveNum_.Equals(other.waveNum_)) return false;
+      if (abilities_.Count != other.abilities_.Count) return false;
+      for (int ix = 0; ix < abilities_.Count; ix++) { if (!object.Equals(abilities_[ix], other.abilities_[ix])) return false; }
       return true;
     }
 
@@ -287,6 +301,7 @@ namespace Sh.ServerInteraction {
       PrintField("side", true, side_, writer);
       PrintField("unit", unit_ != null, unit_, writer);
       PrintField("wave_num", true, waveNum_, writer);
+      PrintField("abilities", abilities_, writer);
     }
   }
 }

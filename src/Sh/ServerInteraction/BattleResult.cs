@@ -9,6 +9,8 @@ namespace Sh.ServerInteraction {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class BattleResult : pb::GeneratedMessageLite<BattleResult> {
     private static readonly BattleResult defaultInstance = new BattleResult();
+    public const int CmdFieldNumber = 1311;
+    public static pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseRequest, global::Sh.ServerInteraction.BattleResult> Cmd;
     static BattleResult() {
       object.ReferenceEquals(global::Sh.ServerInteraction.Social.Descriptor, null);
     }

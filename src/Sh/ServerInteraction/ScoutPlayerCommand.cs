@@ -1,5 +1,6 @@
 using Sh.Location;
 using Sh.Rooms;
+using Sh.UnityUI.Screens;
 using static Sh.Settings.Room;
 using Sh.Utils.Log;
 using System.Linq;
@@ -41,6 +42,8 @@ namespace Sh.ServerInteraction
             RoomBase barracks = Game.Instance.Location.Rooms.First(room => room.Room.Type == Types.BARRACKS);
             // Pans the camera to the barracks over three seconds once the location is set up.
             Game.Instance.CameraNavigator.TweenTo(barracks.GetCenter(), CAMERA_MOVE_ANIMATION_TIME);
+            Main.Instance.ScreenManager.ShowScreen<ScoutScreen>();
+            Main.Instance.SceneController.HideLoadingScreen();
         }
     }
 }

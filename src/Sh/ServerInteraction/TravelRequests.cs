@@ -10,6 +10,8 @@ namespace Sh.ServerInteraction {
     #region Extension registration
     public static void RegisterAllExtensions(pb::ExtensionRegistry registry) {
       registry.Add(global::Sh.ServerInteraction.GoToBattleResponse.Cmd);
+      registry.Add(global::Sh.ServerInteraction.BattleResult.Cmd);
+      registry.Add(global::Sh.ServerInteraction.BattleChanges.Cmd);
     }
     #endregion
     #region Static variables
@@ -18,6 +20,8 @@ namespace Sh.ServerInteraction {
     static TravelRequests() {
       Descriptor = null;
       global::Sh.ServerInteraction.GoToBattleResponse.Cmd = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseResponse, global::Sh.ServerInteraction.GoToBattleResponse>("Sh.ServerInteraction.GoToBattleResponse.cmd", global::Sh.ServerInteraction.BaseResponse.DefaultInstance, null, global::Sh.ServerInteraction.GoToBattleResponse.DefaultInstance, null, 1211, pbd::FieldType.Message);
+      global::Sh.ServerInteraction.BattleResult.Cmd = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseRequest, global::Sh.ServerInteraction.BattleResult>("Sh.ServerInteraction.BattleResult.cmd", global::Sh.ServerInteraction.BaseRequest.DefaultInstance, null, global::Sh.ServerInteraction.BattleResult.DefaultInstance, null, 1311, pbd::FieldType.Message);
+      global::Sh.ServerInteraction.BattleChanges.Cmd = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseResponse, global::Sh.ServerInteraction.BattleChanges>("Sh.ServerInteraction.BattleChanges.cmd", global::Sh.ServerInteraction.BaseResponse.DefaultInstance, null, global::Sh.ServerInteraction.BattleChanges.DefaultInstance, null, 1311, pbd::FieldType.Message);
     }
     #endregion
   }

@@ -36,12 +36,15 @@ namespace Sh.Battle.LoadingTasks
         }
 
         /// <summary>
-        /// Loads the battle scene for the battle the first half of the way has got.
+        /// Keeps the battle the first half of the way has got as the current one, loads the battle
+        /// scene and makes its root, which plays that battle.
         /// </summary>
         public static LoadingBaseTask CreateGoToBattleTask(BattleData data, IMutableScreenManager screenManager, ResourcesCollection travelPrice)
         {
             var tasks = new SequencedTasksCollection(false);
+            tasks.AddTask(new ActionTask(() => Main.Instance.BattleState.CurrentBattle = data), 0f);
             tasks.AddTask(new SwitchSceneTask(BattleSceneName), 90f);
+            tasks.AddTask(new ActionTask(() => new UnityEngine.GameObject("Battle", typeof(BattleScene))), 0f);
             tasks.AddTask(new ActionTask(() => Main.Instance.SceneController.HideLoadingScreen()), 10f);
             return tasks;
         }

@@ -1,10 +1,13 @@
+using Sh.Battle.LoadingTasks;
+using Sh.Settings;
 using Sh.UnityUI.GuiSystem;
 using UnityEngine;
 
 namespace Sh.UnityUI.Screens
 {
     /// <summary>
-    /// The screen over a scouted location.
+    /// The screen over a scouted location: its VisitAttack button attacks the scouted player, its
+    /// VisitGoHome button goes back to the player's own location.
     /// </summary>
     public class ScoutScreen : BaseScreen
     {
@@ -16,6 +19,21 @@ namespace Sh.UnityUI.Screens
         public void SetWaitingForResponse(bool waiting)
         {
             _waitingThrobber.SetActive(waiting);
+        }
+
+        /// <summary>
+        /// Goes to the battle of the scouted PvP point, for the point's food price.
+        /// </summary>
+        public void OnAttackClicked()
+        {
+            SetWaitingForResponse(true);
+            TravelPoint point = DataHelper.GetTravelPointById(((ScoutedLocation)Game.Instance.Location).PvpPoint.PointId);
+            Main.Instance.SceneController.StartGoToBattle(LoadingTasksFactory.CreateGoToTravelPointTask(point.Id, new ResourcesCollection(ResourceType.FOOD, point.FoodPrice)));
+        }
+
+        public void OnGoHomeClicked()
+        {
+            Main.Instance.SceneController.Reload(SceneController.ReloadReason.ReturnFromVisit);
         }
     }
 }

@@ -43,6 +43,14 @@ namespace Sh.UnityUI.Tooltips
             _rating.text = opponent.Rating.ToString();
         }
 
+        /// <summary>
+        /// Scouts the opponent of the point: the opponent's location loads in place of the player's.
+        /// </summary>
+        public void OnScoutClicked()
+        {
+            ScoutPlayerCommand.ScoutPlayer(WaitingPointId);
+        }
+
         private void OnInfoGot(int zoneId, PvpPointInfoResponse response)
         {
             if (response.PvpPointInfo.PvpPointId == WaitingPointId)
