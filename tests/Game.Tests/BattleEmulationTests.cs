@@ -17,7 +17,7 @@ namespace Game.Tests
 {
     /// <summary>
     /// Armies built from the running game's settings (the stand-in's package and a section of battle abilities)
-    /// fight in BattleCalculator; the end screen and the attack fail dialog open through the GUI system.
+    /// fight in BattleCalculator; the attack fail dialog opens through the GUI system.
     /// </summary>
     [Collection("Engine")]
     public class BattleEmulationTests : IClassFixture<RunningGame>
@@ -236,26 +236,6 @@ namespace Game.Tests
             }
 
             Assert.Equal(refunded ? new[] { (Side.ATTACKER, 11) } : new (Side, int)[0], _events.Refunds);
-        }
-
-        [Theory]
-        [InlineData(BattleResultType.WIN, "LID.Window.BattleEnd.Victory")]
-        [InlineData(BattleResultType.DEFEAT, "LID.Window.BattleEnd.Defeat")]
-        public void BattleEndScreenShowsTheResult(BattleResultType result, string label)
-        {
-            Reward gold = new Reward(Reward.Types.Type.RESOURCES_REWARD);
-            gold.SetExtension(ResourcesReward.Ext, new ResourcesReward(new Resources(new[] { new Resources.Types.ResourceValue(ResourceType.GOLD, 40) })));
-            BattleInitialState state = new BattleInitialState(BattleType.PVE_BATTLE_TYPE, new[] { new BattleObject(1, Side.ATTACKER), new BattleObject(3, Side.DEFENDER) });
-            BattleCalculator battle = new BattleCalculator(DataHelper.BattleDataProvider, _events, 7, null, null);
-            BattleUnit[] units = { Unit(battle, 1, Side.ATTACKER, 0, 100, 100, false, AttackEntry(1)), Unit(battle, 3, Side.DEFENDER, 1, 100, 100, false, AttackEntry(1)) };
-
-            BattleEndScreen screen = Main.Instance.ScreenManager.ShowScreen<BattleEndScreen>();
-            screen.Init(new BattleResult(result, state, new BattleChanges(new[] { gold })), units, Side.ATTACKER, null);
-
-            Assert.Equal(label, Field<UnityEngine.UI.Text>(screen, "_resultLabel").text);
-            Sh.UnityUI.BaseRewardSlot[] slots = Field<UnityEngine.UI.GridLayoutGroup>(screen, "_rewardLayout").GetComponentsInChildren<Sh.UnityUI.BaseRewardSlot>(true);
-            Assert.Equal(result == BattleResultType.WIN ? new[] { (ResourceType.GOLD, 40) } : new (ResourceType, int)[0],
-                slots.SelectMany(slot => slot.GetAllRewards()).Select(reward => reward.GetExtension(ResourcesReward.Ext).Resources.ValuesList[0]).Select(value => (value.Type, value.Value)));
         }
 
         [Theory]

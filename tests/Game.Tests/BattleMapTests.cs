@@ -182,21 +182,68 @@ namespace Game.Tests
             Assert.False(Main.Instance.GuiManager.HasDialog<PveMobDescription>());
         }
 
-        /// <summary>The battle scene is not in the project: the way stops once it is loaded, and the test comes back as the battle's end does, by a reload.</summary>
+        /// <summary>
+        /// Go on the second point's travel info pays its food and fights its battle, which the mob's stats win: the end screen offers the recovery
+        /// (refused without a video), its replay plays the same battle again without finishing it anew, and its home button brings back the location.
+        /// </summary>
         [Fact]
-        public void GoOnAPvePointsTravelInfoPaysItsFoodAndLoadsTheBattleOfThePoint()
+        public void GoOnAPointItsUnitsLoseFightsItsBattleToTheEndScreenWithTheRecoveryOfferTheReplayAndHome()
         {
             OpenGlobalMap();
             Main.Instance.TravelMap.ShowZoneMapPoint(1, 2);
             int food = _game.Server.State.Amount(Sh.Settings.ResourceType.FOOD);
             Main.Instance.GuiManager.TryPerformActionOnActiveDialog<TravelInfoDialog>(dialog => _game.Tap(dialog.transform.Find("GoButton").gameObject));
-            _game.RunUntil(() => SceneManager.GetActiveScene().name == Sh.Battle.LoadingTasks.LoadingTasksFactory.BattleSceneName, "the battle scene");
+            BattleEndScreen screen = EndScreen();
             Assert.Equal(2, _game.Requests.Last(request => request.Type == BaseRequest.Types.Type.GO_TO_TRAVEL_POINT).GetExtension(TravelPointRequest.Cmd).PointId);
             Assert.Equal(food - Sh.DataHelper.GetTravelPointById(2).FoodPrice, _game.Server.State.Amount(Sh.Settings.ResourceType.FOOD));
+            Assert.Equal(Sh.Settings.BattleResultType.DEFEAT, _game.Requests.Last().GetExtension(BattleResult.Cmd).Result);
+            Assert.Contains("LID.Window.BattleEnd.Defeat", Texts(screen));
 
-            Main.Instance.SceneController.Reload(SceneController.ReloadReason.ReturnFromBattle);
+            bool failed = false;
+            ((LossRecoveryController)Main.Instance.Session.LossRecovery).OnPerformFailed += () => failed = true;
+            BattleEndLossRecoveryContent offer = screen.GetComponentInChildren<BattleEndLossRecoveryContent>();
+            _game.Tap(offer.transform.Find("recoverButton").gameObject);
+            Assert.True(failed);
+            Assert.False(offer.gameObject.activeSelf);
+
+            int finished = _game.Requests.Count(request => request.Type == BaseRequest.Types.Type.FINISH_BATTLE);
+            _game.Tap(screen.transform.Find("buttonsContainer/replayButton").gameObject);
+            _game.RunUntil(() => screen == null, "the replay");
+            screen = EndScreen();
+            Assert.Contains("LID.Window.BattleEnd.Defeat", Texts(screen));
+            Assert.Null(screen.GetComponentInChildren<BattleEndLossRecoveryContent>());
+            Assert.Equal(finished, _game.Requests.Count(request => request.Type == BaseRequest.Types.Type.FINISH_BATTLE));
+
+            _game.Tap(screen.transform.Find("buttonsContainer/homeButton").gameObject);
             _game.RunUntil(() => SceneManager.GetActiveScene().name == "Location" && Sh.Game.Instance != null && Sh.Game.Instance.Location.GetState() is Sh.LocationState.MainStateDefault, "the location");
+            Assert.Equal(food - 5, Sh.Game.Instance.Location.OurResources.Current[Sh.Settings.ResourceType.FOOD]);
             ReloadTravelMap();
+        }
+
+        /// <summary>The end screen of the battle, once its buttons show.</summary>
+        private BattleEndScreen EndScreen()
+        {
+            BattleEndScreen screen = null;
+            _game.RunUntil(() => (screen = Main.Instance.ScreenManager.GetScreen<BattleEndScreen>()) != null && screen.transform.Find("buttonsContainer").gameObject.activeSelf, "the battle's end screen");
+            return screen;
+        }
+
+        [Fact]
+        public void GoWithoutEnoughFoodIsRefusedWithAMessage()
+        {
+            int food = _game.Server.State.Amount(Sh.Settings.ResourceType.FOOD);
+            Sh.Game.Instance.Location.OurResources.DeltaResources(new ResourcesCollection(Sh.Settings.ResourceType.FOOD, 3 - food));
+            OpenGlobalMap();
+            Main.Instance.TravelMap.ShowZoneMapPoint(1, 2);
+            TravelInfoDialog dialog = null;
+            Main.Instance.GuiManager.TryPerformActionOnActiveDialog<TravelInfoDialog>(shown => dialog = shown);
+            _game.Tap(dialog.transform.Find("GoButton").gameObject);
+
+            Assert.Contains("LID.Errors.NotEnoughResources", Texts((Component)Main.Instance.GuiManager));
+            Assert.True(Main.Instance.GuiManager.HasDialog<TravelInfoDialog>());
+            Assert.Equal(food, _game.Server.State.Amount(Sh.Settings.ResourceType.FOOD));
+            Sh.Game.Instance.Location.OurResources.DeltaResources(new ResourcesCollection(Sh.Settings.ResourceType.FOOD, food - 3));
+            Leave();
         }
 
         /// <summary>The tourney zone is locked by its requirements and disabled by maintenance or switching off: either hides its fight; any other state shows it.</summary>

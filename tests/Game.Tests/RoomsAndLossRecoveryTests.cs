@@ -222,32 +222,6 @@ namespace Game.Tests
             Assert.Contains(text, Texts(dialog));
         }
 
-        /// <summary>The battle end screen of a lost battle shows the recovery offer through its presenter; recovering without a video fails and hides the offer.</summary>
-        [Fact]
-        public void BattleEndScreenOfALostBattleOffersTheRecoveryThatFailsWithoutAVideo()
-        {
-            LossRecoveryController recovery = (LossRecoveryController)Main.Instance.Session.LossRecovery;
-            BattleInitialState initial = new BattleInitialState(Sh.Settings.BattleType.PVE_BATTLE_TYPE, attacker: new BattleInitialState.Types.Participant(Sh.Game.Id));
-            BattleResult lost = new BattleResult(BattleResultType.DEFEAT, initial);
-            bool failed = false;
-            recovery.OnPerformFailed += () => failed = true;
-            recovery.SetAvailableByServer();
-            Sh.UnityUI.Screens.BattleEndScreen screen = Main.Instance.ScreenManager.ShowScreen<Sh.UnityUI.Screens.BattleEndScreen>();
-            screen.Init(lost, new BattleEmulation.BattleUnit[0], BattleObject.Types.Side.ATTACKER, null);
-
-            // The battle scene, which would show the offer at the battle's end, is not in the project.
-            screen.ShowLossRecoveryContent(new BattleEndLossRecoveryPresenter(recovery, new Sh.Battle.BattleData(initial), lost));
-            Sh.UnityUI.Screens.BattleEndLossRecoveryContent offer = screen.GetComponentInChildren<Sh.UnityUI.Screens.BattleEndLossRecoveryContent>(true);
-            offer.transform.Find("recoverButton").GetComponent<Button>().onClick.Invoke();
-
-            Assert.Contains("LID.Window.BattleEnd.Defeat", Texts(screen));
-            Assert.True(failed);
-            Assert.False(offer.gameObject.activeSelf);
-            Assert.False(recovery.ShouldReloadAfterUnpause());
-            screen.BackClicked();
-            _game.RunUntil(() => Sh.Game.Instance != null && Sh.Game.Instance.GetMainScreen() != null && Sh.Game.Instance.Location.GetState() is Sh.LocationState.MainStateDefault, "the location");
-        }
-
         /// <summary>The units' health is not listed in the notification; applied, it brings the units back to full health and no further.</summary>
 
         private static BaseResponse Response(NewDefendsResponse defends)

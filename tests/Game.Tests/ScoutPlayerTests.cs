@@ -3,7 +3,11 @@ using ServerStandIn;
 using Sh;
 using Sh.ServerInteraction;
 using Sh.ServerInteraction.Commands;
+using Sh.LocationState;
 using Sh.Tutorial;
+using Sh.UnityUI;
+using Sh.UnityUI.Screens;
+using Sh.UnityUI.Tooltips;
 using Welrevel.Settings;
 using Xunit;
 
@@ -20,15 +24,39 @@ namespace Game.Tests
             _game = game;
         }
 
+        /// <summary>
+        /// The PvP point's tooltip scouts its opponent, whose location shows the scout screen: attack fights the PvP battle to its end screen,
+        /// whose home button brings back the player's location; scouted again, go home leaves the visit.
+        /// </summary>
         [Fact]
-        public void ScoutingAPvpPointLoadsItsOpponentsLocation()
+        public void APvpPointsOpponentIsScoutedAttackedAndLeftWithGoHome()
         {
-            _game.Deliver(TravelMapCommand.GetTravelMap);
-            // Not delivered: the handler's barracks lookup throws, no location being loaded with rooms.
-            ScoutPlayerCommand.ScoutPlayer(101);
-            _game.RunUntil(() => Sh.Game.IsVisitLocation(), "the scouted location");
-
+            ScoutScreen screen = Scout();
             Assert.Equal(101, ((ScoutedLocation)Sh.Game.Instance.Location).PvpPoint.PointId);
+            _game.Tap(screen.transform.Find("VisitAttack").gameObject);
+            BattleEndScreen end = null;
+            _game.RunUntil(() => (end = Main.Instance.ScreenManager.GetScreen<BattleEndScreen>()) != null && end.transform.Find("buttonsContainer").gameObject.activeSelf, "the battle's end screen");
+            BattleInitialState battle = Main.Instance.BattleState.CurrentBattle.InitialState;
+            Assert.Equal((Sh.Settings.BattleType.PVP_BATTLE_TYPE, 101, _game.Server.State.PvpOpponents[101]), (battle.BattleType, battle.TravelPointId, battle.Defender.Id));
+
+            _game.Tap(end.transform.Find("buttonsContainer/homeButton").gameObject);
+            _game.RunUntil(() => Sh.Game.IsOurNormalLocation() && Sh.Game.Instance.Location.GetState() is MainStateDefault, "the player's location");
+            _game.Tap(Scout().transform.Find("VisitGoHome").gameObject);
+            _game.RunUntil(() => Sh.Game.IsOurNormalLocation() && Sh.Game.Instance.Location.GetState() is MainStateDefault, "the player's location");
+        }
+
+        private ScoutScreen Scout()
+        {
+            _game.Tap(Sh.Game.Instance.GetMainScreen().GetContextButton(ButtonType.ToBattle).Value.button.gameObject);
+            BattleMapScreen map = Main.Instance.ScreenManager.GetScreen<BattleMapScreen>();
+            map.OnZoneClicked(1);
+            map.OnPointClicked(DataHelper.GetTravelPointById(101));
+            UnityEngine.GameObject scout = UnityEngine.Object.FindObjectOfType<PvpTravelPointTooltip>().transform.Find("content/scoutButton").gameObject;
+            _game.RunUntil(() => scout.activeInHierarchy, "the opponent's info");
+            _game.Tap(scout);
+            ScoutScreen screen = null;
+            _game.RunUntil(() => Sh.Game.IsVisitLocation() && (screen = Main.Instance.ScreenManager.GetScreen<ScoutScreen>()) != null, "the scout screen");
+            return screen;
         }
     }
 
