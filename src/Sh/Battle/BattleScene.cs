@@ -38,11 +38,19 @@ namespace Sh.Battle
             _data = Main.Instance.BattleState.CurrentBattle;
             _calculator = new BattleCalculator(DataHelper.BattleDataProvider, this, 0, null, null);
             _timeout = DataHelper.BattleData.GetBattleTimeout(_data.InitialState);
-            List<BattleObject> objects = _data.InitialState.ObjectsList.Where(battleObject => battleObject.HasUnit).ToList();
-            StartWave(objects.Select(battleObject => CreateUnit(battleObject, objects.Where(other => other.Side == battleObject.Side).ToList().IndexOf(battleObject))).ToList(), delegate { });
+            var units = new List<BattleUnit>();
+            foreach (BattleObject battleObject in _data.InitialState.ObjectsList.Where(battleObject => battleObject.HasUnit))
+            {
+                units.Add(CreateUnit(battleObject, units.Count(unit => unit.Side == battleObject.Side)));
+            }
+            StartWave(units, delegate { });
             Main.Instance.ScreenManager.ShowScreen<BattleScreen>();
         }
 
+        /// <summary>
+        /// The unit of a battle object, with its stats, its health stat as its maximum health and its
+        /// abilities, standing at its place in its side's line.
+        /// </summary>
         private BattleUnit CreateUnit(BattleObject battleObject, int place)
         {
             var unit = new BattleUnit(_calculator);
