@@ -141,6 +141,7 @@ namespace Sh.ServerInteraction {
         BUY_CRUSADE_SHOP_GOOD = 70,
         GET_RATING_TOP = 130,
         GET_ATTACK_LOG = 131,
+        FINISH_BATTLE = 132,
       }
 
     }
