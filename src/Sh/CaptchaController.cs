@@ -1,3 +1,5 @@
+using Sh.ServerInteraction;
+
 namespace Sh
 {
 	/// <summary>
@@ -10,6 +12,28 @@ namespace Sh
 		{
 			get;
 			private set;
+		}
+
+		/// <summary>
+		/// The question of the settings' captcha that the player is asked.
+		/// </summary>
+		public int QuestionId
+		{
+			get;
+			private set;
+		}
+
+		/// <summary>
+		/// Keeps the server's captcha state; the main screen's buttons follow it while a game runs.
+		/// </summary>
+		public void Process(CaptchaStateResponse state)
+		{
+			this.IsCaptchaRequired = state.Required;
+			this.QuestionId = state.QuestionId;
+			if (Game.Instance != null && Main.Instance.ScreenManager.HasScreen<Sh.UnityUI.MainScreen>())
+			{
+				Game.Instance.GetMainScreen().TryRefreshMainButtons();
+			}
 		}
 
 		public void Dispose()

@@ -159,6 +159,15 @@ namespace ServerStandIn
         /// <summary>The rate-me prompt's state the client last sent.</summary>
         public RateMeState RateMe { get; set; }
 
+        /// <summary>The game's version in the store; null while the store has none newer told.</summary>
+        public string StoreVersion { get; set; }
+
+        /// <summary>When the server is to stop (unix seconds), told to each session of the player; 0 while no stop is planned.</summary>
+        public int PlannedStop { get; set; }
+
+        /// <summary>The captcha question (an id of the settings' captcha) the player is asked; 0 while no captcha is required.</summary>
+        public int CaptchaQuestion { get; set; }
+
         /// <summary>Starts the gifts interval that holds the time when the current one is over (or none began yet), emptying the sent list and renewing the takes.</summary>
         public void RollGiftsInterval(int now)
         {

@@ -12,6 +12,9 @@ namespace ServerStandIn
     public class Responder
     {
         private readonly PlayerState _state;
+        private string _toldSession;
+        private int _toldStop;
+        private int _toldCaptcha;
 
         public Responder(PlayerState state)
         {
@@ -32,6 +35,7 @@ namespace ServerStandIn
             lock (_state)
             {
                 BaseResponse answer = request.Type == RequestType.COMMANDS_PACK ? AnswerPack(request) : AnswerSingle(request);
+                TellConditions(request);
                 if (_state.Pushes.Count == 0)
                 {
                     return answer;
@@ -42,6 +46,34 @@ namespace ServerStandIn
                 responses.AddRange(_state.Pushes);
                 _state.Pushes.Clear();
                 return Extended(ResponseType.COMMANDS_PACK, request.Number, CommandsPackResponse.Cmd, new CommandsPackResponse(responses));
+            }
+        }
+
+        /// <summary>
+        /// The planned stop (battles closing ten minutes before it) and the captcha's requirement, told (pushed) to a session
+        /// once it sends with its id, and again whenever the state's settings change.
+        /// </summary>
+        private void TellConditions(BaseRequest request)
+        {
+            if (request.SessionId == null || request.SessionId != _state.SessionId)
+            {
+                return;
+            }
+            if (_toldSession != _state.SessionId)
+            {
+                _toldSession = _state.SessionId;
+                _toldStop = 0;
+                _toldCaptcha = 0;
+            }
+            if (_state.PlannedStop != _toldStop && _state.PlannedStop != 0)
+            {
+                _toldStop = _state.PlannedStop;
+                _state.Pushes.Add(Extended(ResponseType.SERVER_STOP_PLANNED, 0, ServerStopPlannedResponse.Cmd, new ServerStopPlannedResponse(_toldStop, _toldStop - 600)));
+            }
+            if (_state.CaptchaQuestion != _toldCaptcha)
+            {
+                _toldCaptcha = _state.CaptchaQuestion;
+                _state.Pushes.Add(Extended(ResponseType.CAPTCHA_STATE, 0, CaptchaStateResponse.Cmd, new CaptchaStateResponse(_toldCaptcha != 0, _toldCaptcha)));
             }
         }
 
@@ -87,8 +119,12 @@ namespace ServerStandIn
             {
                 case RequestType.SET_ACCOUNT_DATA:
                     return SetAccountData(request);
-                case RequestType.PING:
                 case RequestType.GET_CLIENT_VERSION_INFO:
+                    ClientVersionInfoRequest version = request.GetExtension(ClientVersionInfoRequest.Cmd);
+                    Version client, store;
+                    return Extended(ResponseType.STATUS, number, ClientVersionInfoResponse.Cmd, new ClientVersionInfoResponse(version != null && Version.TryParse(version.Version, out client)
+                        && Version.TryParse(_state.StoreVersion, out store) && store > client));
+                case RequestType.PING:
                 case RequestType.SET_OPEN_UDID:
                 case RequestType.SET_PUSH_NOTIFICATION_TOKEN:
                 case RequestType.SET_ADVERTISING_ID:

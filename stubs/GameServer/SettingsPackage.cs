@@ -55,6 +55,7 @@ namespace ServerStandIn
         public const int InvasionId = 1;
         public const string SeasonEventName = "LID.SeasonEvents.Winter";
         public const int OfferId = 1;
+        public const int CaptchaQuestionId = 1;
         public static readonly Reward[] OfferRewards = { Gold(100) };
 
         public static Settings Build()
@@ -104,7 +105,7 @@ namespace ServerStandIn
                 refundSettings: new RefundSettings(),
                 crusadeSettings: new CrusadeSettings(maxUnitsCount: 5, minUnitsCount: 1, minThroneRoomGrade: 1),
                 crusadeBattleShop: new CrusadeBattleShopSettings(),
-                captcha: new CaptchaSettings(),
+                captcha: new CaptchaSettings(3, 60, new[] { new Questions(CaptchaQuestionId, "LID.Captcha.Question.Animals") }),
                 // Walls and rooftops: the first of each free, the second for gold.
                 customizeCastleSettings: new CustomizeCastleSettings(categories: new[] { CustomizeCastleType.CUSTOMIZE_WALLS, CustomizeCastleType.CUSTOMIZE_ROOFTOP }.Select(type =>
                     new CustomizeCastleCategory(type, new[] { new CustomizeCastleItemInfo(1, textureName: "default"),

@@ -125,11 +125,11 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void AuthorizeMovesToTheNextUrlAfterThreeFailedPostsAndGetsASession()
+        public void TheVersionCheckMovesToTheNextUrlAfterThreeFailedPostsAndTheAuthorizationThatFollowsGetsASession()
         {
             Post[] posts = _game.Server.Posts;
             Assert.Equal(3, posts.TakeWhile(post => post.Path == "/down").Count());
-            Assert.Equal(RequestType.AUTHORIZE, posts[3].Request.Type);
+            Assert.Equal(new[] { RequestType.GET_CLIENT_VERSION_INFO, RequestType.AUTHORIZE }, posts.Skip(3).Take(2).Select(post => post.Request.Type));
             Assert.Equal(_game.Server.State.SessionId, ServerConnector.Instance.GetSessionId());
             Assert.True(ServerConnector.Instance.IsOnline());
         }

@@ -55,7 +55,10 @@ namespace Sh.ServerInteraction
                 new AuthorizationRequest(account.Identifier, account.Type, PlatformType.WINDOWS_PLATFORM, GetClientVersion(),
                     (int)TimeZoneInfo.Local.GetUtcOffset(DateTime.UtcNow).TotalMinutes, Application.systemLanguage.ToString(), null));
             request.SetAnyResponseCompleteDelegate(OnResponse, OnError);
-            connector.Send(request);
+            // The client's version is checked first and alone (failing, it moves on to the next
+            // server's address, as the authorization does); the authorization follows its answer.
+            Commands.ClientVersionCommand.SendGetClientVersionInfo(GetClientVersion(), () => connector.Send(request),
+                error => Fail(ErrorType.CheckClientVersionError, error));
             SetProgress(0.5f);
         }
 

@@ -92,6 +92,7 @@ namespace Sh.ServerInteraction {
         QUEST_STATE = 29,
         NEW_DEFENDS = 30,
         NOTIFICATION = 31,
+        CAPTCHA_STATE = 32,
       }
 
     }

@@ -22,6 +22,7 @@ namespace Sh.ServerInteraction {
       registry.Add(global::Sh.ServerInteraction.TutorialAssistantsStateResponse.Cmd);
       registry.Add(global::Sh.ServerInteraction.ScoutPlayerResponse.Cmd);
       registry.Add(global::Sh.ServerInteraction.ShowWindowResponse.Cmd);
+      registry.Add(global::Sh.ServerInteraction.CaptchaStateResponse.Cmd);
     }
     #endregion
     #region Static variables
@@ -42,6 +43,7 @@ namespace Sh.ServerInteraction {
       global::Sh.ServerInteraction.TutorialAssistantsStateResponse.Cmd = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseResponse, global::Sh.ServerInteraction.TutorialAssistantsStateResponse>("Sh.ServerInteraction.TutorialAssistantsStateResponse.cmd", global::Sh.ServerInteraction.BaseResponse.DefaultInstance, null, global::Sh.ServerInteraction.TutorialAssistantsStateResponse.DefaultInstance, null, 410, pbd::FieldType.Message);
       global::Sh.ServerInteraction.ScoutPlayerResponse.Cmd = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseResponse, global::Sh.ServerInteraction.ScoutPlayerResponse>("Sh.ServerInteraction.ScoutPlayerResponse.cmd", global::Sh.ServerInteraction.BaseResponse.DefaultInstance, null, global::Sh.ServerInteraction.ScoutPlayerResponse.DefaultInstance, null, 411, pbd::FieldType.Message);
       global::Sh.ServerInteraction.ShowWindowResponse.Cmd = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseResponse, global::Sh.ServerInteraction.ShowWindowResponse>("Sh.ServerInteraction.ShowWindowResponse.cmd", global::Sh.ServerInteraction.BaseResponse.DefaultInstance, null, global::Sh.ServerInteraction.ShowWindowResponse.DefaultInstance, null, 412, pbd::FieldType.Message);
+      global::Sh.ServerInteraction.CaptchaStateResponse.Cmd = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseResponse, global::Sh.ServerInteraction.CaptchaStateResponse>("Sh.ServerInteraction.CaptchaStateResponse.cmd", global::Sh.ServerInteraction.BaseResponse.DefaultInstance, null, global::Sh.ServerInteraction.CaptchaStateResponse.DefaultInstance, null, 413, pbd::FieldType.Message);
     }
     #endregion
   }

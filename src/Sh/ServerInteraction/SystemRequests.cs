@@ -13,6 +13,7 @@ namespace Sh.ServerInteraction {
       registry.Add(global::Sh.ServerInteraction.LinkGameRequest.Cmd);
       registry.Add(global::Sh.ServerInteraction.ApplyNotificationRequest.Cmd);
       registry.Add(global::Sh.ServerInteraction.PlayerRequest.Cmd);
+      registry.Add(global::Sh.ServerInteraction.ClientVersionInfoRequest.Cmd);
     }
     #endregion
     #region Static variables
@@ -27,6 +28,7 @@ namespace Sh.ServerInteraction {
       global::Sh.ServerInteraction.LinkGameRequest.Cmd = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseRequest, global::Sh.ServerInteraction.LinkGameRequest>("sh.serverinteraction.linkgamerequest.cmd", global::Sh.ServerInteraction.BaseRequest.DefaultInstance, null, global::Sh.ServerInteraction.LinkGameRequest.DefaultInstance, null, 105, global::Google.ProtocolBuffers.Descriptors.FieldType.Message);
       global::Sh.ServerInteraction.ApplyNotificationRequest.Cmd = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseRequest, global::Sh.ServerInteraction.ApplyNotificationRequest>("sh.serverinteraction.applynotificationrequest.cmd", global::Sh.ServerInteraction.BaseRequest.DefaultInstance, null, global::Sh.ServerInteraction.ApplyNotificationRequest.DefaultInstance, null, 106, global::Google.ProtocolBuffers.Descriptors.FieldType.Message);
       global::Sh.ServerInteraction.PlayerRequest.Cmd = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseRequest, global::Sh.ServerInteraction.PlayerRequest>("sh.serverinteraction.playerrequest.cmd", global::Sh.ServerInteraction.BaseRequest.DefaultInstance, null, global::Sh.ServerInteraction.PlayerRequest.DefaultInstance, null, 107, global::Google.ProtocolBuffers.Descriptors.FieldType.Message);
+      global::Sh.ServerInteraction.ClientVersionInfoRequest.Cmd = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseRequest, global::Sh.ServerInteraction.ClientVersionInfoRequest>("sh.serverinteraction.clientversioninforequest.cmd", global::Sh.ServerInteraction.BaseRequest.DefaultInstance, null, global::Sh.ServerInteraction.ClientVersionInfoRequest.DefaultInstance, null, 108, global::Google.ProtocolBuffers.Descriptors.FieldType.Message);
     }
     #endregion
   }

@@ -12,6 +12,7 @@ namespace Sh.ServerInteraction {
       registry.Add(global::Sh.ServerInteraction.CommandsPackResponse.Cmd);
       registry.Add(global::Sh.ServerInteraction.AuthorizationResponse.Cmd);
       registry.Add(global::Sh.ServerInteraction.SendPresentResultResponse.Cmd);
+      registry.Add(global::Sh.ServerInteraction.ClientVersionInfoResponse.Cmd);
     }
     #endregion
     #region Static variables
@@ -22,6 +23,7 @@ namespace Sh.ServerInteraction {
       global::Sh.ServerInteraction.CommandsPackResponse.Cmd = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseResponse, global::Sh.ServerInteraction.CommandsPackResponse>("Sh.ServerInteraction.CommandsPackResponse.cmd", global::Sh.ServerInteraction.BaseResponse.DefaultInstance, null, global::Sh.ServerInteraction.CommandsPackResponse.DefaultInstance, null, 100, pbd::FieldType.Message);
       global::Sh.ServerInteraction.AuthorizationResponse.Cmd = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseResponse, global::Sh.ServerInteraction.AuthorizationResponse>("Sh.ServerInteraction.AuthorizationResponse.cmd", global::Sh.ServerInteraction.BaseResponse.DefaultInstance, null, global::Sh.ServerInteraction.AuthorizationResponse.DefaultInstance, null, 101, pbd::FieldType.Message);
       global::Sh.ServerInteraction.SendPresentResultResponse.Cmd = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseResponse, global::Sh.ServerInteraction.SendPresentResultResponse>("Sh.ServerInteraction.SendPresentResultResponse.cmd", global::Sh.ServerInteraction.BaseResponse.DefaultInstance, null, global::Sh.ServerInteraction.SendPresentResultResponse.DefaultInstance, null, 124, pbd::FieldType.Message);
+      global::Sh.ServerInteraction.ClientVersionInfoResponse.Cmd = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseResponse, global::Sh.ServerInteraction.ClientVersionInfoResponse>("Sh.ServerInteraction.ClientVersionInfoResponse.cmd", global::Sh.ServerInteraction.BaseResponse.DefaultInstance, null, global::Sh.ServerInteraction.ClientVersionInfoResponse.DefaultInstance, null, 102, pbd::FieldType.Message);
     }
     #endregion
   }

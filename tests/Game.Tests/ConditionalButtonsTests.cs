@@ -1,0 +1,101 @@
+using System;
+using System.Linq;
+using ServerStandIn;
+using Sh;
+using Sh.LocationState;
+using Sh.ServerInteraction.Commands;
+using Sh.UnityUI;
+using Sh.UnityUI.GuiSystem;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>The main screen's buttons that show while the server says their condition holds: an update in the store, a planned stop, a captcha.</summary>
+    [Collection("Engine")]
+    public class ConditionalButtonsTests : IClassFixture<RunningGame>
+    {
+        private readonly RunningGame _game;
+
+        public ConditionalButtonsTests(RunningGame game)
+        {
+            _game = game;
+        }
+
+        private static Button MainButton(ButtonType type)
+        {
+            var button = Sh.Game.Instance.GetMainScreen().GetContextButton(type);
+            return button.HasValue ? button.Value.button : null;
+        }
+
+        private static T Top<T>() where T : BaseDialog
+        {
+            T dialog = null;
+            Main.Instance.GuiManager.TryPerformActionOnActiveDialog<T>(shown => dialog = shown);
+            return dialog;
+        }
+
+        /// <summary>The player leaves the game and comes back to it, which reloads it.</summary>
+        private void ReturnToTheGame()
+        {
+            Sh.Game before = Sh.Game.Instance;
+            EngineLoop.SendApplicationPause(true);
+            EngineLoop.RunFrame(0.02f);
+            EngineLoop.SendApplicationPause(false);
+            _game.RunUntil(() => !ReferenceEquals(Sh.Game.Instance, before) && Sh.Game.Instance != null && Sh.Game.Instance.Location.GetState() is MainStateDefault, "the reload");
+        }
+
+        [Fact]
+        public void TheUpdateButtonShowsWhileTheStoreHasANewerVersionAndItsDialogLeadsToTheStore()
+        {
+            _game.Server.State.StoreVersion = "999.0";
+            ReturnToTheGame();
+            _game.Tap(MainButton(ButtonType.UpdateGameAvailable).gameObject);
+            UpdateGameDialog dialog = Top<UpdateGameDialog>();
+            Environment.SetEnvironmentVariable(DeviceUtils.StoreUrlVariable, "https://store.example/game");
+            _game.Tap(dialog.transform.Find("UpdateButton").gameObject);
+            Environment.SetEnvironmentVariable(DeviceUtils.StoreUrlVariable, null);
+            Assert.Equal("https://store.example/game", EngineLoop.OpenedUrls.Last());
+            _game.Tap(dialog.transform.Find("CloseButton").gameObject);
+            Assert.False(Main.Instance.GuiManager.HasDialog<UpdateGameDialog>());
+
+            _game.Server.State.StoreVersion = null;
+            ReturnToTheGame();
+            Assert.Null(MainButton(ButtonType.UpdateGameAvailable));
+        }
+
+        [Fact]
+        public void APlannedStopIsToldWithItsTimesAndItsButtonGoesWithTheStopsReload()
+        {
+            _game.Deliver(() => _game.Server.State.PlannedStop = GameTime.ServerTime + 3600);
+            Assert.InRange(ServerPlannedStopCommand.GetPlannedStopServerLeftSeconds(), 3500, 3600);
+            ServerPlannedStopDialog told = Top<ServerPlannedStopDialog>();
+            _game.Tap(told.transform.Find("CloseButton").gameObject);
+            Assert.False(Main.Instance.GuiManager.HasDialog<ServerPlannedStopDialog>());
+
+            _game.Tap(MainButton(ButtonType.StopServer).gameObject);
+            EngineLoop.RunFrame(0.02f);
+            Text description = Top<ServerPlannedStopDialog>().transform.Find("descriptionLabel").GetComponent<Text>();
+            Assert.Equal(ServerPlannedStopCommand.GetStopDescription(), description.text);
+            Assert.StartsWith("LID.Planned.Server.Stop.Description", description.text);
+            Main.Instance.GuiManager.CloseActiveDialogs();
+
+            _game.Server.State.PlannedStop = 0;
+            ReturnToTheGame();
+            Assert.Null(MainButton(ButtonType.StopServer));
+        }
+
+        [Fact]
+        public void TheCaptchaButtonAsksTheServersQuestionWhileACaptchaIsRequired()
+        {
+            _game.Deliver(() => _game.Server.State.CaptchaQuestion = SettingsPackage.CaptchaQuestionId);
+            _game.Tap(MainButton(ButtonType.Captcha).gameObject);
+            CaptchaTooltip tooltip = UnityEngine.Object.FindObjectsOfType<CaptchaTooltip>().Single(shown => shown.gameObject.activeInHierarchy);
+            Assert.Equal("LID.Captcha.Question.Animals", tooltip.transform.Find("questionLabel").GetComponent<Text>().text);
+
+            _game.Deliver(() => _game.Server.State.CaptchaQuestion = 0);
+            Assert.Null(MainButton(ButtonType.Captcha));
+        }
+    }
+}
