@@ -59,6 +59,7 @@ namespace ServerStandIn
         public const int InvasionId = 1;
         public const string SeasonEventName = "LID.SeasonEvents.Winter";
         public const int OfferId = 1;
+        public const int CaptchaQuestionId = 1;
         public static readonly Reward[] OfferRewards = { Gold(100) };
 
         /// <summary>The fighters of the battles, as health and the damage of their default attack: a player's unit (its trained stats added),
@@ -120,7 +121,7 @@ namespace ServerStandIn
                 refundSettings: new RefundSettings(),
                 crusadeSettings: new CrusadeSettings(maxUnitsCount: 5, minUnitsCount: 1, minThroneRoomGrade: 1),
                 crusadeBattleShop: new CrusadeBattleShopSettings(),
-                captcha: new CaptchaSettings(),
+                captcha: new CaptchaSettings(3, 60, new[] { new Questions(CaptchaQuestionId, "LID.Captcha.Question.Animals") }),
                 // Walls and rooftops: the first of each free, the second for gold.
                 customizeCastleSettings: new CustomizeCastleSettings(categories: new[] { CustomizeCastleType.CUSTOMIZE_WALLS, CustomizeCastleType.CUSTOMIZE_ROOFTOP }.Select(type =>
                     new CustomizeCastleCategory(type, new[] { new CustomizeCastleItemInfo(1, textureName: "default"),
