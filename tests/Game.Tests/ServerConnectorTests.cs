@@ -38,6 +38,8 @@ namespace Game.Tests
             new GameObject("Main", typeof(Main));
             RunUntil(() => Sh.Game.Instance != null && Sh.Game.Instance.Location.GetState() is MainStateDefault && travelMap, "the location's default state and travel map");
             TravelMapCommand.OnTravelMapDataInitialized -= onTravelMap;
+            // The answers to what the location's load asks for.
+            Deliver(() => { });
         }
 
         /// <summary>Every request the stand-in received, the commands of a pack one by one.</summary>

@@ -28,9 +28,17 @@ namespace Game.Tests
                 new GameObject("Main", typeof(Main));
 
                 Stopwatch clock = Stopwatch.StartNew();
-                while (Sh.Game.Instance == null || !(Sh.Game.Instance.Location.GetState() is MainStateDefault) || !Main.Instance.TravelMap.Portal.IsBattlesAvailable())
+                while (Sh.Game.Instance == null || !(Sh.Game.Instance.Location.GetState() is MainStateDefault))
                 {
-                    Assert.True(clock.Elapsed < Limit, "the location's default state and its events' states were not reached");
+                    Assert.True(clock.Elapsed < Limit, "the location's default state was not reached");
+                    EngineLoop.RunFrame(0.02f);
+                    Thread.Sleep(2);
+                }
+                // The battle map can be opened at once: its travel map came with the location's load.
+                Assert.NotNull(Main.Instance.TravelMap.PvE.GetPassedTravelList());
+                while (!Main.Instance.TravelMap.Portal.IsBattlesAvailable())
+                {
+                    Assert.True(clock.Elapsed < Limit, "the map events' states were not reached");
                     EngineLoop.RunFrame(0.02f);
                     Thread.Sleep(2);
                 }

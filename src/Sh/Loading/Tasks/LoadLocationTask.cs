@@ -47,10 +47,19 @@ namespace Sh.Loading.Tasks
             {
                 Main.Instance.Session.Achievements.Load(_authorization.Response.Achievements.AchievementsList);
             }
+            // The travel map (points, opponents, passed points) comes with every load of the location,
+            // before the player can go to the battle map.
+            bool travelMap = false;
+            System.Action onTravelMap = () => travelMap = true;
+            TravelMapCommand.OnTravelMapDataInitialized += onTravelMap;
+            TravelMapCommand.GetTravelMap();
+            while (!travelMap)
+            {
+                yield return null;
+            }
+            TravelMapCommand.OnTravelMapDataInitialized -= onTravelMap;
             Game.Instance.Location.SetState(MainStateDefault.Instance);
             Main.Instance.Audio.PlayMusic(MusicIds.MainTheme);
-            // The travel map (points, opponents, passed points) comes with every load of the location.
-            TravelMapCommand.GetTravelMap();
             Main.Instance.Session.FriendsManager.RequestFriends();
             QuestCommands.GetQuestState();
             // The states of the map's events, which only their own dialogs ask for again.
