@@ -103,11 +103,6 @@ namespace ServerStandIn
             foreach (BaseRequest command in pack.CommandsList)
             {
                 responses.Add(command.Type == RequestType.COMMANDS_PACK ? Plain(ResponseType.ERROR, command.Number) : AnswerSingle(command));
-                if (command.Type == RequestType.GET_TRAVEL_MAP && _state.InvasionEnd > 0)
-                {
-                    // The invasion's state comes unasked (number 0) after the travel map that lists its points.
-                    responses.Add(Extended(ResponseType.INVASION, 0, InvasionResponse.Cmd, new InvasionResponse(SettingsPackage.InvasionId, _state.InvasionEnd, ServerTime + 600, 1)));
-                }
             }
             return Extended(ResponseType.COMMANDS_PACK, request.Number, CommandsPackResponse.Cmd, new CommandsPackResponse(responses));
         }
@@ -148,6 +143,11 @@ namespace ServerStandIn
                     GetUnitTrainResult train = request.GetExtension(GetUnitTrainResult.Cmd);
                     return Plain(train != null && _state.Units.ContainsKey(train.UnitId) ? ResponseType.UNIT_TRAIN_RESULT : ResponseType.ERROR, number);
                 case RequestType.GET_TRAVEL_MAP:
+                    if (_state.InvasionEnd > 0)
+                    {
+                        // The invasion's state comes unasked (number 0) after the travel map that lists its points.
+                        _state.Pushes.Add(Extended(ResponseType.INVASION, 0, InvasionResponse.Cmd, new InvasionResponse(SettingsPackage.InvasionId, _state.InvasionEnd, ServerTime + 600, 1)));
+                    }
                     return TravelMap(number);
                 case RequestType.GET_PVP_POINT_INFO:
                 case RequestType.CHANGE_PVP_OPPONENT:
