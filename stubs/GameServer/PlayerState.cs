@@ -91,6 +91,33 @@ namespace ServerStandIn
         /// <summary>Why the tourney is closed to the player; null while it is open.</summary>
         public TourneyStateUnavailable.Types.Reason? TourneyClosedFor { get; set; }
 
+        /// <summary>The stage of the player's tourney: none, running or finished.</summary>
+        public TourneyStateType TourneyStage { get; set; } = TourneyStateType.TOURNEY_STATE_NO_TOURNEY;
+
+        /// <summary>How the player paid for the tourney it takes part in.</summary>
+        public TourneyParticipationType TourneyParticipation { get; set; }
+
+        /// <summary>The running phase of the player's tourney (from 1).</summary>
+        public int TourneyPhase { get; set; }
+
+        /// <summary>The player's score in its tourney.</summary>
+        public int TourneyScore { get; set; }
+
+        /// <summary>The participants the player attacked in the running phase, by character id.</summary>
+        public List<int> TourneyAttacked { get; } = new List<int>();
+
+        /// <summary>Whether the next tourney costs nothing.</summary>
+        public bool TourneyNextFree { get; set; }
+
+        /// <summary>The running tourney season.</summary>
+        public int TourneySeason { get; set; } = 1;
+
+        /// <summary>The season's scores by character id; the player's grows by each accepted tourney's score.</summary>
+        public Dictionary<int, int> TourneySeasonScores { get; } = new Dictionary<int, int> { { 2, 30 }, { 3, 20 } };
+
+        /// <summary>The other players of every tourney, by character id.</summary>
+        public static readonly int[] TourneyOpponents = { 2, 3 };
+
         /// <summary>The name of the running season event; null while none runs.</summary>
         public string SeasonEvent { get; set; }
 

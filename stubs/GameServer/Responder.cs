@@ -9,7 +9,7 @@ using ResponseType = Sh.ServerInteraction.BaseResponse.Types.Type;
 
 namespace ServerStandIn
 {
-    public class Responder
+    public partial class Responder
     {
         private readonly PlayerState _state;
 
@@ -128,14 +128,14 @@ namespace ServerStandIn
                 case RequestType.CLAIM_ALL_TROPHIES_GRADES:
                     return Extended(ResponseType.TROPHY_CHANGES, number, TrophyStateResponse.Cmd, new TrophyStateResponse(new TrophiesInfo()));
                 case RequestType.GET_FULL_TOURNEY_INFO:
-                    return Extended(ResponseType.FULL_TOURNEY_INFO, number, FullTourneyInfoResponse.Cmd, new FullTourneyInfoResponse(new TourneyState(), new CurrentTourneySeasonInfo(), new TourneyShopEntry(), null));
+                    return Extended(ResponseType.FULL_TOURNEY_INFO, number, FullTourneyInfoResponse.Cmd, new FullTourneyInfoResponse(CurrentTourneyState(), new CurrentTourneySeasonInfo(_state.TourneySeason), new TourneyShopEntry(), null));
                 case RequestType.GET_TOURNEY_STATE:
                 case RequestType.START_TOURNEY:
                 case RequestType.LEAVE_TOURNEY:
                 case RequestType.ACCEPT_TOURNEY_FINISH:
-                    return Extended(ResponseType.TOURNEY_STATE, number, TourneyStateResponse.Cmd, new TourneyStateResponse(new TourneyState(_state.TourneyClosedFor.HasValue ? new TourneyStateUnavailable(_state.TourneyClosedFor.Value) : null)));
+                    return Tourney(request);
                 case RequestType.GET_TOURNEY_CURRENT_SEASON:
-                    return Extended(ResponseType.TOURNEY_CURRENT_SEASON, number, TourneyCurrentSeasonResponse.Cmd, new TourneyCurrentSeasonResponse(new CurrentTourneySeasonInfo()));
+                    return Extended(ResponseType.TOURNEY_CURRENT_SEASON, number, TourneyCurrentSeasonResponse.Cmd, new TourneyCurrentSeasonResponse(new CurrentTourneySeasonInfo(_state.TourneySeason)));
                 case RequestType.GET_TOURNEY_SEASON_TOP:
                     return SeasonTop(number, 0);
                 case RequestType.GET_TOURNEY_SEASONS_HISTORY:
@@ -144,8 +144,7 @@ namespace ServerStandIn
                 case RequestType.UPDATE_TOURNEY_SHOP_REPLACEABLE_GOODS:
                     return Extended(ResponseType.TOURNEY_SHOP, number, TourneyShopResponse.Cmd, new TourneyShopResponse(new TourneyShopEntry()));
                 case RequestType.ATTACK_TOURNEY_PARTICIPANT:
-                    // No response type names a tourney battle; the request's own delegate reads the extension.
-                    return Extended(ResponseType.STATUS, number, TourneyBattleResponse.Cmd, new TourneyBattleResponse());
+                    return AttackTourneyParticipant(request);
                 case RequestType.SEND_CHAT_MESSAGE:
                     SendChatMessageRequest message = request.GetExtension(SendChatMessageRequest.Cmd);
                     if (message == null || message.Body == null)
@@ -561,11 +560,6 @@ namespace ServerStandIn
             }
             clan.Value.MessageOfTheDay = request.GetExtension(SetClanMessageOfTheDayRequest.Cmd).Message;
             return ClanInfo(request.Number, clan.Key);
-        }
-
-        private static BaseResponse SeasonTop(int number, int season)
-        {
-            return Extended(ResponseType.TOURNEY_SEASON_TOP, number, TourneySeasonTopResponse.Cmd, new TourneySeasonTopResponse(season, new TourneySeasonLeaders()));
         }
 
         /// <summary>

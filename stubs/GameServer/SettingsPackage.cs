@@ -97,7 +97,9 @@ namespace ServerStandIn
                     Premium(new PremiumGood(1, PremiumFor("premium.week", 7), PremiumFor("premium.month", 30), icon: "premium")) }),
                 premiumAccount: new[] { new PremiumAccount(1, new[] { "LID.Premium.Rewards", "LID.Premium.Speed" }) },
                 trophySettings: new TrophySettings(),
-                tourneySettings: new TourneySettings(shop: new TourneyShop(null, new[] { new TourneyShop.Types.TourneyShopGoodCategory("LID.Tourney.Shop", new[] { ShopGoods[3] }) })),
+                // A tourney of two phases, for a ticket or 10 food.
+                tourneySettings: new TourneySettings(new[] { new TourneySettings.Types.SettingsPerThroneRoomGrade(1, null, 1, 10) },
+                    new TourneyShop(null, new[] { new TourneyShop.Types.TourneyShopGoodCategory("LID.Tourney.Shop", new[] { ShopGoods[3] }) }), periodsCount: 2),
                 profileSettings: new ProfileSettings(10, 10, null, new ProfileSettings.Types.TourneyAchievementSettings("cup1", "cup2", "cup3")),
                 runeSettings: new RuneSettings(),
                 gemstoneSettings: new GemstoneSettings(),

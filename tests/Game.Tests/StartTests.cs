@@ -20,6 +20,8 @@ namespace Game.Tests
         [Fact]
         public void MainAuthorizesLoadsTheSettingsAndEntersTheLocation()
         {
+            // As RunningGame does: the previous game's session lets go of the static events.
+            if (Main.Instance != null && Main.Instance.Session != null) Main.Instance.Session.Dispose();
             EngineLoop.Reset();
             using (GameServer server = GameServer.Start(0))
             {

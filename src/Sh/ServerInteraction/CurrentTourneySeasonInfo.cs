@@ -13,8 +13,11 @@ namespace Sh.ServerInteraction {
       object.ReferenceEquals(global::Sh.ServerInteraction.TourneyResponses.Descriptor, null);
     }
 
+    private int seasonNumber_;
 
-    public CurrentTourneySeasonInfo() {
+    public CurrentTourneySeasonInfo(
+        int seasonNumber = 0) {
+      this.seasonNumber_ = seasonNumber;
     }
 
     public CurrentTourneySeasonInfo(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -31,6 +34,7 @@ namespace Sh.ServerInteraction {
             ParseUnknownField(input, extensionRegistry, tag);
             break;
           }
+          case 8: { input.ReadInt32(out seasonNumber_); break; }
         }
       }
     }
@@ -42,14 +46,17 @@ namespace Sh.ServerInteraction {
     public static CurrentTourneySeasonInfo DefaultInstance { get { return defaultInstance; } }
     public override CurrentTourneySeasonInfo DefaultInstanceForType { get { return DefaultInstance; } }
 
+    public int SeasonNumber { get { return seasonNumber_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
+      output.WriteInt32(1, seasonNumber_);
     }
 
     public override int SerializedSize { get { return CalcSerializedSize(); } }
 
     private int CalcSerializedSize() {
       int size = 0;
+      size += pb::CodedOutputStream.ComputeInt32Size(1, seasonNumber_);
       return size;
     }
 
@@ -58,10 +65,12 @@ namespace Sh.ServerInteraction {
     public override bool Equals(object obj) {
       CurrentTourneySeasonInfo other = obj as CurrentTourneySeasonInfo;
       if (other == null) return false;
+      if (!seasonNumber_.Equals(other.seasonNumber_)) return false;
       return true;
     }
 
     public override void PrintTo(global::System.IO.TextWriter writer) {
+      PrintField("season_number", true, seasonNumber_, writer);
     }
   }
 }

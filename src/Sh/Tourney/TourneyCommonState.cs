@@ -14,6 +14,14 @@ namespace Sh.Tourney
             _state = state;
         }
 
+        /// <summary>
+        /// The player's tourney as the server last sent it: stage, participants, phase and score.
+        /// </summary>
+        public TourneyState State
+        {
+            get { return _state; }
+        }
+
         public bool NextTourneyIsFree()
         {
             return _state.NextTourneyFree;

@@ -1,3 +1,4 @@
+using System;
 using Sh.ServerInteraction;
 using Sh.Tourney.States;
 
@@ -11,6 +12,11 @@ namespace Sh.Tourney
 		private ITourneyState _state = new TourneyStateAvailable();
 
 		public TourneyCommonState Common { get; private set; }
+
+		/// <summary>
+		/// Raised after each state from the server, so the shown tourney dialogs follow it.
+		/// </summary>
+		public event Action StateChanged;
 
 		public TourneyDataHolder<TourneySeasonTopResponse> FullTops { get; private set; }
 
@@ -44,7 +50,8 @@ namespace Sh.Tourney
 		}
 
 		/// <summary>
-		/// A state with an unavailability reason closes the tourney; any other opens it.
+		/// A state with an unavailability reason closes the tourney; a running or finished tourney
+		/// opens its active dialog; any other opens the prepare dialog.
 		/// </summary>
 		public void ProcessState(TourneyState state)
 		{
@@ -55,7 +62,13 @@ namespace Sh.Tourney
 			Common.Process(state);
 			_state = state.HasUnavailable
 				? new States.TourneyStateUnavailable(state.Unavailable.Reason)
-				: new TourneyStateAvailable();
+				: state.Type == TourneyStateType.TOURNEY_STATE_ACTIVE || state.Type == TourneyStateType.TOURNEY_STATE_FINISHED
+					? new TourneyStateActive(state.Type == TourneyStateType.TOURNEY_STATE_FINISHED)
+					: new TourneyStateAvailable();
+			if (StateChanged != null)
+			{
+				StateChanged();
+			}
 		}
 
 		public void ProcessShop(TourneyShopEntry shopEntry)

@@ -47,6 +47,11 @@ namespace Sh.Tourney.States
                 DisplayUiUnavailableMessage();
                 return;
             }
+            if (CanDisplayInActiveDialog())
+            {
+                Main.Instance.GuiManager.ShowDialog<TourneyActiveOrFinishedDialog>();
+                return;
+            }
             Main.Instance.GuiManager.ShowDialog<TourneyDialog>();
         }
 
