@@ -54,6 +54,7 @@ namespace ServerStandIn
             Rooms.Add(new RoomEntry(SettingsPackage.ClanHallRoomId, 1, 1, 0, 2));
             Rooms[3].SetExtension(WorkshopRoomEntry.Ext, new WorkshopRoomEntry());
             PortalEnd = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 2 * 3600;
+            FestivalEnd = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 24 * 3600;
             Achievements = new List<AchievementEntry> { new AchievementEntry(1, 2, 20), new AchievementEntry(2, 1, 3) };
             ChapterQuests = new Dictionary<int, int> { { SettingsPackage.FinishedQuestId, 1 }, { SettingsPackage.OpenQuestId, 0 } };
             Attacks = new List<AttackLogResponse.Types.Battle> { Battle(2, Sh.Settings.BattleResultType.WIN, 3600, 10), Battle(3, Sh.Settings.BattleResultType.DEFEAT, 1800, -5) };
@@ -103,6 +104,9 @@ namespace ServerStandIn
 
         /// <summary>The end of the invasion on the first zone's first point (unix seconds); 0 while none runs.</summary>
         public int InvasionEnd { get; set; }
+
+        /// <summary>The end of the settings' festival (unix seconds), which began three days before; it runs until then.</summary>
+        public int FestivalEnd { get; set; }
 
         /// <summary>Why the tourney is closed to the player; null while it is open.</summary>
         public TourneyStateUnavailable.Types.Reason? TourneyClosedFor { get; set; }

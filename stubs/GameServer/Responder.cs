@@ -226,7 +226,7 @@ namespace ServerStandIn
                 case RequestType.GET_PORTAL_STATE:
                     return Extended(ResponseType.STATUS, number, GetPortalStateResponse.Cmd, new GetPortalStateResponse(new PortalState(_state.PortalEnd - 3600, _state.PortalEnd, 100, 100, 0, 1)));
                 case RequestType.GET_FESTIVAL_CONTENT_STATE:
-                    return Plain(ResponseType.STATUS, number);
+                    return FestivalContentStates(request);
                 case RequestType.GET_QUEST_STATE:
                     // The tutorial's state comes unasked with the quests' state that the location's load asks for.
                     _state.Pushes.Add(TutorialState());
@@ -251,6 +251,35 @@ namespace ServerStandIn
                 default:
                     return Plain(ResponseType.ERROR, number);
             }
+        }
+
+        /// <summary>The states of the running festival's contents that the request asks for (NONE: all; festival 0: any running one):
+        /// each festival shop's one group on sale with the festival's goods, and the path's ad unwatched; a plain STATUS while none runs.</summary>
+        private BaseResponse FestivalContentStates(BaseRequest request)
+        {
+            GetFestivalContentStateRequest data = request.GetExtension(GetFestivalContentStateRequest.Cmd);
+            if (data == null || _state.FestivalEnd <= ServerTime || (data.FestivalId != 0 && data.FestivalId != SettingsPackage.FestivalId))
+            {
+                return Plain(ResponseType.STATUS, request.Number);
+            }
+            int start = _state.FestivalEnd - 3 * 24 * 3600;
+            List<FestivalContentState> states = new List<FestivalContentState>();
+            if (data.ContentType == Sh.Settings.FestivalContentType.NONE || data.ContentType == Sh.Settings.FestivalContentType.SHOP)
+            {
+                foreach (int shopId in new[] { SettingsPackage.MerchantShopId, SettingsPackage.PathShopId })
+                {
+                    FestivalContentState shop = new FestivalContentState(Sh.Settings.FestivalContentType.SHOP);
+                    shop.SetExtension(FestivalShopContentState.Ext, new FestivalShopContentState(shopId, 1, true, null, new[] { SettingsPackage.FestivalGoodId, SettingsPackage.RotatedGoodId, SettingsPackage.RotatedGoodId + 1 }));
+                    states.Add(shop);
+                }
+            }
+            if (data.ContentType == Sh.Settings.FestivalContentType.NONE || data.ContentType == Sh.Settings.FestivalContentType.SHOW_ADS)
+            {
+                FestivalContentState ad = new FestivalContentState(Sh.Settings.FestivalContentType.SHOW_ADS);
+                ad.SetExtension(FestivalAdsState.Ext, new FestivalAdsState(new FestivalAdsEntry(SettingsPackage.PathAdPlacement, 0, start)));
+                states.Add(ad);
+            }
+            return Extended(ResponseType.FESTIVAL_CONTENT_STATE, request.Number, FestivalContentStateResponse.Cmd, new FestivalContentStateResponse(SettingsPackage.FestivalId, start, _state.FestivalEnd, states));
         }
 
         /// <summary>Takes the good's price of the settings and gives its resource rewards; refused when the player lacks the price.</summary>

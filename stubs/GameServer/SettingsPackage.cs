@@ -41,6 +41,10 @@ namespace ServerStandIn
         /// <summary>The merchant's rotated goods: this one and the next take turns a day each.</summary>
         public const int RotatedGoodId = 6;
         public const int MerchantShopId = 1;
+        /// <summary>The commander path's festival shop, bound to the path by the festival's currency shop.</summary>
+        public const int PathShopId = 2;
+        public const int FestivalId = 1;
+        public const string PathAdPlacement = "commander_path";
         public const int PremiumGoodId = 23;
         public const int OfferWithNewsId = 35;
 
@@ -143,7 +147,9 @@ namespace ServerStandIn
                 tutorials: new[] { new Sh.Settings.Tutorial(MainTutorialId, MainTutorialSteps) },
                 questsChapter: new[] { new Chapter(ChapterId, ChestId, new[] { FinishedQuestId, OpenQuestId }) },
                 festivalGoods: new[] { ShopGoods[4], ShopGoods[5], ShopGoods[6] },
-                festivalShops: new[] { Merchant() },
+                festivalShops: new[] { Merchant(), new FestivalShop(PathShopId, new FestivalShopVisual(FestivalShopVisual.Types.Type.COMMANDER_PATH),
+                    new[] { new FestivalShopGroup(1, null, new[] { new FestivalShopCategory("LID.CommanderPath.Shop", simpleGoods: new[] { new FestivalShopGoodRef(FestivalGoodId) }) }) }) },
+                festivalSettings: new[] { Festival() },
                 invasions: new[] { new Invasion(InvasionId, null, new Invasion.Types.InvasionSettingProfile("LID.Invasion.Title", "LID.Invasion.Description", "LID.Invasion.Info", "invasion"), new Invasion.Types.CompletedZonesPointCount(5)) },
                 seasonEvents: new SeasonEvents(new[] { new SeasonEvents.Types.SeasonEvent(SeasonEventName, "winter", new SeasonEvents.Types.SeasonEvent.Types.ZoneSettings(1)) }),
                 commanderPathSettings: new[] { new CommanderPathSettings(CommanderPathId, "LID.CommanderPath.Best", "commander_path", null, null, 10) });
@@ -250,6 +256,30 @@ namespace ServerStandIn
             return new FestivalShop(MerchantShopId, visual, new[] { new FestivalShopGroup(1, new ChestBannerView("LID.Merchant.Banner", null, "LID.Merchant.Description", "banner", "LID.Merchant.Discount",
                 new Welrevel.Settings.Resources(new[] { new Welrevel.Settings.Resources.Types.ResourceValue(Welrevel.Settings.ResourceType.GOLD, 200) })),
                 new[] { new FestivalShopCategory("LID.Merchant.Banner", simpleGoods: good), new FestivalShopCategory("LID.Merchant.Goods", new[] { new FestivalShopRotatedSlot(new[] { RotatedGoodId, RotatedGoodId + 1 }) }, simpleGoods: good) }) });
+        }
+
+        /// <summary>The festival the server runs: the merchant and the commander path standing on the location (the free cells
+        /// beside the clan hall), the path's currency shop and its ad.</summary>
+        private static Festival Festival()
+        {
+            return new Festival(FestivalId, new[] { Content(FestivalContentType.SHOP, ShopFestivalContent.Ext, new ShopFestivalContent(MerchantShopId)),
+                Content(FestivalContentType.SHOP, ShopFestivalContent.Ext, new ShopFestivalContent(PathShopId)),
+                Content(FestivalContentType.COMMANDER_PATH, CommanderPathFestivalContent.Ext, new CommanderPathFestivalContent(CommanderPathId)),
+                Content(FestivalContentType.CURRENCY_SHOP, CurrencyShopFestivalContent.Ext, new CurrencyShopFestivalContent(CurrencyShopFestivalContent.Types.GuiType.COMMANDER_PATH)),
+                Content(FestivalContentType.SHOW_ADS, ShowAdsFestivalContent.Ext, new ShowAdsFestivalContent(0, 3600, 3, PathAdPlacement, PathAdPlacement,
+                    new ShowAdsFestivalContent.Types.GuiDependency(ShowAdsFestivalContent.Types.GuiType.COMMANDER_PATH, CommanderPathId), new[] { Gold(10) }, 60)),
+                Content(FestivalContentType.OBJECT_ON_LOCATION, ObjectOnLocationFestivalContent.Ext, new ObjectOnLocationFestivalContent(
+                    new ObjectOnLocationFestivalContent.Types.Visual(new SkeletonVisualSettings("merchant")), 2, 2, FestivalShopVisual.Types.Type.MERCHANT)),
+                Content(FestivalContentType.OBJECT_ON_LOCATION, ObjectOnLocationFestivalContent.Ext, new ObjectOnLocationFestivalContent(
+                    new ObjectOnLocationFestivalContent.Types.Visual(new SkeletonVisualSettings("commander")), 1, 2, FestivalShopVisual.Types.Type.COMMANDER_PATH)) });
+        }
+
+        private static FestivalContent Content<T>(FestivalContentType type, Google.ProtocolBuffers.GeneratedExtensionLite<FestivalContent, T> extension, T value)
+            where T : Google.ProtocolBuffers.IMessageLite
+        {
+            FestivalContent content = new FestivalContent(type);
+            content.SetExtension(extension, value);
+            return content;
         }
 
         private static ShopGood FoodForGold(int id, SkusInfo realPurchase)

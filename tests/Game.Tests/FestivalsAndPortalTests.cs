@@ -89,34 +89,55 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void AFestivalStartsItsContentsAndBindsTheCurrencyShopAndTheAdToItsCommanderPath()
+        public void TheServersFestivalRunsWithTheLocationAndTheMerchantTappedOnTheLocationSellsAGood()
         {
-            var path = StartPathFestival();
+            Assert.True(Main.Instance.Session.Festival.HasActiveFestival(ServerStandIn.SettingsPackage.FestivalId));
+            TapFestivalObject(Sh.Settings.FestivalShopVisual.Types.Type.MERCHANT);
+            MerchantPurchaseDialog dialog = null;
+            Main.Instance.GuiManager.TryPerformActionOnActiveDialog<MerchantPurchaseDialog>(shown => dialog = shown);
+            int gold = _game.Server.State.Amount(ResourceType.GOLD), food = _game.Server.State.Amount(ResourceType.FOOD);
 
-            Assert.True(Main.Instance.Session.Festival.HasActiveFestival(path.Id));
-            Assert.Equal(path.Id, path.ShopSettings.CommanderPathId);
-            Assert.False(path.AdController.CanShow);
+            var good = dialog.GetComponentsInChildren<Sh.UnityUI.Portal.PortalShopGood>().First(shown => shown.GetComponentInParent<Sh.UnityUI.Portal.PortalShopGoodsCategoryContent>() != null
+                && shown.ShopGood.GetId().AsInt() == ServerStandIn.SettingsPackage.FestivalGoodId);
+            _game.Deliver(() => _game.Tap(good.gameObject));
 
-            Main.Instance.Session.Festival.SetContentState(path.Id, AdState("path" + path.Id, 0, 0));
-            Assert.True(path.AdController.CanShow);
-            path.AdController.StartWatch();
-            Assert.True(path.AdController.IsLocked);
+            Assert.Equal(gold - 100, _game.Server.State.Amount(ResourceType.GOLD));
+            Assert.Equal(food + 30, _game.Server.State.Amount(ResourceType.FOOD));
+            Assert.Equal(food + 30, Sh.Game.Instance.Location.OurResources.Current[ResourceType.FOOD]);
+            Main.Instance.GuiManager.CloseActiveDialogs();
         }
 
         [Fact]
-        public void TheCommanderPathDialogShowsItsPathAndSwitchesToTheLeadersPage()
+        public void TheCommanderPathTappedOnTheLocationShowsItsPathWithItsCurrencyShopAndAdAndSwitchesToTheLeadersPage()
         {
-            var path = StartPathFestival();
-            var dialog = Main.Instance.GuiManager.ShowDialog<CommanderPathDialog>();
-            dialog.Init(path.Id);
-            EngineLoop.RunFrame(0.02f);
+            var path = Main.Instance.Session.CommanderPaths.GetCommanderPath(ServerStandIn.SettingsPackage.CommanderPathId);
+            Assert.Equal(path.Id, path.ShopSettings.CommanderPathId);
+            Assert.Equal(ServerStandIn.SettingsPackage.PathAdPlacement, path.AdController.ReplaceId);
+            Assert.True(path.AdController.Initialized);
+
+            TapFestivalObject(Sh.Settings.FestivalShopVisual.Types.Type.COMMANDER_PATH);
+            CommanderPathDialog dialog = null;
+            Main.Instance.GuiManager.TryPerformActionOnActiveDialog<CommanderPathDialog>(shown => dialog = shown);
             var pages = Field<SlidingDialogPageContainer>(dialog, "_pageContainer");
             Assert.IsType<CommanderPathPageDefault>(pages.CurrentPage);
+            Assert.True(Field<GameObject>(pages.CurrentPage, "_shopButton").activeSelf);
 
             Field<CommanderPathDialogLeadersBlock>(dialog, "_leadersBlock").OnOpenLeadersClick();
             EngineLoop.RunFrame(0.5f);
             Assert.IsType<Welrevel.UnityUI.Dialogs.CommanderPath.Pages.LeadersTop.CommanderPathPageLeaders>(pages.CurrentPage);
             Main.Instance.GuiManager.CloseActiveDialogs();
+        }
+
+        /// <summary>Asked again (as a finished throne room asks for the shops), the running festival's states update it: it is not started twice.</summary>
+        [Theory]
+        [InlineData(0, FestivalContentType.NONE)]
+        [InlineData(ServerStandIn.SettingsPackage.FestivalId, FestivalContentType.SHOP)]
+        public void TheRunningFestivalsStatesUpdateItWithoutStartingItAgain(int festivalId, FestivalContentType type)
+        {
+            _game.Deliver(() => Sh.ClientCore.Scripts.ServerInteraction.Commands.FestivalsCommands.RequestContentState(festivalId, type));
+
+            Assert.Equal(2, UnityEngine.Object.FindObjectsOfType<FestivalContentObjectOnLocationClickHandler>().Length);
+            Assert.Contains(Main.Instance.Session.ShopManager.GetOrCreateFestivalShop(ServerStandIn.SettingsPackage.MerchantShopId).GetShopGoods(), good => good.GetId().AsInt() == ServerStandIn.SettingsPackage.FestivalGoodId);
         }
 
         [Theory]
@@ -125,8 +146,9 @@ namespace Game.Tests
         [InlineData(0, true, true, true)]
         public void TheNoResourceDialogOffersTheFestivalAdWithinItsLimits(int watched, bool adReady, bool offered, bool started)
         {
-            var ad = StartPathFestival().AdController;
-            Main.Instance.Session.Festival.SetContentState(ServerStandIn.SettingsPackage.CommanderPathId, AdState(ad.ReplaceId, watched, Now));
+            var ad = new FestivalAdController();
+            ad.InitSettings(new AdFestivalSettings(DataHelper.GetFestival(ServerStandIn.SettingsPackage.FestivalId).ContentList.Single(content => content.Type == FestivalContentType.SHOW_ADS).GetExtension(ShowAdsFestivalContent.Ext)));
+            ad.SetState(AdState(ad.ReplaceId, watched, Now));
             Sh.Ad.AdBrirolorIronSourceVideoManager.Instance.ReadyPlacement = adReady ? ad.ReplaceId : null;
             var dialog = Main.Instance.GuiManager.ShowDialog<Sh.Lottery.HasNotFestivalResourceDialog>();
             dialog.Init(ad);
@@ -167,7 +189,7 @@ namespace Game.Tests
         [InlineData(false, 1)]
         public void CrusadeRewardNewsAddsTheRewardsOfActiveFestivalsOnly(bool festivalActive, int rewards)
         {
-            int festivalId = festivalActive ? StartPathFestival().Id : 99;
+            int festivalId = festivalActive ? ServerStandIn.SettingsPackage.FestivalId : 99;
             var news = new Sh.UnityUI.Dialogs.News.CustomNews.CrusadeRewardsNewsMessage(new Notification(5, Now), new CrusadeRewardNotification(new[] { GoldReward(10) },
                 new[] { new CrusadeRewardNotification.Types.FestivalRewards(festivalId, new[] { GoldReward(20) }) }));
             Assert.Equal(rewards, news.Rewards.Count);
@@ -287,23 +309,12 @@ namespace Game.Tests
             return (T)owner.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(owner);
         }
 
-        private static Sh.CommanderPath.CommanderPathController StartPathFestival()
+        /// <summary>A tap on the festival's object on the location that opens its shop of the type.</summary>
+        private void TapFestivalObject(FestivalShopVisual.Types.Type shopType)
         {
-            int id = ServerStandIn.SettingsPackage.CommanderPathId;
-            Main.Instance.Session.Festival.StartFestival(Festival(id), Now, Now + 3600);
-            return Main.Instance.Session.CommanderPaths.GetCommanderPath(id);
-        }
-
-        private static Festival Festival(int id)
-        {
-            FestivalContent path = new FestivalContent(FestivalContentType.COMMANDER_PATH);
-            path.SetExtension(CommanderPathFestivalContent.Ext, new CommanderPathFestivalContent(id));
-            FestivalContent shop = new FestivalContent(FestivalContentType.CURRENCY_SHOP);
-            shop.SetExtension(CurrencyShopFestivalContent.Ext, new CurrencyShopFestivalContent(CurrencyShopFestivalContent.Types.GuiType.COMMANDER_PATH));
-            FestivalContent ad = new FestivalContent(FestivalContentType.SHOW_ADS);
-            ad.SetExtension(ShowAdsFestivalContent.Ext, new ShowAdsFestivalContent(0, 3600, 3, "path" + id, "path" + id,
-                new ShowAdsFestivalContent.Types.GuiDependency(ShowAdsFestivalContent.Types.GuiType.COMMANDER_PATH, id), new[] { GoldReward(10) }, 60));
-            return new Festival(id, new[] { path, shop, ad });
+            var festival = DataHelper.GetFestival(ServerStandIn.SettingsPackage.FestivalId).ContentList.Where(content => content.Type == FestivalContentType.OBJECT_ON_LOCATION)
+                .Select(content => content.GetExtension(ObjectOnLocationFestivalContent.Ext)).Single(content => content.ShopType == shopType);
+            _game.TapScreen(Camera.main.WorldToScreenPoint(new Vector3((festival.X + 0.5f) * Sh.Rooms.LocationRooms.CellSize.x, (festival.Y + 0.5f) * Sh.Rooms.LocationRooms.CellSize.y, 0f)));
         }
 
         private static FestivalContentState AdState(string placement, int watched, int lastReset)

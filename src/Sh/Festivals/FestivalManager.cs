@@ -21,6 +21,22 @@ namespace Sh.Festivals
 			_festivals[festival.Id] = new FestivalEntry(festival, startTime, endTime);
 		}
 
+		/// <summary>
+		/// The server's states of a running festival's contents: the festival of the settings starts
+		/// with its first states, then each state updates the contents it applies to.
+		/// </summary>
+		public void ProcessContentState(FestivalContentStateResponse response)
+		{
+			if (!HasActiveFestival(response.FestivalId))
+			{
+				StartFestival(DataHelper.GetFestival(response.FestivalId), response.StartTime, response.EndTime);
+			}
+			foreach (FestivalContentState state in response.StatesList)
+			{
+				SetContentState(response.FestivalId, state);
+			}
+		}
+
 		public void SetContentState(int festivalId, FestivalContentState state)
 		{
 			FestivalEntry festival;

@@ -93,6 +93,7 @@ namespace Sh.ServerInteraction {
         NEW_DEFENDS = 30,
         NOTIFICATION = 31,
         CAPTCHA_STATE = 32,
+        FESTIVAL_CONTENT_STATE = 33,
       }
 
     }

@@ -52,6 +52,7 @@ namespace Sh.ServerInteraction
 			this.Add(BaseResponse.Types.Type.RATE_ME_STATE, RateMeCommands.ProcessState);
 			this.Add(BaseResponse.Types.Type.NEW_GIFT_WAS_DELIVERED, response => Main.Instance.Session.GiftsManager.ReceivedGift(response.GetExtension(NewGiftWasDeliveredResponse.Cmd)));
 			this.Add(BaseResponse.Types.Type.NOTIFICATION, response => Main.Instance.Session.Notifications.Process(response.GetExtension(Notification.Cmd)));
+			this.Add(BaseResponse.Types.Type.FESTIVAL_CONTENT_STATE, response => Main.Instance.Session.Festival.ProcessContentState(response.GetExtension(FestivalContentStateResponse.Cmd)));
 			this.Add(BaseResponse.Types.Type.CAPTCHA_STATE, response => Main.Instance.Session.Captcha.Process(response.GetExtension(CaptchaStateResponse.Cmd)));
 		}
 

@@ -13,6 +13,7 @@ namespace Sh.ServerInteraction {
       registry.Add(global::Sh.ServerInteraction.GetFestivalContentStateRequest.Cmd);
       registry.Add(global::Sh.ServerInteraction.FestivalAdsState.Ext);
       registry.Add(global::Sh.ServerInteraction.FestivalShopContentState.Ext);
+      registry.Add(global::Sh.ServerInteraction.FestivalContentStateResponse.Cmd);
     }
     #endregion
     #region Static variables
@@ -24,6 +25,7 @@ namespace Sh.ServerInteraction {
       global::Sh.ServerInteraction.GetFestivalContentStateRequest.Cmd = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseRequest, global::Sh.ServerInteraction.GetFestivalContentStateRequest>("Sh.ServerInteraction.GetFestivalContentStateRequest.cmd", global::Sh.ServerInteraction.BaseRequest.DefaultInstance, null, global::Sh.ServerInteraction.GetFestivalContentStateRequest.DefaultInstance, null, 352, pbd::FieldType.Message);
       global::Sh.ServerInteraction.FestivalAdsState.Ext = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.FestivalContentState, global::Sh.ServerInteraction.FestivalAdsState>("Sh.ServerInteraction.FestivalAdsState.ext", global::Sh.ServerInteraction.FestivalContentState.DefaultInstance, null, global::Sh.ServerInteraction.FestivalAdsState.DefaultInstance, null, 101, pbd::FieldType.Message);
       global::Sh.ServerInteraction.FestivalShopContentState.Ext = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.FestivalContentState, global::Sh.ServerInteraction.FestivalShopContentState>("Sh.ServerInteraction.FestivalShopContentState.ext", global::Sh.ServerInteraction.FestivalContentState.DefaultInstance, null, global::Sh.ServerInteraction.FestivalShopContentState.DefaultInstance, null, 100, pbd::FieldType.Message);
+      global::Sh.ServerInteraction.FestivalContentStateResponse.Cmd = new pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseResponse, global::Sh.ServerInteraction.FestivalContentStateResponse>("Sh.ServerInteraction.FestivalContentStateResponse.cmd", global::Sh.ServerInteraction.BaseResponse.DefaultInstance, null, global::Sh.ServerInteraction.FestivalContentStateResponse.DefaultInstance, null, 353, pbd::FieldType.Message);
     }
     #endregion
   }

@@ -9,9 +9,29 @@ namespace Sh.Settings {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class ObjectOnLocationFestivalContent : pb::GeneratedMessageLite<ObjectOnLocationFestivalContent> {
     private static readonly ObjectOnLocationFestivalContent defaultInstance = new ObjectOnLocationFestivalContent();
+    public const int ExtFieldNumber = 110;
+    public static pb::GeneratedExtensionLite<global::Sh.Settings.FestivalContent, global::Sh.Settings.ObjectOnLocationFestivalContent> Ext;
+    static ObjectOnLocationFestivalContent() {
+      object.ReferenceEquals(global::Sh.Settings.Proto.Festival.Descriptor, null);
+    }
 
+    private global::Sh.Settings.ObjectOnLocationFestivalContent.Types.Visual visual_;
+    private int x_;
+    private int y_;
+    private global::Sh.Settings.FestivalShopVisual.Types.Type shopType_ = global::Sh.Settings.FestivalShopVisual.Types.Type.LIKE_OFFER;
 
-    public ObjectOnLocationFestivalContent() {
+    private ObjectOnLocationFestivalContent() {
+    }
+
+    public ObjectOnLocationFestivalContent(
+        global::Sh.Settings.ObjectOnLocationFestivalContent.Types.Visual visual = null,
+        int x = 0,
+        int y = 0,
+        global::Sh.Settings.FestivalShopVisual.Types.Type shopType = global::Sh.Settings.FestivalShopVisual.Types.Type.LIKE_OFFER) {
+      this.visual_ = visual;
+      this.x_ = x;
+      this.y_ = y;
+      this.shopType_ = shopType;
     }
 
     public ObjectOnLocationFestivalContent(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -28,6 +48,10 @@ namespace Sh.Settings {
             ParseUnknownField(input, extensionRegistry, tag);
             break;
           }
+          case 10: { visual_ = input.ReadMessage(global::Sh.Settings.ObjectOnLocationFestivalContent.Types.Visual.DefaultInstance, extensionRegistry); break; }
+          case 16: { input.ReadInt32(out x_); break; }
+          case 24: { input.ReadInt32(out y_); break; }
+          case 32: { input.ReadEnum(ref shopType_); break; }
         }
       }
     }
@@ -205,14 +229,26 @@ namespace Sh.Settings {
     }
     #endregion
 
+    public global::Sh.Settings.ObjectOnLocationFestivalContent.Types.Visual Visual { get { return visual_; } }
+    public int X { get { return x_; } }
+    public int Y { get { return y_; } }
+    public global::Sh.Settings.FestivalShopVisual.Types.Type ShopType { get { return shopType_; } }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
+      if (visual_ != null) { output.WriteMessage(1, visual_); }
+      output.WriteInt32(2, x_);
+      output.WriteInt32(3, y_);
+      output.WriteEnum(4, (int) shopType_, shopType_);
     }
 
     public override int SerializedSize { get { return CalcSerializedSize(); } }
 
     private int CalcSerializedSize() {
       int size = 0;
+      if (visual_ != null) { size += pb::CodedOutputStream.ComputeMessageSize(1, visual_); }
+      size += pb::CodedOutputStream.ComputeInt32Size(2, x_);
+      size += pb::CodedOutputStream.ComputeInt32Size(3, y_);
+      size += pb::CodedOutputStream.ComputeEnumSize(4, (int) shopType_);
       return size;
     }
 
@@ -221,10 +257,18 @@ namespace Sh.Settings {
     public override bool Equals(object obj) {
       ObjectOnLocationFestivalContent other = obj as ObjectOnLocationFestivalContent;
       if (other == null) return false;
+      if (!object.Equals(visual_, other.visual_)) return false;
+      if (!x_.Equals(other.x_)) return false;
+      if (!y_.Equals(other.y_)) return false;
+      if (!shopType_.Equals(other.shopType_)) return false;
       return true;
     }
 
     public override void PrintTo(global::System.IO.TextWriter writer) {
+      PrintField("visual", visual_ != null, visual_, writer);
+      PrintField("x", true, x_, writer);
+      PrintField("y", true, y_, writer);
+      PrintField("shop_type", true, shopType_, writer);
     }
   }
 }

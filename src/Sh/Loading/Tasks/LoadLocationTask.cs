@@ -1,6 +1,7 @@
 using System.Collections;
 using Sh.Audio;
 using Sh.Battle.LoadingTasks;
+using Sh.ClientCore.Scripts.ServerInteraction.Commands;
 using Sh.Location;
 using Sh.LocationState;
 using Sh.ServerInteraction;
@@ -57,6 +58,7 @@ namespace Sh.Loading.Tasks
             PortalCommands.SendGetPortalState();
             TourneyCommands.RequestState();
             SeasonEventsCommand.SendGetActiveSeasonEventState();
+            FestivalsCommands.RequestContentState(0, Settings.FestivalContentType.NONE);
             Logger.LogFormat("LoadLocationTask: location loaded after reload {0}", _reason);
             if (_reason == SceneController.ReloadReason.GameStart)
             {

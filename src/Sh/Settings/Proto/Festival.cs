@@ -16,6 +16,7 @@ namespace Sh.Settings.Proto {
       registry.Add(global::Sh.Settings.TopFestivalContent.Ext);
       registry.Add(global::Sh.Settings.CollectionFestivalContent.Ext);
       registry.Add(global::Sh.Settings.TravelZoneFestivalContent.Ext);
+      registry.Add(global::Sh.Settings.ObjectOnLocationFestivalContent.Ext);
       registry.Add(global::Sh.Settings.TopFestivalContent.Types.ResourceScoreInfo.Ext);
     }
     #endregion
@@ -31,6 +32,7 @@ namespace Sh.Settings.Proto {
       global::Sh.Settings.TopFestivalContent.Ext = new pb::GeneratedExtensionLite<global::Sh.Settings.FestivalContent, global::Sh.Settings.TopFestivalContent>("Sh.Settings.TopFestivalContent.ext", global::Sh.Settings.FestivalContent.DefaultInstance, null, global::Sh.Settings.TopFestivalContent.DefaultInstance, null, 107, pbd::FieldType.Message);
       global::Sh.Settings.CollectionFestivalContent.Ext = new pb::GeneratedExtensionLite<global::Sh.Settings.FestivalContent, global::Sh.Settings.CollectionFestivalContent>("Sh.Settings.CollectionFestivalContent.ext", global::Sh.Settings.FestivalContent.DefaultInstance, null, global::Sh.Settings.CollectionFestivalContent.DefaultInstance, null, 108, pbd::FieldType.Message);
       global::Sh.Settings.TravelZoneFestivalContent.Ext = new pb::GeneratedExtensionLite<global::Sh.Settings.FestivalContent, global::Sh.Settings.TravelZoneFestivalContent>("Sh.Settings.TravelZoneFestivalContent.ext", global::Sh.Settings.FestivalContent.DefaultInstance, null, global::Sh.Settings.TravelZoneFestivalContent.DefaultInstance, null, 109, pbd::FieldType.Message);
+      global::Sh.Settings.ObjectOnLocationFestivalContent.Ext = new pb::GeneratedExtensionLite<global::Sh.Settings.FestivalContent, global::Sh.Settings.ObjectOnLocationFestivalContent>("Sh.Settings.ObjectOnLocationFestivalContent.ext", global::Sh.Settings.FestivalContent.DefaultInstance, null, global::Sh.Settings.ObjectOnLocationFestivalContent.DefaultInstance, null, 110, pbd::FieldType.Message);
       global::Sh.Settings.TopFestivalContent.Types.ResourceScoreInfo.Ext = new pb::GeneratedExtensionLite<global::Sh.Settings.TopFestivalContent.Types.ScoreInfo, global::Sh.Settings.TopFestivalContent.Types.ResourceScoreInfo>("Sh.Settings.TopFestivalContent.Types.ResourceScoreInfo.ext", global::Sh.Settings.TopFestivalContent.Types.ScoreInfo.DefaultInstance, null, global::Sh.Settings.TopFestivalContent.Types.ResourceScoreInfo.DefaultInstance, null, 10, pbd::FieldType.Message);
     }
     #endregion

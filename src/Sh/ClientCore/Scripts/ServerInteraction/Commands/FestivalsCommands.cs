@@ -23,8 +23,9 @@ namespace Sh.ClientCore.Scripts.ServerInteraction.Commands
         }
 
         /// <summary>
-        /// Asks the server for the state of one content of the festival; the state comes back with
-        /// the server's festival updates.
+        /// Asks the server for the state of one content of the festival (NONE: all its contents; festival
+        /// 0: every running festival); the states come back as FESTIVAL_CONTENT_STATE, which starts the
+        /// festival in the session.
         /// </summary>
         public static void RequestContentState(int festivalId, FestivalContentType contentType)
         {
