@@ -108,7 +108,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void TheCommanderPathTappedOnTheLocationShowsItsPathWithItsCurrencyShopAndAdAndSwitchesToTheLeadersPage()
+        public void TheCommanderPathTappedOnTheLocationShowsItsPathWithItsCurrencyShopAndAdAndSwitchesToItsLeadersAndShopPages()
         {
             var path = Main.Instance.Session.CommanderPaths.GetCommanderPath(ServerStandIn.SettingsPackage.CommanderPathId);
             Assert.Equal(path.Id, path.ShopSettings.CommanderPathId);
@@ -120,11 +120,14 @@ namespace Game.Tests
             Main.Instance.GuiManager.TryPerformActionOnActiveDialog<CommanderPathDialog>(shown => dialog = shown);
             var pages = Field<SlidingDialogPageContainer>(dialog, "_pageContainer");
             Assert.IsType<CommanderPathPageDefault>(pages.CurrentPage);
-            Assert.True(Field<GameObject>(pages.CurrentPage, "_shopButton").activeSelf);
 
-            Field<CommanderPathDialogLeadersBlock>(dialog, "_leadersBlock").OnOpenLeadersClick();
-            EngineLoop.RunFrame(0.5f);
-            Assert.IsType<Welrevel.UnityUI.Dialogs.CommanderPath.Pages.LeadersTop.CommanderPathPageLeaders>(pages.CurrentPage);
+            foreach (var (button, page) in new[] { ("leadersBlock/openLeadersButton", typeof(Welrevel.UnityUI.Dialogs.CommanderPath.Pages.LeadersTop.CommanderPathPageLeaders)),
+                ("leadersBlock/closeLeadersButton", typeof(CommanderPathPageDefault)), ("pageContainer/CommanderPathPageDefault(Clone)/shopButton", typeof(CommanderPathPageShop)) })
+            {
+                _game.Tap(dialog.transform.Find(button).gameObject);
+                EngineLoop.RunFrame(0.5f);
+                Assert.IsType(page, pages.CurrentPage);
+            }
             Main.Instance.GuiManager.CloseActiveDialogs();
         }
 
