@@ -149,20 +149,21 @@ namespace Game.Tests
             Application.logMessageReceived -= onLog;
         }
 
+        /// <summary>The chat of a member who may set it shows the message of the day, edited by its button's tooltip through the chat input and deleted.</summary>
         [Fact]
         public void MessageOfTheDayIsShownEditedThroughTheChatInputAndDeleted()
         {
             _game.Server.State.Clans[1].Members[_game.Server.State.CharacterId] = ClanMemberRole.SUBSTITUTION;
             _game.Server.State.Clans[1].MessageOfTheDay = "Gather at dawn";
             _game.Deliver(() => Main.Instance.Session.ClanManager.RequestClanInfo(1));
-            ChatPanel panel = Object.Instantiate(Resources.Load<ChatPanel>("ChatPanel"));
-            panel.Show();
-            ChatPanelContent chat = panel.GetComponentInChildren<ChatPanelContent>(true);
+            _game.Tap(Sh.Game.Instance.GetMainScreen().GetContextButton(ButtonType.Chat).Value.button.gameObject);
+            ChatPanelContent chat = Object.FindObjectOfType<ChatPanelContent>();
             MessageOfTheDayViewController controller = chat.GetComponentInChildren<MessageOfTheDayViewController>();
             _game.RunUntil(() => controller.GetComponentInChildren<MessageOfTheDayView>() != null, "the message of the day");
             Assert.Equal("Gather at dawn", controller.GetComponentInChildren<MessageOfTheDayView>().GetComponentInChildren<Text>().text);
 
-            controller.Edit();
+            _game.Tap(controller.transform.Find("messageOfTheDayButton").gameObject);
+            _game.Tap(Object.FindObjectOfType<MessageOfTheDayTooltip>().transform.Find("editButton").gameObject);
             InputField input = chat.GetComponentInChildren<InputField>();
             input.text = "";
             input.Append("Hold the gate");
@@ -171,11 +172,12 @@ namespace Game.Tests
             Assert.Equal("Hold the gate", _game.Server.State.Clans[1].MessageOfTheDay);
             Assert.Equal("Hold the gate", controller.GetComponentsInChildren<MessageOfTheDayView>().Single().GetComponentInChildren<Text>().text);
 
-            _game.Deliver(controller.Delete);
+            _game.Tap(controller.transform.Find("messageOfTheDayButton").gameObject);
+            _game.Deliver(() => _game.Tap(Object.FindObjectOfType<MessageOfTheDayTooltip>().transform.Find("deleteButton").gameObject));
             _game.RunUntil(() => controller.GetComponentInChildren<MessageOfTheDayView>(true) == null, "the message removed");
             Assert.Null(_game.Server.State.Clans[1].MessageOfTheDay);
             _game.Deliver(Main.Instance.Session.ClanManager.LeaveClan);
-            Object.Destroy(panel.gameObject);
+            _game.Tap(Sh.Game.Instance.GetMainScreen().GetContextButton(ButtonType.Chat).Value.button.gameObject);
         }
     }
 }
