@@ -134,8 +134,6 @@ namespace Game.Tests
             Assert.True(training.CanWatchDecreaseVideo);
         }
 
-        /// <summary>Without a video the recovery of a lost battle fails, and the server's grant stays for a retry.</summary>
-
         private class RecoveryList : ILossRecoveryNotificationView
         {
             public readonly List<string> Lines = new List<string>();
@@ -221,8 +219,6 @@ namespace Game.Tests
                 .SelectMany(bar => new[] { "currentFill", "nextFill" }.Select(fill => bar.transform.Find(fill).GetComponent<Image>().fillAmount)));
             Assert.Contains(text, Texts(dialog));
         }
-
-        /// <summary>The units' health is not listed in the notification; applied, it brings the units back to full health and no further.</summary>
 
         private static BaseResponse Response(NewDefendsResponse defends)
         {
