@@ -170,15 +170,8 @@ namespace Sh.Clans
 			where T : Google.ProtocolBuffers.IMessageLite
 		{
 			var request = new ExtendedGameRequest<T>(type, cmd, message);
-			request.SetAnyResponseCompleteDelegate(delegate(BaseResponse response)
+			request.SetAnswerDelegate(ClanInfoResponse.Cmd, delegate(ClanInfoResponse info)
 			{
-				var info = response.GetExtension(ClanInfoResponse.Cmd);
-				if (info == null)
-				{
-					Logger.Warning("ClanManager: no clan info in the response of type " + response.Type);
-					return;
-				}
-
 				var members = info.MembersList.Select(entry => new ClanMember(entry.Character.ClanMember.Role, entry.Character,
 					new ClanMember.Stats {ClanResources = entry.ClanResources, Donations = entry.Donations}, entry.Character.ClanMember.JoinTime));
 				var clan = new ClanData(info.ClanInfo, members);
@@ -202,10 +195,7 @@ namespace Sh.Clans
 					this.SetPlayerClan(null);
 				}
 				this._eventDispatcher.DispatchClanInfoReceived(clan);
-			}, delegate(string error)
-			{
-				Logger.Warning("ClanManager: " + error);
-			});
+			}, "ClanManager");
 			ServerConnector.Instance.Send(request);
 		}
 

@@ -1,5 +1,4 @@
 using System;
-using Sh.Utils.Log;
 
 namespace Sh.ServerInteraction
 {
@@ -26,19 +25,7 @@ namespace Sh.ServerInteraction
         public static void RequestLog(Action<AttackLogResponse> onLog)
         {
             var request = new EmptyGameRequest(BaseRequest.Types.Type.GET_ATTACK_LOG);
-            request.SetAnyResponseCompleteDelegate(delegate(BaseResponse response)
-            {
-                AttackLogResponse log = response.GetExtension(AttackLogResponse.Cmd);
-                if (log == null)
-                {
-                    Logger.Warning("AttackLogCommand: no log in the response of type " + response.Type);
-                    return;
-                }
-                onLog(log);
-            }, delegate(string error)
-            {
-                Logger.Warning("AttackLogCommand: " + error);
-            });
+            request.SetAnswerDelegate(AttackLogResponse.Cmd, onLog, "AttackLogCommand");
             ServerConnector.Instance.Send(request);
         }
     }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Sh.Utils.Log;
 
 namespace Sh.ServerInteraction
 {
@@ -17,19 +16,7 @@ public static class FindFriendsCommand
 		ExtendedGameRequest<FindFriendsRequest> request = new ExtendedGameRequest<FindFriendsRequest>(
 			BaseRequest.Types.Type.FIND_FRIENDS, FindFriendsRequest.Cmd,
 			new FindFriendsRequest(accountType, socialIds));
-		request.SetAnyResponseCompleteDelegate(delegate(BaseResponse response)
-		{
-			FindFriendsResponse found = response.GetExtension(FindFriendsResponse.Cmd);
-			if (found == null)
-			{
-				Logger.Warning("FindFriendsCommand: no friends in the response of type " + response.Type);
-				return;
-			}
-			onFound(found.FriendsList);
-		}, delegate(string error)
-		{
-			Logger.Warning("FindFriendsCommand: " + error);
-		});
+		request.SetAnswerDelegate(FindFriendsResponse.Cmd, found => onFound(found.FriendsList), "FindFriendsCommand");
 		ServerConnector.Instance.Send(request);
 	}
 }

@@ -38,6 +38,28 @@ namespace Sh.ServerInteraction
 			this._onError = onError;
 		}
 
+		/// <summary>
+		/// onAnswer gets the response's message of the extension; a response without it, or a failed
+		/// request, is only logged, under the sender's name.
+		/// </summary>
+		public void SetAnswerDelegate<T>(Google.ProtocolBuffers.GeneratedExtensionLite<BaseResponse, T> extension, Action<T> onAnswer, string sender)
+			where T : class
+		{
+			this.SetAnyResponseCompleteDelegate(delegate(BaseResponse response)
+			{
+				T answer = response.GetExtension(extension);
+				if (answer == null)
+				{
+					Sh.Utils.Log.Logger.Warning(sender + ": no " + typeof(T).Name + " in the response of type " + response.Type);
+					return;
+				}
+				onAnswer(answer);
+			}, delegate(string error)
+			{
+				Sh.Utils.Log.Logger.Warning(sender + ": " + error);
+			});
+		}
+
 		public void SetCommandNumber(int lastSentCommandNumber)
 		{
 			this._commandNumber = lastSentCommandNumber;

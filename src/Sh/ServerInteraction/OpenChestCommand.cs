@@ -2,7 +2,6 @@ using System.Linq;
 using Sh.Storage;
 using Sh.UnityUI;
 using Sh.UnityUI.Inventory;
-using Sh.Utils.Log;
 
 namespace Sh.ServerInteraction
 {
@@ -45,15 +44,8 @@ namespace Sh.ServerInteraction
 			OpenChestDialog dialog, InventoryItemIndex itemIndex) where T : Google.ProtocolBuffers.IMessageLite
 		{
 			var request = new ExtendedGameRequest<T>(type, cmd, data);
-			request.SetAnyResponseCompleteDelegate(delegate(BaseResponse response)
+			request.SetAnswerDelegate(OpenChestResponse.Cmd, delegate(OpenChestResponse opened)
 			{
-				OpenChestResponse opened = response.GetExtension(OpenChestResponse.Cmd);
-				if (opened == null)
-				{
-					Logger.Warning("OpenChestCommand: no chest in the response of type " + response.Type);
-					return;
-				}
-
 				// What came out is the player's; a stored chest leaves the storage.
 				RewardsManager.GiveWithoutCheck(opened.RewardsList);
 				var storage = Game.Instance.Location.Storage;
@@ -65,10 +57,7 @@ namespace Sh.ServerInteraction
 
 				OpenChestDialog target = dialog != null ? dialog : Main.Instance.GuiManager.ShowDialog<OpenChestDialog>();
 				target.Init(opened.ChestId, opened.RewardsList, itemIndex, itemIndex != null);
-			}, delegate(string error)
-			{
-				Logger.Warning("OpenChestCommand: " + error);
-			});
+			}, "OpenChestCommand");
 			ServerConnector.Instance.Send(request);
 		}
 	}

@@ -1,5 +1,3 @@
-using Sh.Utils.Log;
-
 namespace Sh.ServerInteraction
 {
     /// <summary>
@@ -11,19 +9,7 @@ namespace Sh.ServerInteraction
         {
             var request = new ExtendedGameRequest<GetPortalStateRequest>(BaseRequest.Types.Type.GET_PORTAL_STATE,
                 GetPortalStateRequest.Cmd, new GetPortalStateRequest());
-            request.SetAnyResponseCompleteDelegate(delegate(BaseResponse response)
-            {
-                GetPortalStateResponse answer = response.GetExtension(GetPortalStateResponse.Cmd);
-                if (answer == null)
-                {
-                    Logger.Warning("PortalCommands: no portal state in the response of type " + response.Type);
-                    return;
-                }
-                Main.Instance.TravelMap.Portal.SetState(answer.State);
-            }, delegate(string error)
-            {
-                Logger.Warning("PortalCommands: " + error);
-            });
+            request.SetAnswerDelegate(GetPortalStateResponse.Cmd, answer => Main.Instance.TravelMap.Portal.SetState(answer.State), "PortalCommands");
             ServerConnector.Instance.Send(request);
         }
     }

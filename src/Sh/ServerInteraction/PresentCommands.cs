@@ -1,5 +1,4 @@
 using System;
-using Sh.Utils.Log;
 
 namespace Sh.ServerInteraction
 {
@@ -16,19 +15,7 @@ namespace Sh.ServerInteraction
 		{
 			var request = new ExtendedGameRequest<SendPresentRequest>(BaseRequest.Types.Type.SEND_PRESENT, SendPresentRequest.Cmd,
 				new SendPresentRequest(present.GetId(), recipientId, visibilityState, description));
-			request.SetAnyResponseCompleteDelegate(delegate(BaseResponse response)
-			{
-				var result = response.GetExtension(SendPresentResultResponse.Cmd);
-				if (result == null)
-				{
-					Logger.Warning("PresentCommands.SendPresent: no result in the response of type " + response.Type);
-					return;
-				}
-				onResult(result);
-			}, delegate(string error)
-			{
-				Logger.Warning("PresentCommands.SendPresent: " + error);
-			});
+			request.SetAnswerDelegate(SendPresentResultResponse.Cmd, onResult, "PresentCommands.SendPresent");
 			ServerConnector.Instance.Send(request);
 		}
 

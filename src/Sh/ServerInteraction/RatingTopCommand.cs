@@ -1,5 +1,4 @@
 using System;
-using Sh.Utils.Log;
 
 namespace Sh.ServerInteraction
 {
@@ -14,19 +13,7 @@ namespace Sh.ServerInteraction
         public static void Send(Action<RatingTopResponse> onTop)
         {
             var request = new EmptyGameRequest(BaseRequest.Types.Type.GET_RATING_TOP);
-            request.SetAnyResponseCompleteDelegate(delegate(BaseResponse response)
-            {
-                RatingTopResponse top = response.GetExtension(RatingTopResponse.Cmd);
-                if (top == null)
-                {
-                    Logger.Warning("RatingTopCommand: no top in the response of type " + response.Type);
-                    return;
-                }
-                onTop(top);
-            }, delegate(string error)
-            {
-                Logger.Warning("RatingTopCommand: " + error);
-            });
+            request.SetAnswerDelegate(RatingTopResponse.Cmd, onTop, "RatingTopCommand");
             ServerConnector.Instance.Send(request);
         }
     }

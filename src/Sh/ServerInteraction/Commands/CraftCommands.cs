@@ -1,7 +1,6 @@
 using Sh.Rooms;
 using Sh.Settings;
 using Sh.Storage;
-using Sh.Utils.Log;
 
 namespace Sh.ServerInteraction.Commands
 {
@@ -31,15 +30,8 @@ namespace Sh.ServerInteraction.Commands
 			CraftRules.Types.CraftElement element = workshop.GetActiveCraftElement();
 			var request = new ExtendedGameRequest<CompleteCraftRequest>(BaseRequest.Types.Type.COMPLETE_CRAFT,
 				CompleteCraftRequest.Cmd, new CompleteCraftRequest(roomId, price));
-			request.SetAnyResponseCompleteDelegate(delegate(BaseResponse response)
+			request.SetAnswerDelegate(CompleteCraftResponse.Cmd, delegate(CompleteCraftResponse completed)
 			{
-				CompleteCraftResponse completed = response.GetExtension(CompleteCraftResponse.Cmd);
-				if (completed == null)
-				{
-					Logger.Warning("CraftCommands: no craft rewards in the response of type " + response.Type);
-					return;
-				}
-
 				// The crafted items go to the storage before the workshop shows them.
 				foreach (Reward reward in completed.RewardsList)
 				{
@@ -53,10 +45,7 @@ namespace Sh.ServerInteraction.Commands
 				{
 					workshop.NotifyCompleteCraft(element, completed.RewardsList);
 				}
-			}, delegate(string error)
-			{
-				Logger.Warning("CraftCommands: " + error);
-			});
+			}, "CraftCommands");
 			ServerConnector.Instance.Send(request);
 		}
 	}
