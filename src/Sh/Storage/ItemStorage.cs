@@ -48,7 +48,7 @@ namespace Sh.Storage
             StoredItem stack = this.FirstOrDefault(stored => IsStackable(stored, item));
             if (stack != null)
             {
-                SetCount(stack, GetCount(stack) + GetCount(item));
+                stack.Count += item.Count;
             }
             else
             {
@@ -73,13 +73,13 @@ namespace Sh.Storage
             if (index.Position < 0 || index.Position >= _items.Count || _items[index.Position] == null)
                 return false;
             StoredItem stack = _items[index.Position];
-            int left = GetCount(stack) - count;
+            int left = stack.Count - count;
             if (left < 0)
                 return false;
             if (left == 0)
                 _items[index.Position] = null;
             else
-                SetCount(stack, left);
+                stack.Count = left;
             OnItemsChanged.Call();
             return true;
         }
@@ -92,25 +92,6 @@ namespace Sh.Storage
             if (equipment != null)
                 return StoredItemFactory.IsStackable(equipment.Entry, ((StoredEquipment) rhs).Entry);
             return lhs.GetItemId() == rhs.GetItemId();
-        }
-
-        private static int GetCount(StoredItem item)
-        {
-            if (item is StoredChest chest) return chest.Count;
-            if (item is StoredCraftPiece piece) return piece.Count;
-            if (item is StoredEquipment equipment) return equipment.Count;
-            if (item is StoredEquipmentView view) return view.Count;
-            if (item is StoredGemstone gemstone) return gemstone.Count;
-            return 1;
-        }
-
-        private static void SetCount(StoredItem item, int count)
-        {
-            if (item is StoredChest chest) chest.Count = count;
-            else if (item is StoredCraftPiece piece) piece.Count = count;
-            else if (item is StoredEquipment equipment) equipment.Count = count;
-            else if (item is StoredEquipmentView view) view.Count = count;
-            else if (item is StoredGemstone gemstone) gemstone.Count = count;
         }
 
         public IEnumerator<StoredItem> GetEnumerator()

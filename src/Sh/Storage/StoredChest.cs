@@ -21,8 +21,6 @@ namespace Sh.Storage
 
         public Chest Chest { get; private set; }
 
-        public int Count { get; set; }
-
         /// <summary>
         /// Set while an open request for this chest is on its way.
         /// </summary>
@@ -36,6 +34,11 @@ namespace Sh.Storage
         public override Rarity GetRarity()
         {
             return _rarity;
+        }
+
+        public override string GetName()
+        {
+            return Localization.Get(Chest.Name);
         }
 
         public Sprite GetSmallIcon()

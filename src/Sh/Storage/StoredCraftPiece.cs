@@ -17,8 +17,6 @@ namespace Sh.Storage
 
         public CraftPiece Description { get; private set; }
 
-        public int Count { get; set; }
-
         public StoredItemIndex Index { get; private set; }
 
         public override int GetItemId()
@@ -31,7 +29,7 @@ namespace Sh.Storage
             return Description.Rarity;
         }
 
-        public string GetName()
+        public override string GetName()
         {
             return Localization.Get(Description.Name);
         }

@@ -16,11 +16,6 @@ namespace Sh.Storage
             Count = count;
         }
 
-        /// <summary>
-        /// How many identical items this stack holds.
-        /// </summary>
-        public int Count { get; set; }
-
         public EquipmentEntry Entry
         {
             get { return _entry; }
@@ -48,7 +43,7 @@ namespace Sh.Storage
         /// <summary>
         /// The localized name of the item's tier.
         /// </summary>
-        public string GetName()
+        public override string GetName()
         {
             return Localization.Get(DataHelper.EquipmentData.GetEquipmentTier(_entry.TierId).Name);
         }

@@ -15,8 +15,6 @@ namespace Sh.Storage
             Count = count;
         }
 
-        public int Count { get; set; }
-
         public EquipmentView GetEquipmentView()
         {
             return _view;
@@ -30,7 +28,7 @@ namespace Sh.Storage
             return DataHelper.EquipmentData.GetEquipmentTier(_view.TierId);
         }
 
-        public string GetName()
+        public override string GetName()
         {
             return Localization.Get(_view.Name);
         }

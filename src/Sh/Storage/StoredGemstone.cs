@@ -16,8 +16,6 @@ namespace Sh.Storage
 
         public GemstoneEntry Entry { get; private set; }
 
-        public int Count { get; set; }
-
         public Gemstone Description
         {
             get { return DataHelper.Gemstones.GetGemstone(Entry.GemstoneId); }
@@ -33,7 +31,7 @@ namespace Sh.Storage
             return DataHelper.Gemstones.GetGemstoneRarity(Entry.GemstoneId);
         }
 
-        public string GetName()
+        public override string GetName()
         {
             return Localization.Get(Description.Name);
         }

@@ -7,8 +7,18 @@ namespace Sh.Storage
     /// </summary>
     public abstract class StoredItem
     {
+        /// <summary>
+        /// How many identical items this stack holds.
+        /// </summary>
+        public int Count { get; set; }
+
         public abstract int GetItemId();
 
         public abstract Rarity GetRarity();
+
+        /// <summary>
+        /// The item's localized name.
+        /// </summary>
+        public abstract string GetName();
     }
 }

@@ -36,7 +36,7 @@ namespace Sh.UnityUI.Dialogs
             foreach (StoredItem item in _storage)
             {
                 Button row = Instantiate(_itemTemplate, _itemsContainer, false);
-                row.GetComponentInChildren<Text>().text = GetName(item);
+                row.GetComponentInChildren<Text>().text = item.GetName() + " x" + item.Count;
                 StoredChest chest = item as StoredChest;
                 if (chest != null)
                 {
@@ -44,16 +44,6 @@ namespace Sh.UnityUI.Dialogs
                         .InitStoredChest(chest, new InventoryItemIndex(chest.GetItemId())));
                 }
             }
-        }
-
-        private static string GetName(StoredItem item)
-        {
-            if (item is StoredChest chest) return Localization.Get(chest.Chest.Name) + " x" + chest.Count;
-            if (item is StoredCraftPiece piece) return piece.GetName() + " x" + piece.Count;
-            if (item is StoredEquipment equipment) return equipment.GetName() + " x" + equipment.Count;
-            if (item is StoredEquipmentView view) return view.GetName() + " x" + view.Count;
-            if (item is StoredGemstone gemstone) return gemstone.GetName() + " x" + gemstone.Count;
-            return string.Empty;
         }
     }
 }
