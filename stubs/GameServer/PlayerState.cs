@@ -276,6 +276,33 @@ namespace ServerStandIn
             Resources[NameOf(type)] = Amount(type) + amount;
         }
 
+        /// <summary>Adds each value to what the player has.</summary>
+        public void Add(IEnumerable<Sh.Settings.Resources.Types.ResourceValue> values)
+        {
+            foreach (Sh.Settings.Resources.Types.ResourceValue value in values)
+            {
+                Add(value.Type, value.Value);
+            }
+        }
+
+        /// <summary>Takes the price when the player has all of it; nothing is taken otherwise.</summary>
+        public bool TrySpend(IList<Sh.Settings.Resources.Types.ResourceValue> price)
+        {
+            if (price.Any(value => Amount(value.Type) < value.Value))
+            {
+                return false;
+            }
+            Add(price.Select(value => new Sh.Settings.Resources.Types.ResourceValue(value.Type, -value.Value)));
+            return true;
+        }
+
+        /// <summary>Gives the resources of the resource rewards among the rewards.</summary>
+        public void Give(IEnumerable<Sh.Settings.Reward> rewards)
+        {
+            Add(rewards.Where(reward => reward.Type == Sh.Settings.Reward.Types.Type.RESOURCES_REWARD)
+                .SelectMany(reward => reward.GetExtension(Sh.Settings.ResourcesReward.Ext).Resources.ValuesList));
+        }
+
         /// <summary>The player's units as the client gets them: id, name and trained stats.</summary>
         public List<UnitEntry> UnitEntries()
         {

@@ -286,21 +286,11 @@ namespace ServerStandIn
         {
             BuyShopGoodRequest data = request.GetExtension(BuyShopGoodRequest.Cmd);
             Sh.Settings.ShopGood good = data == null ? null : Array.Find(SettingsPackage.ShopGoods, shopGood => shopGood.Id == data.ShopGoodId);
-            if (good == null || good.Price == null || good.Price.ValuesList.Any(value => _state.Amount(value.Type) < value.Value))
+            if (good == null || good.Price == null || !_state.TrySpend(good.Price.ValuesList))
             {
                 return false;
             }
-            foreach (Sh.Settings.Resources.Types.ResourceValue value in good.Price.ValuesList)
-            {
-                _state.Add(value.Type, -value.Value);
-            }
-            foreach (Sh.Settings.Reward reward in good.GetExtension(Sh.Settings.RewardListGood.Ext).RewardsList)
-            {
-                foreach (Sh.Settings.Resources.Types.ResourceValue value in reward.GetExtension(Sh.Settings.ResourcesReward.Ext).Resources.ValuesList)
-                {
-                    _state.Add(value.Type, value.Value);
-                }
-            }
+            _state.Give(good.GetExtension(Sh.Settings.RewardListGood.Ext).RewardsList);
             return true;
         }
 
@@ -311,10 +301,7 @@ namespace ServerStandIn
             {
                 return Plain(ResponseType.ERROR, request.Number);
             }
-            foreach (Sh.Settings.Resources.Types.ResourceValue value in SettingsPackage.OfferRewards.SelectMany(reward => reward.GetExtension(Sh.Settings.ResourcesReward.Ext).Resources.ValuesList))
-            {
-                _state.Add(value.Type, value.Value);
-            }
+            _state.Give(SettingsPackage.OfferRewards);
             return Plain(ResponseType.STATUS, request.Number);
         }
 
@@ -388,10 +375,7 @@ namespace ServerStandIn
             // The gift of the donor's throne level, as the settings give it.
             foreach (Sh.Settings.FriendsGifts.Types.GiftByThroneLevel gift in SettingsPackage.Build().FriendsGifts.GiftsList.Where(gift => gift.ThroneLevel == throneLevel))
             {
-                foreach (Sh.Settings.Resources.Types.ResourceValue value in gift.Resources.ValuesList)
-                {
-                    _state.Add(value.Type, value.Value);
-                }
+                _state.Add(gift.Resources.ValuesList);
             }
             return GiftsState(request.Number);
         }
@@ -409,11 +393,7 @@ namespace ServerStandIn
             }
             Sh.Settings.PresentSettings.Types.Present present = SettingsPackage.Build().PresentsSettings.GroupsList.SelectMany(group => group.PresentsList).FirstOrDefault(entry => entry.Id == data.PresentId);
             IList<Sh.Settings.Resources.Types.ResourceValue> price = present != null && present.HasResourcesPrice ? present.ResourcesPrice.ValuesList : new Sh.Settings.Resources.Types.ResourceValue[0];
-            bool sent = data.RecipientId != _state.CharacterId && present != null && price.All(value => _state.Amount(value.Type) >= value.Value);
-            foreach (Sh.Settings.Resources.Types.ResourceValue value in sent ? price : new Sh.Settings.Resources.Types.ResourceValue[0])
-            {
-                _state.Add(value.Type, -value.Value);
-            }
+            bool sent = data.RecipientId != _state.CharacterId && present != null && _state.TrySpend(price);
             return Extended(ResponseType.STATUS, request.Number, SendPresentResultResponse.Cmd, new SendPresentResultResponse(sent, sent ? null : new[] { data.PresentId }));
         }
 
@@ -605,10 +585,7 @@ namespace ServerStandIn
             if (result.Result == Sh.Settings.BattleResultType.WIN && result.InitialState.BattleType == Sh.Settings.BattleType.PVE_BATTLE_TYPE && !_state.PassedPoints.Contains(pointId))
             {
                 rewards.AddRange(SettingsPackage.PointRewards(pointId));
-                foreach (Sh.Settings.Resources.Types.ResourceValue value in rewards.SelectMany(reward => reward.GetExtension(Sh.Settings.ResourcesReward.Ext).Resources.ValuesList))
-                {
-                    _state.Add(value.Type, value.Value);
-                }
+                _state.Give(rewards);
                 _state.PassedPoints.Add(pointId);
             }
             BaseResponse rateMe = Plain(ResponseType.RATE_ME_STATE, 0);
@@ -764,10 +741,7 @@ namespace ServerStandIn
             }
             Sh.Settings.Chest chest = settings.ChestsList.First(c => c.Id == chestId);
             List<Sh.Settings.Reward> rewards = settings.RewardPacksList.First(p => p.Id == chest.RewardPackId).RewardPack.ElementsList.Select(e => e.Reward).ToList();
-            foreach (Sh.Settings.Resources.Types.ResourceValue value in rewards.Where(r => r.Type == Sh.Settings.Reward.Types.Type.RESOURCES_REWARD).SelectMany(r => r.GetExtension(Sh.Settings.ResourcesReward.Ext).Resources.ValuesList))
-            {
-                _state.Add(value.Type, value.Value);
-            }
+            _state.Give(rewards);
             return Extended(ResponseType.STATUS, request.Number, OpenChestResponse.Cmd, new OpenChestResponse(chestId, rewards));
         }
 
