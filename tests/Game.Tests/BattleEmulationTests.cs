@@ -12,6 +12,7 @@ using AbilityType = Sh.Settings.Ability.Types.Type;
 using BattleObject = Sh.ServerInteraction.BattleObject;
 using Side = Sh.ServerInteraction.BattleObject.Types.Side;
 using BattleType = Sh.Settings.BattleType;
+using static Game.Tests.GameViews;
 
 namespace Game.Tests
 {
@@ -283,11 +284,6 @@ namespace Game.Tests
             unit.SetPos(new Vector2d(x, 0));
             battle.AddObject(unit);
             return unit;
-        }
-
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(owner);
         }
 
         /// <summary>What the battle view would play: deaths and the results of abilities.</summary>

@@ -18,6 +18,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
+using static Game.Tests.GameViews;
 
 namespace Game.Tests
 {
@@ -44,11 +45,6 @@ namespace Game.Tests
             Main.Instance.GuiManager.CloseActiveDialogs();
             Main.Instance.ScreenManager.GetScreen<BattleMapScreen>().HandleBack();
             EngineLoop.RunFrame(0.02f);
-        }
-
-        private static string[] Texts(Component root)
-        {
-            return root.GetComponentsInChildren<Text>(true).Select(text => text.text).Where(text => text.Length > 0).ToArray();
         }
 
         [Fact]

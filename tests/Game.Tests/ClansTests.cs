@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using Scripts.UnityUI.Dialogs.Clans;
 using Sh;
 using Sh.Chat;
@@ -22,6 +21,7 @@ using UnityEngine.UI;
 using Xunit;
 using ClanMember = Sh.Clans.ClanMember;
 using ClanMemberRole = Welrevel.ServerInteraction.ClanMemberRole;
+using static Game.Tests.GameViews;
 
 namespace Game.Tests
 {
@@ -34,21 +34,6 @@ namespace Game.Tests
         public ClansTests(RunningGame game)
         {
             _game = game;
-        }
-
-        private static FieldInfo FieldOf(object owner, string name)
-        {
-            System.Type type = owner.GetType();
-            while (type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance) == null)
-            {
-                type = type.BaseType;
-            }
-            return type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
-        }
-
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)FieldOf(owner, name).GetValue(owner);
         }
 
         private static T Prefab<T>() where T : Component

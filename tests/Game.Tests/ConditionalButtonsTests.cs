@@ -9,6 +9,7 @@ using Sh.UnityUI.GuiSystem;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
+using static Game.Tests.GameViews;
 
 namespace Game.Tests
 {
@@ -29,13 +30,6 @@ namespace Game.Tests
             return button.HasValue ? button.Value.button : null;
         }
 
-        private static T Top<T>() where T : BaseDialog
-        {
-            T dialog = null;
-            Main.Instance.GuiManager.TryPerformActionOnActiveDialog<T>(shown => dialog = shown);
-            return dialog;
-        }
-
         /// <summary>The player leaves the game and comes back to it, which reloads it.</summary>
         private void ReturnToTheGame()
         {
@@ -52,7 +46,7 @@ namespace Game.Tests
             _game.Server.State.StoreVersion = "999.0";
             ReturnToTheGame();
             _game.Tap(MainButton(ButtonType.UpdateGameAvailable).gameObject);
-            UpdateGameDialog dialog = Top<UpdateGameDialog>();
+            UpdateGameDialog dialog = Shown<UpdateGameDialog>();
             Environment.SetEnvironmentVariable(DeviceUtils.StoreUrlVariable, "https://store.example/game");
             _game.Tap(dialog.transform.Find("UpdateButton").gameObject);
             Environment.SetEnvironmentVariable(DeviceUtils.StoreUrlVariable, null);
@@ -70,13 +64,13 @@ namespace Game.Tests
         {
             _game.Deliver(() => _game.Server.State.PlannedStop = GameTime.ServerTime + 3600);
             Assert.InRange(ServerPlannedStopCommand.GetPlannedStopServerLeftSeconds(), 3500, 3600);
-            ServerPlannedStopDialog told = Top<ServerPlannedStopDialog>();
+            ServerPlannedStopDialog told = Shown<ServerPlannedStopDialog>();
             _game.Tap(told.transform.Find("CloseButton").gameObject);
             Assert.False(Main.Instance.GuiManager.HasDialog<ServerPlannedStopDialog>());
 
             _game.Tap(MainButton(ButtonType.StopServer).gameObject);
             EngineLoop.RunFrame(0.02f);
-            Text description = Top<ServerPlannedStopDialog>().transform.Find("descriptionLabel").GetComponent<Text>();
+            Text description = Shown<ServerPlannedStopDialog>().transform.Find("descriptionLabel").GetComponent<Text>();
             Assert.Equal(ServerPlannedStopCommand.GetStopDescription(), description.text);
             Assert.StartsWith("LID.Planned.Server.Stop.Description", description.text);
             Main.Instance.GuiManager.CloseActiveDialogs();

@@ -8,6 +8,7 @@ using Sh.UnityUI;
 using Sh.UnityUI.Portal;
 using UnityEngine;
 using Xunit;
+using static Game.Tests.GameViews;
 
 namespace Game.Tests
 {
@@ -305,11 +306,6 @@ namespace Game.Tests
             Main.Instance.GuiManager.CloseActiveDialogs();
             Main.Instance.ScreenManager.GetScreen<Sh.UnityUI.Screens.BattleMapScreen>().HandleBack();
             EngineLoop.RunFrame(0.02f);
-        }
-
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(owner);
         }
 
         /// <summary>A tap on the festival's object on the location that opens its shop of the type.</summary>

@@ -12,6 +12,7 @@ using UnityEngine.UI;
 using Xunit;
 using RequestType = Sh.ServerInteraction.BaseRequest.Types.Type;
 using ResourceType = Sh.Settings.ResourceType;
+using static Game.Tests.GameViews;
 
 namespace Game.Tests
 {
@@ -29,11 +30,6 @@ namespace Game.Tests
         private static GameObject Child(Component root, string name)
         {
             return root.GetComponentsInChildren<Transform>(true).First(child => child.name == name).gameObject;
-        }
-
-        private static string[] Texts(Component row)
-        {
-            return row.GetComponentsInChildren<Text>(true).Select(text => text.text).Where(text => text != string.Empty).ToArray();
         }
 
         private static int Gold

@@ -14,6 +14,7 @@ using Xunit;
 using RequestType = Sh.ServerInteraction.BaseRequest.Types.Type;
 using ResourceType = Sh.Settings.ResourceType;
 using Visibility = Sh.ServerInteraction.ReceievedPresentEntry.Types.VisibilityState;
+using static Game.Tests.GameViews;
 
 namespace Game.Tests
 {
@@ -47,15 +48,6 @@ namespace Game.Tests
         private static Transform Child(Component gui, string name)
         {
             return gui.GetComponentsInChildren<Transform>(true).First(child => child.name == name);
-        }
-
-        private static T Field<T>(object owner, string name)
-        {
-            for (System.Type type = owner.GetType(); ; type = type.BaseType)
-            {
-                var field = type.GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-                if (field != null) return (T)field.GetValue(owner);
-            }
         }
 
         private static IPresentData Received(int entryId, int presentId, int notificationId)

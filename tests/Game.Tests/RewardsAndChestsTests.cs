@@ -25,6 +25,7 @@ using ResourceType = Sh.Settings.ResourceType;
 using Rarity = Sh.Settings.Rarity;
 using IntRange = Sh.Settings.IntRange;
 using Resources = UnityEngine.Resources;
+using static Game.Tests.GameViews;
 
 namespace Game.Tests
 {
@@ -59,21 +60,9 @@ namespace Game.Tests
             return reward;
         }
 
-        private static T Shown<T>() where T : BaseDialog
-        {
-            T shown = null;
-            Main.Instance.GuiManager.TryPerformActionOnActiveDialog<T>(dialog => shown = dialog);
-            return shown;
-        }
-
         private static int Views(Component root, params string[] holders)
         {
             return root.GetComponentsInChildren<RectTransform>(true).Where(t => holders.Contains(t.name)).Sum(t => t.childCount);
-        }
-
-        private static string[] Texts(Component root)
-        {
-            return root.GetComponentsInChildren<Text>(true).Select(text => text.text).ToArray();
         }
 
         /// <summary>Each type's helper names the reward, opens its dialog, and lists its chest entries, equal ones merged.</summary>

@@ -18,6 +18,7 @@ using RequestType = Sh.ServerInteraction.BaseRequest.Types.Type;
 using RoomType = Sh.Settings.Room.Types.Type;
 using FeatureType = Sh.Settings.LocationFeature.Types.FeatureType;
 using BattleResult = Sh.ServerInteraction.BattleResult;
+using static Game.Tests.GameViews;
 
 namespace Game.Tests
 {
@@ -37,18 +38,6 @@ namespace Game.Tests
         private static RoomBase Room(RoomType type)
         {
             return Sh.Game.Instance.Location.Rooms.GetRoomByType(type);
-        }
-
-        private static T Shown<T>() where T : BaseDialog
-        {
-            T shown = null;
-            Main.Instance.GuiManager.TryPerformActionOnActiveDialog<T>(dialog => shown = dialog);
-            return shown;
-        }
-
-        private static string[] Texts(Component root)
-        {
-            return root.GetComponentsInChildren<Text>(true).Select(text => text.text).ToArray();
         }
 
         private WorkshopRoomStateHolder RunningWorkshop()

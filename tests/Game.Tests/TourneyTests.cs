@@ -13,6 +13,7 @@ using UnityEngine.UI;
 using Xunit;
 using RequestType = Sh.ServerInteraction.BaseRequest.Types.Type;
 using ResourceType = Sh.Settings.ResourceType;
+using static Game.Tests.GameViews;
 
 namespace Game.Tests
 {
@@ -136,13 +137,6 @@ namespace Game.Tests
         {
             _game.Deliver(() => _game.Tap(Child(root, name)));
             EngineLoop.RunFrame(0.02f);
-        }
-
-        private static T Shown<T>() where T : BaseDialog
-        {
-            T dialog = null;
-            Main.Instance.GuiManager.TryPerformActionOnActiveDialog<T>(shown => dialog = shown);
-            return dialog;
         }
 
         /// <summary>The active object of that name under root, or null.</summary>
