@@ -261,10 +261,7 @@ namespace UnityEngine
             {
                 Fill(component, go, 0, new List<Type>());
                 AddLabel(go, component, 0, new List<Type>());
-                if (PrefabView.Exists(go.name))
-                {
-                    PrefabView.Apply(go, go.name);
-                }
+                PrefabView.Apply(go, go.name);
             }
             return component;
         }

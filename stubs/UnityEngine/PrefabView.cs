@@ -29,13 +29,13 @@ namespace UnityEngine
             return Path.Combine(AppContext.BaseDirectory, "Resources", "Views", name + ".json");
         }
 
-        internal static bool Exists(string name)
-        {
-            return File.Exists(FileOf(name));
-        }
-
+        /// <summary>Applies the prefab's view, if it has one.</summary>
         internal static void Apply(GameObject root, string name)
         {
+            if (!File.Exists(FileOf(name)))
+            {
+                return;
+            }
             using (JsonDocument document = JsonDocument.Parse(File.ReadAllText(FileOf(name))))
             {
                 foreach (JsonProperty entry in document.RootElement.EnumerateObject())

@@ -87,10 +87,7 @@ namespace UnityEngine
                 go = BlankAssets.CreatePrefab(FileName(path));
                 go.m_Placeholder = true;
                 s_Prefabs[path] = go;
-                if (PrefabView.Exists(go.name))
-                {
-                    PrefabView.Apply(go, go.name);
-                }
+                PrefabView.Apply(go, go.name);
             }
             return go;
         }
