@@ -561,12 +561,14 @@ namespace ServerStandIn
             return Fighter(pointId * 10, BattleObject.Types.Side.DEFENDER, pointId * 10, SettingsPackage.MobFighters[pointId * 10]);
         }
 
-        /// <summary>A fighter of the battle: its health and speed with the given stats, and the settings' default attack with its damage.</summary>
+        /// <summary>A fighter of the battle: its health, speed, fighter level and armor with the given stats, and the settings' default attack with its damage.</summary>
         private static BattleObject Fighter(int id, BattleObject.Types.Side side, int unitId, int[] fighter, IEnumerable<Sh.Settings.UnitStatValue> stats = null)
         {
             Sh.Settings.AbilityEntry attack = new Sh.Settings.AbilityEntry(1);
             attack.SetExtension(Sh.Settings.DefaultAttackAbilityEntry.Ext, new Sh.Settings.DefaultAttackAbilityEntry(new[] { new Sh.Settings.VariableDamage(Sh.Settings.DamageType.PHYSICAL, new Sh.Settings.IntRange(fighter[1], fighter[1])) }));
-            List<Sh.Settings.UnitStatValue> all = new List<Sh.Settings.UnitStatValue> { new Sh.Settings.UnitStatValue(Sh.Settings.UnitStat.HEALTH, fighter[0]), new Sh.Settings.UnitStatValue(Sh.Settings.UnitStat.SPEED, 2) };
+            List<Sh.Settings.UnitStatValue> all = new List<Sh.Settings.UnitStatValue> { new Sh.Settings.UnitStatValue(Sh.Settings.UnitStat.HEALTH, fighter[0]), new Sh.Settings.UnitStatValue(Sh.Settings.UnitStat.SPEED, 2),
+                new Sh.Settings.UnitStatValue(Sh.Settings.UnitStat.FIGHTER, fighter[2]) };
+            all.AddRange(SettingsPackage.Armors(fighter[3]));
             all.AddRange(stats ?? new Sh.Settings.UnitStatValue[0]);
             return new BattleObject(id, side, new UnitEntry(all, id: unitId), abilities: new[] { new BattleObject.Types.ObjectAbility(1, null, attack) });
         }

@@ -66,11 +66,18 @@ namespace ServerStandIn
         public const int CaptchaQuestionId = 1;
         public static readonly Reward[] OfferRewards = { Gold(100) };
 
-        /// <summary>The fighters of the battles, as health and the damage of their default attack: a player's unit (its trained stats added),
-        /// an opponent's unit on a PvP point and each PvE point's mob, by mob id (the point's id times 10); the first point's mob is beaten, the second's wins.</summary>
-        public static readonly int[] UnitFighter = { 100, 20 };
-        public static readonly int[] OpponentFighter = { 60, 5 };
-        public static readonly Dictionary<int, int[]> MobFighters = new Dictionary<int, int[]> { { 10, new[] { 60, 5 } }, { 20, new[] { 2000, 80 } }, { 30, new[] { 60, 5 } } };
+        /// <summary>The fighters of the battles, as health, the damage of their default attack, fighter level (its anti-armor and power in the hidden stats)
+        /// and armor (physical and magical alike): a player's unit (its trained stats added), an opponent's unit on a PvP point and each PvE point's mob,
+        /// by mob id (the point's id times 10); the first point's mob is beaten, the second's wins.</summary>
+        public static readonly int[] UnitFighter = { 100, 20, 1, 10 };
+        public static readonly int[] OpponentFighter = { 60, 5, 1, 10 };
+        public static readonly Dictionary<int, int[]> MobFighters = new Dictionary<int, int[]> { { 10, new[] { 60, 5, 1, 10 } }, { 20, new[] { 2000, 80, 10, 20 } }, { 30, new[] { 60, 5, 1, 10 } } };
+
+        /// <summary>Physical and magical armor of one value, as a fighter's stats or a fighter level's anti-stats.</summary>
+        public static UnitStatValue[] Armors(int value)
+        {
+            return new[] { new UnitStatValue(UnitStat.PHYSICAL_ARMOR, value), new UnitStatValue(UnitStat.MAGICAL_ARMOR, value) };
+        }
 
         /// <summary>What winning a PvE point gives: ten gold for each of its id.</summary>
         public static Reward[] PointRewards(int pointId)
@@ -92,7 +99,8 @@ namespace ServerStandIn
                 travelMap: new[] { new TravelZone(1, TravelZone.Types.ZoneType.DEFAULT, "LID.Zones.First", null, new[] { Point(1, PointType.PVE, 0), Point(2, PointType.PVE, 10), Point(3, PointType.FESTIVAL, 15), Point(101, PointType.PVP, 20) }) },
                 equipments: new[] { new Equipment(1, Equipment.Types.EquipmentType.WEAPON_EQUIPMENT, "sword", Sh.Settings.Rarity.COMMON) },
                 defaultEquipments: new[] { new Equipment(2, Equipment.Types.EquipmentType.ARMOR_EQUIPMENT, "sword", Sh.Settings.Rarity.COMMON) },
-                hiddenStatsSettings: new HiddenStatsSettings(UnitStat.FIGHTER, new[] { new HiddenStatsSettings.Types.HiddenStatValues(10, power: 25) }),
+                hiddenStatsSettings: new HiddenStatsSettings(UnitStat.FIGHTER, new[] { new HiddenStatsSettings.Types.HiddenStatValues(1, antiStats: Armors(10), power: 5),
+                    new HiddenStatsSettings.Types.HiddenStatValues(10, antiStats: Armors(20), power: 25) }),
                 equipmentTiers: new[] { new EquipmentTier(1, "sword", WeaponRole.UNKNOWN_ROLE, "LID.Tiers.Sword"), new EquipmentTier(2, "blade", WeaponRole.UNKNOWN_ROLE, "LID.Tiers.Blade", WeaponSubRole.SWORD) },
                 spells: new[] { new Spell(1, 2, icon: "fireball") }, portalSpells: new[] { new PortalSpell(1, 2, "portal_fire") },
                 happiness: new Happiness(new[] { new Happiness.Types.ScaleGrade(new[] { new Happiness.Types.ScaleGrade.Types.DefaultEquipment(2, 1) }), new Happiness.Types.ScaleGrade() }),

@@ -179,11 +179,11 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// Go on the second point's travel info pays its food and fights its battle, which the mob's stats win: the end screen offers the recovery
-        /// (refused without a video), its replay plays the same battle again without finishing it anew, and its home button brings back the location.
+        /// Go on the second point's travel info pays its food and fights its battle, which the mob's stats win: the end screen offers no recovery
+        /// (no video is preloaded), its replay plays the same battle again without finishing it anew, and its home button brings back the location.
         /// </summary>
         [Fact]
-        public void GoOnAPointItsUnitsLoseFightsItsBattleToTheEndScreenWithTheRecoveryOfferTheReplayAndHome()
+        public void GoOnAPointItsUnitsLoseFightsItsBattleToTheEndScreenWithoutTheRecoveryOfferTheReplayAndHome()
         {
             OpenGlobalMap();
             Main.Instance.TravelMap.ShowZoneMapPoint(1, 2);
@@ -194,13 +194,7 @@ namespace Game.Tests
             Assert.Equal(food - Sh.DataHelper.GetTravelPointById(2).FoodPrice, _game.Server.State.Amount(Sh.Settings.ResourceType.FOOD));
             Assert.Equal(Sh.Settings.BattleResultType.DEFEAT, _game.Requests.Last().GetExtension(BattleResult.Cmd).Result);
             Assert.Contains("LID.Window.BattleEnd.Defeat", Texts(screen));
-
-            bool failed = false;
-            ((LossRecoveryController)Main.Instance.Session.LossRecovery).OnPerformFailed += () => failed = true;
-            BattleEndLossRecoveryContent offer = screen.GetComponentInChildren<BattleEndLossRecoveryContent>();
-            _game.Tap(offer.transform.Find("recoverButton").gameObject);
-            Assert.True(failed);
-            Assert.False(offer.gameObject.activeSelf);
+            Assert.Null(screen.GetComponentInChildren<BattleEndLossRecoveryContent>());
 
             int finished = _game.Requests.Count(request => request.Type == BaseRequest.Types.Type.FINISH_BATTLE);
             _game.Tap(screen.transform.Find("buttonsContainer/replayButton").gameObject);

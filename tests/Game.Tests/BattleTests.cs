@@ -1,9 +1,12 @@
+using System.Collections.Generic;
 using System.Linq;
+using BattleEmulation;
 using Sh;
 using Sh.Settings;
 using Sh.UnityUI.Dialogs;
 using Sh.UnityUI.Screens;
 using Xunit;
+using static Game.Tests.GameViews;
 
 namespace Game.Tests
 {
@@ -44,6 +47,49 @@ namespace Game.Tests
             _game.RunUntil(() => Sh.Game.Instance != null && Sh.Game.Instance.Location.GetState() is Sh.LocationState.MainStateDefault && Main.Instance.TravelMap.PvE.IsTravelPointPassed(1), "the location with the point passed");
             Assert.Equal(gold + 10, _game.Server.State.Amount(ResourceType.GOLD));
             Assert.Equal(gold + 10, Sh.Game.Instance.Location.OurResources.Current[ResourceType.GOLD]);
+        }
+
+        /// <summary>
+        /// The second point's travel info shows its mob's power from the settings, and its battle is lost before the time-out: the mob's 80 passes
+        /// the units' armor whole (its anti-armor is higher), the units' 20 is halved by its armor, twice their anti-armor.
+        /// </summary>
+        [Fact]
+        public void APointShowsItsMobsPowerAndItsBattlesHitsFollowTheDamageAndTheArmor()
+        {
+            _game.Tap(Sh.Game.Instance.GetMainScreen().GetContextButton(Sh.UnityUI.ButtonType.ToBattle).Value.button.gameObject);
+            Main.Instance.TravelMap.ShowZoneMapPoint(1, 2);
+            Assert.Contains("25", Texts(Shown<TravelInfoDialog>()));
+            _game.Tap(Shown<TravelInfoDialog>().transform.Find("GoButton").gameObject);
+            Sh.Battle.BattleScene scene = null;
+            _game.RunUntil(() => (scene = UnityEngine.Object.FindObjectOfType<Sh.Battle.BattleScene>()) != null, "the battle");
+            List<BattleUnit> units = Field<List<BattleUnit>>(scene, "_units");
+            _game.RunUntil(() => units.Any(unit => unit.GetCurStat(UnitStat.HEALTH) < 100), "a hit");
+            Assert.Contains(20.0, units.Select(unit => unit.GetCurStat(UnitStat.HEALTH)));
+            _game.RunUntil(() => units.Last().GetCurStat(UnitStat.HEALTH) < 2000, "a hit");
+            Assert.Equal(1990, units.Last().GetCurStat(UnitStat.HEALTH));
+            BattleEndScreen screen = EndScreen();
+            Assert.True(Field<double>(scene, "_time") < Field<float>(scene, "_timeout"));
+            Assert.Contains("LID.Window.BattleEnd.Defeat", Texts(screen));
+            _game.Tap(screen.transform.Find("buttonsContainer/homeButton").gameObject);
+            _game.RunUntil(() => UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == "Location" && Sh.Game.Instance != null && Sh.Game.Instance.Location.GetState() is Sh.LocationState.MainStateDefault, "the location");
+        }
+
+        /// <summary>The end screen's back button leaves the battle for the location, as its home button does.</summary>
+        [Fact]
+        public void TheEndScreensBackButtonLeavesTheBattle()
+        {
+            _game.Tap(Sh.Game.Instance.GetMainScreen().GetContextButton(Sh.UnityUI.ButtonType.ToBattle).Value.button.gameObject);
+            Main.Instance.TravelMap.ShowZoneMapPoint(1, 2);
+            _game.Tap(Shown<TravelInfoDialog>().transform.Find("GoButton").gameObject);
+            _game.Tap(EndScreen().transform.Find("backButton").gameObject);
+            _game.RunUntil(() => UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == "Location" && Sh.Game.Instance != null && Sh.Game.Instance.Location.GetState() is Sh.LocationState.MainStateDefault, "the location");
+        }
+
+        private BattleEndScreen EndScreen()
+        {
+            BattleEndScreen screen = null;
+            _game.RunUntil(() => (screen = Main.Instance.ScreenManager.GetScreen<BattleEndScreen>()) != null && screen.transform.Find("buttonsContainer").gameObject.activeSelf, "the battle's end screen");
+            return screen;
         }
     }
 }

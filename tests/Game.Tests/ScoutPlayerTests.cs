@@ -45,6 +45,24 @@ namespace Game.Tests
             _game.RunUntil(() => Sh.Game.IsOurNormalLocation() && Sh.Game.Instance.Location.GetState() is MainStateDefault, "the player's location");
         }
 
+        /// <summary>The scout screen's attack without the point's food is refused with the message the travel info gives, and the screen stays.</summary>
+        [Fact]
+        public void AttackWithoutEnoughFoodIsRefusedAndTheScoutScreenStays()
+        {
+            ScoutScreen screen = Scout();
+            int food = Sh.Game.Instance.Location.OurResources.Current[Sh.Settings.ResourceType.FOOD];
+            Sh.Game.Instance.Location.OurResources.DeltaResources(new ResourcesCollection(Sh.Settings.ResourceType.FOOD, 3 - food));
+            int goes = _game.Requests.Count(request => request.Type == BaseRequest.Types.Type.GO_TO_TRAVEL_POINT);
+            _game.Tap(screen.transform.Find("VisitAttack").gameObject);
+
+            Assert.Contains("LID.Errors.NotEnoughResources", GameViews.Texts((UnityEngine.Component)Main.Instance.GuiManager));
+            _game.Deliver(() => { });
+            Assert.Same(screen, Main.Instance.ScreenManager.GetScreen<ScoutScreen>());
+            Assert.Equal(goes, _game.Requests.Count(request => request.Type == BaseRequest.Types.Type.GO_TO_TRAVEL_POINT));
+            _game.Tap(screen.transform.Find("VisitGoHome").gameObject);
+            _game.RunUntil(() => Sh.Game.IsOurNormalLocation() && Sh.Game.Instance.Location.GetState() is MainStateDefault, "the player's location");
+        }
+
         private ScoutScreen Scout()
         {
             _game.Tap(Sh.Game.Instance.GetMainScreen().GetContextButton(ButtonType.ToBattle).Value.button.gameObject);

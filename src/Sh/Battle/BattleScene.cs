@@ -120,7 +120,7 @@ namespace Sh.Battle
         }
 
         /// <summary>
-        /// A lost battle played live offers the recovery of its losses.
+        /// A lost battle played live offers the recovery of its losses, when the loss recovery is available.
         /// </summary>
         private void ShowEndScreen()
         {
@@ -130,7 +130,10 @@ namespace Sh.Battle
             {
                 var lossRecovery = (LossRecoveryController)Main.Instance.Session.LossRecovery;
                 lossRecovery.BattleShowed(_data);
-                screen.ShowLossRecoveryContent(new BattleEndLossRecoveryPresenter(lossRecovery, _data, _data.BattleResult));
+                if (lossRecovery.IsAvailable(_data, _data.BattleResult, true))
+                {
+                    screen.ShowLossRecoveryContent(new BattleEndLossRecoveryPresenter(lossRecovery, _data, _data.BattleResult));
+                }
             }
         }
 

@@ -42,7 +42,7 @@ namespace Sh.Location
         /// <summary>
         /// The resources of the player playing; LocationOwnerResources are those of the location's owner.
         /// </summary>
-        public LocationResources OurResources { get; private set; }
+        public LocationResources OurResources { get; protected set; }
 
         public LocationResources LocationOwnerResources { get; private set; }
 

@@ -20,6 +20,8 @@ namespace Sh.ServerInteraction
 
 		private int _pointId;
 
+		private LocationResources _ourResources;
+
 		public LoadLocationHandler(Func<BaseResponse, int> getTime, Action<BaseResponse, ILocationFactory, LocationData, CustomizeCastleManager> afterSceneLoaded)
 		{
 			this._getTime = getTime;
@@ -32,6 +34,7 @@ namespace Sh.ServerInteraction
 			this._aborted = false;
 			ScoutPlayerResponse scout = response.GetExtension(ScoutPlayerResponse.Cmd);
 			this._pointId = scout != null ? scout.PointId : 0;
+			this._ourResources = Game.Instance.Location.OurResources;
 			GameTime.SetServerTime(this._getTime(response));
 			Main.Instance.StartCoroutine(Load(response));
 		}
@@ -54,7 +57,7 @@ namespace Sh.ServerInteraction
 
 		public LocationController CreateLocation()
 		{
-			return new ScoutedLocation(this._pointId);
+			return new ScoutedLocation(this._pointId, this._ourResources);
 		}
 
 		public bool IsHandlingComplete()

@@ -1,4 +1,5 @@
 using Sh.Battle.LoadingTasks;
+using Sh.Checkers;
 using Sh.Settings;
 using Sh.UnityUI.GuiSystem;
 using UnityEngine;
@@ -22,13 +23,18 @@ namespace Sh.UnityUI.Screens
         }
 
         /// <summary>
-        /// Goes to the battle of the scouted PvP point, for the point's food price.
+        /// Goes to the battle of the scouted PvP point, for the point's food price; without the food it is refused, as the travel info does.
         /// </summary>
         public void OnAttackClicked()
         {
-            SetWaitingForResponse(true);
             TravelPoint point = DataHelper.GetTravelPointById(((ScoutedLocation)Game.Instance.Location).PvpPoint.PointId);
-            Main.Instance.SceneController.StartGoToBattle(LoadingTasksFactory.CreateGoToTravelPointTask(point.Id, new ResourcesCollection(ResourceType.FOOD, point.FoodPrice)));
+            ResourcesCollection price = new ResourcesCollection(ResourceType.FOOD, point.FoodPrice);
+            if (!ComplexChecker.CheckAndShowDialog(CheckerCaseFactory.CreateForHasEnoughResources(price, null), OnAttackClicked))
+            {
+                return;
+            }
+            SetWaitingForResponse(true);
+            Main.Instance.SceneController.StartGoToBattle(LoadingTasksFactory.CreateGoToTravelPointTask(point.Id, price));
         }
 
         public void OnGoHomeClicked()
