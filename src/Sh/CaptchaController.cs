@@ -24,7 +24,8 @@ namespace Sh
 		}
 
 		/// <summary>
-		/// Keeps the server's captcha state; the main screen's buttons follow it while a game runs.
+		/// Keeps the server's captcha state; the main screen's buttons (and the captcha's tooltip) follow it
+		/// while a game runs.
 		/// </summary>
 		public void Process(CaptchaStateResponse state)
 		{
@@ -33,6 +34,11 @@ namespace Sh
 			if (Game.Instance != null && Main.Instance.ScreenManager.HasScreen<Sh.UnityUI.MainScreen>())
 			{
 				Game.Instance.GetMainScreen().TryRefreshMainButtons();
+				if (!state.Required)
+				{
+					// The captcha button is gone, and its tooltip with it.
+					Main.Instance.GuiManager.HideTooltips(Game.Instance.GetMainScreen());
+				}
 			}
 		}
 

@@ -76,6 +76,8 @@ namespace Sh
 		
 		public void OnPointerDown(BaseEventData eventData)
 		{
+			// A touch of the location is a click outside every tooltip.
+			Main.Instance.GuiManager.OnClickAnywhere();
 			PointerEventData pointerData = eventData as PointerEventData;		
 			OnStartPress(pointerData);
 		}

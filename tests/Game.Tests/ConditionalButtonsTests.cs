@@ -91,5 +91,43 @@ namespace Game.Tests
             _game.Deliver(() => _game.Server.State.CaptchaQuestion = 0);
             Assert.Null(MainButton(ButtonType.Captcha));
         }
-    }
+    
+        [Fact]
+        public void TheCaptchaTooltipGoesOnATapOfTheLocationOnTheBackKeyAndAtTheCaptchasEnd()
+        {
+            Func<bool> shown = () => UnityEngine.Object.FindObjectsOfType<CaptchaTooltip>().Any(tooltip => tooltip.gameObject.activeInHierarchy);
+            _game.Deliver(() => _game.Server.State.CaptchaQuestion = SettingsPackage.CaptchaQuestionId);
+            _game.Tap(MainButton(ButtonType.Captcha).gameObject);
+            _game.TapScreen(new Vector2(3f, 3f));
+            Assert.False(shown());
+
+            _game.Tap(MainButton(ButtonType.Captcha).gameObject);
+            EngineLoop.PressKey(KeyCode.Escape);
+            EngineLoop.RunFrames(2, 0.02f);
+            Assert.False(shown());
+
+            _game.Tap(MainButton(ButtonType.Captcha).gameObject);
+            Assert.True(shown());
+            _game.Deliver(() => _game.Server.State.CaptchaQuestion = 0);
+            Assert.False(shown());
+        }
+
+        /// <summary>The event's answer comes after the main screen's buttons are built; one coming during a reload is left to the reload's own.</summary>
+        [Fact]
+        public void TheSeasonEventButtonShowsWhenTheEventsAnswerComes()
+        {
+            _game.Server.State.SeasonEvent = SettingsPackage.SeasonEventName;
+            ReturnToTheGame();
+            Sh.Game before = Sh.Game.Instance;
+            _game.Deliver(() => Main.Instance.SceneController.Reload(SceneController.ReloadReason.FromUserInactivity));
+            _game.Deliver(() => _game.RunUntil(() => Sh.Game.Instance != null && !ReferenceEquals(Sh.Game.Instance, before) && Sh.Game.Instance.Location.GetState() is MainStateDefault, "the reload"));
+            _game.Tap(MainButton(ButtonType.SeasonEvent).gameObject);
+            Assert.NotNull(Shown<Sh.UnityUI.Dialogs.SeasonEvent.SeasonEventDialog>());
+            Main.Instance.GuiManager.CloseActiveDialogs();
+
+            _game.Server.State.SeasonEvent = null;
+            _game.Deliver(SeasonEventsCommand.SendGetActiveSeasonEventState);
+            Assert.Null(MainButton(ButtonType.SeasonEvent));
+        }
+}
 }

@@ -11,15 +11,21 @@ public static class SeasonEventsCommand
 	}
 
 	/// <summary>
-	/// A reply without a state leaves the season events manager untouched rather than clearing it.
+	/// A reply without a state leaves the season events manager untouched rather than clearing it, and so
+	/// does one that comes while no location is loaded (during a reload, whose own load asks again).
 	/// </summary>
 	public static void Process(BaseResponse response)
 	{
 		ActiveSeasonEventResponse newResponse = response.GetExtension(ActiveSeasonEventResponse.Cmd);
 		if (newResponse != null &&
-		    newResponse.State != null)
+		    newResponse.State != null && Game.Instance != null)
 		{
 			Game.Instance.Location.SeasonEventsManager.Init(newResponse.State);
+			// The main screen's buttons follow the event's state.
+			if (Main.Instance.ScreenManager.HasScreen<Sh.UnityUI.MainScreen>())
+			{
+				Game.Instance.GetMainScreen().TryRefreshMainButtons();
+			}
 		}
 	}
 }

@@ -48,7 +48,8 @@ namespace Sh.UnityUI.GuiSystem
         }
 
         /// <summary>
-        /// The device's back key goes to the topmost dialog, or to the current screen when none is shown.
+        /// The device's back key hides the tooltips that go away on click and goes to the topmost
+        /// dialog, or to the current screen when none is shown.
         /// </summary>
         private void Update()
         {
@@ -56,6 +57,7 @@ namespace Sh.UnityUI.GuiSystem
             {
                 return;
             }
+            OnClickAnywhere();
             GuiBase gui = _dialogs.Count > 0 ? _dialogs[_dialogs.Count - 1] : (GuiBase)_screenManager.CurrentScreen;
             if (gui != null)
             {

@@ -9,5 +9,7 @@ namespace Sh.UnityUI.GuiSystem
         T ShowTooltipWithOverridenBehaviour<T>(GuiBase owner, Vector3 position, BaseTooltip.HideBehavior behavior) where T : BaseTooltip;
 
         void HideTooltips(GuiBase owner);
+
+        void OnClickAnywhere();
     }
 }
