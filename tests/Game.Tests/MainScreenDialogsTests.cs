@@ -186,5 +186,28 @@ namespace Game.Tests
             Assert.Equal((gold - paid, gold - paid), (Gold, _game.Server.State.Resources[PlayerState.Gold]));
             Main.Instance.GuiManager.CloseActiveDialogs();
         }
-    }
+    
+        [Fact]
+        public void TheNewsButtonWithoutNewsShowsNoCollect()
+        {
+            var dialog = Open<NewsDialog>(ButtonType.News);
+            Assert.Empty(Main.Instance.Session.NewsAggregator.Messages);
+            Assert.False(Child(dialog, "collectButton").activeSelf);
+            Main.Instance.GuiManager.CloseActiveDialogs();
+        }
+
+        /// <summary>The chat hands its context button on as the main screen's chat button; without a clan it shows no message-of-the-day button.</summary>
+        [Fact]
+        public void TheChatsContextButtonIsTheMainScreensChatButtonAndAChatWithoutAClanHasNoMessageOfTheDayButton()
+        {
+            var chat = Object.FindObjectOfType<ChatPanel>();
+            Assert.Empty(chat.GetComponentsInChildren<Button>());
+
+            Open<ChatPanel>(ButtonType.Chat);
+            Assert.True(Main.Instance.GuiManager.IsChatShowNow());
+            Assert.Equal(new[] { "input" }, chat.GetComponentsInChildren<Selectable>().Select(shown => shown.name));
+            _game.Tap(Child(Sh.Game.Instance.GetMainScreen(), ButtonType.Chat.ToString()));
+            Assert.False(Main.Instance.GuiManager.IsChatShowNow());
+        }
+}
 }

@@ -162,7 +162,7 @@ namespace Game.Tests
             _game.RunUntil(() => controller.GetComponentInChildren<MessageOfTheDayView>() != null, "the message of the day");
             Assert.Equal("Gather at dawn", controller.GetComponentInChildren<MessageOfTheDayView>().GetComponentInChildren<Text>().text);
 
-            _game.Tap(controller.transform.Find("messageOfTheDayButton").gameObject);
+            _game.Tap(controller.transform.Find("messageOfTheDayButtonContainer/messageOfTheDayButton").gameObject);
             _game.Tap(Object.FindObjectOfType<MessageOfTheDayTooltip>().transform.Find("editButton").gameObject);
             InputField input = chat.GetComponentInChildren<InputField>();
             input.text = "";
@@ -172,7 +172,7 @@ namespace Game.Tests
             Assert.Equal("Hold the gate", _game.Server.State.Clans[1].MessageOfTheDay);
             Assert.Equal("Hold the gate", controller.GetComponentsInChildren<MessageOfTheDayView>().Single().GetComponentInChildren<Text>().text);
 
-            _game.Tap(controller.transform.Find("messageOfTheDayButton").gameObject);
+            _game.Tap(controller.transform.Find("messageOfTheDayButtonContainer/messageOfTheDayButton").gameObject);
             _game.Deliver(() => _game.Tap(Object.FindObjectOfType<MessageOfTheDayTooltip>().transform.Find("deleteButton").gameObject));
             _game.RunUntil(() => controller.GetComponentInChildren<MessageOfTheDayView>(true) == null, "the message removed");
             Assert.Null(_game.Server.State.Clans[1].MessageOfTheDay);

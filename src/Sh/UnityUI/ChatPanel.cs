@@ -46,9 +46,12 @@ namespace Sh.UnityUI
             return _content.gameObject.activeSelf;
         }
 
+        /// <summary>
+        /// A new button made from the panel's own (a template) for the main screen's button panel.
+        /// </summary>
         public ContextButton CreateContextButton()
         {
-            return new ContextButton(_contextButton);
+            return new ContextButton(Instantiate(_contextButton));
         }
 
         /// <summary>

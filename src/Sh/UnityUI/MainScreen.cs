@@ -76,7 +76,9 @@ namespace Sh.UnityUI
             Button button;
             if (!_buttons.TryGetValue(type, out button) || button == null)
             {
-                button = Instantiate(_buttonTemplate, _buttonsPanel, false);
+                // The chat hands on its own context button for the chat's place in the panel.
+                button = type == ButtonType.Chat ? Main.Instance.GuiManager.CreateChatContextButton().button : Instantiate(_buttonTemplate, _buttonsPanel, false);
+                button.transform.SetParent(_buttonsPanel, false);
                 button.name = type.ToString();
                 _buttons[type] = button;
             }

@@ -48,12 +48,12 @@ namespace Sh.UnityUI
             _selected = message;
             _customMessageContainer.Hide();
             _messagePanel.SetActive(false);
+            _collectButton.gameObject.SetActive(message != null && message.Rewards.Count > 0 && !message.RewardWasClaimed);
             if (message == null)
             {
                 return;
             }
             message.SetWasRead();
-            _collectButton.gameObject.SetActive(message.Rewards.Count > 0 && !message.RewardWasClaimed);
             if (message is CustomNewsMessage)
             {
                 _customMessageContainer.Show(message, Collect);
