@@ -247,7 +247,7 @@ namespace Game.Tests
             Main.Instance.GuiManager.TryPerformActionOnActiveDialog<Sh.UnityUI.Dialogs.Invasions.PveActivityProgressDialog>(shown => dialog = shown);
             Assert.Equal("LID.Invasion.Description", Field<UnityEngine.UI.Text>(dialog, "_description").text);
             Assert.True(Field<RectTransform>(dialog, "_showButton").gameObject.activeSelf);
-            dialog.OnShowButtonClicked();
+            _game.Tap(dialog.transform.Find("showButton").gameObject);
             EngineLoop.RunFrame(0.02f);
             Assert.Equal(1, Field<TravelZone>(screen, "_selectedZone").ZoneId);
 

@@ -185,5 +185,17 @@ namespace Game.Tests
             message.SetWasRead();
             Assert.False(message.IsValuable());
         }
-    }
+    
+        [Fact]
+        public void TheQuestsButtonListsTheChapterTasksInTheListsScrollContent()
+        {
+            _game.Deliver(() => _game.Tap(Sh.Game.Instance.GetMainScreen().GetContextButton(ButtonType.Quests).Value.button.gameObject));
+            QuestDialog dialog = null;
+            Main.Instance.GuiManager.TryPerformActionOnActiveDialog<QuestDialog>(shown => dialog = shown);
+            UnityEngine.UI.ScrollRect scroll = dialog.transform.Find("chapterQuestsListPage/Scroll").GetComponent<UnityEngine.UI.ScrollRect>();
+            Assert.NotEmpty(dialog.GetComponentsInChildren<QuestTask>());
+            Assert.Equal(dialog.GetComponentsInChildren<QuestTask>(), scroll.content.GetComponentsInChildren<QuestTask>());
+            Main.Instance.GuiManager.CloseActiveDialogs();
+        }
+}
 }
