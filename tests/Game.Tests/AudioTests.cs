@@ -89,5 +89,24 @@ namespace Game.Tests
             Assert.Equal((volume, playing), (source.volume, source.isPlaying));
             Object.Destroy(positioned.gameObject);
         }
-    }
+    
+        [Fact]
+        public void SoundsSwitchedOffInTheSettingsStopTheMusic()
+        {
+            _game.Tap(Sh.Game.Instance.GetMainScreen().GetContextButton(Sh.UnityUI.ButtonType.Settings).Value.button.gameObject);
+            EngineLoop.RunFrame(0.1f);
+            var dialog = Object.FindObjectOfType<Sh.UnityUI.SettingsDialog>();
+            try
+            {
+                _game.Tap(dialog.GetComponentsInChildren<Transform>().First(child => child.name == "soundToggle").gameObject);
+                Assert.DoesNotContain(Main.Instance.Audio.GetComponents<AudioSource>(), source => source.isPlaying);
+            }
+            finally
+            {
+                Main.Instance.Audio.SoundsEnabled = true;
+                Main.Instance.Audio.PlayMusic(MusicIds.MainTheme);
+                Main.Instance.GuiManager.CloseActiveDialogs();
+            }
+        }
+}
 }

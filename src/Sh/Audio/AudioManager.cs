@@ -79,7 +79,7 @@ namespace Sh.Audio
 		public event Action<bool> OnSoundsEnabled;
 
 		/// <summary>
-		/// Whether sounds are on (kept on the device; on by default).
+		/// Whether sounds are on (kept on the device; on by default); switched off, what plays stops.
 		/// </summary>
 		public bool SoundsEnabled
 		{
@@ -91,6 +91,13 @@ namespace Sh.Audio
 					return;
 				}
 				SharedData.Common.SaveBool(SoundsEnabledKey, value);
+				if (!value)
+				{
+					foreach (AudioSource source in GetComponents<AudioSource>())
+					{
+						source.Stop();
+					}
+				}
 				if (OnSoundsEnabled != null)
 				{
 					OnSoundsEnabled(value);
