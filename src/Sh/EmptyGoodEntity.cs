@@ -59,6 +59,11 @@ namespace Sh
             return null;
         }
 
+        public RealPurchase GetRealPurchase()
+        {
+            return null;
+        }
+
         public int GetGroupId()
         {
             return 0;

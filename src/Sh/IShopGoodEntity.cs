@@ -41,6 +41,11 @@ namespace Sh
         ResourcesCollection GetPrice();
 
         /// <summary>
+        /// The good's real-money price; null for a good paid with resources.
+        /// </summary>
+        RealPurchase GetRealPurchase();
+
+        /// <summary>
         /// The shop group the good is shown in (the portal shows or hides whole groups).
         /// </summary>
         int GetGroupId();

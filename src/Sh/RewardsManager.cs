@@ -49,7 +49,7 @@ namespace Sh
 
 		/// <summary>
 		/// Resource rewards are added to the location's resources, all the resources of every
-		/// reward at once. Other reward types arrive with the server's state of what they change.
+		/// reward at once; craft pieces go to the storage. Other reward types arrive with the server's state of what they change.
 		/// </summary>
 		public static void GiveWithoutCheck(IEnumerable<Reward> rewards)
 		{
@@ -59,6 +59,13 @@ namespace Sh
 			{
 				if (reward == null)
 					continue;
+
+				if (reward.Type == Reward.Types.Type.CRAFT_PIECE_REWARD)
+				{
+					var pieces = reward.GetExtension(ServerInteraction.CraftPieceReward.Ext);
+					Game.Instance.Location.Storage.Add(Storage.StoredItemFactory.CreateCraftPieceCandidate(DataHelper.GetCraftPiece(pieces.CraftPieceId), pieces.Count));
+					continue;
+				}
 
 				if (reward.Type != Reward.Types.Type.RESOURCES_REWARD)
 				{

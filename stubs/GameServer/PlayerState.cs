@@ -22,7 +22,7 @@ namespace ServerStandIn
 
         public PlayerState()
         {
-            Resources = new Dictionary<string, int> { { Gold, 1000 }, { "food", 100 }, { Diamonds, 50 } };
+            Resources = new Dictionary<string, int> { { Gold, 1000 }, { "food", 100 }, { Diamonds, 50 }, { "mana", 100 } };
             Units = new Dictionary<int, Unit> { { 1, new Unit("Unit 1") }, { 2, new Unit("Unit 2") } };
             PvePoints = new List<int> { 1, 2, 3 };
             PvpOpponents = new Dictionary<int, int> { { 101, NextOpponent() }, { 102, NextOpponent() } };
@@ -36,7 +36,7 @@ namespace ServerStandIn
             SentGifts = new List<int>();
             InboundGifts = new Dictionary<int, int>();
             GiftTakesLeft = GiftTakesPerInterval;
-            StoredChests = new Dictionary<int, int> { { SettingsPackage.ChestId, 2 } };
+            StoredChests = new Dictionary<int, int> { { SettingsPackage.ChestId, 2 }, { SettingsPackage.IronChestId, 1 } };
             ChestsOpenedAt = new Dictionary<int, int>();
             AdsWatched = new Dictionary<int, int>();
             Clans = new Dictionary<int, Clan> { { 1, new Clan("Wolves", ClanInvitePolicy.OPEN, 2) }, { 2, new Clan("Ravens", ClanInvitePolicy.PRIVATE, 4) } };
@@ -57,6 +57,7 @@ namespace ServerStandIn
             FestivalEnd = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 24 * 3600;
             Achievements = new List<AchievementEntry> { new AchievementEntry(1, 2, 20), new AchievementEntry(2, 1, 3) };
             ChapterQuests = new Dictionary<int, int> { { SettingsPackage.FinishedQuestId, 1 }, { SettingsPackage.OpenQuestId, 0 } };
+            DailyQuests = new Dictionary<int, int> { { SettingsPackage.DailyQuestId, 0 } };
             Attacks = new List<AttackLogResponse.Types.Battle> { Battle(2, Sh.Settings.BattleResultType.WIN, 3600, 10), Battle(3, Sh.Settings.BattleResultType.DEFEAT, 1800, -5) };
             Defends = new List<AttackLogResponse.Types.Battle> { Battle(4, Sh.Settings.BattleResultType.DEFEAT, 7200, 12), Battle(5, Sh.Settings.BattleResultType.WIN, 600, -8) };
         }
@@ -96,6 +97,12 @@ namespace ServerStandIn
 
         /// <summary>The unclaimed quests of the current chapter: progress by quest id (each task's limit is 1).</summary>
         public Dictionary<int, int> ChapterQuests { get; private set; }
+
+        /// <summary>Today's daily quests: progress by quest id.</summary>
+        public Dictionary<int, int> DailyQuests { get; private set; }
+
+        /// <summary>When the premium account bought ends (server time); 0 before any.</summary>
+        public int PremiumEnd { get; set; }
 
         public string SessionId { get; set; }
 

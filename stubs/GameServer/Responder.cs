@@ -281,14 +281,19 @@ namespace ServerStandIn
             return Extended(ResponseType.FESTIVAL_CONTENT_STATE, request.Number, FestivalContentStateResponse.Cmd, new FestivalContentStateResponse(SettingsPackage.FestivalId, start, _state.FestivalEnd, states));
         }
 
-        /// <summary>Takes the good's price of the settings and gives its resource rewards; refused when the player lacks the price.</summary>
+        /// <summary>Takes the good's price of the settings and gives its resource rewards, or the premium's week; refused when the player lacks the price.</summary>
         private bool BuyShopGood(BaseRequest request)
         {
             BuyShopGoodRequest data = request.GetExtension(BuyShopGoodRequest.Cmd);
-            Sh.Settings.ShopGood good = data == null ? null : Array.Find(SettingsPackage.ShopGoods, shopGood => shopGood.Id == data.ShopGoodId);
+            Sh.Settings.ShopGood good = data == null ? null : SettingsPackage.ShopGoods.Concat(SettingsPackage.Build().Shop.GoodsList).FirstOrDefault(shopGood => shopGood.Id == data.ShopGoodId);
             if (good == null || good.Price == null || !_state.TrySpend(good.Price.ValuesList))
             {
                 return false;
+            }
+            if (good.Type == Sh.Settings.ShopGood.Types.Type.PREMIUM_GOOD)
+            {
+                _state.PremiumEnd = Math.Max(_state.PremiumEnd, ServerTime) + good.GetExtension(Sh.Settings.PremiumGood.Ext).SmallPremium.Duration;
+                return true;
             }
             _state.Give(good.GetExtension(Sh.Settings.RewardListGood.Ext).RewardsList);
             return true;
@@ -753,7 +758,7 @@ namespace ServerStandIn
             RoomEntry room = _state.Rooms.FirstOrDefault(r => r.Id == roomId && r.GetExtension(WorkshopRoomEntry.Ext) != null);
             Sh.Settings.CraftRules.Types.CraftElement element = start ? SettingsPackage.Build().CraftRulesList.Where(rules => rules.WorkshopId == roomId)
                 .SelectMany(rules => rules.ElementGroupsList).SelectMany(group => group.ElementsList).FirstOrDefault(e => e.Id == request.GetExtension(StartCraftRequest.Cmd).ElementId) : null;
-            if (room == null || start == room.GetExtension(WorkshopRoomEntry.Ext).HasCraftState || start && (element == null || !_state.TrySpend(PlayerState.Gold, element.CraftResources.ValuesList[0].Value))
+            if (room == null || start == room.GetExtension(WorkshopRoomEntry.Ext).HasCraftState || start && (element == null || !_state.TrySpend(element.CraftResources.ValuesList))
                 || !start && !_state.TrySpend(PlayerState.Diamonds, request.GetExtension(CompleteCraftRequest.Cmd).Price))
             {
                 return Plain(ResponseType.ERROR, request.Number);
@@ -763,7 +768,7 @@ namespace ServerStandIn
             return start ? Plain(ResponseType.STATUS, request.Number) : CompleteCraft(request.Number, done);
         }
 
-        /// <summary>The chapter's quests; a claim of a finished quest removes it and gives its reward (10 gold).</summary>
+        /// <summary>The chapter's quests and the daily ones; a claim of a finished quest removes it and gives its reward (10 gold).</summary>
         private BaseResponse Quests(BaseRequest request)
         {
             ClaimQuestRewardRequest claim = request.GetExtension(ClaimQuestRewardRequest.Cmd);
@@ -773,7 +778,8 @@ namespace ServerStandIn
             {
                 _state.Resources[PlayerState.Gold] += 10;
             }
-            QuestContainer quests = new QuestContainer(new ChapterEntry(SettingsPackage.ChapterId, false, null, _state.ChapterQuests.Select(quest => new QuestEntry(quest.Key, quest.Value, false)).ToList()));
+            QuestContainer quests = new QuestContainer(new ChapterEntry(SettingsPackage.ChapterId, false, null, _state.ChapterQuests.Select(quest => new QuestEntry(quest.Key, quest.Value, false)).ToList()),
+                _state.DailyQuests.Select(quest => new QuestEntry(quest.Key, quest.Value, false)).ToList());
             return Extended(ResponseType.STATUS, request.Number, QuestStateResponse.Cmd, new QuestStateResponse(quests, rewards: claimed ? SettingsPackage.QuestRewards : null));
         }
 

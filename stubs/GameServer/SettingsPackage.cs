@@ -27,6 +27,8 @@ namespace ServerStandIn
         public const int ChestRewardPackId = 1;
         public const int ChestId = 1;
         public const int PremiumChestId = 2;
+        /// <summary>A stored chest whose reward holds the iron pieces the rare craft needs.</summary>
+        public const int IronChestId = 3;
         public const int PeriodicChestGoodId = 21;
         public const int AdsChestGoodId = 22;
         public const int PresentsGroupId = 1;
@@ -55,6 +57,8 @@ namespace ServerStandIn
         public const int ChapterId = 1;
         public const int FinishedQuestId = 1;
         public const int OpenQuestId = 2;
+        /// <summary>A daily quest whose premium reward slot tells of the premium shop.</summary>
+        public const int DailyQuestId = 3;
         public static readonly Reward[] QuestRewards = { Gold(10) };
         /// <summary>The main tutorial, an NPC's words a step, played by a player whose steps are empty.</summary>
         public const int MainTutorialId = 2;
@@ -81,12 +85,14 @@ namespace ServerStandIn
         public static Settings Build()
         {
             return new Settings(
-                resources: new[] { Resource(ResourceType.GOLD, "LID.Resources.Gold"), Resource(ResourceType.FOOD, "LID.Resources.Food"), Resource(ResourceType.DIAMOND, "LID.Resources.Diamond") },
-                rooms: new[] { new Room(ThroneRoomId, 1, 1, RoomType.THRONE), new Room(StorageRoomId, 1, 1, RoomType.STORAGE, longDescription: "LID.Rooms.Storage"), new Room(BarracksRoomId, 1, 1, RoomType.BARRACKS),
+                resources: new[] { Resource(ResourceType.GOLD, "LID.Resources.Gold"), Resource(ResourceType.FOOD, "LID.Resources.Food"), Resource(ResourceType.DIAMOND, "LID.Resources.Diamond"), Resource(ResourceType.MANA, "LID.Resources.Mana") },
+                rooms: new[] { new Room(ThroneRoomId, 1, 1, RoomType.THRONE), new Room(StorageRoomId, 1, 1, RoomType.STORAGE, longDescription: "LID.Rooms.Storage"), new Room(BarracksRoomId, 1, 1, RoomType.BARRACKS, longDescription: "LID.Rooms.Barracks"),
                     ClanHall(1), ClanHall(2),
                     new Room(WorkshopRoomId, 1, 1, RoomType.WORKSHOP, 1, "LID.Rooms.Workshop"), Training(1, 10), Training(2, 20), Production(1, 100, 500), Production(2, 150, 800) },
-                craftRules: new[] { new CraftRules(WorkshopRoomId, 1, new[] { new CraftRules.Types.CraftElementGroup(new[] { new CraftRules.Types.CraftElement(1, Sh.Settings.Rarity.COMMON, 600, Amounts(10, 0, 0)),
-                    new CraftRules.Types.CraftElement(2, Sh.Settings.Rarity.RARE, 1, Amounts(0, 0, 0), new[] { new CraftRules.Types.CraftPiecePack(1, 2) }, new Sh.Settings.IntRange(1, 10)) }, "LID.Craft.Weapons") }) },
+                // Crafts paid in mana: the common one for 10, the rare one for 50 and two iron pieces, the epic one for more than the player has.
+                craftRules: new[] { new CraftRules(WorkshopRoomId, 1, new[] { new CraftRules.Types.CraftElementGroup(new[] { new CraftRules.Types.CraftElement(1, Sh.Settings.Rarity.COMMON, 600, Mana(10)),
+                    new CraftRules.Types.CraftElement(2, Sh.Settings.Rarity.RARE, 1, Mana(50), new[] { new CraftRules.Types.CraftPiecePack(1, 2) }, new Sh.Settings.IntRange(1, 10)),
+                    new CraftRules.Types.CraftElement(3, Sh.Settings.Rarity.EPIC, 1, Mana(1000)) }, "LID.Craft.Weapons") }) },
                 trainingAdsSettings: new[] { new TrainingAdsSettings(UnitStat.FIGHTER, "training_fighter", null, 600) },
                 throneRoom: new[] { new ThroneRoomArticle(1, Amounts(1000, 500, 100), null, new[] { new ThroneRoomArticle.Types.RoomCount(StorageRoomId, 1), new ThroneRoomArticle.Types.RoomCount(BarracksRoomId, 1) }) },
                 travelMap: new[] { new TravelZone(1, TravelZone.Types.ZoneType.DEFAULT, "LID.Zones.First", null, new[] { Point(1, PointType.PVE, 0), Point(2, PointType.PVE, 10), Point(3, PointType.FESTIVAL, 15), Point(101, PointType.PVP, 20) }) },
@@ -99,9 +105,11 @@ namespace ServerStandIn
                 equipmentViews: new[] { new EquipmentView(1, 2, "LID.Views.Golden", "LID.Views.Golden.Descr", Sh.Settings.Rarity.RARE) },
                 abilities: new[] { DefaultAttack(), new Ability(2, Ability.Types.Type.CHANGE_HEALTH, useChance: 0.5f, description: "LID.Abilities.Strike", mercIconId: "strike") },
                 unitStats: new[] { new UnitStatDescription(UnitStat.FIGHTER, "fighter", "LID.Stats.Fighter"), new UnitStatDescription(UnitStat.HEALTH, "health", "LID.Stats.Health") },
-                chests: new[] { new Chest(ChestId, "LID.Chests.Wooden", "wooden", null, ChestRewardPackId), new Chest(PremiumChestId, "LID.Chests.Royal", "royal", null, PremiumChestId) },
+                chests: new[] { new Chest(ChestId, "LID.Chests.Wooden", "wooden", null, ChestRewardPackId), new Chest(PremiumChestId, "LID.Chests.Royal", "royal", null, PremiumChestId),
+                    new Chest(IronChestId, "LID.Chests.Iron", "iron", null, IronChestId) },
                 rewardPacks: new[] { new ReusableRewardPack(ChestRewardPackId, new RewardPack(new[] { new RewardElement(Gold(50)) })),
-                    new ReusableRewardPack(PremiumChestId, new RewardPack(new[] { new RewardElement(Gold(50)), new RewardElement(ResourceReward(ResourceType.FOOD, 30), restriction: new Welrevel.Settings.Restriction()) })) },
+                    new ReusableRewardPack(PremiumChestId, new RewardPack(new[] { new RewardElement(Gold(50)), new RewardElement(ResourceReward(ResourceType.FOOD, 30), restriction: new Welrevel.Settings.Restriction()) })),
+                    new ReusableRewardPack(IronChestId, new RewardPack(new[] { new RewardElement(Gold(20)), new RewardElement(Pieces(1, 2)) })) },
                 achievements: new[] { Achievement(1, 10, 20), Achievement(2, 5, 10) },
                 locationBounds: new LocationBounds(-50f, 50f, -50f, 50f),
                 battleSettings: new BattleSettings(defaultBattleDuration: 90f),
@@ -116,7 +124,7 @@ namespace ServerStandIn
                 shop: new Shop(null, new[] { ShopGoods[0], ShopGoods[1], Good(PeriodicChestGoodId, ShopGood.Types.Type.PERIODIC_CHEST_GOOD, PeriodicChestGood.Ext, new PeriodicChestGood(24 * 60 * 60, ChestId)),
                     Good(AdsChestGoodId, ShopGood.Types.Type.ADS_CHEST, AdsChestGood.Ext, new AdsChestGood(ChestId, 2, 60, Amounts(10, 0, 0), "ads_chest")),
                     Premium(new PremiumGood(1, PremiumFor("premium.week", 7), PremiumFor("premium.month", 30), icon: "premium")) }),
-                premiumAccount: new[] { new PremiumAccount(1, new[] { "LID.Premium.Rewards", "LID.Premium.Speed" }) },
+                premiumAccount: new[] { new PremiumAccount(1, new[] { "LID.Premium.Rewards", "LID.Premium.Speed" }, showPremiumInfo: true) },
                 trophySettings: new TrophySettings(),
                 // A tourney of two phases, for a ticket or 10 food.
                 tourneySettings: new TourneySettings(new[] { new TourneySettings.Types.SettingsPerThroneRoomGrade(1, null, 1, 10) },
@@ -145,7 +153,8 @@ namespace ServerStandIn
                 questsDaily: new DailyQuests(null, null, null, null),
                 convertPrices: new ConvertPrices(new[] { new ProcessTimeCost(ProcessTimeCost.Types.ProcessType.CRAFT_PROCESS, 60) }),
                 craftPieces: new[] { new CraftPiece(1, "LID.CraftPieces.Iron", icon: "iron", showInCraftDialog: true), new CraftPiece(2, "LID.CraftPieces.Luck", icon: "luck", showInCraftDialog: true) },
-                quests: new[] { new Quest(FinishedQuestId, new Quest.Types.Task("LID.Quests.Build", 1), QuestRewards), new Quest(OpenQuestId, new Quest.Types.Task("LID.Quests.Win", 1), QuestRewards) },
+                quests: new[] { new Quest(FinishedQuestId, new Quest.Types.Task("LID.Quests.Build", 1), QuestRewards), new Quest(OpenQuestId, new Quest.Types.Task("LID.Quests.Win", 1), QuestRewards),
+                    new Quest(DailyQuestId, new Quest.Types.Task("LID.Quests.Daily", 3), QuestRewards, new[] { Gold(20) }) },
                 tutorials: new[] { new Sh.Settings.Tutorial(MainTutorialId, MainTutorialSteps) },
                 questsChapter: new[] { new Chapter(ChapterId, ChestId, new[] { FinishedQuestId, OpenQuestId }) },
                 festivalGoods: new[] { ShopGoods[4], ShopGoods[5], ShopGoods[6] },
@@ -230,11 +239,24 @@ namespace ServerStandIn
             return new PremiumGood.Types.Premium(new SkusInfo(sku, sku, 0.99f * days), duration: days * 86400);
         }
 
+        /// <summary>The premium good: a week for real money in the premium shop, or for 20 diamonds in the shop.</summary>
         private static ShopGood Premium(PremiumGood premium)
         {
-            ShopGood good = new ShopGood(PremiumGoodId, ShopGood.Types.Type.PREMIUM_GOOD, category: CategoryType.DIAMOND_CATEGORY);
+            ShopGood good = new ShopGood(PremiumGoodId, ShopGood.Types.Type.PREMIUM_GOOD, new Resources(new[] { new Resources.Types.ResourceValue(ResourceType.DIAMOND, 20) }), CategoryType.DIAMOND_CATEGORY);
             good.SetExtension(PremiumGood.Ext, premium);
             return good;
+        }
+
+        private static Resources Mana(int amount)
+        {
+            return new Resources(new[] { new Resources.Types.ResourceValue(ResourceType.MANA, amount) });
+        }
+
+        private static Reward Pieces(int craftPieceId, int count)
+        {
+            Reward reward = new Reward(Reward.Types.Type.CRAFT_PIECE_REWARD);
+            reward.SetExtension(Sh.ServerInteraction.CraftPieceReward.Ext, new Sh.ServerInteraction.CraftPieceReward(craftPieceId, count));
+            return reward;
         }
 
         private static Reward Gold(int amount)

@@ -5,7 +5,8 @@
 // made) to what they hold, in file order:
 //   "<Component type>": { "<serialized field>": value, ... }  the component (added blank if missing) and its fields;
 //                       a field of objects takes a path ("path:Type" names the concrete type), an array or list a list of them;
-//                       { "prefab": "<script>" } is a prefab of its own, named after its script
+//                       { "prefab": "<script>" } is a prefab of its own, named after its script; a field of a serialized class
+//                       takes its fields as an object, an array of serialized structs a list of such objects
 //   "active": false      the object is inactive (a template inside the dialog)
 //   "parent": "<path>"   the object sits under that one
 //   "onClick": "[Type.]Method"  its button (added if missing) calls that public method of a script on it or above it
@@ -78,7 +79,7 @@ namespace UnityEngine
             }
         }
 
-        private static void SetFields(GameObject root, Component component, JsonElement fields, string view)
+        private static void SetFields(GameObject root, object component, JsonElement fields, string view)
         {
             foreach (JsonProperty property in fields.EnumerateObject())
             {
@@ -119,6 +120,22 @@ namespace UnityEngine
                             Engine.DestroyNow(go);
                         }
                     }
+                }
+                else if (property.Value.ValueKind == JsonValueKind.Object && !fieldType.IsValueType)
+                {
+                    SetFields(root, field.GetValue(component), property.Value, view);
+                }
+                else if (property.Value.ValueKind == JsonValueKind.Array && fieldType.IsArray && element.IsValueType && !element.IsPrimitive && !element.IsEnum)
+                {
+                    Array entries = Array.CreateInstance(element, property.Value.GetArrayLength());
+                    int i = 0;
+                    foreach (JsonElement entry in property.Value.EnumerateArray())
+                    {
+                        object value = Activator.CreateInstance(element);
+                        SetFields(root, value, entry, view);
+                        entries.SetValue(value, i++);
+                    }
+                    field.SetValue(component, entries);
                 }
                 else
                 {

@@ -117,6 +117,7 @@ namespace Game.Tests
         public void TheStorageListsTheServersChestsWhichOpenFromTheirContentOneAtATime()
         {
             _game.Server.State.StoredChests[SettingsPackage.ChestId] = 2;
+            _game.Server.State.StoredChests[SettingsPackage.IronChestId] = 0;
             Sh.Game before = Sh.Game.Instance;
             EngineLoop.SendApplicationPause(true);
             EngineLoop.RunFrame(0.02f);
@@ -133,7 +134,8 @@ namespace Game.Tests
                 Assert.Equal("LID.Chests.Wooden x" + (left + 1), row.GetComponentInChildren<UnityEngine.UI.Text>().text);
                 _game.Tap(row.gameObject);
                 ChestContentInfoDialog info = Shown<ChestContentInfoDialog>();
-                _game.Deliver(() => _game.Tap(info.GetComponentsInChildren<UnityEngine.UI.Button>().First(button => button.name == "openButton").gameObject));
+                Assert.Contains("50", Texts(info));
+                _game.Deliver(() => _game.Tap(info.GetComponentsInChildren<UnityEngine.UI.Button>().Single(button => button.name == "openButton").gameObject));
                 Assert.NotNull(Shown<OpenChestDialog>());
                 Assert.Equal(left, _game.Server.State.StoredChests[SettingsPackage.ChestId]);
                 Main.Instance.GuiManager.CloseActiveDialogs();

@@ -68,12 +68,12 @@ namespace Game.Tests
             Unit worker = new GameObject("Worker").AddComponent<Unit>();
             Room(RoomType.WORKSHOP).GetWorkers().Add(worker);
             worker.SetInactive(true);
-            int gold = _game.Server.State.Resources[PlayerState.Gold];
+            int mana = _game.Server.State.Resources["mana"];
 
             WorkshopRoomStateHolder workshop = RunningWorkshop();
 
             Assert.Equal(RequestType.START_CRAFT, _game.Requests.Last(r => r.Type != RequestType.PING).Type);
-            Assert.Equal(gold - 10, _game.Server.State.Resources[PlayerState.Gold]);
+            Assert.Equal(mana - 10, _game.Server.State.Resources["mana"]);
             Assert.True(workshop.IsCraftPerformed());
             Assert.InRange(workshop.GetRealCraftSecondsLeft(), 595, 600);
             Assert.False(worker.IsInactive);

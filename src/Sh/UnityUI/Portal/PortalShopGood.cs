@@ -13,7 +13,7 @@ namespace Sh.UnityUI.Portal
 		private Text _countLabel;
 
 		[SerializeField]
-		private PriceView _priceView;
+		private PortalShopGoodPriceView _priceView;
 
 		[SerializeField]
 		private GameObject[] _decorators;
@@ -36,10 +36,14 @@ namespace Sh.UnityUI.Portal
 			_shopGood = shopGood;
 			_countLabel.text = shopGood.GetCount() > 1 ? "x" + shopGood.GetCount() : string.Empty;
 			ResourcesCollection price = shopGood.GetPrice();
-			if (price != null && price.Count > 0)
+			RealPurchase realPurchase = shopGood.GetRealPurchase();
+			if (realPurchase != null)
 			{
-				var first = price.First();
-				_priceView.Init(first.Key, first.Value);
+				_priceView.SetPrice(realPurchase, null);
+			}
+			else if (price != null && price.Count > 0)
+			{
+				_priceView.SetPrice(price);
 			}
 			else
 			{
