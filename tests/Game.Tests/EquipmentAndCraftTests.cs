@@ -8,6 +8,7 @@ using Sh.Storage;
 using Sh.UI;
 using Sh.UnityUI;
 using Sh.UnityUI.Craft;
+using Sh.UnityUI.Dialogs;
 using Sh.UnityUI.Dialogs.Crusade.Components;
 using Sh.Units;
 using Welrevel.UnityUI;
@@ -39,24 +40,30 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// The workshop's Craft button opens its craft groups; the group's rare element is refused without its pieces,
-        /// then crafted from them with an additional piece, and the crafted item goes to the storage.
+        /// The iron chest opened from the storage gives the iron pieces; the workshop's Craft button opens its craft groups, the group's
+        /// epic element is refused for too little mana, then the rare one is crafted for its mana from the pieces with an additional piece,
+        /// and the crafted item goes to the storage.
         /// </summary>
         [Fact]
         public void TheWorkshopCraftsAGroupsElementFromPiecesIntoTheStorage()
         {
+            _game.Tap(Sh.Game.Instance.GetMainScreen().GetContextButton(ButtonType.Storage).Value.button.gameObject);
+            _game.Tap(Active<StorageDialog>().GetComponentsInChildren<Button>().First(row => row.GetComponentInChildren<Text>().text.StartsWith("LID.Chests.Iron")).gameObject);
+            _game.Deliver(() => _game.Tap(Active<ChestContentInfoDialog>().GetComponentsInChildren<Button>().Single(button => button.name == "openButton").gameObject));
+            Main.Instance.GuiManager.CloseActiveDialogs();
             _game.TapRoom(Room.Types.Type.WORKSHOP);
             _game.Tap(Sh.Game.Instance.GetMainScreen().GetContextButton(ButtonType.Craft).Value.button.gameObject);
             _game.Tap(Active<SelectCraftGroupDialog>().GetComponentsInChildren<Button>().Single().gameObject);
             CraftDialog dialog = Active<CraftDialog>();
-            _game.Tap(dialog.GetComponentsInChildren<SelectCraftElement>().Single(slot => slot.Rarity == Rarity.RARE).GetComponentInChildren<Button>().gameObject);
             GameObject start = dialog.transform.Find("selectCraftElementLayout/StartCraftButton").gameObject;
+            _game.Tap(dialog.GetComponentsInChildren<SelectCraftElement>().Single(slot => slot.Rarity == Rarity.EPIC).GetComponentInChildren<Button>().gameObject);
             int requests = _game.Requests.Count();
             _game.Tap(start);
             Assert.Equal(requests, _game.Requests.Count());
-            Assert.Contains(Localization.Get("LID.Craft.NotEnoughCraftPieces"), Object.FindObjectsOfType<Text>().Select(text => text.text));
+            Assert.Contains(Localization.Get("LID.Errors.NotEnoughResources"), Object.FindObjectsOfType<Text>().Select(text => text.text));
+            _game.Tap(dialog.GetComponentsInChildren<SelectCraftElement>().Single(slot => slot.Rarity == Rarity.RARE).GetComponentInChildren<Button>().gameObject);
+            int mana = _game.Server.State.Resources["mana"];
 
-            Sh.Game.Instance.Location.Storage.Add(new StoredCraftPiece(DataHelper.GetCraftPiece(1), 2, default(StoredItemIndex)));
             Sh.Game.Instance.Location.Storage.Add(new StoredCraftPiece(DataHelper.GetCraftPiece(2), 1, default(StoredItemIndex)));
             _game.Tap(dialog.transform.Find("additionalCraftPieceLayout/Slot").gameObject);
             AdditionalCraftPieceCarouselItem luck = Active<SelectAdditionalCraftPieceDialog>()
@@ -66,6 +73,7 @@ namespace Game.Tests
 
             StartCraftRequest started = _game.Requests.Last(r => r.Type == BaseRequest.Types.Type.START_CRAFT).GetExtension(StartCraftRequest.Cmd);
             Assert.Equal(new[] { SettingsPackage.WorkshopRoomId, 2, 2 }, new[] { started.RoomId, started.ElementId, started.AdditionalPieceId });
+            Assert.Equal(mana - 50, _game.Server.State.Resources["mana"]);
             Assert.Empty(Sh.Game.Instance.Location.Storage.CraftPieces);
             GameObject complete = dialog.transform.Find("selectCraftElementLayout/CompleteCraftButton").gameObject;
             _game.RunUntil(() => complete.activeInHierarchy, "the craft's end");

@@ -122,6 +122,19 @@ namespace Game.Tests
             Assert.Null(Sh.Game.Instance.GetMainScreen().GetContextButton(ButtonType.RoomInfo));
         }
 
+        /// <summary>The barracks' info button opens its info dialog with the room's description.</summary>
+        [Fact]
+        public void BarracksInfoShowsTheRoomsDescription()
+        {
+            _game.TapRoom(Room.Types.Type.BARRACKS);
+            _game.Tap(Sh.Game.Instance.GetMainScreen().GetContextButton(ButtonType.RoomInfo).Value.button.gameObject);
+            BaseDialog shown = null;
+            Assert.True(Main.Instance.GuiManager.TryPerformActionOnActiveDialog<Sh.UnityUI.Dialogs.Barracks.BarracksInfoDialog>(dialog => shown = dialog));
+            Assert.Equal("LID.Rooms.Barracks", shown.transform.Find("description").GetComponent<Text>().text);
+            Main.Instance.GuiManager.CloseActiveDialogs();
+            _game.TapScreen(new Vector2(5, 5));
+        }
+
         /// <summary>The units of the location are listed in the training room's dialog.</summary>
         [Fact]
         public void TheTrainingRoomsDialogListsTheLocationsUnits()

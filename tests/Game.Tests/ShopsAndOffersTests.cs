@@ -135,6 +135,27 @@ namespace Game.Tests
             Assert.Equal(99, Resources.Current[ResourceType.GOLD]);
         }
 
+        /// <summary>The shop's goods show their prices, the real-money one in dollars; the premium good is sold for its diamonds.</summary>
+        [Fact]
+        public void ShopGoodsShowTheirPricesAndThePremiumGoodIsSoldForDiamonds()
+        {
+            Resources.DeltaResources(new ResourcesCollection(new[] { new System.Collections.Generic.KeyValuePair<ResourceType, int>(ResourceType.DIAMOND, ServerAmount(ResourceType.DIAMOND) - Resources.Current[ResourceType.DIAMOND]) }));
+            _game.Tap(Sh.Game.Instance.GetMainScreen().GetContextButton(ButtonType.Shop).Value.button.gameObject);
+            ShopDialog dialog = null;
+            Assert.True(Main.Instance.GuiManager.TryPerformActionOnActiveDialog<ShopDialog>(shown => dialog = shown));
+            EngineLoop.RunFrame(0.02f);
+            Func<int, PortalShopGood> good = id => dialog.GetComponentsInChildren<PortalShopGood>().Single(view => view.ShopGood.GetId().AsInt() == id);
+            Assert.Equal(new[] { "100", "$0.99", "20" }, new[] { SettingsPackage.NormalGoodId, SettingsPackage.RealMoneyGoodId, SettingsPackage.PremiumGoodId }.Select(id => GameViews.Texts(good(id)).Single()));
+            int diamonds = ServerAmount(ResourceType.DIAMOND);
+
+            _game.Deliver(() => _game.Tap(good(SettingsPackage.PremiumGoodId).gameObject));
+
+            Assert.Equal((diamonds - 20, diamonds - 20), (ServerAmount(ResourceType.DIAMOND), Resources.Current[ResourceType.DIAMOND]));
+            Assert.True(_game.Server.State.PremiumEnd > Responder.ServerTime);
+            EngineLoop.PressKey(KeyCode.Escape);
+            EngineLoop.RunFrame(0.02f);
+        }
+
         [Fact]
         public void RealMoneyGoodLeftUnpaidByTheStoreIsNotBought()
         {
@@ -248,11 +269,14 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void PremiumTooltipOpensThePremiumShopWithARowPerFeatureWhoseButtonBuysThePremiumInTheStore()
+        public void QuestsPremiumSlotOpensThePremiumShopWithARowPerFeatureWhoseButtonBuysThePremiumInTheStore()
         {
-            PremiumInfoTooltip tooltip = Main.Instance.GuiManager.ShowTooltip<PremiumInfoTooltip>(Sh.Game.Instance.GetMainScreen(), UnityEngine.Vector3.zero);
-            tooltip.Init("LID.QuestPremiumRewardTooltip.Text", true);
-            tooltip.GetComponentsInChildren<Button>(true).Single().onClick.Invoke();
+            _game.Tap(Sh.Game.Instance.GetMainScreen().GetComponentsInChildren<Button>().First(button => button.name == ButtonType.Quests.ToString()).gameObject);
+            Welrevel.UnityUI.QuestDialog quests = UnityEngine.Object.FindObjectOfType<Welrevel.UnityUI.QuestDialog>();
+            _game.Deliver(() => _game.Tap(quests.GetComponentsInChildren<Toggle>(true).Single(tab => tab.name == "dailyTab").gameObject));
+            _game.Tap(quests.GetComponentsInChildren<BaseRewardSlot>().Last().gameObject);
+            PremiumInfoTooltip tooltip = UnityEngine.Object.FindObjectOfType<PremiumInfoTooltip>();
+            _game.Tap(tooltip.GetComponentsInChildren<Button>().Single().gameObject);
 
             PremiumShopDialog dialog = null;
             Assert.True(Main.Instance.GuiManager.TryPerformActionOnActiveDialog<PremiumShopDialog>(shown => dialog = shown));
@@ -260,9 +284,9 @@ namespace Game.Tests
             Assert.Contains("LID.Premium.PremiumInactive", texts);
             Assert.Subset(new System.Collections.Generic.HashSet<string>(texts), new System.Collections.Generic.HashSet<string> { "LID.Premium.Rewards", "LID.Premium.Speed" });
 
-            dialog.OnShortPremiumButton();
+            _game.Tap(dialog.transform.Find("defaultContent/shortPremiumButton").gameObject);
             Assert.Equal("premium.week", MRGSBank.LastSku);
-            dialog.Hide(true);
+            Main.Instance.GuiManager.CloseActiveDialogs();
         }
     
 

@@ -7,7 +7,7 @@ namespace Sh.Rewards
 	/// </summary>
 	public class CraftPieceChestReward : BaseChestReward
 	{
-		private CraftPieceChestReward(Reward reward) : base(reward.Type, new Range(1, 1))
+		private CraftPieceChestReward(Reward reward) : base(reward.Type, new Range(reward.GetExtension(ServerInteraction.CraftPieceReward.Ext).Count, reward.GetExtension(ServerInteraction.CraftPieceReward.Ext).Count))
 		{
 		}
 
