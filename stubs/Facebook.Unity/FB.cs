@@ -1,5 +1,6 @@
 // Part of the social sign-in SDK stand-in: the SDK's entry point. Nobody is signed in and the
-// graph knows no friends until a test calls LogInForTest; answers come back at once.
+// graph knows no friends unless the settings sign a user in at start or a test calls LogInForTest;
+// answers come back at once.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -12,6 +13,22 @@ namespace Facebook.Unity
     {
         private static readonly List<KeyValuePair<string, bool>> _friends = new List<KeyValuePair<string, bool>>();
         private static bool _confirmAppRequests;
+
+        /// <summary>
+        /// The settings' sign-in, read at start: FACEBOOK_USER_ID signs that user in, with the friends of FACEBOOK_FRIENDS (ids
+        /// separated by ',', an id ending in ":0" for a friend without the game) and app request dialogs sent when
+        /// FACEBOOK_APP_REQUESTS_SENT is 1. Without FACEBOOK_USER_ID nobody is signed in.
+        /// </summary>
+        static FB()
+        {
+            string userId = Environment.GetEnvironmentVariable("FACEBOOK_USER_ID");
+            if (!string.IsNullOrEmpty(userId))
+            {
+                LogInForTest(userId, (Environment.GetEnvironmentVariable("FACEBOOK_FRIENDS") ?? string.Empty).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries)
+                    .Select(friend => friend.Trim().Split(':')).Select(parts => new KeyValuePair<string, bool>(parts[0], parts.Length < 2 || parts[1] != "0")),
+                    Environment.GetEnvironmentVariable("FACEBOOK_APP_REQUESTS_SENT") == "1");
+            }
+        }
 
         private static readonly List<KeyValuePair<float, Dictionary<string, object>>> _loggedPurchases = new List<KeyValuePair<float, Dictionary<string, object>>>();
 
@@ -89,8 +106,8 @@ namespace Facebook.Unity
         }
 
         /// <summary>
-        /// Sends an app request to the given ids; the stand-in's dialog is cancelled unless a test's sign-in
-        /// confirms app requests.
+        /// Sends an app request to the given ids; the stand-in's dialog is cancelled unless the sign-in (the settings'
+        /// or a test's) confirms app requests.
         /// </summary>
         public static void AppRequest(string message, IEnumerable<string> to, string data, string title, FacebookDelegate<IAppRequestResult> callback)
         {

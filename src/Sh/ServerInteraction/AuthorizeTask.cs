@@ -89,11 +89,16 @@ namespace Sh.ServerInteraction
         }
 
         /// <summary>
-        /// Without a signed-in account the game plays with the device's own account.
+        /// With a user signed in to Facebook the game plays with that account; without a signed-in account, with the
+        /// device's own account.
         /// </summary>
         private static Account GetAccount()
         {
             Account account = AccountsManager.Instance.CurrentAccount;
+            if (FacebookManager.IsLoggedIn() && !AccountsManager.Instance.IsLinkedAccount(AccountType.FACEBOOK, FacebookManager.CurrentFacebookAccountId))
+            {
+                account = AccountsManager.Instance.CurrentAccount = new Account(AccountType.FACEBOOK, FacebookManager.CurrentFacebookAccountId, null);
+            }
             if (account != null)
             {
                 return account;

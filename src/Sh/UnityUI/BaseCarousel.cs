@@ -18,7 +18,14 @@ namespace Sh.UnityUI
         {
             get
             {
-                return _carousel ?? (_carousel = new Carousel<TData>(_scrollRect, StoreElement, RestoreElement, OnElementViewed));
+                if (_carousel == null)
+                {
+                    _carousel = new Carousel<TData>(_scrollRect, StoreElement, RestoreElement, OnElementViewed);
+                    // The carousel clears an element before giving it its data, so what the element keeps is given after.
+                    Welrevel.UnityUI.CarouselScrollRect.InitElementDelegate initElement = _scrollRect.InitElement;
+                    _scrollRect.InitElement = (element, index) => { initElement(element, index); PrepareInitialisedElement(element.GetComponent<CarouselItem<TData>>()); };
+                }
+                return _carousel;
             }
         }
 
@@ -64,6 +71,13 @@ namespace Sh.UnityUI
         }
 
         protected virtual void PrepareRestoredElement(CarouselItem<TData> element)
+        {
+        }
+
+        /// <summary>
+        /// Called for each element once the carousel has cleared it and given it its data.
+        /// </summary>
+        protected virtual void PrepareInitialisedElement(CarouselItem<TData> element)
         {
         }
 

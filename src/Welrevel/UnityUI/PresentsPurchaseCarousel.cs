@@ -15,9 +15,9 @@ namespace Welrevel.UnityUI
 		}
 
 		/// <summary>
-		/// Restored items get a click handler that smoothly scrolls the carousel to that item.
+		/// Items, once cleared and initialised, get a click handler that smoothly scrolls the carousel to that item.
 		/// </summary>
-		protected override void PrepareRestoredElement(CarouselItem<IPresentData> element)
+		protected override void PrepareInitialisedElement(CarouselItem<IPresentData> element)
 		{
 			var preview = (IPresentPurchasePreview)element;
 			preview.SetClickHandler(_scroller.GetOrCreateSmoothScrollToAction(preview));
