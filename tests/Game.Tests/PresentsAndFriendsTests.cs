@@ -78,9 +78,9 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void ThePurchaseDialogSendsThePresentForGoldItsCarouselCentresOnceConfirmed()
+        public void ThePurchaseDialogSendsThePresentTappedInItsCarouselOnceConfirmed()
         {
-            Sh.Game.Instance.Location.OurResources.DeltaResources(DataHelper.Presents.GetPresent(SettingsPackage.TulipId).GetResourcesPrice());
+            Sh.Game.Instance.Location.OurResources.DeltaResources(DataHelper.Presents.GetPresent(SettingsPackage.PresentForGoldId).GetResourcesPrice());
             int sends = _game.Requests.Count(request => request.Type == RequestType.SEND_PRESENT);
             PresentsPurchasePresenter.ShowDialog(new Profile(Friend));
             var dialog = Object.FindObjectOfType<PresentsPurchaseDialog>();
@@ -88,12 +88,15 @@ namespace Game.Tests
             // Three presents fill the 250 wide view; its scroller snaps the nearest to its middle, the second, and selects it.
             _game.RunUntil(() => Child(dialog, "currentPresentNameLabel").GetComponent<Text>().text == "LID.Presents.Tulip", "the centred present to be selected");
 
+            // A tap on the first scrolls it to the middle and selects it.
+            _game.Tap(Child(dialog.GetComponentsInChildren<Welrevel.PresentPurchasePreview>().First(preview => preview.Data.GetId() == SettingsPackage.PresentForGoldId), "button").gameObject);
+            _game.RunUntil(() => Child(dialog, "currentPresentNameLabel").GetComponent<Text>().text == "LID.Presents.Rose", "the tapped present to be selected");
             _game.Tap(Child(dialog, "sendCurrentPresentButton").gameObject);
             _game.Deliver(() => _game.Tap(Child(Object.FindObjectOfType<BuyForResourceDialog>(), "BuyButton").gameObject));
 
             Assert.Equal(sends + 1, _game.Requests.Count(request => request.Type == RequestType.SEND_PRESENT));
             SendPresentRequest sent = LastRequest(RequestType.SEND_PRESENT, SendPresentRequest.Cmd);
-            Assert.Equal((SettingsPackage.TulipId, Friend), (sent.PresentId, sent.RecipientId));
+            Assert.Equal((SettingsPackage.PresentForGoldId, Friend), (sent.PresentId, sent.RecipientId));
             Assert.True(dialog == null);
         }
 
@@ -162,6 +165,38 @@ namespace Game.Tests
             Assert.Equal(90, LastRequest(RequestType.APPLY_NOTIFICATION, ApplyNotificationRequest.Cmd).NotificationId);
             Assert.True(Child(content, "rewardIsClaimedLabel").gameObject.activeSelf);
             Object.Destroy(content.gameObject);
+        }
+
+        /// <summary>A user signed in to the social network plays with that account: the authorization of a reload carries it, and the rating dialog's friends page lists the friends who play.</summary>
+        [Fact]
+        public void ASignedInUserAuthorizesWithItsSocialAccountAndTheFriendsPageListsItsFriends()
+        {
+            Account played = AccountsManager.Instance.CurrentAccount;
+            int authorizations = _game.Requests.Count(request => request.Type == RequestType.AUTHORIZE);
+            FB.LogInForTest("fb-me", new[] { new KeyValuePair<string, bool>("fb-2", true), new KeyValuePair<string, bool>("fb-3", true) }, true);
+            try
+            {
+                EngineLoop.SendApplicationPause(true);
+                EngineLoop.RunFrame(0.02f);
+                EngineLoop.SendApplicationPause(false);
+                _game.RunUntil(() => _game.Requests.Count(request => request.Type == RequestType.AUTHORIZE) > authorizations && Sh.Game.Instance != null
+                    && Sh.Game.Instance.Location.GetState() is Sh.LocationState.MainStateDefault, "the reload");
+                AuthorizationRequest authorization = LastRequest(RequestType.AUTHORIZE, AuthorizationRequest.Cmd);
+                Assert.Equal((AccountType.FACEBOOK, "fb-me"), (authorization.AccountType, authorization.Account));
+
+                _game.Deliver(() => _game.Tap(Child(Sh.Game.Instance.GetMainScreen(), ButtonType.Rating.ToString()).gameObject));
+                var dialog = Object.FindObjectOfType<RatingAndFriendsDialog>();
+                _game.Deliver(() => _game.Tap(Child(dialog, "friendsButton").gameObject));
+                Assert.Equal(new[] { "Player 2", "Player 3" }, dialog.GetComponentsInChildren<FriendsRatingPageItem>().Select(row => row.Data.FriendInfo.Character.Name));
+                // The dialog opens next on the page it was left on.
+                _game.Tap(Child(dialog, "playersButton").gameObject);
+            }
+            finally
+            {
+                FB.LogOut();
+                AccountsManager.Instance.CurrentAccount = played;
+                Main.Instance.GuiManager.CloseActiveDialogs();
+            }
         }
 
         [Fact]
