@@ -105,19 +105,18 @@ namespace Game.Tests
 
             Assert.Equal(SettingsPackage.PeriodicChestGoodId, _game.Requests.Last(r => r.Type == RequestType.OPEN_PERIODIC_CHEST).GetExtension(OpenPeriodicChestRequest.Cmd).GoodId);
             Assert.Equal((gold + 50, clientGold + 50), (_game.Server.State.Resources[PlayerState.Gold], Sh.Game.Instance.Location.OurResources.Current[ResourceType.GOLD]));
-            BaseRewardSlot slot = Object.FindObjectOfType<OpenChestAnimation>().GetComponentsInChildren<BaseRewardSlot>(true).Single();
-            Assert.Equal(50, slot.GetAllRewards().Single().GetExtension(ResourcesReward.Ext).Resources.ValuesList[0].Value);
+            Assert.Equal(new[] { "50" }, Texts(Field<OpenChestAnimation>(opened, "_chestAnimation")));
             _game.Tap(opened.transform.Find("continueButton").gameObject);
             Assert.Null(Shown<OpenChestDialog>());
             Main.Instance.GuiManager.CloseActiveDialogs();
         }
 
-        /// <summary>The storage lists the chests the server keeps for the player; each opens from its content, one at a time.</summary>
+        /// <summary>The storage lists the chests the server keeps for the player; each opens from its content, one at a time, and shows what came out.</summary>
         [Fact]
         public void TheStorageListsTheServersChestsWhichOpenFromTheirContentOneAtATime()
         {
-            _game.Server.State.StoredChests[SettingsPackage.ChestId] = 2;
-            _game.Server.State.StoredChests[SettingsPackage.IronChestId] = 0;
+            _game.Server.State.StoredChests[SettingsPackage.ChestId] = 1;
+            _game.Server.State.StoredChests[SettingsPackage.IronChestId] = 1;
             Sh.Game before = Sh.Game.Instance;
             EngineLoop.SendApplicationPause(true);
             EngineLoop.RunFrame(0.02f);
@@ -126,23 +125,25 @@ namespace Game.Tests
             int gold = _game.Server.State.Resources[PlayerState.Gold];
             Assert.Equal(gold, Sh.Game.Instance.Location.OurResources.Current[ResourceType.GOLD]);
 
-            foreach (int left in new[] { 1, 0 })
+            foreach ((int chest, string name, string[] rewards) in new[] { (SettingsPackage.ChestId, "LID.Chests.Wooden x1", new[] { "50" }), (SettingsPackage.IronChestId, "LID.Chests.Iron x1", new[] { "20", "2" }) })
             {
                 _game.Tap(Sh.Game.Instance.GetMainScreen().GetContextButton(ButtonType.Storage).Value.button.gameObject);
                 StorageDialog storage = Shown<StorageDialog>();
                 UnityEngine.UI.Button row = storage.transform.Find("itemsContainer").GetComponentInChildren<UnityEngine.UI.Button>();
-                Assert.Equal("LID.Chests.Wooden x" + (left + 1), row.GetComponentInChildren<UnityEngine.UI.Text>().text);
+                Assert.Equal(name, row.GetComponentInChildren<UnityEngine.UI.Text>().text);
                 _game.Tap(row.gameObject);
                 ChestContentInfoDialog info = Shown<ChestContentInfoDialog>();
-                Assert.Contains("50", Texts(info));
+                Assert.Contains(rewards.Last(), Texts(info));
                 _game.Deliver(() => _game.Tap(info.GetComponentsInChildren<UnityEngine.UI.Button>().Single(button => button.name == "openButton").gameObject));
-                Assert.NotNull(Shown<OpenChestDialog>());
-                Assert.Equal(left, _game.Server.State.StoredChests[SettingsPackage.ChestId]);
+                OpenChestDialog opened = Shown<OpenChestDialog>();
+                _game.RunUntil(() => opened.transform.Find("continueButton").gameObject.activeSelf, "the chest's opening");
+                Assert.Equal(rewards, Texts(Field<OpenChestAnimation>(opened, "_chestAnimation")));
+                Assert.Equal(0, _game.Server.State.StoredChests[chest]);
                 Main.Instance.GuiManager.CloseActiveDialogs();
                 EngineLoop.RunFrame(0.02f);
             }
 
-            Assert.Equal((gold + 100, gold + 100), (_game.Server.State.Resources[PlayerState.Gold], Sh.Game.Instance.Location.OurResources.Current[ResourceType.GOLD]));
+            Assert.Equal((gold + 70, gold + 70), (_game.Server.State.Resources[PlayerState.Gold], Sh.Game.Instance.Location.OurResources.Current[ResourceType.GOLD]));
             Assert.Empty(Sh.Game.Instance.Location.Storage.Chests);
         }
     

@@ -135,7 +135,7 @@ namespace Game.Tests
             Assert.Equal(99, Resources.Current[ResourceType.GOLD]);
         }
 
-        /// <summary>The shop's goods show their prices, the real-money one in dollars; the premium good is sold for its diamonds.</summary>
+        /// <summary>The shop's goods show their prices, the real-money one in dollars, the free and the ads chest what they take; the premium good is sold for its diamonds.</summary>
         [Fact]
         public void ShopGoodsShowTheirPricesAndThePremiumGoodIsSoldForDiamonds()
         {
@@ -145,7 +145,7 @@ namespace Game.Tests
             Assert.True(Main.Instance.GuiManager.TryPerformActionOnActiveDialog<ShopDialog>(shown => dialog = shown));
             EngineLoop.RunFrame(0.02f);
             Func<int, PortalShopGood> good = id => dialog.GetComponentsInChildren<PortalShopGood>().Single(view => view.ShopGood.GetId().AsInt() == id);
-            Assert.Equal(new[] { "100", "$0.99", "20" }, new[] { SettingsPackage.NormalGoodId, SettingsPackage.RealMoneyGoodId, SettingsPackage.PremiumGoodId }.Select(id => GameViews.Texts(good(id)).Single()));
+            Assert.Equal(new[] { "100", "$0.99", "LID.Shop.Price.Free", "LID.Shop.Price.WatchAd", "20" }, new[] { SettingsPackage.NormalGoodId, SettingsPackage.RealMoneyGoodId, SettingsPackage.PeriodicChestGoodId, SettingsPackage.AdsChestGoodId, SettingsPackage.PremiumGoodId }.Select(id => GameViews.Texts(good(id)).Single()));
             int diamonds = ServerAmount(ResourceType.DIAMOND);
 
             _game.Deliver(() => _game.Tap(good(SettingsPackage.PremiumGoodId).gameObject));

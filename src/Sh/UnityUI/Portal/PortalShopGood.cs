@@ -47,7 +47,7 @@ namespace Sh.UnityUI.Portal
 			}
 			else
 			{
-				HidePrice();
+				_priceView.SetText(Localization.Get(shopGood.GetShopGoodType() == ShopGoodContentType.AdsChest ? "LID.Shop.Price.WatchAd" : "LID.Shop.Price.Free"));
 			}
 		}
 

@@ -6,7 +6,7 @@ using UnityEngine.UI;
 namespace Sh.UnityUI.Portal
 {
     /// <summary>
-    /// The price of a good: its resource price, or its real-money price with the old price struck.
+    /// The price of a good: its resource price, its real-money price with the old price struck, or a text for a good with neither.
     /// </summary>
     public class PortalShopGoodPriceView : MonoBehaviour
     {
@@ -33,6 +33,17 @@ namespace Sh.UnityUI.Portal
             {
                 _oldRealPrice.text = FormatUsd(oldPrice);
             }
+        }
+
+        /// <summary>
+        /// A good paid neither in resources nor in money: the text in the price's place (free, or an ad to watch).
+        /// </summary>
+        public void SetText(string text)
+        {
+            _resourcePrice.gameObject.SetActive(false);
+            _realPricePanel.SetActive(true);
+            _realPrice.text = text;
+            _oldRealPrice.gameObject.SetActive(false);
         }
 
         private static string FormatUsd(RealPurchase purchase)
