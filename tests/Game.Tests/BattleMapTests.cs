@@ -15,7 +15,6 @@ using Sh.UnityUI.Screens.BattleMap;
 using Sh.UnityUI.Screens.MainScreen;
 using Sh.UnityUI.Tooltips;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 using static Game.Tests.GameViews;
@@ -189,7 +188,7 @@ namespace Game.Tests
             Main.Instance.TravelMap.ShowZoneMapPoint(1, 2);
             int food = _game.Server.State.Amount(Sh.Settings.ResourceType.FOOD);
             Main.Instance.GuiManager.TryPerformActionOnActiveDialog<TravelInfoDialog>(dialog => _game.Tap(dialog.transform.Find("GoButton").gameObject));
-            BattleEndScreen screen = EndScreen();
+            BattleEndScreen screen = _game.EndScreen();
             Assert.Equal(2, _game.Requests.Last(request => request.Type == BaseRequest.Types.Type.GO_TO_TRAVEL_POINT).GetExtension(TravelPointRequest.Cmd).PointId);
             Assert.Equal(food - Sh.DataHelper.GetTravelPointById(2).FoodPrice, _game.Server.State.Amount(Sh.Settings.ResourceType.FOOD));
             Assert.Equal(Sh.Settings.BattleResultType.DEFEAT, _game.Requests.Last().GetExtension(BattleResult.Cmd).Result);
@@ -199,23 +198,15 @@ namespace Game.Tests
             int finished = _game.Requests.Count(request => request.Type == BaseRequest.Types.Type.FINISH_BATTLE);
             _game.Tap(screen.transform.Find("buttonsContainer/replayButton").gameObject);
             _game.RunUntil(() => screen == null, "the replay");
-            screen = EndScreen();
+            screen = _game.EndScreen();
             Assert.Contains("LID.Window.BattleEnd.Defeat", Texts(screen));
             Assert.Null(screen.GetComponentInChildren<BattleEndLossRecoveryContent>());
             Assert.Equal(finished, _game.Requests.Count(request => request.Type == BaseRequest.Types.Type.FINISH_BATTLE));
 
             _game.Tap(screen.transform.Find("buttonsContainer/homeButton").gameObject);
-            _game.RunUntil(() => SceneManager.GetActiveScene().name == "Location" && Sh.Game.Instance != null && Sh.Game.Instance.Location.GetState() is Sh.LocationState.MainStateDefault, "the location");
+            _game.RunUntilTheLocation();
             Assert.Equal(food - 5, Sh.Game.Instance.Location.OurResources.Current[Sh.Settings.ResourceType.FOOD]);
             ReloadTravelMap();
-        }
-
-        /// <summary>The end screen of the battle, once its buttons show.</summary>
-        private BattleEndScreen EndScreen()
-        {
-            BattleEndScreen screen = null;
-            _game.RunUntil(() => (screen = Main.Instance.ScreenManager.GetScreen<BattleEndScreen>()) != null && screen.transform.Find("buttonsContainer").gameObject.activeSelf, "the battle's end screen");
-            return screen;
         }
 
         [Fact]

@@ -32,8 +32,7 @@ namespace Game.Tests
             _game.Tap(Sh.Game.Instance.GetMainScreen().GetContextButton(Sh.UnityUI.ButtonType.ToBattle).Value.button.gameObject);
             Main.Instance.TravelMap.ShowZoneMapPoint(1, 1);
             Main.Instance.GuiManager.TryPerformActionOnActiveDialog<TravelInfoDialog>(dialog => _game.Tap(dialog.transform.Find("GoButton").gameObject));
-            BattleEndScreen screen = null;
-            _game.RunUntil(() => (screen = Main.Instance.ScreenManager.GetScreen<BattleEndScreen>()) != null && screen.transform.Find("buttonsContainer").gameObject.activeSelf, "the battle's end screen");
+            BattleEndScreen screen = _game.EndScreen();
 
             Assert.Equal("LID.Window.BattleEnd.Victory", screen.transform.Find("resultLabel").GetComponent<UnityEngine.UI.Text>().text);
             Sh.UnityUI.BaseRewardSlot[] slots = screen.transform.Find("rewardLayout").GetComponentsInChildren<Sh.UnityUI.BaseRewardSlot>(true);
@@ -67,11 +66,11 @@ namespace Game.Tests
             Assert.Contains(20.0, units.Select(unit => unit.GetCurStat(UnitStat.HEALTH)));
             _game.RunUntil(() => units.Last().GetCurStat(UnitStat.HEALTH) < 2000, "a hit");
             Assert.Equal(1990, units.Last().GetCurStat(UnitStat.HEALTH));
-            BattleEndScreen screen = EndScreen();
+            BattleEndScreen screen = _game.EndScreen();
             Assert.True(Field<double>(scene, "_time") < Field<float>(scene, "_timeout"));
             Assert.Contains("LID.Window.BattleEnd.Defeat", Texts(screen));
             _game.Tap(screen.transform.Find("buttonsContainer/homeButton").gameObject);
-            _game.RunUntil(() => UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == "Location" && Sh.Game.Instance != null && Sh.Game.Instance.Location.GetState() is Sh.LocationState.MainStateDefault, "the location");
+            _game.RunUntilTheLocation();
         }
 
         /// <summary>The end screen's back button leaves the battle for the location, as its home button does.</summary>
@@ -81,15 +80,8 @@ namespace Game.Tests
             _game.Tap(Sh.Game.Instance.GetMainScreen().GetContextButton(Sh.UnityUI.ButtonType.ToBattle).Value.button.gameObject);
             Main.Instance.TravelMap.ShowZoneMapPoint(1, 2);
             _game.Tap(Shown<TravelInfoDialog>().transform.Find("GoButton").gameObject);
-            _game.Tap(EndScreen().transform.Find("backButton").gameObject);
-            _game.RunUntil(() => UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == "Location" && Sh.Game.Instance != null && Sh.Game.Instance.Location.GetState() is Sh.LocationState.MainStateDefault, "the location");
-        }
-
-        private BattleEndScreen EndScreen()
-        {
-            BattleEndScreen screen = null;
-            _game.RunUntil(() => (screen = Main.Instance.ScreenManager.GetScreen<BattleEndScreen>()) != null && screen.transform.Find("buttonsContainer").gameObject.activeSelf, "the battle's end screen");
-            return screen;
+            _game.Tap(_game.EndScreen().transform.Find("backButton").gameObject);
+            _game.RunUntilTheLocation();
         }
     }
 }

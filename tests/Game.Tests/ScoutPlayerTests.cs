@@ -34,8 +34,7 @@ namespace Game.Tests
             ScoutScreen screen = Scout();
             Assert.Equal(101, ((ScoutedLocation)Sh.Game.Instance.Location).PvpPoint.PointId);
             _game.Tap(screen.transform.Find("VisitAttack").gameObject);
-            BattleEndScreen end = null;
-            _game.RunUntil(() => (end = Main.Instance.ScreenManager.GetScreen<BattleEndScreen>()) != null && end.transform.Find("buttonsContainer").gameObject.activeSelf, "the battle's end screen");
+            BattleEndScreen end = _game.EndScreen();
             BattleInitialState battle = Main.Instance.BattleState.CurrentBattle.InitialState;
             Assert.Equal((Sh.Settings.BattleType.PVP_BATTLE_TYPE, 101, _game.Server.State.PvpOpponents[101]), (battle.BattleType, battle.TravelPointId, battle.Defender.Id));
 

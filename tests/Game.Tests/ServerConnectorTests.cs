@@ -63,6 +63,20 @@ namespace Game.Tests
             }
         }
 
+        /// <summary>The battle's end screen, once its buttons show.</summary>
+        public Sh.UnityUI.Screens.BattleEndScreen EndScreen()
+        {
+            Sh.UnityUI.Screens.BattleEndScreen screen = null;
+            RunUntil(() => (screen = Main.Instance.ScreenManager.GetScreen<Sh.UnityUI.Screens.BattleEndScreen>()) != null && screen.transform.Find("buttonsContainer").gameObject.activeSelf, "the battle's end screen");
+            return screen;
+        }
+
+        /// <summary>Runs until the game is back in the Location scene, in the location's default state.</summary>
+        public void RunUntilTheLocation()
+        {
+            RunUntil(() => SceneManager.GetActiveScene().name == "Location" && Sh.Game.Instance != null && Sh.Game.Instance.Location.GetState() is MainStateDefault, "the location");
+        }
+
         /// <summary>
         /// Sends, together with a ping, and runs frames until the ping's answer (handled after the
         /// others of its pack); no error may be logged meanwhile.
