@@ -41,6 +41,8 @@ namespace ServerStandIn
             AdsWatched = new Dictionary<int, int>();
             Clans = new Dictionary<int, Clan> { { 1, new Clan("Wolves", ClanInvitePolicy.OPEN, 2) }, { 2, new Clan("Ravens", ClanInvitePolicy.PRIVATE, 4) } };
             Clans[1].MessageOfTheDay = "Hunt at dawn";
+            Clans[1].Messages.Add(new KeyValuePair<int, string>(2, "Welcome to the pack"));
+            Clans[1].Messages.Add(new KeyValuePair<int, string>(3, "Who rides out tonight?"));
             Features = new List<LocationFeatureState>();
             // The gold offer runs for a day, sold in the store.
             Offers = new List<OfferState> { new OfferState(SettingsPackage.OfferId, (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 24 * 3600, SettingsPackage.OfferRewards, new Sh.Settings.SkusInfo("gold.pack", "gold.pack", 1.99f)) };
@@ -369,6 +371,9 @@ namespace ServerStandIn
             /// <summary>The clan war the clan takes part in; 0 for none.</summary>
             public int ClanWarId { get; set; }
             public string MessageOfTheDay { get; set; }
+
+            /// <summary>The members' messages to the clan chat, oldest first: the sender's game id and the text.</summary>
+            public List<KeyValuePair<int, string>> Messages { get; } = new List<KeyValuePair<int, string>>();
         }
     }
 }

@@ -343,7 +343,9 @@ namespace ServerStandIn
             List<FindFriendsResponse.Types.SocialFriend> friends = new List<FindFriendsResponse.Types.SocialFriend>();
             foreach (string socialId in data.SocialIdsList.Where(_state.SocialAccounts.ContainsKey))
             {
-                friends.Add(new FindFriendsResponse.Types.SocialFriend(data.AccountType, socialId, PlayerInfo(_state.SocialAccounts[socialId], null)));
+                // Each with the rating the players' top gives it.
+                int id = _state.SocialAccounts[socialId];
+                friends.Add(new FindFriendsResponse.Types.SocialFriend(data.AccountType, socialId, new CharacterWithClanInfo(new Character(id, PlayerInfo(id, null).Character.Name, rating: 10 * id))));
             }
             // The gifts between the player and its friends come with them.
             _state.RollGiftsInterval(ServerTime);
@@ -662,15 +664,18 @@ namespace ServerStandIn
                 clanMember: new ClanMember(clanId, member.Value)), member.Key, 0)).ToList();
             ClanInfo info = new ClanInfo(clanId, clan.Name, 100 * clanId, clan.Policy, new ClanInfo.Types.ClanEmblem(1, 1, 1), "The " + clan.Name,
                 membersCount: members.Count, localeId: 1, clanWarRating: 0, messageOfTheDay: clan.MessageOfTheDay);
-            // A member gets the clan's feed: the messages the player sent to the clan chat.
+            // A member gets the clan's feed: its members' messages, then those the player sent to the clan chat.
             ClanEventsView events = null;
             if (clan.Members.ContainsKey(_state.CharacterId))
             {
                 List<BaseClanEvent> feed = new List<BaseClanEvent>();
-                foreach (SendChatMessageRequest message in _state.ChatMessages.Where(message => message.ChatType == ChatType.CLAN))
+                List<KeyValuePair<int, ChatMsgBody>> messages = clan.Messages.Where(message => clan.Members.ContainsKey(message.Key))
+                    .Select(message => new KeyValuePair<int, ChatMsgBody>(message.Key, SimpleMessage(message.Value))).ToList();
+                messages.AddRange(_state.ChatMessages.Where(message => message.ChatType == ChatType.CLAN).Select(message => new KeyValuePair<int, ChatMsgBody>(_state.CharacterId, message.Body)));
+                foreach (KeyValuePair<int, ChatMsgBody> message in messages)
                 {
                     BaseClanEvent clanEvent = new BaseClanEvent(feed.Count + 1, BaseClanEvent.Types.Type.CLAN_MSG, ServerTime);
-                    clanEvent.SetExtension(ClanMessageEvent.Event, new ClanMessageEvent(new ClanEventMember(_state.CharacterId, clan.Members[_state.CharacterId]), message.Body));
+                    clanEvent.SetExtension(ClanMessageEvent.Event, new ClanMessageEvent(new ClanEventMember(message.Key, clan.Members[message.Key]), message.Value));
                     feed.Add(clanEvent);
                 }
                 events = new ClanEventsView(feed, members.Select(member => member.Character).ToList());
@@ -679,6 +684,13 @@ namespace ServerStandIn
             List<ClanWarPoint> points = clan.ClanWarId == 0 ? null : new[] { "LID.ClanWars.Points.Fort", "LID.ClanWars.Points.Bridge" }.Select((name, i) =>
                 new ClanWarPoint(i + 1, 10, 3, new ClanWarPointRestrictions(), new ClanWarPoint.Types.VisualSettings("point", name, new ClanWarPoint.Types.Coordinates(i * 10f, 0f, 0f)))).ToList();
             return Extended(ResponseType.STATUS, number, ClanInfoResponse.Cmd, new ClanInfoResponse(info, members, clan.ClanWarId, events, points));
+        }
+
+        private static ChatMsgBody SimpleMessage(string text)
+        {
+            ChatMsgBody body = new ChatMsgBody(ChatMsgBody.Types.Type.SIMPLE_CHAT_MSG);
+            body.SetExtension(SimpleMsgBody.Ext, new SimpleMsgBody(text));
+            return body;
         }
 
         /// <summary>The players the server knows (the player, the clans' members, the linked social accounts) and the clans, by rating.</summary>

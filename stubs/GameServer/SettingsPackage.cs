@@ -93,7 +93,7 @@ namespace ServerStandIn
         {
             return new Settings(
                 resources: new[] { Resource(ResourceType.GOLD, "LID.Resources.Gold"), Resource(ResourceType.FOOD, "LID.Resources.Food"), Resource(ResourceType.DIAMOND, "LID.Resources.Diamond"), Resource(ResourceType.MANA, "LID.Resources.Mana") },
-                rooms: new[] { new Room(ThroneRoomId, 1, 1, RoomType.THRONE), new Room(StorageRoomId, 1, 1, RoomType.STORAGE, longDescription: "LID.Rooms.Storage"), new Room(BarracksRoomId, 1, 1, RoomType.BARRACKS, longDescription: "LID.Rooms.Barracks"),
+                rooms: new[] { new Room(ThroneRoomId, 1, 1, RoomType.THRONE, longDescription: "LID.Rooms.Throne"), new Room(StorageRoomId, 1, 1, RoomType.STORAGE, longDescription: "LID.Rooms.Storage"), new Room(BarracksRoomId, 1, 1, RoomType.BARRACKS, longDescription: "LID.Rooms.Barracks"),
                     ClanHall(1), ClanHall(2),
                     new Room(WorkshopRoomId, 1, 1, RoomType.WORKSHOP, 1, "LID.Rooms.Workshop"), Training(1, 10), Training(2, 20), Production(1, 100, 500), Production(2, 150, 800) },
                 // Crafts paid in mana: the common one for 10, the rare one for 50 and two iron pieces, the epic one for more than the player has.

@@ -115,7 +115,7 @@ namespace Game.Tests
             {
                 var dialog = Open<RatingAndFriendsDialog>(ButtonType.Rating);
                 _game.Deliver(() => _game.Tap(Child(dialog, "friendsButton")));
-                Assert.Equal(new[] { "Player 2", "Player 3" }, dialog.GetComponentsInChildren<FriendsRatingPageItem>().Select(row => row.Data.FriendInfo.Character.Name));
+                Assert.Equal(new[] { "Player 3", "Player 2" }, dialog.GetComponentsInChildren<FriendsRatingPageItem>().Select(row => row.Data.FriendInfo.Character.Name));
                 FriendsRatingPageItem Row(int id) => dialog.GetComponentsInChildren<FriendsRatingPageItem>().First(row => row.Data.FriendInfo.Character.Id == id);
 
                 _game.Deliver(() => _game.Tap(Child(Row(3), "sendGiftButton")));
@@ -152,7 +152,7 @@ namespace Game.Tests
                 Open<ChatPanel>(ButtonType.Chat);
 
                 Assert.True(Main.Instance.GuiManager.IsChatShowNow());
-                Assert.Equal(new[] { "Hunt at dawn", "hello clan" }, Texts(chat));
+                Assert.Equal(new[] { "Hunt at dawn", "Welcome to the pack", "Who rides out tonight?", "hello clan" }, Texts(chat));
                 _game.Tap(Child(Sh.Game.Instance.GetMainScreen(), ButtonType.Chat.ToString()));
                 Assert.False(Main.Instance.GuiManager.IsChatShowNow());
             }

@@ -187,7 +187,8 @@ namespace Game.Tests
                 _game.Deliver(() => _game.Tap(Child(Sh.Game.Instance.GetMainScreen(), ButtonType.Rating.ToString()).gameObject));
                 var dialog = Object.FindObjectOfType<RatingAndFriendsDialog>();
                 _game.Deliver(() => _game.Tap(Child(dialog, "friendsButton").gameObject));
-                Assert.Equal(new[] { "Player 2", "Player 3" }, dialog.GetComponentsInChildren<FriendsRatingPageItem>().Select(row => row.Data.FriendInfo.Character.Name));
+                // By rating, each as the players' top gives it.
+                Assert.Equal(new[] { "1 Player 3 30", "2 Player 2 20" }, dialog.GetComponentsInChildren<FriendsRatingPageItem>().Select(row => string.Join(" ", Texts(row))));
                 // The dialog opens next on the page it was left on.
                 _game.Tap(Child(dialog, "playersButton").gameObject);
             }

@@ -52,6 +52,18 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void TheNextTourneyFreeStartsFromItsOwnButtonWithoutPaying()
+        {
+            _game.Server.State.TourneyNextFree = true;
+            int food = _game.Server.State.Amount(ResourceType.FOOD);
+            TapAndWait(OpenTourney(), "freeStartButton");
+
+            Assert.Equal((TourneyParticipationType.FREE, food, false), (_game.Server.State.TourneyParticipation, _game.Server.State.Amount(ResourceType.FOOD), _game.Server.State.TourneyNextFree));
+            TapAndWait(Shown<TourneyActiveOrFinishedDialog>(), "leaveButton");
+            LeaveMap();
+        }
+
+        [Fact]
         public void EachParticipantIsAttackedOnceAPhaseAndTheFinishedTourneyIsAcceptedIntoTheSeasonsLeaders()
         {
             TapAndWait(OpenTourney(), "foodStartButton");
