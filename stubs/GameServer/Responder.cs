@@ -770,19 +770,28 @@ namespace ServerStandIn
             return start ? Plain(ResponseType.STATUS, request.Number) : CompleteCraft(request.Number, done);
         }
 
-        /// <summary>The chapter's quests and the daily ones; a claim of a finished quest removes it and gives its reward (10 gold).</summary>
+        /// <summary>
+        /// The chapter's quests and the daily ones; a claim of a finished chapter quest removes it and gives its reward (10 gold),
+        /// of a finished daily quest marks it claimed and gives its reward, with its premium reward while the player's premium lasts.
+        /// </summary>
         private BaseResponse Quests(BaseRequest request)
         {
             ClaimQuestRewardRequest claim = request.GetExtension(ClaimQuestRewardRequest.Cmd);
             int progress;
             bool claimed = claim != null && _state.ChapterQuests.TryGetValue(claim.QuestId, out progress) && progress >= 1 && _state.ChapterQuests.Remove(claim.QuestId);
-            if (claimed)
+            List<Sh.Settings.Reward> rewards = claimed ? SettingsPackage.QuestRewards.ToList() : null;
+            Sh.Settings.Quest daily = SettingsPackage.Build().QuestsList.FirstOrDefault(quest => claim != null && quest.Id == claim.QuestId && _state.DailyQuests.ContainsKey(quest.Id));
+            if (daily != null && _state.DailyQuests[daily.Id] >= daily.Task.Limit && _state.ClaimedDailyQuests.Add(daily.Id))
             {
-                _state.Resources[PlayerState.Gold] += 10;
+                rewards = daily.RewardsList.Concat(ServerTime < _state.PremiumEnd ? daily.AdditionalRewardsList : Enumerable.Empty<Sh.Settings.Reward>()).ToList();
+            }
+            if (rewards != null)
+            {
+                _state.Give(rewards);
             }
             QuestContainer quests = new QuestContainer(new ChapterEntry(SettingsPackage.ChapterId, false, null, _state.ChapterQuests.Select(quest => new QuestEntry(quest.Key, quest.Value, false)).ToList()),
-                _state.DailyQuests.Select(quest => new QuestEntry(quest.Key, quest.Value, false)).ToList());
-            return Extended(ResponseType.STATUS, request.Number, QuestStateResponse.Cmd, new QuestStateResponse(quests, rewards: claimed ? SettingsPackage.QuestRewards : null));
+                _state.DailyQuests.Select(quest => new QuestEntry(quest.Key, quest.Value, _state.ClaimedDailyQuests.Contains(quest.Key))).ToList());
+            return Extended(ResponseType.STATUS, request.Number, QuestStateResponse.Cmd, new QuestStateResponse(quests, rewards: rewards));
         }
 
         private static BaseResponse Plain(ResponseType type, int number)

@@ -59,6 +59,7 @@ namespace ServerStandIn
         public const int OpenQuestId = 2;
         /// <summary>A daily quest whose premium reward slot tells of the premium shop.</summary>
         public const int DailyQuestId = 3;
+        public const int FinishedDailyQuestId = 4;
         public static readonly Reward[] QuestRewards = { Gold(10) };
         /// <summary>The main tutorial, an NPC's words a step, played by a player whose steps are empty.</summary>
         public const int MainTutorialId = 2;
@@ -162,7 +163,8 @@ namespace ServerStandIn
                 convertPrices: new ConvertPrices(new[] { new ProcessTimeCost(ProcessTimeCost.Types.ProcessType.CRAFT_PROCESS, 60) }),
                 craftPieces: new[] { new CraftPiece(1, "LID.CraftPieces.Iron", icon: "iron", showInCraftDialog: true), new CraftPiece(2, "LID.CraftPieces.Luck", icon: "luck", showInCraftDialog: true) },
                 quests: new[] { new Quest(FinishedQuestId, new Quest.Types.Task("LID.Quests.Build", 1), QuestRewards), new Quest(OpenQuestId, new Quest.Types.Task("LID.Quests.Win", 1), QuestRewards),
-                    new Quest(DailyQuestId, new Quest.Types.Task("LID.Quests.Daily", 3), QuestRewards, new[] { Gold(20) }) },
+                    new Quest(DailyQuestId, new Quest.Types.Task("LID.Quests.Daily", 3), QuestRewards, new[] { Gold(20) }),
+                    new Quest(FinishedDailyQuestId, new Quest.Types.Task("LID.Quests.DailyBuild", 1), QuestRewards, new[] { Gold(20) }) },
                 tutorials: new[] { new Sh.Settings.Tutorial(MainTutorialId, MainTutorialSteps) },
                 questsChapter: new[] { new Chapter(ChapterId, ChestId, new[] { FinishedQuestId, OpenQuestId }) },
                 festivalGoods: new[] { ShopGoods[4], ShopGoods[5], ShopGoods[6] },

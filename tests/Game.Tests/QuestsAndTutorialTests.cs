@@ -59,6 +59,30 @@ namespace Game.Tests
             Assert.Equal(new[] { SettingsPackage.OpenQuestId }, Sh.Game.Instance.Location.Quests.ChapterQuests.QuestEntryList.Select(q => q.Id));
             _game.RunUntil(() => dialog.GetComponentsInChildren<QuestTask>(true).Length == 1, "the list without the claimed task");
         }
+
+        /// <summary>A daily quest shows its premium reward's amount; a finished one is claimed on both sides, with its premium reward only while the server's premium lasts.</summary>
+        [Theory]
+        [InlineData(0, 10)]
+        [InlineData(3600, 30)]
+        public void AFinishedDailyQuestIsClaimedWithItsPremiumRewardOnlyWithPremium(int premiumLeft, int reward)
+        {
+            _game.Server.State.ClaimedDailyQuests.Clear();
+            _game.Server.State.PremiumEnd = Responder.ServerTime + premiumLeft;
+            int gold = _game.Server.State.Resources[PlayerState.Gold], clientGold = Sh.Game.Instance.Location.OurResources.Current[Sh.Settings.ResourceType.GOLD];
+            var dialog = Main.Instance.GuiManager.ShowDialog<QuestDialog>();
+            EngineLoop.RunFrame(0.02f);
+            _game.Deliver(() => _game.Tap(dialog.GetComponentsInChildren<UnityEngine.UI.Toggle>(true).Single(tab => tab.name == "dailyTab").gameObject));
+            QuestTask finished = dialog.transform.Find("dailyQuestListPage").GetComponentsInChildren<QuestTask>().Single(row => row.QuestInfo.GetQuest().Id == SettingsPackage.FinishedDailyQuestId);
+            _game.Tap(finished.transform.Find("button").gameObject);
+            Assert.Equal(new[] { "10", "20" }, GameViews.Texts(dialog.transform.Find("questDescriptionPage/RewardsContainer")));
+
+            _game.Tap(dialog.transform.Find("questDescriptionPage/ClaimRewardButton").gameObject);
+            _game.Deliver(() => _game.Tap(GameViews.Shown<SimpleDialog>().transform.Find("yesButton").gameObject));
+
+            Assert.Equal((gold + reward, clientGold + reward), (_game.Server.State.Resources[PlayerState.Gold], Sh.Game.Instance.Location.OurResources.Current[Sh.Settings.ResourceType.GOLD]));
+            Assert.Equal(RewardCollectState.Collected, Sh.Game.Instance.Location.Quests.GetRewardCollectState(finished.QuestInfo));
+            Main.Instance.GuiManager.CloseActiveDialogs();
+        }
         [Fact]
         public void TheChapterChestFliesFromTheListToTheCompletePageAndIsRemoved()
         {

@@ -172,7 +172,7 @@ namespace Game.Tests
             Assert.Equal(opens, Shown<OpenChestDialog>() != null);
         }
 
-        /// <summary>With no video from the ad stand-in the dialog offers watching, and a click only tells that no ad is there.</summary>
+        /// <summary>With no video from the ad stand-in the dialog offers watching, and a tap of its button only tells that no ad is there.</summary>
         [Fact]
         public void AdsChestContentInfoDialogShowsTheChestAndSendsNothingWithoutAVideo()
         {
@@ -181,7 +181,9 @@ namespace Game.Tests
             AdsChestContentInfoDialog dialog = Shown<AdsChestContentInfoDialog>();
             int requests = _game.Requests.Count();
 
-            _game.Deliver(dialog.OnButtonClick);
+            _game.Tap(dialog.transform.Find("buyButton").gameObject);
+            Assert.Contains("LID.Shop.AdsChest.NotAvailable", Texts(dialog.transform.root));
+            _game.Deliver(() => { });
 
             Assert.Equal(AdsChestGoodEntity.AdsChestState.NotAvailable, good.State);
             Assert.Contains("LID.Chests.Wooden", Texts(dialog));
