@@ -57,7 +57,7 @@ namespace ServerStandIn
             FestivalEnd = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 24 * 3600;
             Achievements = new List<AchievementEntry> { new AchievementEntry(1, 2, 20), new AchievementEntry(2, 1, 3) };
             ChapterQuests = new Dictionary<int, int> { { SettingsPackage.FinishedQuestId, 1 }, { SettingsPackage.OpenQuestId, 0 } };
-            DailyQuests = new Dictionary<int, int> { { SettingsPackage.DailyQuestId, 0 } };
+            DailyQuests = new Dictionary<int, int> { { SettingsPackage.DailyQuestId, 0 }, { SettingsPackage.DailyQuestId + 1, 0 }, { SettingsPackage.DailyQuestId + 2, 0 } };
             Attacks = new List<AttackLogResponse.Types.Battle> { Battle(2, Sh.Settings.BattleResultType.WIN, 3600, 10), Battle(3, Sh.Settings.BattleResultType.DEFEAT, 1800, -5) };
             Defends = new List<AttackLogResponse.Types.Battle> { Battle(4, Sh.Settings.BattleResultType.DEFEAT, 7200, 12), Battle(5, Sh.Settings.BattleResultType.WIN, 600, -8) };
         }

@@ -6,7 +6,7 @@
 //   "<Component type>": { "<serialized field>": value, ... }  the component (added blank if missing) and its fields;
 //                       a field of objects takes a path ("path:Type" names the concrete type), an array or list a list of them;
 //                       { "prefab": "<script>" } is a prefab of its own, named after its script; a field of a serialized class
-//                       takes its fields as an object, an array of serialized structs a list of such objects
+//                       or struct takes its fields as an object, an array of serialized structs a list of such objects
 //   "active": false      the object is inactive (a template inside the dialog)
 //   "parent": "<path>"   the object sits under that one
 //   "onClick": "[Type.]Method"  its button (added if missing) calls that public method of a script on it or above it
@@ -121,9 +121,12 @@ namespace UnityEngine
                         }
                     }
                 }
-                else if (property.Value.ValueKind == JsonValueKind.Object && !fieldType.IsValueType)
+                else if (property.Value.ValueKind == JsonValueKind.Object && (!fieldType.IsValueType || fieldType.Assembly != typeof(Object).Assembly))
                 {
-                    SetFields(root, field.GetValue(component), property.Value, view);
+                    // A serialized struct of the game's is filled as a copy, then put back.
+                    object value = field.GetValue(component);
+                    SetFields(root, value, property.Value, view);
+                    field.SetValue(component, value);
                 }
                 else if (property.Value.ValueKind == JsonValueKind.Array && fieldType.IsArray && element.IsValueType && !element.IsPrimitive && !element.IsEnum)
                 {

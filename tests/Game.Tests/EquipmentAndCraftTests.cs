@@ -53,7 +53,7 @@ namespace Game.Tests
             Main.Instance.GuiManager.CloseActiveDialogs();
             _game.TapRoom(Room.Types.Type.WORKSHOP);
             _game.Tap(Sh.Game.Instance.GetMainScreen().GetContextButton(ButtonType.Craft).Value.button.gameObject);
-            _game.Tap(Active<SelectCraftGroupDialog>().GetComponentsInChildren<Button>().Single().gameObject);
+            _game.Tap(Active<SelectCraftGroupDialog>().transform.Find("groupsContainer").GetComponentsInChildren<Button>().Single().gameObject);
             CraftDialog dialog = Active<CraftDialog>();
             GameObject start = dialog.transform.Find("selectCraftElementLayout/StartCraftButton").gameObject;
             _game.Tap(dialog.GetComponentsInChildren<SelectCraftElement>().Single(slot => slot.Rarity == Rarity.EPIC).GetComponentInChildren<Button>().gameObject);

@@ -44,6 +44,30 @@ namespace Game.Tests
             return Object.FindObjectOfType<T>();
         }
 
+        /// <summary>Each dialog that a main screen button or a tapped room's button opens closes by its close button.</summary>
+        [Fact]
+        public void EachDialogOfTheMainScreenAndOfTheRoomsClosesByItsCloseButton()
+        {
+            var main = Sh.Game.Instance.GetMainScreen();
+            void TapAndClose(GameObject button)
+            {
+                _game.Tap(button);
+                _game.RunUntil(() => Shown<Sh.UnityUI.GuiSystem.BaseDialog>() != null, "the dialog");
+                var shown = Shown<Sh.UnityUI.GuiSystem.BaseDialog>();
+                _game.Tap(shown.transform.Find("CloseButton").gameObject);
+                Assert.False(Main.Instance.GuiManager.HasDialog<Sh.UnityUI.GuiSystem.BaseDialog>(), shown.GetType().Name);
+            }
+            foreach (ButtonType button in new[] { ButtonType.Storage, ButtonType.Quests, ButtonType.Achievements, ButtonType.Rating, ButtonType.AttackLog, ButtonType.Settings, ButtonType.News })
+                TapAndClose(Child(main, button.ToString()));
+            foreach (var room in Sh.Game.Instance.Location.Rooms.ToList())
+            {
+                _game.TapRoom(room.Room.Type);
+                foreach (ButtonType button in new[] { ButtonType.RoomInfo, ButtonType.UpgradeRoom, ButtonType.Craft, ButtonType.Clan, ButtonType.CustomizeCastle }.Where(type => main.GetContextButton(type) != null))
+                    TapAndClose(main.GetContextButton(button).Value.button.gameObject);
+                _game.TapScreen(new Vector2(5, 5));
+            }
+        }
+
         [Fact]
         public void TheAchievementsButtonListsEachAchievementsLevelAndProgressWithTheCrowns()
         {

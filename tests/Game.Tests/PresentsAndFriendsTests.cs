@@ -100,6 +100,26 @@ namespace Game.Tests
             Assert.True(dialog == null);
         }
 
+        /// <summary>The purchase dialog's tabs show one list each, the shown tab's toggle alone on, even tapped again.</summary>
+        [Fact]
+        public void ThePurchaseDialogsTabsShowOneListEach()
+        {
+            PresentsPurchasePresenter.ShowDialog(new Profile(Friend));
+            var dialog = Object.FindObjectOfType<PresentsPurchaseDialog>();
+            EngineLoop.RunFrame(0.02f);
+            string[] Shown() => dialog.GetComponentsInChildren<CarouselItem<IPresentData>>().Select(item => item.Data.GetNameLid()).ToArray();
+            Toggle resources = Child(dialog, "resourcesToggle").GetComponent<Toggle>(), realPurchase = Child(dialog, "realPurchaseToggle").GetComponent<Toggle>();
+            Assert.Equal(new[] { "LID.Presents.Rose", "LID.Presents.Tulip", "LID.Presents.Lily" }, Shown());
+            Assert.Equal((true, false), (resources.isOn, realPurchase.isOn));
+
+            _game.Tap(realPurchase.gameObject);
+            _game.Tap(realPurchase.gameObject);
+
+            Assert.Equal(new[] { "LID.Presents.Ring" }, Shown());
+            Assert.Equal((false, true), (resources.isOn, realPurchase.isOn));
+            Main.Instance.GuiManager.CloseActiveDialogs();
+        }
+
         [Fact]
         public void TheProfileCarouselShowsAPreviewOfEachReceivedPresent()
         {

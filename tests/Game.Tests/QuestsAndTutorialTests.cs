@@ -197,5 +197,30 @@ namespace Game.Tests
             Assert.Equal(dialog.GetComponentsInChildren<QuestTask>(), scroll.content.GetComponentsInChildren<QuestTask>());
             Main.Instance.GuiManager.CloseActiveDialogs();
         }
+
+        /// <summary>The daily tab shows its page alone, stays on when tapped again, and its list of three scrolls to the last row.</summary>
+        [Fact]
+        public void TheQuestDialogsDailyTabShowsItsListAloneWhichScrollsToItsLastRow()
+        {
+            _game.Deliver(() => _game.Tap(Sh.Game.Instance.GetMainScreen().GetContextButton(ButtonType.Quests).Value.button.gameObject));
+            QuestDialog dialog = GameViews.Shown<QuestDialog>();
+            UnityEngine.UI.Toggle daily = dialog.transform.Find("pageControl/dailyTab").GetComponent<UnityEngine.UI.Toggle>();
+            _game.Deliver(() => _game.Tap(daily.gameObject));
+            _game.Tap(daily.gameObject);
+
+            Assert.Equal(new[] { daily }, dialog.GetComponentsInChildren<UnityEngine.UI.Toggle>().Where(toggle => toggle.isOn));
+            UnityEngine.UI.ScrollRect scroll = dialog.transform.Find("dailyQuestListPage/Scroll").GetComponent<UnityEngine.UI.ScrollRect>();
+            Assert.Equal(scroll.content.GetComponentsInChildren<QuestTask>(), dialog.GetComponentsInChildren<QuestTask>());
+            Assert.Equal(3, scroll.content.childCount);
+            // A finger drags the list up by its height.
+            var drag = new UnityEngine.EventSystems.PointerEventData(UnityEngine.EventSystems.EventSystem.current);
+            scroll.OnBeginDrag(drag);
+            drag.position = new Vector2(0, 300);
+            scroll.OnDrag(drag);
+            scroll.OnEndDrag(drag);
+            EngineLoop.RunFrames(40, 0.05f);
+            Assert.Equal(0f, scroll.content.parent.InverseTransformPoint(scroll.content.GetChild(2).position).y, 1);
+            Main.Instance.GuiManager.CloseActiveDialogs();
+        }
 }
 }
