@@ -65,6 +65,18 @@ namespace Sh
 		}
 		
 		/// <summary>
+		/// Gives the feature until endTime, in place of the same feature held before.
+		/// </summary>
+		public void SetFeatureEnd(LocationFeature feature, int endTime)
+		{
+			NotifyBeforeChange();
+			_features.RemoveAll(held => held._feature.Equals(feature));
+			_features.Add(new FeatureByTime(feature, endTime));
+			ApplyFeature();
+			NotifyChanged();
+		}
+		
+		/// <summary>
 		/// Drops the features whose end time has passed; nothing is told when none has.
 		/// </summary>
 		public void RemoveExpired(int serverTime)

@@ -1,5 +1,6 @@
 namespace Sh
 {
+    using System.Linq;
     using MRGS;
     using Utils.Log;
 
@@ -14,6 +15,17 @@ namespace Sh
         {
             ShopManager.DiamondPurchaseStarted(buyable);
             MRGSBank.BuyProduct(buyable.GetSku(), OnPurchaseResult);
+        }
+
+        /// <summary>
+        /// Asks the store for the prices of the settings' real-money products and hands them to ShopManager.
+        /// </summary>
+        public static void LoadPrices()
+        {
+            var purchases = DataHelper.GetDiamondsList().Select(diamond => new RealPurchase(diamond.SkusInfo)).Concat(DataHelper.GetPremiumRealPurchases())
+                .Concat(DataHelper.GetFestivalShopPurhases()).Concat(DataHelper.Presents.GetAllRealPurchases());
+            MRGSBank.LoadProducts(purchases.Select(purchase => purchase.GetSku()).Where(sku => sku != null).Distinct(),
+                products => ShopManager.SetDiamondPrices(products.Select(product => new ProductsDidFinishedInfo(product.Key, product.Value))));
         }
 
         /// <summary>

@@ -101,7 +101,7 @@ namespace ServerStandIn
         /// <summary>Today's daily quests: progress by quest id.</summary>
         public Dictionary<int, int> DailyQuests { get; private set; }
 
-        /// <summary>When the premium account bought ends (server time); 0 before any.</summary>
+        /// <summary>When the premium account bought ends (server time); 0 before any. Until then the authorization sends its features, ending then.</summary>
         public int PremiumEnd { get; set; }
 
         public string SessionId { get; set; }

@@ -127,7 +127,7 @@ namespace ServerStandIn
                     return Plain(ResponseType.STATUS, number);
                 case RequestType.AUTHORIZE:
                     _state.SessionId = Guid.NewGuid().ToString("N");
-                    return Extended(ResponseType.STATUS, number, AuthorizationResponse.Cmd, new AuthorizationResponse(_state.CharacterId, _state.CharacterName, _state.SessionId, ByteString.CopyFrom(SettingsPackage.Build().ToByteArray()), _state.Rooms, _state.Features, _state.Amounts(), _state.Offers, new AchievementContainer(_state.Achievements), _state.UnitEntries(),
+                    return Extended(ResponseType.STATUS, number, AuthorizationResponse.Cmd, new AuthorizationResponse(_state.CharacterId, _state.CharacterName, _state.SessionId, ByteString.CopyFrom(SettingsPackage.Build().ToByteArray()), _state.Rooms, _state.Features.Concat(SettingsPackage.PremiumFeatures.Where(feature => _state.PremiumEnd > ServerTime).Select(feature => new LocationFeatureState(feature, _state.PremiumEnd))).ToList(), _state.Amounts(), _state.Offers, new AchievementContainer(_state.Achievements), _state.UnitEntries(),
                         _state.StoredChests.Where(chest => chest.Value > 0).Select(chest => new StoredChestEntry(chest.Key, chest.Value)).ToList()));
                 case RequestType.SET_CHARACTER_NAME:
                     return SetCharacterName(request);

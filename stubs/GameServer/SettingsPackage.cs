@@ -49,6 +49,8 @@ namespace ServerStandIn
         public const string PathAdPlacement = "commander_path";
         public const int PremiumGoodId = 23;
         public const int OfferWithNewsId = 35;
+        /// <summary>What the premium account gives while it lasts: the daily quests' premium rewards.</summary>
+        public static readonly LocationFeature[] PremiumFeatures = { new LocationFeature(LocationFeature.Types.FeatureType.ADDITIONAL_DAILY_QUEST_REWARDS) };
 
         /// <summary>The goods of every shop: each sells 30 food for 100 gold, but the real-money good.</summary>
         public static readonly ShopGood[] ShopGoods = { FoodForGold(NormalGoodId, null), FoodForGold(RealMoneyGoodId, new SkusInfo("food.pack", "food.pack", 0.99f)), FoodForGold(PortalGoodId, null), FoodForGold(TourneyGoodId, null), FoodForGold(FestivalGoodId, null), FoodForGold(RotatedGoodId, null), FoodForGold(RotatedGoodId + 1, null) };
@@ -132,7 +134,7 @@ namespace ServerStandIn
                 shop: new Shop(null, new[] { ShopGoods[0], ShopGoods[1], Good(PeriodicChestGoodId, ShopGood.Types.Type.PERIODIC_CHEST_GOOD, PeriodicChestGood.Ext, new PeriodicChestGood(24 * 60 * 60, ChestId)),
                     Good(AdsChestGoodId, ShopGood.Types.Type.ADS_CHEST, AdsChestGood.Ext, new AdsChestGood(ChestId, 2, 60, Amounts(10, 0, 0), "ads_chest")),
                     Premium(new PremiumGood(1, PremiumFor("premium.week", 7), PremiumFor("premium.month", 30), icon: "premium")) }),
-                premiumAccount: new[] { new PremiumAccount(1, new[] { "LID.Premium.Rewards", "LID.Premium.Speed" }, showPremiumInfo: true) },
+                premiumAccount: new[] { new PremiumAccount(1, new[] { "LID.Premium.Rewards", "LID.Premium.Speed" }, showPremiumInfo: true, features: PremiumFeatures) },
                 trophySettings: new TrophySettings(),
                 // A tourney of two phases, for a ticket or 10 food.
                 tourneySettings: new TourneySettings(new[] { new TourneySettings.Types.SettingsPerThroneRoomGrade(1, null, 1, 10) },

@@ -268,9 +268,32 @@ namespace Game.Tests
             Assert.Contains("GuiManager.ShowMessage: LID.Merchant.Leave", logs);
         }
 
+        /// <summary>The premium good bought reaches the client: the premium shop shows it active with its time left, and a reload gives it back from the location's features.</summary>
+        [Fact]
+        public void BoughtPremiumShowsActiveInThePremiumShopAndComesBackWithAReload()
+        {
+            Sh.Premium.PremiumState premium = Main.Instance.Session.PremiumState;
+            _game.Deliver(Good("normal", SettingsPackage.PremiumGoodId).TryPurchase);
+            Assert.InRange(GameTime.ServerTime + premium.GetTimeToEnd() - _game.Server.State.PremiumEnd, -2, 2);
+            Main.Instance.GuiManager.ShowDialog<PremiumShopDialog>().Init(DataHelper.Shop.GetPremiumShopGoodEntity());
+            Assert.Subset(GameViews.Texts(GameViews.Shown<PremiumShopDialog>()).ToHashSet(), new[] { "LID.Premium.PremiumActive", DateUtils.FormatSeconds(premium.GetTimeToEnd()) }.ToHashSet());
+            Main.Instance.GuiManager.CloseActiveDialogs();
+
+            Sh.Game before = Sh.Game.Instance;
+            EngineLoop.SendApplicationPause(true);
+            EngineLoop.RunFrame(0.02f);
+            EngineLoop.SendApplicationPause(false);
+            _game.Deliver(() => _game.RunUntil(() => Sh.Game.Instance != null && !ReferenceEquals(Sh.Game.Instance, before) && Sh.Game.Instance.Location.GetState() is Sh.LocationState.MainStateDefault, "the reload"));
+            Assert.Equal(_game.Server.State.PremiumEnd, GameTime.ServerTime + Main.Instance.Session.PremiumState.GetTimeToEnd());
+            Assert.True(Main.Instance.Session.Features.HasFeature(LocationFeature.Types.FeatureType.ADDITIONAL_DAILY_QUEST_REWARDS));
+        }
+
         [Fact]
         public void QuestsPremiumSlotOpensThePremiumShopWithARowPerFeatureWhoseButtonBuysThePremiumInTheStore()
         {
+            // A player without premium, which another test here may have bought.
+            Main.Instance.Session.Features.SetFeatures(new LocationFeatureState[0]);
+            Main.Instance.Session.PremiumState.SetPremium(1, 0);
             _game.Tap(Sh.Game.Instance.GetMainScreen().GetComponentsInChildren<Button>().First(button => button.name == ButtonType.Quests.ToString()).gameObject);
             Welrevel.UnityUI.QuestDialog quests = UnityEngine.Object.FindObjectOfType<Welrevel.UnityUI.QuestDialog>();
             _game.Deliver(() => _game.Tap(quests.GetComponentsInChildren<Toggle>(true).Single(tab => tab.name == "dailyTab").gameObject));
@@ -282,7 +305,7 @@ namespace Game.Tests
             Assert.True(Main.Instance.GuiManager.TryPerformActionOnActiveDialog<PremiumShopDialog>(shown => dialog = shown));
             string[] texts = dialog.GetComponentsInChildren<Text>(true).Select(text => text.text).ToArray();
             Assert.Contains("LID.Premium.PremiumInactive", texts);
-            Assert.Subset(new System.Collections.Generic.HashSet<string>(texts), new System.Collections.Generic.HashSet<string> { "LID.Premium.Rewards", "LID.Premium.Speed" });
+            Assert.Subset(new System.Collections.Generic.HashSet<string>(texts), new System.Collections.Generic.HashSet<string> { "LID.Premium.Rewards", "LID.Premium.Speed", "$6.99", "$24.99" });
 
             _game.Tap(dialog.transform.Find("defaultContent/shortPremiumButton").gameObject);
             Assert.Equal("premium.week", MRGSBank.LastSku);

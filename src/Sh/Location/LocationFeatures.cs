@@ -70,6 +70,17 @@ namespace Sh.Location
 			}
 		}
 
+		/// <summary>
+		/// Gives the features until endTime, in place of the same features held before (a premium bought again).
+		/// </summary>
+		public void SetFeaturesEnd(IEnumerable<LocationFeature> features, int endTime)
+		{
+			foreach (LocationFeature feature in features)
+			{
+				GetOrCreateIntegrator(feature.Type).SetFeatureEnd(feature, endTime);
+			}
+		}
+
 		public void UpdateGameTime()
 		{
 			int serverTime = GameTime.ServerTime;

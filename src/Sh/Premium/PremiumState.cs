@@ -50,6 +50,17 @@ namespace Sh.Premium
 			}
 		}
 
+		/// <summary>
+		/// Adds the duration to the premium held (from now when none is); the premium account's location
+		/// features last until the new end, as the server gives them.
+		/// </summary>
+		public void AddPremium(int id, int duration)
+		{
+			int endTime = GameTime.ServerTime + GetTimeToEnd() + duration;
+			Main.Instance.Session.Features.SetFeaturesEnd(DataHelper.GetPremiumAccount(id).FeaturesList, endTime);
+			SetPremium(id, endTime);
+		}
+
 		public void UpdateGameTime()
 		{
 			if (_wasActive && !IsPremiumActive())

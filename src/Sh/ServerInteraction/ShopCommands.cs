@@ -8,7 +8,8 @@ namespace Sh.ServerInteraction
     public static class ShopCommands
     {
         /// <summary>
-        /// Once the server has sold it, a good of rewards gives them; a refused purchase gives its price back.
+        /// Once the server has sold it, a good of rewards gives them, a premium good its short premium; a refused
+        /// purchase gives its price back.
         /// </summary>
         public static void SendBuyShopGood(BaseRequest.Types.Type type, IShopGoodEntity shopGood)
         {
@@ -23,6 +24,10 @@ namespace Sh.ServerInteraction
                 else if (shopGood is RewardListGoodEntity)
                 {
                     RewardsManager.GiveWithoutCheck(((RewardListGoodEntity) shopGood).Rewards);
+                }
+                else if (shopGood is PremiumGoodEntity)
+                {
+                    Main.Instance.Session.PremiumState.AddPremium(((PremiumGoodEntity) shopGood).GetPremiumId(), ((PremiumGoodEntity) shopGood).GetSmallPremiumDuration());
                 }
             }, error => GiveBackPrice(shopGood));
             ServerConnector.Instance.Send(request);

@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Linq;
 using Sh.Audio;
 using Sh.Battle.LoadingTasks;
 using Sh.ClientCore.Scripts.ServerInteraction.Commands;
@@ -43,6 +44,13 @@ namespace Sh.Loading.Tasks
             // The location has no factory of its own yet: it is built from its data alone.
             Main.Instance.InitGameInstance(null, new LocationData(_authorization.FullResponse), new CustomizeCastleManager());
             Main.Instance.Session.Features.SetFeatures(_authorization.Response.FeaturesList);
+            // The premium on sale is held until the end of its account's features that the location has.
+            PremiumGoodEntity premiumGood = DataHelper.Shop.GetPremiumShopGoodEntity();
+            LocationFeatureState premium = premiumGood == null ? null : _authorization.Response.FeaturesList.FirstOrDefault(state => DataHelper.GetPremiumAccount(premiumGood.GetPremiumId()).FeaturesList.Contains(state.Feature));
+            if (premium != null)
+            {
+                Main.Instance.Session.PremiumState.SetPremium(premiumGood.GetPremiumId(), premium.EndTime);
+            }
             Main.Instance.Session.Offers.ProcessAllLocationOffers(_authorization.Response.OffersList);
             if (_authorization.Response.HasAchievements)
             {

@@ -5,7 +5,8 @@ using Sh.ServerInteraction;
 namespace Sh.Loading.Tasks
 {
     /// <summary>
-    /// Loads the settings package that the authorization answer carries into DataHelper.
+    /// Loads the settings package that the authorization answer carries into DataHelper, then asks the store for
+    /// the prices of its real-money products.
     /// </summary>
     public class LoadSettingsTask : LoadingBaseTask
     {
@@ -27,6 +28,7 @@ namespace Sh.Loading.Tasks
             try
             {
                 DataHelper.LoadSettings(response.Settings.ToByteArray());
+                MRGSWrapper.LoadPrices();
             }
             catch (Exception exception)
             {
