@@ -106,7 +106,7 @@ namespace ServerStandIn
         /// <summary>Today's daily quests whose reward the player claimed.</summary>
         public HashSet<int> ClaimedDailyQuests { get; } = new HashSet<int>();
 
-        /// <summary>When the premium account bought ends (server time); 0 before any.</summary>
+        /// <summary>When the premium account bought ends (server time); 0 before any. Until then the authorization sends its features, ending then.</summary>
         public int PremiumEnd { get; set; }
 
         public string SessionId { get; set; }
