@@ -93,9 +93,8 @@ namespace UnityEngine
                     List<Object> objects = new List<Object>();
                     foreach (JsonElement path in property.Value.ValueKind == JsonValueKind.Array ? property.Value.EnumerateArray() : (IEnumerable<JsonElement>)new[] { property.Value })
                     {
-                        objects.Add(path.ValueKind == JsonValueKind.Object
-                            ? BlankAssets.SharedPrefab(TypeNamed(path.GetProperty("prefab").GetString()))
-                            : ObjectAt(root, path.GetString(), element));
+                        Component prefab = path.ValueKind == JsonValueKind.Object ? BlankAssets.SharedPrefab(TypeNamed(path.GetProperty("prefab").GetString())) : null;
+                        objects.Add(prefab is null ? ObjectAt(root, path.GetString(), element) : element == typeof(GameObject) ? prefab.gameObject : prefab);
                     }
                     object previous = field.GetValue(component);
                     if (fieldType.IsArray || list)

@@ -91,20 +91,22 @@ namespace Game.Tests
         }
     
         [Fact]
-        public void SoundsSwitchedOffInTheSettingsStopTheMusic()
+        public void SoundsSwitchedOffInTheSettingsStopTheMusicWhichPlaysAgainWhenTheyAreOn()
         {
             _game.Tap(Sh.Game.Instance.GetMainScreen().GetContextButton(Sh.UnityUI.ButtonType.Settings).Value.button.gameObject);
             EngineLoop.RunFrame(0.1f);
             var dialog = Object.FindObjectOfType<Sh.UnityUI.SettingsDialog>();
+            GameObject toggle = dialog.GetComponentsInChildren<Transform>().First(child => child.name == "soundToggle").gameObject;
             try
             {
-                _game.Tap(dialog.GetComponentsInChildren<Transform>().First(child => child.name == "soundToggle").gameObject);
+                _game.Tap(toggle);
                 Assert.DoesNotContain(Main.Instance.Audio.GetComponents<AudioSource>(), source => source.isPlaying);
+                _game.Tap(toggle);
+                Assert.Contains(Main.Instance.Audio.GetComponents<AudioSource>(), source => source.isPlaying && source.loop && source.clip.name == "ambience");
             }
             finally
             {
                 Main.Instance.Audio.SoundsEnabled = true;
-                Main.Instance.Audio.PlayMusic(MusicIds.MainTheme);
                 Main.Instance.GuiManager.CloseActiveDialogs();
             }
         }

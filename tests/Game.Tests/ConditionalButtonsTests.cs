@@ -93,13 +93,23 @@ namespace Game.Tests
         }
     
         [Fact]
-        public void TheCaptchaTooltipGoesOnATapOfTheLocationOnTheBackKeyAndAtTheCaptchasEnd()
+        public void TheCaptchaTooltipGoesOnATapOfTheLocationOrOfAnotherButtonOnTheBackKeyAndAtTheCaptchasEnd()
         {
             Func<bool> shown = () => UnityEngine.Object.FindObjectsOfType<CaptchaTooltip>().Any(tooltip => tooltip.gameObject.activeInHierarchy);
             _game.Deliver(() => _game.Server.State.CaptchaQuestion = SettingsPackage.CaptchaQuestionId);
             _game.Tap(MainButton(ButtonType.Captcha).gameObject);
             _game.TapScreen(new Vector2(3f, 3f));
             Assert.False(shown());
+
+            // A finger on another button: the device has the press, the button the click, the location behind neither.
+            _game.Tap(MainButton(ButtonType.Captcha).gameObject);
+            EngineLoop.SetMouse(new Vector2(-10f, -10f), true);
+            EngineLoop.RunFrame(0.02f);
+            _game.Tap(MainButton(ButtonType.Achievements).gameObject);
+            EngineLoop.SetMouse(new Vector2(-10f, -10f), false);
+            EngineLoop.RunFrame(0.02f);
+            Assert.False(shown());
+            Main.Instance.GuiManager.CloseActiveDialogs();
 
             _game.Tap(MainButton(ButtonType.Captcha).gameObject);
             EngineLoop.PressKey(KeyCode.Escape);

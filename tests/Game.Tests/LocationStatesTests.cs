@@ -148,6 +148,42 @@ namespace Game.Tests
             _game.TapScreen(new Vector2(5, 5));
         }
 
+        /// <summary>A unit dragged by the pointer from the units panel onto a worker place of the training room shows there; no place shows selected.</summary>
+        [Fact]
+        public void AUnitDraggedOntoATrainingPlaceShowsThere()
+        {
+            _game.TapRoom(Room.Types.Type.TRAINING);
+            _game.Tap(Sh.Game.Instance.GetMainScreen().GetContextButton(ButtonType.RoomInfo).Value.button.gameObject);
+            TrainingRoomInfoDialog dialog = GameViews.Shown<TrainingRoomInfoDialog>();
+            EngineLoop.RunFrame(0.02f);
+            UnitSlot unit = dialog.GetComponentInChildren<UnitsPanel>().GetComponentInChildren<UnitSlot>();
+            UnitTrainSlot place = dialog.GetComponentInChildren<UnitTrainSlot>();
+            Assert.DoesNotContain(dialog.GetComponentsInChildren<Transform>(), child => child.name == "selection");
+
+            foreach ((Vector3 at, bool down) in new[] { (unit.transform.position, true), (place.transform.position, true), (place.transform.position, false) })
+            {
+                EngineLoop.SetMouse(at, down);
+                EngineLoop.RunFrame(0.02f);
+            }
+            Assert.Equal(unit.GetUnitId(), place.GetUnitId());
+            Main.Instance.GuiManager.CloseActiveDialogs();
+            _game.TapScreen(new Vector2(5, 5));
+        }
+
+        /// <summary>An item of the castle's customization, tapped, is sent to the server's statistics with its category.</summary>
+        [Fact]
+        public void ATappedCustomizationItemIsSentAsItsStatistic()
+        {
+            _game.TapRoom(Room.Types.Type.THRONE);
+            _game.Tap(Sh.Game.Instance.GetMainScreen().GetContextButton(ButtonType.CustomizeCastle).Value.button.gameObject);
+            _game.Deliver(() => _game.Tap(GameViews.Shown<CustomizeCastleDialog>().GetComponentsInChildren<Button>().Last().gameObject));
+
+            CustomizeOpensStatisticsRequest sent = _game.Requests.Last(r => r.Type == BaseRequest.Types.Type.CLIENT_STATISTICS).GetExtension(ClientStatisticsRequest.Cmd).GetExtension(CustomizeOpensStatisticsRequest.Ext);
+            Assert.Equal((CustomizeCastleType.CUSTOMIZE_ROOFTOP, 2), (sent.CategoryId, sent.ItemId));
+            Main.Instance.GuiManager.CloseActiveDialogs();
+            _game.TapScreen(new Vector2(5, 5));
+        }
+
         /// <summary>The throne room's customization lists the categories; the editor opens from a selected room and the back key closes it.</summary>
         [Fact]
         public void TheThroneRoomOffersTheCastlesCustomizationAndTheEditorWhichTheBackKeyCloses()

@@ -117,11 +117,7 @@ namespace Game.Tests
         {
             _game.Server.State.StoredChests[SettingsPackage.ChestId] = 1;
             _game.Server.State.StoredChests[SettingsPackage.IronChestId] = 1;
-            Sh.Game before = Sh.Game.Instance;
-            EngineLoop.SendApplicationPause(true);
-            EngineLoop.RunFrame(0.02f);
-            EngineLoop.SendApplicationPause(false);
-            _game.RunUntil(() => Sh.Game.Instance != null && Sh.Game.Instance != before && Sh.Game.Instance.Location.GetState() is Sh.LocationState.MainStateDefault, "the reload");
+            Reload();
             int gold = _game.Server.State.Resources[PlayerState.Gold];
             Assert.Equal(gold, Sh.Game.Instance.Location.OurResources.Current[ResourceType.GOLD]);
 
@@ -145,6 +141,38 @@ namespace Game.Tests
 
             Assert.Equal((gold + 70, gold + 70), (_game.Server.State.Resources[PlayerState.Gold], Sh.Game.Instance.Location.OurResources.Current[ResourceType.GOLD]));
             Assert.Empty(Sh.Game.Instance.Location.Storage.Chests);
+        }
+    
+        /// <summary>The storage, hidden while a chest opens, lists what is left; the next stored chest opens by the open-next button.</summary>
+        [Fact]
+        public void TwoStoredChestsOpenOneAfterTheOtherByTheOpenNextButton()
+        {
+            _game.Server.State.StoredChests[SettingsPackage.ChestId] = 2;
+            _game.Server.State.StoredChests[SettingsPackage.IronChestId] = 0;
+            Reload();
+            _game.Tap(Sh.Game.Instance.GetMainScreen().GetContextButton(ButtonType.Storage).Value.button.gameObject);
+            _game.Tap(Shown<StorageDialog>().transform.Find("itemsContainer").GetComponentInChildren<UnityEngine.UI.Button>().gameObject);
+            _game.Deliver(() => _game.Tap(Shown<ChestContentInfoDialog>().GetComponentsInChildren<UnityEngine.UI.Button>().Single(button => button.name == "openButton").gameObject));
+            OpenChestDialog opened = Shown<OpenChestDialog>();
+            GameObject next = opened.transform.Find("openNextChestButton").gameObject, done = opened.transform.Find("continueButton").gameObject;
+            _game.RunUntil(() => done.activeSelf, "the first chest's opening");
+
+            _game.Deliver(() => _game.Tap(next));
+            _game.RunUntil(() => done.activeSelf, "the second chest's opening");
+            Assert.False(next.activeSelf);
+            _game.Tap(done);
+            Assert.DoesNotContain(Texts(Shown<StorageDialog>()), row => row.StartsWith("LID.Chests"));
+            Assert.Equal(0, _game.Server.State.StoredChests[SettingsPackage.ChestId]);
+            Main.Instance.GuiManager.CloseActiveDialogs();
+        }
+
+        private void Reload()
+        {
+            Sh.Game before = Sh.Game.Instance;
+            EngineLoop.SendApplicationPause(true);
+            EngineLoop.RunFrame(0.02f);
+            EngineLoop.SendApplicationPause(false);
+            _game.RunUntil(() => Sh.Game.Instance != null && Sh.Game.Instance != before && Sh.Game.Instance.Location.GetState() is Sh.LocationState.MainStateDefault, "the reload");
         }
     
         /// <summary>The stand-in opens a stored chest while one is left, a periodic one once its period passed, an ads one once its ads are watched.</summary>

@@ -11,6 +11,7 @@ namespace Sh.Audio
 	public class AudioManager : MonoBehaviour
 	{
 		private readonly Dictionary<string, AudioClip> _cachedSounds = new Dictionary<string, AudioClip>();
+		private string _musicId;
 
 		/// <summary>
 		/// Plays a sound once, at the volume and after the delay of its audio data; its clip is loaded from
@@ -28,6 +29,7 @@ namespace Sh.Audio
 		public void PlayMusic(string musicId)
 		{
 			SwitchOffMusic();
+			_musicId = musicId;
 			Play(musicId, true);
 		}
 
@@ -62,6 +64,7 @@ namespace Sh.Audio
 		/// </summary>
 		public void SwitchOffMusic()
 		{
+			_musicId = null;
 			foreach (AudioSource source in GetComponents<AudioSource>())
 			{
 				if (source.loop)
@@ -79,7 +82,8 @@ namespace Sh.Audio
 		public event Action<bool> OnSoundsEnabled;
 
 		/// <summary>
-		/// Whether sounds are on (kept on the device; on by default); switched off, what plays stops.
+		/// Whether sounds are on (kept on the device; on by default); switched off, what plays stops;
+		/// switched on, the music that was playing plays again.
 		/// </summary>
 		public bool SoundsEnabled
 		{
@@ -97,6 +101,10 @@ namespace Sh.Audio
 					{
 						source.Stop();
 					}
+				}
+				else if (_musicId != null)
+				{
+					PlayMusic(_musicId);
 				}
 				if (OnSoundsEnabled != null)
 				{

@@ -1,5 +1,6 @@
 using System.Linq;
 using Sh.Location;
+using Sh.ServerInteraction;
 using Sh.UI;
 using Sh.UnityUI.GuiSystem;
 using UnityEngine;
@@ -9,12 +10,14 @@ namespace Sh.UnityUI
 {
     /// <summary>
     /// The castle customization of the player's location, opened from the throne room: a row for
-    /// each category of the settings, naming its items, with the unlock price of those not free.
+    /// each category of the settings, naming its items, with the unlock price of those not free, and a button
+    /// for each item, whose tap is told to the server's statistics.
     /// </summary>
     public class CustomizeCastleDialog : BaseDialog
     {
         [SerializeField] private RectTransform _categoriesContainer;
         [SerializeField] private Text _categoryTemplate;
+        [SerializeField] private Button _itemTemplate;
 
         private CustomizeCastleManager _customizeCastles;
 
@@ -34,6 +37,12 @@ namespace Sh.UnityUI
                         ? item.Id.ToString()
                         : item.Id + " (" + string.Join(" ", ResourcesCollection.CreateFromData(DataHelper.CastleCustomize.GetItemPrice(category.Type, item.Id))
                             .Select(price => price.Key + " " + price.Value)) + ")"));
+                foreach (Settings.CustomizeCastleItemInfo item in category.ItemsList)
+                {
+                    Button button = Instantiate(_itemTemplate, row.transform, false);
+                    button.GetComponentInChildren<Text>(true).text = item.Id.ToString();
+                    button.onClick.AddListener(() => StatisticsCommands.SendCustomizationItemSelected(category.Type, item.Id));
+                }
             }
         }
     }

@@ -36,7 +36,7 @@ namespace Sh.UnityUI.Dialogs
             foreach (StoredItem item in _storage)
             {
                 Button row = Instantiate(_itemTemplate, _itemsContainer, false);
-                row.GetComponentInChildren<Text>().text = item.GetName() + " x" + item.Count;
+                row.GetComponentInChildren<Text>(true).text = item.GetName() + " x" + item.Count;
                 StoredChest chest = item as StoredChest;
                 if (chest != null)
                 {

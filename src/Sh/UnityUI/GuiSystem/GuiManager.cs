@@ -5,6 +5,7 @@ using Sh.UnityUI.Screens;
 using Sh.UnityUI.Screens.MainScreen;
 using Sh.Utils.Log;
 using UnityEngine;
+using UnityEngine.EventSystems;
 using UnityEngine.UI;
 
 namespace Sh.UnityUI.GuiSystem
@@ -48,11 +49,15 @@ namespace Sh.UnityUI.GuiSystem
         }
 
         /// <summary>
-        /// The device's back key hides the tooltips that go away on click and goes to the topmost
-        /// dialog, or to the current screen when none is shown.
+        /// A press anywhere but on a tooltip, a GUI button's too, hides the tooltips that go away on click;
+        /// so does the device's back key, which then goes to the topmost dialog, or to the current screen when none is shown.
         /// </summary>
         private void Update()
         {
+            if (Input.GetMouseButtonDown(0) && !IsPointerOverTooltip())
+            {
+                OnClickAnywhere();
+            }
             if (!Input.GetKeyDown(KeyCode.Escape))
             {
                 return;
@@ -221,6 +226,13 @@ namespace Sh.UnityUI.GuiSystem
                     _tooltips[i].Hide(true);
                 }
             }
+        }
+
+        private static bool IsPointerOverTooltip()
+        {
+            List<RaycastResult> hits = new List<RaycastResult>();
+            EventSystem.current.RaycastAll(new PointerEventData(EventSystem.current) { position = Input.mousePosition }, hits);
+            return hits.Count > 0 && hits[0].gameObject.GetComponentInParent<BaseTooltip>() != null;
         }
 
         /// <summary>

@@ -10,7 +10,7 @@ namespace Sh.UnityUI.Dialogs.Components
     /// <summary>
     /// A worker place of a room in its dialog: holds a unit or shows the add-worker button; a unit dragged onto it is handed to the drop action.
     /// </summary>
-    public class UnitSlot : MonoBehaviour, IPointerClickHandler, IDropHandler
+    public class UnitSlot : MonoBehaviour, IPointerClickHandler, IDragHandler, IDropHandler
     {
         public enum UnitSlotType
         {
@@ -109,6 +109,13 @@ namespace Sh.UnityUI.Dialogs.Components
             {
                 _clickAction(_id);
             }
+        }
+
+        /// <summary>
+        /// Makes the slot the one the event system drags, whose drop goes to the slot under the pointer; the slot itself stays in its place.
+        /// </summary>
+        public void OnDrag(PointerEventData eventData)
+        {
         }
 
         public void OnDrop(PointerEventData eventData)
