@@ -176,7 +176,7 @@ namespace Game.Tests
         {
             _game.TapRoom(Room.Types.Type.THRONE);
             _game.Tap(Sh.Game.Instance.GetMainScreen().GetContextButton(ButtonType.CustomizeCastle).Value.button.gameObject);
-            _game.Deliver(() => _game.Tap(GameViews.Shown<CustomizeCastleDialog>().GetComponentsInChildren<Button>().Last().gameObject));
+            _game.Deliver(() => _game.Tap(GameViews.Shown<CustomizeCastleDialog>().transform.Find("categoriesContainer").GetComponentsInChildren<Button>().Last().gameObject));
 
             CustomizeOpensStatisticsRequest sent = _game.Requests.Last(r => r.Type == BaseRequest.Types.Type.CLIENT_STATISTICS).GetExtension(ClientStatisticsRequest.Cmd).GetExtension(CustomizeOpensStatisticsRequest.Ext);
             Assert.Equal((CustomizeCastleType.CUSTOMIZE_ROOFTOP, 2), (sent.CategoryId, sent.ItemId));
