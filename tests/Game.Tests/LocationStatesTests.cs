@@ -214,6 +214,8 @@ namespace Game.Tests
             Application.logMessageReceived += onLog;
             start();
             _game.RunUntil(() => logs.Contains("LoadLocationTask: location loaded after reload " + reason), "the reload " + reason);
+            // The answers the reload asked for (the season event's rebuilds the buttons) are in before the next test.
+            _game.Deliver(() => { });
             Application.logMessageReceived -= onLog;
 
             Assert.Same(MainStateDefault.Instance, Sh.Game.Instance.Location.GetState());
