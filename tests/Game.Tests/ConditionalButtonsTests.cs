@@ -30,21 +30,11 @@ namespace Game.Tests
             return button.HasValue ? button.Value.button : null;
         }
 
-        /// <summary>The player leaves the game and comes back to it, which reloads it.</summary>
-        private void ReturnToTheGame()
-        {
-            Sh.Game before = Sh.Game.Instance;
-            EngineLoop.SendApplicationPause(true);
-            EngineLoop.RunFrame(0.02f);
-            EngineLoop.SendApplicationPause(false);
-            _game.RunUntil(() => !ReferenceEquals(Sh.Game.Instance, before) && Sh.Game.Instance != null && Sh.Game.Instance.Location.GetState() is MainStateDefault, "the reload");
-        }
-
         [Fact]
         public void TheUpdateButtonShowsWhileTheStoreHasANewerVersionAndItsDialogLeadsToTheStore()
         {
             _game.Server.State.StoreVersion = "999.0";
-            ReturnToTheGame();
+            _game.ReturnToTheGame();
             _game.Tap(MainButton(ButtonType.UpdateGameAvailable).gameObject);
             UpdateGameDialog dialog = Shown<UpdateGameDialog>();
             Environment.SetEnvironmentVariable(DeviceUtils.StoreUrlVariable, "https://store.example/game");
@@ -55,7 +45,7 @@ namespace Game.Tests
             Assert.False(Main.Instance.GuiManager.HasDialog<UpdateGameDialog>());
 
             _game.Server.State.StoreVersion = null;
-            ReturnToTheGame();
+            _game.ReturnToTheGame();
             Assert.Null(MainButton(ButtonType.UpdateGameAvailable));
         }
 
@@ -76,7 +66,7 @@ namespace Game.Tests
             Main.Instance.GuiManager.CloseActiveDialogs();
 
             _game.Server.State.PlannedStop = 0;
-            ReturnToTheGame();
+            _game.ReturnToTheGame();
             Assert.Null(MainButton(ButtonType.StopServer));
         }
 
@@ -127,7 +117,7 @@ namespace Game.Tests
         public void TheSeasonEventButtonShowsWhenTheEventsAnswerComes()
         {
             _game.Server.State.SeasonEvent = SettingsPackage.SeasonEventName;
-            ReturnToTheGame();
+            _game.ReturnToTheGame();
             Sh.Game before = Sh.Game.Instance;
             _game.Deliver(() => Main.Instance.SceneController.Reload(SceneController.ReloadReason.FromUserInactivity));
             _game.Deliver(() => _game.RunUntil(() => Sh.Game.Instance != null && !ReferenceEquals(Sh.Game.Instance, before) && Sh.Game.Instance.Location.GetState() is MainStateDefault, "the reload"));

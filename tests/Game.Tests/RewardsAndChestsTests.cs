@@ -117,7 +117,7 @@ namespace Game.Tests
         {
             _game.Server.State.StoredChests[SettingsPackage.ChestId] = 1;
             _game.Server.State.StoredChests[SettingsPackage.IronChestId] = 1;
-            Reload();
+            _game.ReturnToTheGame();
             int gold = _game.Server.State.Resources[PlayerState.Gold];
             Assert.Equal(gold, Sh.Game.Instance.Location.OurResources.Current[ResourceType.GOLD]);
 
@@ -149,7 +149,7 @@ namespace Game.Tests
         {
             _game.Server.State.StoredChests[SettingsPackage.ChestId] = 2;
             _game.Server.State.StoredChests[SettingsPackage.IronChestId] = 0;
-            Reload();
+            _game.ReturnToTheGame();
             _game.Tap(Sh.Game.Instance.GetMainScreen().GetContextButton(ButtonType.Storage).Value.button.gameObject);
             _game.Tap(Shown<StorageDialog>().transform.Find("itemsContainer").GetComponentInChildren<UnityEngine.UI.Button>().gameObject);
             _game.Deliver(() => _game.Tap(Shown<ChestContentInfoDialog>().GetComponentsInChildren<UnityEngine.UI.Button>().Single(button => button.name == "openButton").gameObject));
@@ -166,15 +166,6 @@ namespace Game.Tests
             Main.Instance.GuiManager.CloseActiveDialogs();
         }
 
-        private void Reload()
-        {
-            Sh.Game before = Sh.Game.Instance;
-            EngineLoop.SendApplicationPause(true);
-            EngineLoop.RunFrame(0.02f);
-            EngineLoop.SendApplicationPause(false);
-            _game.RunUntil(() => Sh.Game.Instance != null && Sh.Game.Instance != before && Sh.Game.Instance.Location.GetState() is Sh.LocationState.MainStateDefault, "the reload");
-        }
-    
         /// <summary>The stand-in opens a stored chest while one is left, a periodic one once its period passed, an ads one once its ads are watched.</summary>
         [Theory]
         [InlineData(RequestType.OPEN_CHEST, 1, true)]

@@ -71,6 +71,16 @@ namespace Game.Tests
             return screen;
         }
 
+        /// <summary>The player leaves the game and comes back to it, which reloads it: runs until the new game is in the location's default state.</summary>
+        public void ReturnToTheGame()
+        {
+            Sh.Game before = Sh.Game.Instance;
+            EngineLoop.SendApplicationPause(true);
+            EngineLoop.RunFrame(0.02f);
+            EngineLoop.SendApplicationPause(false);
+            RunUntil(() => !ReferenceEquals(Sh.Game.Instance, before) && Sh.Game.Instance != null && Sh.Game.Instance.Location.GetState() is MainStateDefault, "the reload");
+        }
+
         /// <summary>Runs until the game is back in the Location scene, in the location's default state.</summary>
         public void RunUntilTheLocation()
         {

@@ -279,11 +279,7 @@ namespace Game.Tests
             Assert.Subset(GameViews.Texts(GameViews.Shown<PremiumShopDialog>()).ToHashSet(), new[] { "LID.Premium.PremiumActive", DateUtils.FormatSeconds(premium.GetTimeToEnd()) }.ToHashSet());
             Main.Instance.GuiManager.CloseActiveDialogs();
 
-            Sh.Game before = Sh.Game.Instance;
-            EngineLoop.SendApplicationPause(true);
-            EngineLoop.RunFrame(0.02f);
-            EngineLoop.SendApplicationPause(false);
-            _game.Deliver(() => _game.RunUntil(() => Sh.Game.Instance != null && !ReferenceEquals(Sh.Game.Instance, before) && Sh.Game.Instance.Location.GetState() is Sh.LocationState.MainStateDefault, "the reload"));
+            _game.Deliver(_game.ReturnToTheGame);
             Assert.Equal(_game.Server.State.PremiumEnd, GameTime.ServerTime + Main.Instance.Session.PremiumState.GetTimeToEnd());
             Assert.True(Main.Instance.Session.Features.HasFeature(LocationFeature.Types.FeatureType.ADDITIONAL_DAILY_QUEST_REWARDS));
         }
