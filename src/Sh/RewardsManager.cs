@@ -25,7 +25,7 @@ namespace Sh
 		{
 			var resources = Game.Instance.Location.OurResources;
 			return GetResources(rewards).GroupBy(value => value.Key)
-				.All(group => resources.Current[group.Key] + group.Sum(value => value.Value) <= resources.Max[group.Key]);
+				.All(group => !resources.Max.Contains(group.Key) || resources.Current[group.Key] + group.Sum(value => value.Value) <= resources.Max[group.Key]);
 		}
 
 		/// <summary>

@@ -46,11 +46,9 @@ namespace Game.Tests
             _game.Tap(rows.Single(row => row.QuestInfo.GetQuest().Id == SettingsPackage.FinishedQuestId).transform.Find("button").gameObject);
             Assert.True(claim.activeInHierarchy);
 
-            // The stand-in's gold is over the storage, so the player is asked first.
-            _game.Tap(claim);
-            SimpleDialog question = null;
-            Main.Instance.GuiManager.TryPerformActionOnActiveDialog<SimpleDialog>(shown => question = shown);
-            _game.Deliver(() => _game.Tap(question.transform.Find("yesButton").gameObject));
+            // The location knows no storage maximum, so the claim is sent without a question.
+            _game.Deliver(() => _game.Tap(claim));
+            Assert.False(Main.Instance.GuiManager.HasDialog<SimpleDialog>());
 
             Assert.Equal(SettingsPackage.FinishedQuestId, _game.Requests.Last(r => r.Type == RequestType.CLAIM_QUEST_REWARD).GetExtension(ClaimQuestRewardRequest.Cmd).QuestId);
             Assert.Equal(gold + 10, _game.Server.State.Resources[PlayerState.Gold]);
@@ -76,8 +74,8 @@ namespace Game.Tests
             _game.Tap(finished.transform.Find("button").gameObject);
             Assert.Equal(new[] { "10", "20" }, GameViews.Texts(dialog.transform.Find("questDescriptionPage/RewardsContainer")));
 
-            _game.Tap(dialog.transform.Find("questDescriptionPage/ClaimRewardButton").gameObject);
-            _game.Deliver(() => _game.Tap(GameViews.Shown<SimpleDialog>().transform.Find("yesButton").gameObject));
+            _game.Deliver(() => _game.Tap(dialog.transform.Find("questDescriptionPage/ClaimRewardButton").gameObject));
+            Assert.False(Main.Instance.GuiManager.HasDialog<SimpleDialog>());
 
             Assert.Equal((gold + reward, clientGold + reward), (_game.Server.State.Resources[PlayerState.Gold], Sh.Game.Instance.Location.OurResources.Current[Sh.Settings.ResourceType.GOLD]));
             Assert.Equal(RewardCollectState.Collected, Sh.Game.Instance.Location.Quests.GetRewardCollectState(finished.QuestInfo));
