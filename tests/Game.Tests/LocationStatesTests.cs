@@ -122,6 +122,20 @@ namespace Game.Tests
             Assert.Null(Sh.Game.Instance.GetMainScreen().GetContextButton(ButtonType.RoomInfo));
         }
 
+        /// <summary>A selected room keeps its buttons when an answer rebuilds the main buttons (the captcha's), and they open its dialogs.</summary>
+        [Fact]
+        public void ASelectedRoomKeepsItsButtonsWhenAnAnswerRebuildsTheMainButtons()
+        {
+            _game.TapRoom(Room.Types.Type.THRONE);
+            _game.Deliver(() => _game.Server.State.CaptchaQuestion = ServerStandIn.SettingsPackage.CaptchaQuestionId);
+            _game.Deliver(() => _game.Server.State.CaptchaQuestion = 0);
+            Assert.IsType<MainStateSelectedRoom>(Sh.Game.Instance.Location.GetState());
+            _game.Tap(Sh.Game.Instance.GetMainScreen().GetContextButton(ButtonType.CustomizeCastle).Value.button.gameObject);
+            Assert.NotNull(GameViews.Shown<CustomizeCastleDialog>());
+            Main.Instance.GuiManager.CloseActiveDialogs();
+            _game.TapScreen(new Vector2(5, 5));
+        }
+
         /// <summary>The barracks' info button opens its info dialog with the room's description.</summary>
         [Fact]
         public void BarracksInfoShowsTheRoomsDescription()

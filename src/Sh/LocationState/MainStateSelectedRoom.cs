@@ -48,6 +48,12 @@ namespace Sh.LocationState
             Game.Instance.Location.Editor.Opened += OnEditorOpened;
         }
 
+        public override void RefreshMainButtons()
+        {
+            base.RefreshMainButtons();
+            EnableContextButtons();
+        }
+
         public override void OnExit()
         {
             base.OnExit();
