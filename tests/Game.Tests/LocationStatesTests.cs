@@ -96,6 +96,7 @@ namespace Game.Tests
             _game.Deliver(Main.Instance.Session.ClanManager.LeaveClan);
             Assert.Same(MainStateDefault.Instance, Sh.Game.Instance.Location.GetState());
             Assert.True(Main.Instance.ScreenManager.IsCurrentScreen<MainScreen>());
+            Assert.Null(Sh.Game.Instance.GetMainScreen().GetContextButton(ButtonType.ClanWarsActive));
             _game.Server.State.Clans[1].ClanWarId = 0;
         }
 

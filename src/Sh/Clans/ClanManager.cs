@@ -99,6 +99,7 @@ namespace Sh.Clans
 				new LeaveClanRequest(this._playerClan.Id));
 			request.SetAnyResponseCompleteDelegate(delegate(BaseResponse response)
 			{
+				this._clanWars.ShortInfo.ClanWarId = 0;
 				this.SetPlayerClan(null);
 			}, delegate(string error)
 			{
