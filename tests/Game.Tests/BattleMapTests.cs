@@ -124,7 +124,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void SelectingAPvpPointAsksForItsOpponentAndShowsIt()
+        public void SelectingAPvpPointAsksForItsOpponentAndShowsItUntilAFingerOnTheLocation()
         {
             BattleMapScreen screen = OpenGlobalMap();
             screen.OnZoneClicked(1);
@@ -132,6 +132,8 @@ namespace Game.Tests
             Assert.Equal(101, _game.Requests.Last(request => request.Type == BaseRequest.Types.Type.GET_PVP_POINT_INFO).GetExtension(TravelPointRequest.Cmd).PointId);
             PvpTravelPointTooltip tooltip = UnityEngine.Object.FindObjectOfType<PvpTravelPointTooltip>();
             Assert.Contains("Opponent " + _game.Server.State.PvpOpponents[101], Texts(tooltip));
+            _game.TapScreen(new Vector2(1000f, 200f));
+            Assert.True(tooltip == null);
             Leave();
         }
 

@@ -163,7 +163,7 @@ namespace Game.Tests
             Assert.Equal("Gather at dawn", controller.GetComponentInChildren<MessageOfTheDayView>().GetComponentInChildren<Text>().text);
 
             _game.Tap(controller.transform.Find("messageOfTheDayButtonContainer/messageOfTheDayButton").gameObject);
-            _game.Tap(Object.FindObjectOfType<MessageOfTheDayTooltip>().transform.Find("editButton").gameObject);
+            _game.TapWithFinger(Object.FindObjectOfType<MessageOfTheDayTooltip>().transform.Find("editButton").gameObject);
             InputField input = chat.GetComponentInChildren<InputField>();
             input.text = "";
             input.Append("Hold the gate");
@@ -173,7 +173,7 @@ namespace Game.Tests
             Assert.Equal("Hold the gate", controller.GetComponentsInChildren<MessageOfTheDayView>().Single().GetComponentInChildren<Text>().text);
 
             _game.Tap(controller.transform.Find("messageOfTheDayButtonContainer/messageOfTheDayButton").gameObject);
-            _game.Deliver(() => _game.Tap(Object.FindObjectOfType<MessageOfTheDayTooltip>().transform.Find("deleteButton").gameObject));
+            _game.Deliver(() => _game.TapWithFinger(Object.FindObjectOfType<MessageOfTheDayTooltip>().transform.Find("deleteButton").gameObject));
             _game.RunUntil(() => controller.GetComponentInChildren<MessageOfTheDayView>(true) == null, "the message removed");
             Assert.Null(_game.Server.State.Clans[1].MessageOfTheDay);
             _game.Deliver(Main.Instance.Session.ClanManager.LeaveClan);

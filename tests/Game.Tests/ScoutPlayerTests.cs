@@ -25,7 +25,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// The PvP point's tooltip scouts its opponent, whose location shows the scout screen: attack fights the PvP battle to its end screen,
+        /// The PvP point's tooltip scouts its opponent (a finger on its button), whose location shows the scout screen: attack fights the PvP battle to its end screen,
         /// whose home button brings back the player's location; scouted again, go home leaves the visit.
         /// </summary>
         [Fact]
@@ -70,7 +70,7 @@ namespace Game.Tests
             map.OnPointClicked(DataHelper.GetTravelPointById(101));
             UnityEngine.GameObject scout = UnityEngine.Object.FindObjectOfType<PvpTravelPointTooltip>().transform.Find("content/scoutButton").gameObject;
             _game.RunUntil(() => scout.activeInHierarchy, "the opponent's info");
-            _game.Tap(scout);
+            _game.TapWithFinger(scout);
             ScoutScreen screen = null;
             _game.RunUntil(() => Sh.Game.IsVisitLocation() && (screen = Main.Instance.ScreenManager.GetScreen<ScoutScreen>()) != null, "the scout screen");
             return screen;

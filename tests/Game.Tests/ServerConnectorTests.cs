@@ -127,6 +127,17 @@ namespace Game.Tests
             EngineLoop.RunFrames(2, 0.02f);
         }
 
+        /// <summary>A finger on the object, as a device gives it: the frame loop's mouse down at its screen point, a frame, the tap, then lifted.</summary>
+        public void TapWithFinger(GameObject target)
+        {
+            Vector2 position = RectTransformUtility.WorldToScreenPoint(null, target.transform.position);
+            EngineLoop.SetMouse(position, true);
+            EngineLoop.RunFrame(0.02f);
+            Tap(target);
+            EngineLoop.SetMouse(position, false);
+            EngineLoop.RunFrame(0.02f);
+        }
+
         /// <summary>A tap in the middle of the room's art on the location.</summary>
         public void TapRoom(Sh.Settings.Room.Types.Type type)
         {

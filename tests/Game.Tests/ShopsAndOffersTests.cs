@@ -295,7 +295,7 @@ namespace Game.Tests
             _game.Deliver(() => _game.Tap(quests.GetComponentsInChildren<Toggle>(true).Single(tab => tab.name == "dailyTab").gameObject));
             _game.Tap(quests.GetComponentsInChildren<BaseRewardSlot>().Last().gameObject);
             PremiumInfoTooltip tooltip = UnityEngine.Object.FindObjectOfType<PremiumInfoTooltip>();
-            _game.Tap(tooltip.GetComponentsInChildren<Button>().Single().gameObject);
+            _game.TapWithFinger(tooltip.GetComponentsInChildren<Button>().Single().gameObject);
 
             PremiumShopDialog dialog = null;
             Assert.True(Main.Instance.GuiManager.TryPerformActionOnActiveDialog<PremiumShopDialog>(shown => dialog = shown));
