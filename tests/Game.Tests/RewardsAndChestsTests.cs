@@ -143,7 +143,7 @@ namespace Game.Tests
             Assert.Empty(Sh.Game.Instance.Location.Storage.Chests);
         }
     
-        /// <summary>The storage, hidden while a chest opens, lists what is left; the next stored chest opens by the open-next button.</summary>
+        /// <summary>The storage, hidden while a chest opens, lists what is left; the next stored chest opens by the open-next button, which goes after the last with its label and icon.</summary>
         [Fact]
         public void TwoStoredChestsOpenOneAfterTheOtherByTheOpenNextButton()
         {
@@ -160,6 +160,7 @@ namespace Game.Tests
             _game.Deliver(() => _game.Tap(next));
             _game.RunUntil(() => done.activeSelf, "the second chest's opening");
             Assert.False(next.activeSelf);
+            Assert.False(Field<Text>(opened, "_nextChestTitle").gameObject.activeInHierarchy || Field<Image>(opened, "_nextChestIcon").gameObject.activeInHierarchy);
             _game.Tap(done);
             Assert.DoesNotContain(Texts(Shown<StorageDialog>()), row => row.StartsWith("LID.Chests"));
             Assert.Equal(0, _game.Server.State.StoredChests[SettingsPackage.ChestId]);
