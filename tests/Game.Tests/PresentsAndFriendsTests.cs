@@ -120,6 +120,26 @@ namespace Game.Tests
             Main.Instance.GuiManager.CloseActiveDialogs();
         }
 
+        /// <summary>The real-money tab's present, tapped, scrolls to the middle and is chosen; Send asks the store for it, which leaves it unpaid.</summary>
+        [Fact]
+        public void ThePurchaseDialogsRealMoneyPresentTappedIsChosenAndSendAsksTheStoreForIt()
+        {
+            int sends = _game.Requests.Count(request => request.Type == RequestType.SEND_PRESENT);
+            PresentsPurchasePresenter.ShowDialog(new Profile(Friend));
+            var dialog = Object.FindObjectOfType<PresentsPurchaseDialog>();
+            EngineLoop.RunFrame(0.02f);
+            _game.Tap(Child(dialog, "realPurchaseToggle").gameObject);
+            EngineLoop.RunFrame(0.02f);
+            _game.Tap(Child(dialog.GetComponentsInChildren<CarouselItem<IPresentData>>().Single(item => item.Data.GetId() == SettingsPackage.PresentForMoneyId), "button").gameObject);
+            string ring = PresentsPurchasePresenter.GetLocalizedName(DataHelper.Presents.GetPresent(SettingsPackage.PresentForMoneyId));
+            _game.RunUntil(() => Child(dialog, "currentPresentNameLabel").GetComponent<Text>().text == ring, "the tapped present to be selected");
+
+            _game.Tap(Child(dialog, "sendCurrentPresentButton").gameObject);
+            Assert.Equal("present.ring", MRGS.MRGSBank.LastSku);
+            Assert.Equal(sends, _game.Requests.Count(request => request.Type == RequestType.SEND_PRESENT));
+            Main.Instance.GuiManager.CloseActiveDialogs();
+        }
+
         [Fact]
         public void TheProfileCarouselShowsAPreviewOfEachReceivedPresent()
         {
