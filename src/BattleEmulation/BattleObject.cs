@@ -853,7 +853,7 @@ namespace BattleEmulation {
                 priorityGroups[abilityData.Ability.Priority].Add(abilityData);
             }
 
-            foreach (var groupKvp in priorityGroups) {
+            foreach (var groupKvp in priorityGroups.OrderByDescending(kvp => kvp.Key)) {
                 foreach (var abilityData in groupKvp.Value) {
                     // The target is found before the chance roll. An ability without a target
                     // consumes no random draw. A failed roll moves on to the next ability in the

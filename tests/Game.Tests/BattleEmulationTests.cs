@@ -36,7 +36,7 @@ namespace Game.Tests
             buff.SetExtension(BuffAbility.Ext, new BuffAbility(buffDuration: 5f));
             Ability damage = new Ability(11, AbilityType.CHANGE_HEALTH, useChance: 1f, cooldown: 9f, targetSettings: new[] { Targets(TargetTypeTeam.ENEMY) });
             damage.SetExtension(ChangeHealthAbility.Ext, new ChangeHealthAbility());
-            Ability heal = new Ability(12, AbilityType.CHANGE_HEALTH, useChance: 1f, cooldown: 9f, targetSettings: new[] { Targets(TargetTypeTeam.TEAMMATES) });
+            Ability heal = new Ability(12, AbilityType.CHANGE_HEALTH, useChance: 1f, cooldown: 9f, priority: 1, targetSettings: new[] { Targets(TargetTypeTeam.TEAMMATES) });
             heal.SetExtension(ChangeHealthAbility.Ext, new ChangeHealthAbility());
             Ability shield = Cast(15, AbilityType.SHIELD, TargetTypeTeam.TEAMMATES);
             shield.SetExtension(ShieldAbility.Ext, new ShieldAbility(shieldDuration: 5f));
@@ -125,6 +125,22 @@ namespace Game.Tests
                 case 21: case 23: break;
                 default: Assert.Contains(target.GetEffectAbilities().Concat(target.GetPendingEffectAbilities()), effect => effect.AbilityData.Ability.Id == abilityId); break;
             }
+        }
+
+        [Fact]
+        public void TheAbilityOfHigherPriorityIsCastFirstWhateverItsPlace()
+        {
+            BattleCalculator battle = new BattleCalculator(DataHelper.BattleDataProvider, _events, 7, null, null);
+            Unit(battle, 1, Side.ATTACKER, 0, 100, 100, false, AttackEntry(1), ChangeHealth(2, 11), ChangeHealth(3, 12));
+            Unit(battle, 3, Side.ATTACKER, -4, 50, 100, false, AttackEntry(1));
+            Unit(battle, 4, Side.DEFENDER, 5, 100, 100, false, AttackEntry(1));
+
+            for (double time = 0.1; time < 2; time += 0.1)
+            {
+                battle.Process(time);
+            }
+
+            Assert.Equal(12, _events.Results.First(result => result.Item1 == 1).Item3);
         }
 
         [Fact]
@@ -268,6 +284,13 @@ namespace Game.Tests
             AbilityEntry entry = new AbilityEntry(Attack);
             entry.SetExtension(DefaultAttackAbilityEntry.Ext, new DefaultAttackAbilityEntry(new[] { new VariableDamage(DamageType.PHYSICAL, new IntRange(damage, damage)) }));
             return new BattleObject.Types.ObjectAbility(1, null, entry);
+        }
+
+        private static BattleObject.Types.ObjectAbility ChangeHealth(int objectAbilityId, int abilityId)
+        {
+            AbilityEntry entry = new AbilityEntry(abilityId);
+            entry.SetExtension(ChangeHealthAbilityEntry.Ext, new ChangeHealthAbilityEntry(new[] { new DamageValueModifier(DamageType.MAGICAL, new ValueModifier(absolute: 30)) }, new ValueModifier(absolute: 30)));
+            return new BattleObject.Types.ObjectAbility(objectAbilityId, null, entry);
         }
 
         private static BattleObject.Types.ObjectAbility SubDamage(int parentId)
