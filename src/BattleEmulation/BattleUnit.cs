@@ -491,7 +491,7 @@ namespace BattleEmulation {
       }
     }
 
-    private void BeginMove(Vector3d targetPos) {
+    private void BeginMove(Vector2d targetPos) {
       _beginMoveTime = BattleTime;
       _targetPos = targetPos;
       _beginMovePos = CurPos;

@@ -77,10 +77,6 @@ namespace BattleEmulation {
             return !(a == b);
         }
 
-        public static implicit operator Vector2d(Vector3d v) {
-            return new Vector2d(v.x, v.y);
-        }
-
         public override bool Equals(object obj) {
             return obj is Vector2d && this == (Vector2d) obj;
         }
