@@ -49,6 +49,7 @@ namespace Scripts.UnityUI.Dialogs.Clans
       }
       // Re-enable the content, because an earlier InitEmpty on this same view may have hidden it.
       _content.gameObject.SetActive(true);
+      _emptyIcon.gameObject.SetActive(false);
 
       // Sprite names are the prefix plus the numeric id plus ".png", so frame 3 loads
       // "clanEmblemFrame3.png".
@@ -99,8 +100,8 @@ namespace Scripts.UnityUI.Dialogs.Clans
     /// <summary> Emblem without color. </summary>
     private void InitEmpty(Color32 color32)
     {
-      // Only the content root is hidden here, and Init does not hide _emptyIcon again, so the
-      // placeholder stays active after a later Init.
+      // Only the content root is hidden here; a later Init shows it again and hides the
+      // placeholder.
       _content.gameObject.SetActive(false);
       _emptyIcon.gameObject.SetActive(true);
       _emptyIcon.color = color32;
