@@ -156,10 +156,10 @@ namespace Sh.Clans.ClanWars
             if (!_units.ContainsKey(clanId))
             {
                 Logger.Error("Can't find units for clan " + clanId);
+                return null;
             }
 
-            // Throws if the clan is absent; the error above only logs. Returns null when the clan
-            // has no entry for this character.
+            // Returns null when the clan is absent or has no entry for this character.
             var val = _units[clanId].FirstOrDefault(item => item.Player.Id == characterId);
             
             if (val == null)
