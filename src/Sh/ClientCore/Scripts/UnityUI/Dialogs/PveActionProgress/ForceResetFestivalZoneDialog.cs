@@ -58,6 +58,7 @@ namespace Sh.ClientCore.Scripts.UnityUI.Dialogs.PveActionProgress
 
 		private string OnTimeTicked(int secondsLeft)
 		{
+			_timeLeft = secondsLeft;
 			return _timerLocalization + " " + DateUtils.FormatSeconds(secondsLeft);
 		}
 
