@@ -230,7 +230,7 @@ namespace Game.Tests
         [InlineData(3, false, 3)]
         [InlineData(2, false, 1)]
         [InlineData(1, true, 99)]
-        public void RefundWarningIsTheExactLevelElseTheFirstAndLargePayersGetTheirOwn(int refunds, bool largePayer, int level)
+        public void RefundWarningIsTheHighestLevelReachedElseTheFirstAndLargePayersGetTheirOwn(int refunds, bool largePayer, int level)
         {
             var levels = new[] { new RefundSettings.Types.RefundWarningLevel(1), new RefundSettings.Types.RefundWarningLevel(3) };
             Load(new Settings(refundSettings: new RefundSettings(new RefundSettings.Types.RefundWarningLevel(99), levels)));

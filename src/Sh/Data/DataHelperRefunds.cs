@@ -39,9 +39,9 @@ namespace Sh.Data
 				return RefundSettings.Types.RefundWarningLevel.DefaultInstance;
 			}
 
-			// An exact RefundCount match is required, and counts between configured entries fall
-			// to the fallback below.
-			var warnLevel = this._rawData.LevelsList.FirstOrDefault((level) => level.RefundCount == refundsCount);
+			// The highest configured level whose RefundCount does not exceed refundsCount is used;
+			// counts below every configured entry fall to the fallback below.
+			var warnLevel = this._rawData.LevelsList.Where((level) => level.RefundCount <= refundsCount).OrderByDescending((level) => level.RefundCount).FirstOrDefault();
 			if (warnLevel != null)
 			{
 				return warnLevel;
