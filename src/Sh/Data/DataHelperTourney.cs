@@ -392,7 +392,7 @@ namespace Sh.Data
             _commonRewards = commonRewards;
             _rankedAwards = rankedAwards;
             _battleRewards = battleRewards.ToList();
-            // HasChancedAward is not set here, so a clone always reports false.
+            // HasChancedAward is not set here; Clone copies it after construction.
             ParticipationType = participationType;
         }
 
@@ -485,6 +485,7 @@ namespace Sh.Data
                 rankedAwards.Add(rankedAward.Clone());
             }
             TourneyRewardsByParticipate clone = new TourneyRewardsByParticipate(_commonRewards.ToList(), rankedAwards, _battleRewards, ParticipationType);
+            clone.HasChancedAward = HasChancedAward;
             return clone;
         }
     }
