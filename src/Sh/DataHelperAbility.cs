@@ -45,7 +45,7 @@ namespace Sh {
         /// <summary>
         /// Returns the getter result for the first ability parameter whose ability type matches, or
         /// null when none does. A missing ability id makes GetAbilityByEntry return null, so
-        /// ability.Type then throws.
+        /// that parameter is skipped.
         /// </summary>
         private T FindAbility<T>(IList<ParameterEntry> parameters, Func<Ability.Types.Type, bool> predicate, Func<Ability, AbilityEntry, T> getter) where T : class {
             foreach (var parameterEntry in parameters) {
@@ -54,7 +54,7 @@ namespace Sh {
                 var abilityParameterEntry = parameterEntry.GetExtension<AbilityParameterEntry>(AbilityParameterEntry.Ext);
                 var abilityEntry = abilityParameterEntry.AbilityEntry;
                 var ability = GetAbilityByEntry(abilityEntry);
-                if (predicate(ability.Type))
+                if (ability != null && predicate(ability.Type))
                     return getter(ability, abilityEntry);
             }
             return null;

@@ -123,7 +123,7 @@ namespace Game.Tests
             Load(new Settings(
                 abilities: new[] { new Sh.Settings.Ability(1, Sh.Settings.Ability.Types.Type.DEFAULT_ATTACK), new Sh.Settings.Ability(2, Sh.Settings.Ability.Types.Type.BUFF) },
                 hiddenStatsSettings: new HiddenStatsSettings(UnitStat.FIGHTER, new[] { new HiddenStatsSettings.Types.HiddenStatValues(3, power: 120) })));
-            var weapon = new[] { Ability(2), Ability(1, new DefaultAttackAbilityEntry(criticalMultiplier: 1.5f)) };
+            var weapon = new[] { Ability(3), Ability(2), Ability(1, new DefaultAttackAbilityEntry(criticalMultiplier: 1.5f)) };
 
             Assert.Equal(1, DataHelper.AbilityData.GetDefaultAttackAbility(weapon).Id);
             Assert.Equal(1.5f, DataHelper.AbilityData.GetDefaultAttackAbilityEntry(weapon).CriticalMultiplier);
