@@ -49,7 +49,7 @@ namespace Sh
 
 		public void UpdateIfCurrent(PointerEventData data)
 		{
-			if (touchId != data.pointerId)
+			if (!IsCurrentTouch(data))
 				return;
 			// Any move of this pointer marks the drag as started, so only the first move event
 			// reaches the start-drag branch.
