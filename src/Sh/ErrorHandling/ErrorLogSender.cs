@@ -106,7 +106,12 @@ namespace Sh.ErrorHandling {
         // Add starts a new one.
         if (!this._started) {
           this._started = true;
-          Main.Instance.StartCoroutine(Work());
+          try {
+            Main.Instance.StartCoroutine(Work());
+          } catch {
+            this._started = false;
+            throw;
+          }
         }
       }
 
