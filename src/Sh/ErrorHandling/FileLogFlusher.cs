@@ -87,6 +87,7 @@ namespace Sh.ErrorHandling {
     /// Must be called before Log writes anything, since Log returns early while no writer exists.
     /// </summary>
     public void StartNewSession() {
+      this.DisposeLogWriter();
       this._filesCountInThisSession = 0;
       this._filesCountInThisSubsession = 0;
       this.CreateBaseFileName();
