@@ -216,18 +216,22 @@ namespace Sh
             // The event is locked so the steps below raise no partial notifications; one Call
             // follows after Unlock.
             OnChanged.Lock();
+            try
+            {
+                _currentKey = new FestivalShopAndGroupKey(state.ShopId, state.GroupId);
+                _endTime = endTime;
+                _lockedForSale = !state.IsSaleAvailable;
 
-            _currentKey = new FestivalShopAndGroupKey(state.ShopId, state.GroupId);
-            _endTime = endTime;
-            _lockedForSale = !state.IsSaleAvailable;
+                LimitedGoods.Init(state.CountedGoodsList, new List<ShopGoodCountEntry>());
 
-            LimitedGoods.Init(state.CountedGoodsList, new List<ShopGoodCountEntry>());
-            
-            // This indexer throws KeyNotFoundException if the server's group id is not in the
-            // settings.
-            FestivalGoods.SetCurrentGoods(state, _allExclusiveGoods[_currentKey]);
-            
-            OnChanged.Unlock();
+                // This indexer throws KeyNotFoundException if the server's group id is not in the
+                // settings.
+                FestivalGoods.SetCurrentGoods(state, _allExclusiveGoods[_currentKey]);
+            }
+            finally
+            {
+                OnChanged.Unlock();
+            }
             OnChanged.Call();
         }
 
@@ -394,7 +398,7 @@ namespace Sh
         /// </summary>
         public override bool CheckRestrictions(IShopGoodEntity shopGood, Restrictions.RestrictionsCollection shopGoodRestrictions)
         {
-            if (_currentKey != null && shopGood != null && _allExclusiveGoods[_currentKey].HasShopGood(shopGood))
+            if (_currentKey != null && shopGood != null && _allExclusiveGoods.ContainsKey(_currentKey) && _allExclusiveGoods[_currentKey].HasShopGood(shopGood))
             {
                 return true;
             }
