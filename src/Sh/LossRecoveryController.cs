@@ -141,6 +141,9 @@ namespace Sh
 		
 		public void Perform(BattleData battleData, BattleResult result)
 		{
+			if (_isAdsStarted)
+				return;
+			
 			// An unavailable perform goes down the same failure path, so listeners get
 			// OnPerformFailed.
 			if (!IsAvailable(battleData, result, false))
