@@ -53,6 +53,7 @@ namespace Sh.Rooms
         /// start checks and the piece removal both read this list, not storage itself.
         /// </summary>
         private readonly List<StoredCraftPiece> _availableCraftPieces = new List<StoredCraftPiece>();
+        private bool _subscribedToStorage;
 
 
         public virtual void Load(RoomEntry roomEntry)
@@ -137,8 +138,13 @@ namespace Sh.Rooms
         public virtual void OnConstructionStarted()
         {
             UpdateCraftRules();
-            // Refills the piece snapshot here because Awake may have run while Game.Instance was
-            // still null, in which case it never subscribed.
+            // Subscribes and refills the piece snapshot here because Awake may have run while
+            // Game.Instance was still null, in which case it never subscribed.
+            if (!_subscribedToStorage)
+            {
+                Game.Instance.Location.Storage.OnItemsChanged.Add(OnItemStorageChanged);
+                _subscribedToStorage = true;
+            }
             OnItemStorageChanged();
         }
 
@@ -183,6 +189,7 @@ namespace Sh.Rooms
                 // Subscribes only while a game instance exists. OnDestroy removes the handler
                 // again so a destroyed room is not called back.
                 Game.Instance.Location.Storage.OnItemsChanged.Add(OnItemStorageChanged);
+                _subscribedToStorage = true;
             }
             BaseRoom = gameObject.GetComponent<RoomBase>();
         }
