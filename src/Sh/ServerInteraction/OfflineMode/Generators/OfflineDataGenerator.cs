@@ -65,6 +65,7 @@ namespace Sh.ServerInteraction.OfflineMode.Generators
                 {
                     newParameterEntry = new ParameterEntry(ParameterEntry.Types.Type.STAT_PARAMETER, id: parameterEntry.Id);
                     StatParameterEntry statParameterEntry = parameterEntry.GetExtension(StatParameterEntry.Ext);
+                    newParameterEntry.SetExtension(StatParameterEntry.Ext, statParameterEntry);
                     // A stat is rolled only when it has a range and no fixed value. If both the
                     // absolute and the relative parts qualify, the relative roll is set second and
                     // replaces the absolute extension, so only one of them survives.
