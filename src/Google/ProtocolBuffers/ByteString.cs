@@ -49,5 +49,21 @@ namespace Google.ProtocolBuffers
 		{
 			ByteArray.Copy(bytes, 0, target, offset, bytes.Length);
 		}
+
+		public override bool Equals(object obj)
+		{
+			ByteString other = obj as ByteString;
+			return other != null && System.Linq.Enumerable.SequenceEqual(bytes, other.bytes);
+		}
+
+		public override int GetHashCode()
+		{
+			int hash = bytes.Length;
+			foreach (byte b in bytes)
+			{
+				hash = hash * 31 + b;
+			}
+			return hash;
+		}
 	}
 }

@@ -448,9 +448,8 @@ namespace Sh.ServerInteraction {
           if (other == null) {
             return false;
           }
-          // The casts to object force a reference comparison of the two ByteString instances, not
-          // a byte-by-byte comparison.
-          if ((object) data_ != (object) other.data_) return false;
+          // The two ByteString instances are compared by content. Two nulls are equal.
+          if (!object.Equals(data_, other.data_)) return false;
           return true;
         }
         
