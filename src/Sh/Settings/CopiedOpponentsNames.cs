@@ -163,8 +163,10 @@ namespace Sh.Settings {
         public override void WriteTo(pb::ICodedOutputStream output) {
           // Its result is not used here.
           CalcSerializedSize();
-          // Locale is always written, with no check for null.
-          output.WriteString(1, Locale);
+          // Locale is written only when it is set.
+          if (locale_ != null) {
+            output.WriteString(1, Locale);
+          }
           if (names_ != null && names_.Count > 0) {
             output.WriteStringArray(2, names_);
           }
@@ -180,7 +182,9 @@ namespace Sh.Settings {
         /// </summary>
         private int CalcSerializedSize() {
           int size = 0;
-          size += pb::CodedOutputStream.ComputeStringSize(1, Locale);
+          if (locale_ != null) {
+            size += pb::CodedOutputStream.ComputeStringSize(1, Locale);
+          }
           {
             int dataSize = 0;
             foreach (string element in NamesList) {
