@@ -324,6 +324,7 @@ namespace Sh.UI.BattleMap
                     SetBackOnMapFromShopNeeded(false);
                     SetLastViewedZoneId(0);
                     LastViewedTravelPoint = null;
+                    _isBackToTourneyActiveDialogNeeded = false;
 
                     uiHelper.TryOpenUi();
                     return;
