@@ -39,14 +39,16 @@ namespace Sh.UI.Helpers {
             var width = 0f;
             var x = 0f;
             var y = totalHeight / 2 - maxHeight / 2;
+            var rowStart = true;
             var rowWidth = GetWidthPerRow(childCount, list);
 			while (list.Count > 0) {
                 var childRect = list[0];
                 list.RemoveAt(0);
-				// An x of zero marks the start of a row, which then begins at minus half its
+				// The rowStart flag marks the start of a row, which then begins at minus half its
 				// measured width so that it is centered.
-				if (Math.Abs(x) < 0.001f) {
+				if (rowStart) {
 					x = -rowWidth / 2;
+					rowStart = false;
 				}
                 x += childRect.sizeDelta.x / 2;
                 childRect.anchoredPosition = new Vector2(x, y);
@@ -58,6 +60,7 @@ namespace Sh.UI.Helpers {
 					y -= (maxHeight + _spacing.y);
 					x = 0;
 					width = 0;
+					rowStart = true;
 					rowWidth = GetWidthPerRow(childCount, list);	
                 }
             }
