@@ -11,7 +11,9 @@ namespace Sh.UnityUI
         protected virtual void Start()
         {
             // Falls back to the nearest parent skin, so one skin can serve a whole subtree.
-            _skin = GetComponent<TSkin>() ?? GetComponentInParent<TSkin>();
+            _skin = GetComponent<TSkin>();
+            if (_skin == null)
+                _skin = GetComponentInParent<TSkin>();
             if (_skin == null)
             {
                 Logger.Warning("Skin is null. Activate SkinProvider not available!");
