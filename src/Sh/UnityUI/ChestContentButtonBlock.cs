@@ -41,6 +41,11 @@ namespace Sh.UnityUI
             if (delay <= 0)
             {
                 _buyButtonHolder.gameObject.SetActive(canBeBought);
+                if (_buyButton != null)
+                {
+                    _buyButton.gameObject.SetActive(true);
+                }
+
                 _openButton.gameObject.SetActive(!canBeBought);
                 _timerButton.gameObject.SetActive(false);
             }
