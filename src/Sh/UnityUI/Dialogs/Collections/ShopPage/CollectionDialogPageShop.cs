@@ -58,12 +58,14 @@ namespace Sh.UnityUI.Dialogs.Collections.ShopPage
             // Counts only goods that were actually instantiated. Skipped goods do not move the ad
             // position and do not count toward the limit.
             int addedGoodsCount = 0;
+            bool isAdAdded = false;
             for (int i = 0; i < goods.Count; i++)
             {
                 // The check is done before the next good is added, so the ad follows the first
                 // good that was shown. If no good is shown, no ad appears.
-                if (addedGoodsCount == IndexToInsertAd)
+                if (addedGoodsCount == IndexToInsertAd && !isAdAdded)
                 {
+                    isAdAdded = true;
                     TryAddAdvertisementView();
                 }
 
