@@ -29,7 +29,8 @@ namespace Sh.UnityUI.Dialogs.News.CustomNews
       _settings = _offer.Settings.Display.NewsMessage;
       _distributePeriodStartTime = notification.OperationTime;
       // The unit id is read once so the read key stays fixed even if the unit later changes.
-      _unitId = GetUnit(_offer).Id;
+      var unit = GetUnit(_offer);
+      _unitId = unit != null ? unit.Id : 0;
       WasRead = SharedData.AccountDependent.LoadBool(WasReadSharedDataKey);
     }
 
