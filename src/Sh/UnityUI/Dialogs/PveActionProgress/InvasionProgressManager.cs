@@ -30,6 +30,7 @@ namespace Sh.UnityUI.Dialogs.PveActionProgress
 		public InvasionProgressManager()
 		{
 			_invasions = Game.Instance.Location.Invasions;
+			_invasions.InvasionUpdated += Refresh;
 			// The cached invasion data and settings stay null when no invasion is active. Title,
 			// description and point counts read them without a check.
 			InitCurrentInvasion();
@@ -46,10 +47,10 @@ namespace Sh.UnityUI.Dialogs.PveActionProgress
 
 		private void Refresh()
 		{
-			// The external callback runs before the cached invasion is reloaded, so a listener
-			// that reads this manager inside the callback sees the old data.
-			_refreshCallback?.Invoke();
+			// The cached invasion is reloaded before the external callback runs, so a listener
+			// that reads this manager inside the callback sees the current data.
 			InitCurrentInvasion();
+			_refreshCallback?.Invoke();
 			RefreshIcon();
 		}
 
