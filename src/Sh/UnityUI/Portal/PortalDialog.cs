@@ -168,8 +168,8 @@ namespace Sh.UnityUI.Portal
             {
                 if (TryChangePage(_mainContent))
                 {
-                    _currentContent.OnShowBegin(this);
-                    prefab.OnHideBegin(this);
+                    _currentContent.OnHideBegin(this);
+                    _mainContent.OnShowBegin(this);
                 }
             }
             else
