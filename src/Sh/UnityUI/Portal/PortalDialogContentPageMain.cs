@@ -54,7 +54,17 @@ namespace Sh.UnityUI.Portal
             var portal = Main.Instance.TravelMap.Portal;
             _portalResourceProgress.SetProgress(portal.GetCapacityPortalResourceValue(), portal.GetRestPortalResourceValue());
 
-            // While the event is closing soon, the remaining amount is shown in red.
+            RefreshPortalResourcesLabel();
+
+            StartCoroutine(InitCarousel());
+        }
+
+        /// <summary>
+        /// While the event is closing soon, the remaining amount is shown in red.
+        /// </summary>
+        private void RefreshPortalResourcesLabel()
+        {
+            var portal = Main.Instance.TravelMap.Portal;
             _portalResourcesLabel.text = Localization.Get(
                 "LID.Portal.Progress.Description",
                 portal.IsClosingSoon()
@@ -62,8 +72,6 @@ namespace Sh.UnityUI.Portal
                         StringUtils.FormatInt(portal.GetRestPortalResourceValue()))
                     : StringUtils.FormatInt(portal.GetRestPortalResourceValue())
                 );
-
-            StartCoroutine(InitCarousel());
         }
 
         /// <summary>
@@ -155,6 +163,7 @@ namespace Sh.UnityUI.Portal
             _portalResourceProgress.SetProgress(
                 portal.GetCapacityPortalResourceValue(),
                 portal.GetRestPortalResourceValue());
+            RefreshPortalResourcesLabel();
             _wavesCarousel.RefreshVisibleItems();
         }
     }
