@@ -30,6 +30,7 @@ namespace Sh.UnityUI.Portal
 
         private int _currentStep;
         private List<Action> _steps;
+        private GameObject _throbberCopy;
 
         public void TryStartTutorial()
         {
@@ -141,11 +142,16 @@ namespace Sh.UnityUI.Portal
                 var throbber = Instantiate(_throbber);
                 throbber.transform.SetParent(_elementsContainer, false);
                 throbber.transform.position = _portalMasterIcon.transform.position + new Vector3(0, _portalMasterIcon.rectTransform.sizeDelta.y / 2) * _portalMasterIcon.rectTransform.lossyScale.y;
-                _throbber.gameObject.SetActive(true);
+                _throbberCopy = throbber;
+                throbber.SetActive(true);
             }
             else
             {
                 _throbber.SetActive(false);
+                if (_throbberCopy != null)
+                {
+                    _throbberCopy.SetActive(false);
+                }
                 var image = Instantiate(_portalMasterIcon);
                 image.transform.SetParent(_npcMask, false);
                 image.transform.position = _portalMasterIcon.transform.position;
