@@ -187,11 +187,11 @@ namespace Sh.UnityUI
                     // taken.
                     if (_carousel.velocity.x > 0)
                     {
-                        --centerIndex;
+                        centerIndex = Mathf.Max(centerIndex - 1, 0);
                     }
                     else
                     {
-                        ++centerIndex;
+                        centerIndex = Mathf.Min(centerIndex + 1, visibleItems.Count - 1);
                     }
 
                     yield return SmoothScrollToCenterRoutined(visibleItems[centerIndex], SmoothScrollVelocity);
@@ -244,8 +244,8 @@ namespace Sh.UnityUI
 
         /// <summary>
         /// Items are checked in order and the search stops as soon as distance starts to grow,
-        /// since the closest item comes right before that. It returns -1 if distance never grows,
-        /// including when there are no items.
+        /// since the closest item comes right before that, or is the last item if distance never
+        /// grows. It returns -1 when there are no items.
         /// </summary>
         private int FindCenterIndex()
         {
@@ -269,7 +269,7 @@ namespace Sh.UnityUI
                 else { return index; }
             }
 
-            return -1;
+            return visibleItems.Count > 0 ? index : -1;
         }
 
         public UnityEngine.Events.UnityAction GetOrCreateSmoothScrollToAction(IPresentPurchasePreview view)
