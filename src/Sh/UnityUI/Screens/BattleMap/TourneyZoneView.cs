@@ -43,6 +43,11 @@ namespace Sh.UnityUI.Screens.BattleMap
             _titleObject.SetActive(true);
             _title.text = Localization.Get("LID.TravelMap.Arena.Title");
 
+            foreach (Transform child in _descriptions.transform)
+            {
+                Destroy(child.gameObject);
+            }
+
             ITourneyStateUiHelper uiHelper = Main.Instance.Session.TourneyManager.GetState().GetUiHelper();
             if (uiHelper.IsUiAvailable())
             {
@@ -75,8 +80,8 @@ namespace Sh.UnityUI.Screens.BattleMap
             {
                 _backgroundImage.enabled = true;
 
-                // Unlike ZoneView, old descriptions aren't cleared here, so each call while locked
-                // adds another description.
+                // Old descriptions are cleared at the start of Init, so each call while locked
+                // leaves a single description.
                 TravelZoneDescription unavailable = Instantiate(_zoneDescriptionPrefab);
                 unavailable.Init(TravelZoneDescription.ZoneDescriptionType.LOCKED,
                     uiHelper.GetUiUnavailableMessage());
