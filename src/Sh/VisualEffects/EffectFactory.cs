@@ -87,7 +87,7 @@ namespace Sh.VisualEffects
                 pool.Init(
                     () =>
                     {
-                        var effectInstance = InstantiateEffect(effectName, prefabAndSettings);
+                        var effectInstance = InstantiateEffect(effectName, _nameToPrefab[effectName]);
                         // The factory captures this pool so every instance it makes knows which
                         // pool it belongs to.
                         effectInstance.SetPool(pool);
