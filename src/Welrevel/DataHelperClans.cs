@@ -139,7 +139,9 @@ namespace Welrevel
                 return _roles[clanMemberRole];
             Logger.Error("DataHelperClans.GetRole no role for " + clanMemberRole);
             // Unknown roles fall back to SOLDIER; if SOLDIER itself is missing while other roles
-            // exist, this recursion never ends.
+            // exist, a fresh role built from the default definition is returned.
+            if(clanMemberRole == ServerInteraction.ClanMemberRole.SOLDIER)
+                return new ClanRoleWithConstructor(GlobalClanSettings.Types.ClanRoleDefinition.DefaultInstance);
             return GetDefaultRole();
         }
 

@@ -179,6 +179,9 @@ namespace Game.Tests
             Assert.Equal(ClanMemberRole.SOLDIER, DataHelper.Clans.GetRole(ClanMemberRole.SUBSTITUTION).Role);
             Assert.Equal("ff0000", DataHelper.Clans.GetClanColor(4).UiHexColor);
             Assert.Same(ClanColor.DefaultInstance, DataHelper.Clans.GetClanColor(5));
+
+            Load(new Settings(clanSettings: new GlobalClanSettings(new IntRange(3, 8), null, null, 30, 3, 0, 0, 0, 0, 200, new[] { Role(ClanMemberRole.HEAD) }, null, null, null, null)));
+            Assert.Equal(ClanMemberRole.NO_ROLE, DataHelper.Clans.GetRole(ClanMemberRole.OFFICER).Role);
         }
 
         [Fact]
