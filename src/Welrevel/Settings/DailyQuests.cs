@@ -199,10 +199,12 @@ namespace Welrevel.Settings {
         
         public override void WriteTo(Google.ProtocolBuffers.ICodedOutputStream output) {
           int size = SerializedSize;
-          // Both fields are always written, even when they hold default values. This matches the
-          // unconditional sums in CalcSerializedSize.
+          // The id is always written, even when it holds its default value, and a null placement
+          // id is skipped. This matches the sums in CalcSerializedSize.
           output.WriteInt32(1, id_);
-          output.WriteString(7, placementId_);
+          if (placementId_ != null) {
+            output.WriteString(7, placementId_);
+          }
         }
         
         public override int SerializedSize {
@@ -213,7 +215,9 @@ namespace Welrevel.Settings {
         {
           int size = 0;
           size += Google.ProtocolBuffers.CodedOutputStream.ComputeInt32Size(1, id_);
-          size += Google.ProtocolBuffers.CodedOutputStream.ComputeStringSize(7, placementId_);
+          if (placementId_ != null) {
+            size += Google.ProtocolBuffers.CodedOutputStream.ComputeStringSize(7, placementId_);
+          }
           return size;
         }
         
