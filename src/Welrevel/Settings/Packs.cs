@@ -624,10 +624,16 @@ namespace Welrevel.Settings {
         if (rewards_ != null && rewards_.Count > 0) {
           output.WriteMessageArray<global::Welrevel.Settings.RandomRewardInfo>(1, rewards_);
         }
-        // Unlike the list, the three strings are written on every call, with no presence check.
-        output.WriteString(2, name_);
-        output.WriteString(3, description_);
-        output.WriteString(4, icon_);
+        // Like the list, each string is written only when it is set.
+        if (name_ != null) {
+          output.WriteString(2, name_);
+        }
+        if (description_ != null) {
+          output.WriteString(3, description_);
+        }
+        if (icon_ != null) {
+          output.WriteString(4, icon_);
+        }
       }
       
       public override int SerializedSize {
@@ -642,9 +648,15 @@ namespace Welrevel.Settings {
             size += pb::CodedOutputStream.ComputeMessageSize(1, element);
           }
         }
-        size += pb::CodedOutputStream.ComputeStringSize(2, name_);
-        size += pb::CodedOutputStream.ComputeStringSize(3, description_);
-        size += pb::CodedOutputStream.ComputeStringSize(4, icon_);
+        if (name_ != null) {
+          size += pb::CodedOutputStream.ComputeStringSize(2, name_);
+        }
+        if (description_ != null) {
+          size += pb::CodedOutputStream.ComputeStringSize(3, description_);
+        }
+        if (icon_ != null) {
+          size += pb::CodedOutputStream.ComputeStringSize(4, icon_);
+        }
         return size;
       }
 
