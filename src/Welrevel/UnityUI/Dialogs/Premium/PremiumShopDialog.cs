@@ -85,7 +85,11 @@ namespace Welrevel.UnityUI.Dialogs.Premium
             throbber.SetActive(true);
 
             // Reuses a loader already on the object so repeated loads don't stack components.
-            var rawIconLoader = GetComponent<RawIconLoader>() ?? gameObject.AddComponent<RawIconLoader>();
+            var rawIconLoader = GetComponent<RawIconLoader>();
+            if (rawIconLoader == null)
+            {
+                rawIconLoader = gameObject.AddComponent<RawIconLoader>();
+            }
             rawIconLoader.Load(castleImage, () =>
             {
                 castleImage.gameObject.SetActive(true);
