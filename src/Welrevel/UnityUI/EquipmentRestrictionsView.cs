@@ -34,6 +34,7 @@ namespace Welrevel.UnityUI
                 _root.SetActive(false);
                 return;
             }
+            _root.SetActive(true);
             // Earlier rows are destroyed so that repeated calls keep exactly one row.
             UIUtils.DestroyChildren(_container);
             OneClassRestriction oneClassRestriction = Instantiate(_prefab, _container, false);
