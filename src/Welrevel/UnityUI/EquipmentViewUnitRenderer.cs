@@ -50,6 +50,12 @@ namespace Welrevel.UnityUI
 
         protected void OnDestroy()
         {
+            if (this._fakeUnitPreview != null)
+            {
+                Destroy(this._fakeUnitPreview.gameObject);
+                this._fakeUnitPreview = null;
+            }
+
             if (this._unitPreviewRenderTexture != null)
             {
                 Destroy(this._unitPreviewRenderTexture);
