@@ -285,7 +285,8 @@ namespace Sh
 			{
 				return assigned;
 			}
-			return GetComponent<T>() ?? gameObject.AddComponent<T>();
+			var component = GetComponent<T>();
+			return component != null ? component : gameObject.AddComponent<T>();
 		}
 	}
 }

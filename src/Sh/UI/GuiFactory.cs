@@ -545,7 +545,8 @@ namespace Sh.UI
 
             // The existing component is reused, so repeated calls on one GameObject never stack
             // several AnchoredUiObject components.
-            return go.GetComponent<AnchoredUiObject>() ?? go.AddComponent<AnchoredUiObject>();
+            var anchoredUiObject = go.GetComponent<AnchoredUiObject>();
+            return anchoredUiObject != null ? anchoredUiObject : go.AddComponent<AnchoredUiObject>();
         }
 
         /// <summary>

@@ -41,12 +41,20 @@ namespace Sh.Units
 
         public UnitVisualController VisualController
         {
-            get { return GetComponent<UnitVisualController>() ?? gameObject.AddComponent<UnitVisualController>(); }
+            get
+            {
+                var visualController = GetComponent<UnitVisualController>();
+                return visualController != null ? visualController : gameObject.AddComponent<UnitVisualController>();
+            }
         }
 
         public SkeletonAnimationComponent SkeletonAnimation
         {
-            get { return GetComponent<SkeletonAnimationComponent>() ?? gameObject.AddComponent<SkeletonAnimationComponent>(); }
+            get
+            {
+                var skeletonAnimation = GetComponent<SkeletonAnimationComponent>();
+                return skeletonAnimation != null ? skeletonAnimation : gameObject.AddComponent<SkeletonAnimationComponent>();
+            }
         }
 
         public void Init(UnitEntry entry, DataHelperStat statData)

@@ -39,7 +39,11 @@ namespace Sh.UnityUI
 			_unitNameLabel.text = shopGoodEntity.GetName();
 			// Reuses an existing loader on the dialog so repeated Init calls do not stack
 			// components.
-			RawIconLoader rawIconLoader = GetComponent<RawIconLoader>() ?? base.gameObject.AddComponent<RawIconLoader>();
+			RawIconLoader rawIconLoader = GetComponent<RawIconLoader>();
+			if (rawIconLoader == null)
+			{
+				rawIconLoader = base.gameObject.AddComponent<RawIconLoader>();
+			}
 			// The image stays hidden until the icon finishes loading, so no empty image shows
 			// meanwhile.
 			_unitImage.gameObject.SetActive(false);

@@ -55,7 +55,8 @@ namespace Sh.UnityUI.Maintenance
 		/// </summary>
 		private RawIconLoader GetIconLoader()
 		{
-			return GetComponent<RawIconLoader>() ?? gameObject.AddComponent<RawIconLoader>();
+			var rawIconLoader = GetComponent<RawIconLoader>();
+			return rawIconLoader != null ? rawIconLoader : gameObject.AddComponent<RawIconLoader>();
 		}
 	}
 }

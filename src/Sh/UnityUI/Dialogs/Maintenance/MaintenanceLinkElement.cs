@@ -34,7 +34,8 @@ namespace Sh.UnityUI.Dialogs.Maintenance
 
 		private RawIconLoader GetIconLoader()
 		{
-			return GetComponent<RawIconLoader>() ?? gameObject.AddComponent<RawIconLoader>();
+			var rawIconLoader = GetComponent<RawIconLoader>();
+			return rawIconLoader != null ? rawIconLoader : gameObject.AddComponent<RawIconLoader>();
 		}
 
 		/// <summary>
