@@ -2,6 +2,7 @@ using System;
 using Sh.ErrorHandling;
 using Sh.Utils.Log;
 using UnityEngine;
+using Logger = Sh.Utils.Log.Logger;
 
 namespace Sh
 {

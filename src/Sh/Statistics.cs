@@ -1,6 +1,7 @@
 using System;
 using Sh.Utils.Log;
 using UnityEngine;
+using Logger = Sh.Utils.Log.Logger;
 
 namespace Sh
 {

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.IO;
 using Sh.Utils.Log;
 using UnityEngine;
+using Logger = Sh.Utils.Log.Logger;
 
 namespace Sh.ResourceLoading
 {

@@ -8,6 +8,7 @@ using Sh.ResourceLoading.Requests;
 using Sh.Utils.Log;
 using UnityEngine;
 using Object = UnityEngine.Object;
+using Logger = Sh.Utils.Log.Logger;
 
 namespace Sh.ResourceLoading
 {

@@ -2,6 +2,7 @@ using System;
 using Sh.Battle.LoadingTasks;
 using Sh.Utils.Log;
 using UnityEngine;
+using Logger = Sh.Utils.Log.Logger;
 
 namespace Sh.ServerInteraction
 {

@@ -5,6 +5,7 @@ using System.Text;
 using Ionic.Zlib;
 using Sh.Utils.Log;
 using UnityEngine;
+using Logger = Sh.Utils.Log.Logger;
 
 namespace Sh.ServerInteraction
 {

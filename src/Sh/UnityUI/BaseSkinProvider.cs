@@ -1,5 +1,6 @@
 using Sh.Utils.Log;
 using UnityEngine;
+using Logger = Sh.Utils.Log.Logger;
 
 namespace Sh.UnityUI
 {

@@ -1,6 +1,7 @@
 using Sh.Utils.Log;
 using UnityEngine;
 using UnityEngine.UI;
+using Logger = Sh.Utils.Log.Logger;
 
 namespace Sh.UnityUI
 {

@@ -8,6 +8,7 @@ using Sh.ServerInteraction;
 using Sh.Settings;
 using Sh.Utils.Log;
 using UnityEngine;
+using Logger = Sh.Utils.Log.Logger;
 
 namespace Sh.Clans.ClanWars
 {

@@ -7,6 +7,7 @@ using Sh.Utils.Log;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
+using Logger = Sh.Utils.Log.Logger;
 
 namespace Sh.UnityUI.GuiSystem
 {
