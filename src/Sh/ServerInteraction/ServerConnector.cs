@@ -182,11 +182,11 @@ namespace Sh.ServerInteraction
 			}
 			// The ping interval has elapsed, for example 15 seconds at the standard rate or 1
 			// second after FastPing.
-			bool flag = this.TimeFromLastSentCommand() >= this._currentPingInterval;
+			bool pingIntervalElapsed = this.TimeFromLastSentCommand() >= this._currentPingInterval;
 			if (this._queue.Count == 0)
 			{
 				// Pings are sent only with a live session; an empty queue offline sends nothing.
-				if (!flag || !this.IsOnline())
+				if (!pingIntervalElapsed || !this.IsOnline())
 				{
 					return;
 				}
@@ -197,8 +197,8 @@ namespace Sh.ServerInteraction
 			}
 			// A flushing request is sent at once; other requests wait until the ping interval
 			// passes and go out together.
-			bool flag2 = this._queue.Any((IGameRequest item) => item.IsFlushing());
-			if (flag2 || flag)
+			bool hasFlushingRequest = this._queue.Any((IGameRequest item) => item.IsFlushing());
+			if (hasFlushingRequest || pingIntervalElapsed)
 			{
 				this.Flush();
 			}
@@ -218,11 +218,11 @@ namespace Sh.ServerInteraction
 			}
 			// Each new batch starts at attempt 1; TryResend raises it on every failure.
 			this._resendInfo.ResetSendNumber();
-			int num = 1;
-			// A pack may stop early at an AUTHORIZE request, and num tells how many requests from
+			int packedCount = 1;
+			// A pack may stop early at an AUTHORIZE request, and packedCount tells how many requests from
 			// the front of the queue went into it.
-			IGameRequest commandToSend = (this._queue.Count == 1) ? this._queue[0] : this.CreateCommandsPack(this._queue, out num);
-			for (int i = 0; i < num; i++)
+			IGameRequest commandToSend = (this._queue.Count == 1) ? this._queue[0] : this.CreateCommandsPack(this._queue, out packedCount);
+			for (int i = 0; i < packedCount; i++)
 			{
 				this._waitingForResponse.Add(this._queue[0]);
 				this._queue.RemoveAt(0);
@@ -290,13 +290,12 @@ namespace Sh.ServerInteraction
 		{
 			if (this._waitingForResponse.Count > 0)
 			{
-				string text = string.Empty;
+				string unanswered = string.Empty;
 				foreach (IGameRequest current in this._waitingForResponse)
 				{
-					string str = text;
-					text = str + "number " + current.GetCommandNumber() + " type " + current.GetRequestType();
+					unanswered += "number " + current.GetCommandNumber() + " type " + current.GetRequestType();
 				}
-				this.UnrecoverableError("left unanswered commands after response " + text, ErrorType.UnansweredCommandsAfterResponse);
+				this.UnrecoverableError("left unanswered commands after response " + unanswered, ErrorType.UnansweredCommandsAfterResponse);
 				return;
 			}
 			// The return to Standby happens only here, so the next batch cannot start before the
@@ -402,20 +401,20 @@ namespace Sh.ServerInteraction
 			ServerCommandHandlersQueue.LogCommand("Client Command: " + this.ServerUrl, baseRequest);
 			this._state = State.WaitingForResponse;
 			this._lastSentCommandTimestamp = GameTime.SecondsFromStart;
-			byte[] array = baseRequest.ToByteArray();
-			byte[] array2 = array;
+			byte[] body = baseRequest.ToByteArray();
+			byte[] payload = body;
 			// Bodies over 1000 bytes are gzipped and sent with Content-Encoding: gzip; smaller
 			// ones go out raw.
-			bool flag = array.Length > 1000;
+			bool compress = body.Length > 1000;
 			BaseRequest.Types.Type requestType = commandToSend.GetRequestType();
-			if (flag)
+			if (compress)
 			{
-				array2 = GZipStream.CompressBuffer(array);
+				payload = GZipStream.CompressBuffer(body);
 				Log.Logger.LogFormat("ServerConnector.Load: {0} compressed {1} to {2}", new object[]
 				{
 					requestType,
-					array.Length,
-					array2.Length
+					body.Length,
+					payload.Length
 				});
 			}
 			this._loader = new HttpCommand(this.ServerUrl, delegate(byte[] bytes)
@@ -424,8 +423,8 @@ namespace Sh.ServerInteraction
 			}, null, delegate(string error)
 			{
 				this.OnHttpPostError(error, requestType, ErrorType.ServerConnectorNetworkError);
-			}, 1, array2, HttpCommandTimeoutType.NotCompletedInLongTime);
-			if (flag)
+			}, 1, payload, HttpCommandTimeoutType.NotCompletedInLongTime);
+			if (compress)
 			{
 				this._loader.SetHeader("Content-Encoding", "gzip");
 			}
@@ -440,16 +439,16 @@ namespace Sh.ServerInteraction
 		public void UnrecoverableError(string error, ErrorType errorType)
 		{
 			Log.Logger.Warning("process unrecoverable error: " + error);
-			List<IGameRequest> list = new List<IGameRequest>(this._waitingForResponse);
-			List<IGameRequest> list2 = new List<IGameRequest>(this._queue);
+			List<IGameRequest> waiting = new List<IGameRequest>(this._waitingForResponse);
+			List<IGameRequest> queued = new List<IGameRequest>(this._queue);
 			ErrorHandler.CriticalError(errorType, error);
-			foreach (IGameRequest current in list)
+			foreach (IGameRequest request in waiting)
 			{
-				current.Complete(null, error);
+				request.Complete(null, error);
 			}
-			foreach (IGameRequest current2 in list2)
+			foreach (IGameRequest request in queued)
 			{
-				current2.Complete(null, error);
+				request.Complete(null, error);
 			}
 			GameSettings.GameUrls.ResetServerUrlOnError();
 			this.Reset();
