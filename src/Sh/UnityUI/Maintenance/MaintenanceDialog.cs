@@ -145,48 +145,48 @@ namespace Sh.UnityUI.Maintenance
 			// Clear also hides the loading object and destroys old entries, so a repeated init
 			// does not duplicate elements.
 			Clear();
-			JSONNode jSONNode = JSON.Parse(jsonString);
-			string text = GetText(jSONNode["text"], Localization.Get("LID.MaintenanceDialog.DefaultText"));
+			JSONNode root = JSON.Parse(jsonString);
+			string text = GetText(root["text"], Localization.Get("LID.MaintenanceDialog.DefaultText"));
 			_text.text = text;
-			JSONArray asArray = jSONNode["games"].AsArray;
-			foreach (JSONNode item in asArray)
+			JSONArray games = root["games"].AsArray;
+			foreach (JSONNode game in games)
 			{
-				string url = GetUrl(item);
+				string url = GetUrl(game);
 				MaintenanceGameElement maintenanceGameElement = Object.Instantiate(_gamePrefab);
 				// The url is captured per item, so each button opens its own link.
-				maintenanceGameElement.Init(GetText(item["title"], string.Empty), GetText(item["text"], string.Empty), item["icon"].AsString, delegate
+				maintenanceGameElement.Init(GetText(game["title"], string.Empty), GetText(game["text"], string.Empty), game["icon"].AsString, delegate
 				{
 					OpenGame(url);
 				});
 				maintenanceGameElement.transform.SetParent(_gamesParent, false);
 			}
-			JSONArray asArray2 = jSONNode["social"].AsArray;
-			foreach (JSONNode item2 in asArray2)
+			JSONArray socialLinks = root["social"].AsArray;
+			foreach (JSONNode link in socialLinks)
 			{
 				// A social entry with a "countries" list is shown only if one entry equals the
 				// system language name, case-insensitive. For example, "english" matches
 				// SystemLanguage.English. Entries without the list are always shown.
-				if (item2["countries"] != null)
+				if (link["countries"] != null)
 				{
-					bool flag = false;
-					JSONArray asArray3 = item2["countries"].AsArray;
-					foreach (JSONNode item3 in asArray3)
+					bool matchesLanguage = false;
+					JSONArray countries = link["countries"].AsArray;
+					foreach (JSONNode country in countries)
 					{
-						if (item3.AsString.ToLower().Equals(Application.systemLanguage.ToString().ToLower()))
+						if (country.AsString.ToLower().Equals(Application.systemLanguage.ToString().ToLower()))
 						{
-							flag = true;
+							matchesLanguage = true;
 						}
 					}
-					if (!flag)
+					if (!matchesLanguage)
 					{
 						continue;
 					}
 				}
-				string url2 = GetUrl(item2);
+				string linkUrl = GetUrl(link);
 				MaintenanceLinkElement maintenanceLinkElement = Object.Instantiate(_linkPrefab);
-				maintenanceLinkElement.Init(item2["icon"].AsString, delegate
+				maintenanceLinkElement.Init(link["icon"].AsString, delegate
 				{
-					Application.OpenURL(url2);
+					Application.OpenURL(linkUrl);
 				});
 				maintenanceLinkElement.transform.SetParent(_socialParent, false);
 			}
