@@ -142,21 +142,21 @@ namespace Sh.ServerInteraction {
     /// methods in step when adding a field.
     /// </summary>
     private int CalcSerializedSize() {
-      int num = 0;
+      int size = 0;
       if (HasSuccess) {
-        num += Google.ProtocolBuffers.CodedOutputStream.ComputeBoolSize(1, Success);
+        size += Google.ProtocolBuffers.CodedOutputStream.ComputeBoolSize(1, Success);
       }
       {
         int dataSize = 0;
         foreach (int element in UnAvailablePresentsList) {
           dataSize += Google.ProtocolBuffers.CodedOutputStream.ComputeInt32SizeNoTag(element);
         }
-        num += dataSize;
+        size += dataSize;
         // The field 2 tag (16) fits in one byte, so each element adds one byte. For example,
         // elements 1 and 300 give a data size of 1 + 2 = 3, plus 2 tag bytes, for 5 in total.
-        num += 1 * unAvailablePresents_.Count;
+        size += 1 * unAvailablePresents_.Count;
       }
-      return num;
+      return size;
     }
 
     public override int GetHashCode() {
@@ -384,22 +384,22 @@ namespace Sh.ServerInteraction
             get { return CalcSerializedSize(); }
         }
         private int CalcSerializedSize() {
-            int num = 0;
+            int size = 0;
             // The size is counted under the same null checks WriteTo uses, so the total matches
             // what is written.
             if (playerTourneyState_ != null) {
-                num += Google.ProtocolBuffers.CodedOutputStream.ComputeMessageSize(1, PlayerTourneyState);
+                size += Google.ProtocolBuffers.CodedOutputStream.ComputeMessageSize(1, PlayerTourneyState);
             }
             if (currentSeasonInfo_ != null) {
-                num += Google.ProtocolBuffers.CodedOutputStream.ComputeMessageSize(2, CurrentSeasonInfo);
+                size += Google.ProtocolBuffers.CodedOutputStream.ComputeMessageSize(2, CurrentSeasonInfo);
             }
             if (shopEntry_ != null) {
-                num += Google.ProtocolBuffers.CodedOutputStream.ComputeMessageSize(4, ShopEntry);
+                size += Google.ProtocolBuffers.CodedOutputStream.ComputeMessageSize(4, ShopEntry);
             }
             if (HasIsNewRewardsOn) {
-                num += Google.ProtocolBuffers.CodedOutputStream.ComputeBoolSize(5, IsNewRewardsOn);
+                size += Google.ProtocolBuffers.CodedOutputStream.ComputeBoolSize(5, IsNewRewardsOn);
             }
-            return num;
+            return size;
         }
 
         public override int GetHashCode() {
@@ -504,12 +504,12 @@ namespace Sh.ServerInteraction
             get { return CalcSerializedSize(); }
         }
         private int CalcSerializedSize() {
-            int num = 0;
+            int size = 0;
             // Counted only when set, as in WriteTo.
             if (playerTourneyState_ != null) {
-                num += Google.ProtocolBuffers.CodedOutputStream.ComputeMessageSize(1, PlayerTourneyState);
+                size += Google.ProtocolBuffers.CodedOutputStream.ComputeMessageSize(1, PlayerTourneyState);
             }
-            return num;
+            return size;
         }
 
         public override int GetHashCode() {
@@ -617,14 +617,14 @@ namespace Sh.ServerInteraction
             get { return CalcSerializedSize(); }
         }
         private int CalcSerializedSize() {
-            int num = 0;
+            int size = 0;
             // This always adds the field 1 size. For example, season 5 costs 1 tag byte plus 1
             // value byte, which is 2.
-            num += Google.ProtocolBuffers.CodedOutputStream.ComputeInt32Size(1, SeasonNumber);
+            size += Google.ProtocolBuffers.CodedOutputStream.ComputeInt32Size(1, SeasonNumber);
             if (leaders_ != null) {
-                num += Google.ProtocolBuffers.CodedOutputStream.ComputeMessageSize(2, Leaders);
+                size += Google.ProtocolBuffers.CodedOutputStream.ComputeMessageSize(2, Leaders);
             }
-            return num;
+            return size;
         }
 
         public override int GetHashCode() {
@@ -720,12 +720,12 @@ namespace Sh.ServerInteraction
             get { return CalcSerializedSize(); }
         }
         private int CalcSerializedSize() {
-            int num = 0;
+            int size = 0;
             // Counted only when set, as in WriteTo.
             if (currentSeasonInfo_ != null) {
-                num += Google.ProtocolBuffers.CodedOutputStream.ComputeMessageSize(1, CurrentSeasonInfo);
+                size += Google.ProtocolBuffers.CodedOutputStream.ComputeMessageSize(1, CurrentSeasonInfo);
             }
-            return num;
+            return size;
         }
 
         public override int GetHashCode() {
