@@ -94,7 +94,7 @@ namespace Sh.UnityUI {
 			});
 
 			GridLayoutGroup grid = optional ? _probablyResourcesGrid : _definitelyResourcesGrid;
-			VerticalLayoutGroup layout1 = optional ? _probablyRewardsLayout : _definitelyRewardsLayout;
+			VerticalLayoutGroup rewardsLayout = optional ? _probablyRewardsLayout : _definitelyRewardsLayout;
 			GameObject spacer = optional ? _probablySpacer : _definitelySpacer;
 			Stack<BaseChestReward> stack = new Stack<BaseChestReward>(rewards);
 			int counter = elementsInRowsCount;
@@ -109,7 +109,7 @@ namespace Sh.UnityUI {
 				if (counter == 0) {
 					rewardView.transform.SetParent(grid.transform, false);
 				} else {
-					rewardView.transform.SetParent(layout1.transform, false);
+					rewardView.transform.SetParent(rewardsLayout.transform, false);
 					counter--;
 				}
 			}
@@ -117,7 +117,7 @@ namespace Sh.UnityUI {
 			// one part shows no empty gap.
 			if (elementsInRowsCount == 0) {
 				spacer.SetActive(false);
-				layout1.gameObject.SetActive(false);
+				rewardsLayout.gameObject.SetActive(false);
 			}
 			if (elementsInColumnsCount == 0) {
 				grid.gameObject.SetActive(false);
