@@ -569,7 +569,7 @@ namespace Sh.UnityUI.Screens
             Camera mapCamera = zoneView.mainCamera;
             // Points are ordered by descending screen y, so points higher on screen are
             // instantiated first and lower ones are drawn over them.
-            IOrderedEnumerable<KeyValuePair<Settings.TravelPoint, Vector3>> orderedPoints1 =
+            IOrderedEnumerable<KeyValuePair<Settings.TravelPoint, Vector3>> orderedPoints =
                 travelZone.TravelPointsList.Select(tp =>
                                                           {
                                                               Vector3 vector =
@@ -579,7 +579,7 @@ namespace Sh.UnityUI.Screens
                                                               return new KeyValuePair<Settings.TravelPoint, Vector3>(tp, vector);
                                                           }).OrderByDescending(kvp => kvp.Value.y);
             IList<TravelPointView> pvpPointViews = new List<TravelPointView>();
-            foreach (KeyValuePair<Settings.TravelPoint, Vector3> orderedPoint in orderedPoints1)
+            foreach (KeyValuePair<Settings.TravelPoint, Vector3> orderedPoint in orderedPoints)
             {
                 Settings.TravelPoint travelPoint = orderedPoint.Key;
                 TravelPointView pointView = CreatePointView(travelPoint.Id, orderedPoint.Value);
