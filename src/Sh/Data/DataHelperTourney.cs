@@ -368,9 +368,9 @@ namespace Sh.Data
             _commonRewards = settings.CommonRewardsList.ToList();
 
             _rankedAwards = new List<RewardPerPlaces>();
-            foreach (TourneySettings.Types.RewardsPerPlace rawils in settings.RankedAwardsList)
+            foreach (TourneySettings.Types.RewardsPerPlace rewardsPerPlace in settings.RankedAwardsList)
             {
-                _rankedAwards.Add(new RewardPerPlaces(rawils.Places, rawils.AwardsList));
+                _rankedAwards.Add(new RewardPerPlaces(rewardsPerPlace.Places, rewardsPerPlace.AwardsList));
             }
             // Sorting relies on how RewardPerPlaces compares itself.
             _rankedAwards.Sort();
