@@ -59,13 +59,13 @@ namespace Sh.Offers
 			// Stored seconds are counted from local midnight, 1 Jan 1970.
 			var displayDateTime = new DateTime(1970, 1, 1, 0, 0, 0, 0, DateTimeKind.Local).AddSeconds(localSeconds);
 			var now = DateTime.Now;
-			var todayMinus3 = now.Date.AddHours(3);
-			if (todayMinus3 > now)
+			var lastThreeAm = now.Date.AddHours(3);
+			if (lastThreeAm > now)
 			{
-				todayMinus3 = todayMinus3.AddHours(-24);
+				lastThreeAm = lastThreeAm.AddHours(-24);
 			}
 
-			return displayDateTime > todayMinus3;
+			return displayDateTime > lastThreeAm;
 		}
 	}
 }
