@@ -259,13 +259,12 @@ namespace Sh.BattleMap
 		/// </summary>
 		private float CalcScreenCoefficient()
 		{
-			var maxAspect = Screen.width > Screen.height ? Screen.width : Screen.height;
-			var minAspect = Screen.height < Screen.width ? Screen.height : Screen.width;
+			var longSide = Screen.width > Screen.height ? Screen.width : Screen.height;
+			var shortSide = Screen.height < Screen.width ? Screen.height : Screen.width;
 			var minClamp = 0f;
 			var maxClamp = 1f;
-			var coefficient = (float)maxAspect / minAspect - 1;
-			var clampCoeff = Mathf.Clamp(coefficient, minClamp, maxClamp);
-			return clampCoeff;
+			var coefficient = (float)longSide / shortSide - 1;
+			return Mathf.Clamp(coefficient, minClamp, maxClamp);
 		}
 
 		/// <summary>
