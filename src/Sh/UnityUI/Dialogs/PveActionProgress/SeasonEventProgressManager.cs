@@ -123,11 +123,11 @@ namespace Sh.UnityUI.Dialogs.PveActionProgress
 		{
 			// Points are tried in list order, and the arrow goes to the first one the travel map
 			// reports as available. If none is available, no arrow is shown.
-			foreach (TravelPoint travelPoints in _eventZone.TravelPointsList)
+			foreach (TravelPoint travelPoint in _eventZone.TravelPointsList)
 			{
-				if (Main.Instance.TravelMap.IsTravelPointAvailable(travelPoints))
+				if (Main.Instance.TravelMap.IsTravelPointAvailable(travelPoint))
 				{
-					Main.Instance.TravelMap.ShowArrowOnPoint(travelPoints.Id);
+					Main.Instance.TravelMap.ShowArrowOnPoint(travelPoint.Id);
 					break;
 				}
 			}
