@@ -45,8 +45,8 @@ namespace Welrevel.UnityUI
             string lbl = string.Format("<color=#00BBCAFF>{0}</color>", _equipmentView.GetName());
             // The replaced item's name is colored by its rarity, using the palette for white
             // backgrounds.
-            string rlbl = string.Format("<color=#{0}>{1}</color>", ColorUtility.ToHtmlStringRGBA(RarityColors.TextOnWhiteBg[toUse.GetRarity()]), toUse.GetName());
-            _descriptionLabel.text = Localization.Get("LID.EquipmentView.Confirm$1$2", lbl, rlbl);
+            string replacedLabel = string.Format("<color=#{0}>{1}</color>", ColorUtility.ToHtmlStringRGBA(RarityColors.TextOnWhiteBg[toUse.GetRarity()]), toUse.GetName());
+            _descriptionLabel.text = Localization.Get("LID.EquipmentView.Confirm$1$2", lbl, replacedLabel);
         }
 
         public void OnConfirmClicked()
