@@ -15,7 +15,7 @@ namespace Sh
   {
     public static readonly NewShopGoods NewGoods = new NewShopGoods();
     public static readonly DiamondPrices DiamondPrices = new DiamondPrices();
-    private static readonly List<IShop> Shops = new List<IShop>() { (IShop) new NormalShop(), (IShop) new PortalShop(), (IShop) new TourneyShop(), (IShop) new CrusadeShop() };
+    private static readonly List<IShop> Shops = new List<IShop>() { new NormalShop(), new PortalShop(), new TourneyShop(), new CrusadeShop() };
     private readonly Dictionary<int, IFestivalShop> _festivalShops;
     private static IBuyable _buyable;
     private static int _purchaseFailByApplicationFocusTime;
@@ -61,7 +61,7 @@ namespace Sh
 
     private static IEnumerator DropDiamondPurchaseInProgressCoroutine()
     {
-      yield return (object) new WaitForSeconds(8f);
+      yield return new WaitForSeconds(8f);
       if (ShopManager.DiamondPurchaseInProgress)
       {
         // Records when the purchase was dropped so UpdateGameTime can clear the flag if the server
@@ -96,7 +96,7 @@ namespace Sh
             return (T) current;
         }
       }
-      throw new Exception("ShopManager.GetShop Unknown shop: " + (object) typeof (T));
+      throw new Exception("ShopManager.GetShop Unknown shop: " + typeof (T));
     }
 
     public static bool IsDiamondPricesSet()
@@ -114,13 +114,10 @@ namespace Sh
 
     public static void DiamondPurchaseStarted(IBuyable buyable)
     {
-      Sh.Utils.Log.Logger.LogFormat("ShopManager.DiamondPurchaseStarted {0}", new object[1]
-      {
-        (object) buyable
-      });
+      Sh.Utils.Log.Logger.LogFormat("ShopManager.DiamondPurchaseStarted {0}", buyable);
       // Only one purchase is tracked; a second start logs an error and replaces the first buyable.
       if (ShopManager._buyable != null)
-        Sh.Utils.Log.Logger.Error((object) "ShopManager.DiamondPurchaseStarted: _buyable != null");
+        Sh.Utils.Log.Logger.Error("ShopManager.DiamondPurchaseStarted: _buyable != null");
       ShopManager._buyable = buyable;
       if (ShopManager.RefreshDiamonds == null)
         return;
@@ -129,15 +126,12 @@ namespace Sh
 
     public static void DiamondPurchaseCompleted(bool success)
     {
-      Sh.Utils.Log.Logger.LogFormat("ShopManager.DiamondPurchaseCompleted {0}", new object[1]
-      {
-        (object) success
-      });
+      Sh.Utils.Log.Logger.LogFormat("ShopManager.DiamondPurchaseCompleted {0}", success);
       // Only a successful result completes the buyable; either way it is cleared so a new purchase
       // can start.
       if (success && ShopManager._buyable != null)
         ShopManager._buyable.CompletePurchase();
-      ShopManager._buyable = (IBuyable) null;
+      ShopManager._buyable = null;
       if (success && ShopManager._purchaseFailByApplicationFocusTime > 0)
         ShopManager._purchaseFailByApplicationFocusTime = 0;
       if (ShopManager.RefreshDiamonds == null)
