@@ -108,7 +108,7 @@ namespace Sh
     {
       if (onResult == null)
         return;
-      onResult((ServerInteraction.BaseResponse) null);
+      onResult(null);
     }
 
     public void OnRecreateSession()
@@ -122,19 +122,19 @@ namespace Sh
 
     public List<IShopGoodEntity> GetShopGoods(Func<IShopGoodEntity, bool> predicate)
     {
-      return Enumerable.ToList<IShopGoodEntity>(Enumerable.Where<IShopGoodEntity>((IEnumerable<IShopGoodEntity>) this.GetShopGoods(), (Func<IShopGoodEntity, bool>) (entry => predicate(entry))));
+      return Enumerable.ToList<IShopGoodEntity>(Enumerable.Where<IShopGoodEntity>(this.GetShopGoods(), entry => predicate(entry)));
     }
 
     public IShopGoodEntity GetFirstShopGood(Func<IShopGoodEntity, bool> predicate)
     {
-      return Enumerable.FirstOrDefault<IShopGoodEntity>((IEnumerable<IShopGoodEntity>) this.GetShopGoods(), predicate);
+      return Enumerable.FirstOrDefault<IShopGoodEntity>(this.GetShopGoods(), predicate);
     }
 
     public virtual bool IsShopGoodVisibleByCustomLogic(IShopGoodEntity shopGood)
     {
       // A good is visible only if every behaviour agrees; a null good is never visible.
       if (shopGood != null)
-        return Enumerable.All<BaseShopBehaviour>((IEnumerable<BaseShopBehaviour>) this._behaviours, (Func<BaseShopBehaviour, bool>) (behaviour => behaviour.IsVisibleShopGood(shopGood)));
+        return Enumerable.All<BaseShopBehaviour>(this._behaviours, behaviour => behaviour.IsVisibleShopGood(shopGood));
       return false;
     }
 
@@ -252,32 +252,32 @@ namespace Sh
 
     public virtual IPurchaseStrategy CreateDiamondStrategy()
     {
-      return (IPurchaseStrategy) DiamondPurchaseStrategy.Instance;
+      return DiamondPurchaseStrategy.Instance;
     }
 
     public virtual IPurchaseStrategy CreateRoomStrategy()
     {
-      return (IPurchaseStrategy) null;
+      return null;
     }
 
     public virtual IPurchaseStrategy CreateAutoClickerStrategy()
     {
-      return (IPurchaseStrategy) null;
+      return null;
     }
 
     public virtual IPurchaseStrategy CreateRelativeResourceStrategy()
     {
-      return (IPurchaseStrategy) null;
+      return null;
     }
 
     public virtual IPurchaseStrategy CreatePremiumStrategy()
     {
-      return (IPurchaseStrategy) null;
+      return null;
     }
 
     public virtual IPurchaseStrategy CreateAnimalStrategy()
     {
-      return (IPurchaseStrategy) AnimalPurchaseStrategy.Instance;
+      return AnimalPurchaseStrategy.Instance;
     }
 
     public abstract List<IShopGoodEntity> GetShopGoods();
