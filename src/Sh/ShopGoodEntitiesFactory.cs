@@ -85,11 +85,8 @@ namespace Sh
       // never get null here.
       if (ShopGoodEntitiesFactory.ShopGoodEntityFactoryMethods.ContainsKey(shopGood.Type))
         return ShopGoodEntitiesFactory.ShopGoodEntityFactoryMethods[shopGood.Type](shopGood, shop);
-      Sh.Utils.Log.Logger.WarningFormat("Unknown shop good type {0}, create empty shop good entity", new object[1]
-      {
-        (object) shopGood.Type
-      });
-      return (IShopGoodEntity) EmptyGoodEntity.Instance;
+      Sh.Utils.Log.Logger.WarningFormat("Unknown shop good type {0}, create empty shop good entity", shopGood.Type);
+      return EmptyGoodEntity.Instance;
     }
 
     public static IShopGoodGroup CreateShopGoodGroup(ShopGoodView data, IList<ShopGood> allShopGoods, IShop shop)
