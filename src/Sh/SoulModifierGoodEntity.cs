@@ -52,7 +52,7 @@ namespace Sh
     public string GetSoulModifierFormatedString()
     {
       // One optional decimal place, e.g. 1.5 gives "1.5" and 2.0 gives "2".
-      return string.Format("{0:0.#}", (object) this.GetSoulModifierValue());
+      return string.Format("{0:0.#}", this.GetSoulModifierValue());
     }
 
     public string GetName()
@@ -97,7 +97,7 @@ namespace Sh
 
       public override void NotifyAboutPurchase()
       {
-        ((IScreenMessagesManager) Main.Instance.GuiManager).ShowMessage(Localization.Get("LID.Portal.Shop.Complete.Purchase.SoulModifier", (object) this._shopGood.GetSoulModifierFormatedString()));
+        ((IScreenMessagesManager) Main.Instance.GuiManager).ShowMessage(Localization.Get("LID.Portal.Shop.Complete.Purchase.SoulModifier", this._shopGood.GetSoulModifierFormatedString()));
       }
     }
   }
