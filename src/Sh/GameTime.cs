@@ -33,7 +33,7 @@ namespace Sh
 		{
 			get
 			{
-				return (long)((double)Time.realtimeSinceStartup * 1000.0);
+				return (long)(Time.realtimeSinceStartup * 1000.0);
 			}
 		}
 
