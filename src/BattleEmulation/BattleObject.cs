@@ -259,10 +259,7 @@ namespace BattleEmulation {
         }
 
         public bool RemoveFromTargeting() {
-            return _effectAbilities.Any(a => {
-                var t = true;
-                return a.AbilityData.Ability.RemoveFromTargeting == t;
-            });
+            return _effectAbilities.Any(a => a.AbilityData.Ability.RemoveFromTargeting == true);
         }
 
         protected void ProcessAbilityCooldowns() {
