@@ -89,7 +89,7 @@ namespace Sh.UnityUI
 			if (gameObject == null)
 			{
 				Logger.ErrorFormat("Donkey {0} does not exists, load default!", prefabPath);
-				gameObject = UnityEngine.Resources.Load<GameObject>("Prefabs/Gui/Dialogs/Merchant/donkey_ny");
+				gameObject = UnityEngine.Resources.Load<GameObject>(MerchantPurchaseDialogPrefabHelper.DefaultPrefabPath);
 			}
 			Instantiate(gameObject, _donkeyHolder, false);
 			_titleLabel.text = Localization.Get(festivalShopVisualMerchant.TitleLid);

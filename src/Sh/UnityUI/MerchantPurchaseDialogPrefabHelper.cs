@@ -19,14 +19,14 @@ namespace Sh.UnityUI
 		{
 			if (merchantSettings != null && !string.IsNullOrEmpty(merchantSettings.DialogAnimationPrefab))
 			{
-				return "Prefabs/Gui/Dialogs/Merchant/" + merchantSettings.DialogAnimationPrefab;
+				return PrefabFolder + merchantSettings.DialogAnimationPrefab;
 			}
 			return null;
 		}
 
 		public static string GetPrefabPath(FestivalShopVisualMerchant merchantSettings)
 		{
-			return GetCustomPrefabPath(merchantSettings) ?? "Prefabs/Gui/Dialogs/Merchant/donkey_ny";
+			return GetCustomPrefabPath(merchantSettings) ?? DefaultPrefabPath;
 		}
 	}
 }
