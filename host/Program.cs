@@ -13,7 +13,7 @@ namespace Host
         {
             using (GameServer server = StartServerStandIn())
             {
-                SceneManager.LoadScene("Location");
+                SceneManager.LoadScene(Sh.SceneController.LocationSceneName);
                 new GameObject("Main", typeof(Sh.Main));
                 EngineLoop.Run(() => true);
             }
@@ -25,7 +25,7 @@ namespace Host
         /// </summary>
         private static GameServer StartServerStandIn()
         {
-            if (!string.IsNullOrEmpty(Environment.GetEnvironmentVariable("GAME_SERVER_URL")))
+            if (!string.IsNullOrEmpty(Environment.GetEnvironmentVariable(Sh.GameUrls.ServerUrlVariable)))
             {
                 return null;
             }
@@ -35,7 +35,7 @@ namespace Host
                 port = 8080;
             }
             GameServer server = GameServer.Start(port);
-            Environment.SetEnvironmentVariable("GAME_SERVER_URL", server.Url);
+            Environment.SetEnvironmentVariable(Sh.GameUrls.ServerUrlVariable, server.Url);
             return server;
         }
     }
