@@ -208,7 +208,7 @@ namespace Sh
             if(gemstones == null) return string.Empty;
             var rangeString = string.Format("<color=#F9F634FF>{0}</color>", StringUtils.FormatRange(gemstones.Min, gemstones.Max));
             string key = "LID.RandomEquipmentInfoDialog.Gemstones$1";
-            var str = Localization.Get(key,( object) rangeString);
+            var str = Localization.Get(key, rangeString);
             return string.Format("<color=#F9F634FF>*</color>  {0}", str);
         }
 
