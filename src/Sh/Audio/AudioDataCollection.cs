@@ -89,8 +89,8 @@ namespace Sh.Audio
 
 		private void ParseData(string asset)
 		{
-			JSONNode jSONNode = JSONNode.Parse(asset);
-			var jsonArray = jSONNode.AsArray;
+			JSONNode root = JSONNode.Parse(asset);
+			var jsonArray = root.AsArray;
 			foreach (JSONNode jsonArrayItem in jsonArray)
 			{
 				var audioData = new AudioData(jsonArrayItem);

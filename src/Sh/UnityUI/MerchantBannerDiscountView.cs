@@ -46,9 +46,9 @@ namespace Sh.UnityUI
 			KeyValuePair<ResourceType, int> keyValuePair = resources.First();
 			_priceImage.sprite = Main.Instance.SpriteStorages.ResourceIcons.GetGameResourceSprite(keyValuePair.Key);
 			_priceLabel.text = StringUtils.FormatInt(keyValuePair.Value);
-			bool flag = Game.Instance.Location.LocationOwnerResources.HasEnoughResources(resources);
+			bool hasEnoughResources = Game.Instance.Location.LocationOwnerResources.HasEnoughResources(resources);
 			// Turns the price orange when the player's location resources cannot cover it.
-			_priceLabel.color = (flag ? EnoughResourcesColor : NotEnoughResourcesColor);
+			_priceLabel.color = (hasEnoughResources ? EnoughResourcesColor : NotEnoughResourcesColor);
 		}
 
 		/// <summary>

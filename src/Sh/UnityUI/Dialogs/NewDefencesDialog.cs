@@ -56,17 +56,17 @@ namespace Sh.UnityUI.Dialogs
 				return b.BattleTime - a.BattleTime;
 			});
 			UIUtils.DestroyChildren(_elementsParent);
-			int num = 0;
+			int ratingDelta = 0;
 			foreach (NewDefendsResponse.Types.Defend item in list)
 			{
-				num += item.RatingDelta;
+				ratingDelta += item.RatingDelta;
 				NewDefencesDialogElement newDefencesDialogElement = UnityEngine.Object.Instantiate(_elementPrefab);
 				newDefencesDialogElement.Init(item);
 				newDefencesDialogElement.transform.SetParent(_elementsParent, false);
 			}
 			// The sign is written explicitly and the absolute value is formatted. For example, -12
 			// becomes "-12", 5 becomes "+5" and 0 becomes "0".
-			_ratingDeltaText.text = ((num > 0) ? "+" : ((num < 0) ? "-" : string.Empty)) + StringUtils.FormatInt(Math.Abs(num));
+			_ratingDeltaText.text = ((ratingDelta > 0) ? "+" : ((ratingDelta < 0) ? "-" : string.Empty)) + StringUtils.FormatInt(Math.Abs(ratingDelta));
 		}
 
 		public void OnOkClick()

@@ -92,11 +92,11 @@ namespace Sh.UnityUI.Dialogs.Invasions
 
 		private void CheckFoAvailablePoints()
 		{
-			bool flag = _manager.HasPoints();
-			_noPointsBack.gameObject.SetActive(!flag);
-			_showButton.gameObject.SetActive(flag);
-			_bottomSeparator.gameObject.SetActive(!flag);
-			if (flag)
+			bool hasPoints = _manager.HasPoints();
+			_noPointsBack.gameObject.SetActive(!hasPoints);
+			_showButton.gameObject.SetActive(hasPoints);
+			_bottomSeparator.gameObject.SetActive(!hasPoints);
+			if (hasPoints)
 			{
 				// -1 cannot match a real countdown. That forces the no-points text to redraw the
 				// next time points run out.

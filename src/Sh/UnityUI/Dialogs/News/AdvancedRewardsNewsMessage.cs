@@ -101,8 +101,8 @@ namespace Sh.UnityUI.Dialogs.News
 		/// </summary>
 		public bool IsValuable()
 		{
-			bool flag = Rewards.Count > 0 && !RewardWasClaimed;
-			return !WasRead || flag;
+			bool hasUnclaimedRewards = Rewards.Count > 0 && !RewardWasClaimed;
+			return !WasRead || hasUnclaimedRewards;
 		}
 
 		public bool CanExpireByTime
