@@ -81,12 +81,12 @@ namespace Sh
     {
       // All behaviours share this shop's events dispatcher, so events they raise come out through
       // Events.
-      this._periodicChestShopBehaviour = new PeriodicChestShopBehaviour((IShop) this, this.EventsDispatcher);
-      this._limitedGoodShopBehaviour = new LimitedGoodShopBehaviour((IShop) this, this.EventsDispatcher);
-      this._replaceableGoodShopBehaviour = new ReplaceableGoodShopBehaviour((IShop) this, this.EventsDispatcher);
-      this._generatedEquipmentGoodShopBehaviour = new GeneratedEquipmentGoodShopBehaviour((IShop) this, this.EventsDispatcher);
-      this._rotatedGoodsShopBehaviour = new RotatedGoodShopBehaviour((IShop) this, this.EventsDispatcher);
-      this._festivalShopBehavior = new FestivalShopBehavior((IShop) this, this.EventsDispatcher);
+      this._periodicChestShopBehaviour = new PeriodicChestShopBehaviour(this, this.EventsDispatcher);
+      this._limitedGoodShopBehaviour = new LimitedGoodShopBehaviour(this, this.EventsDispatcher);
+      this._replaceableGoodShopBehaviour = new ReplaceableGoodShopBehaviour(this, this.EventsDispatcher);
+      this._generatedEquipmentGoodShopBehaviour = new GeneratedEquipmentGoodShopBehaviour(this, this.EventsDispatcher);
+      this._rotatedGoodsShopBehaviour = new RotatedGoodShopBehaviour(this, this.EventsDispatcher);
+      this._festivalShopBehavior = new FestivalShopBehavior(this, this.EventsDispatcher);
       // Order in this list sets the order of update, veto and completion calls for every
       // behaviour.
       this._behaviours = new List<BaseShopBehaviour>()
@@ -183,7 +183,7 @@ namespace Sh
       ResourcesCollection price = shopGood.GetPrice();
       if (price != null)
         Game.Instance.Location.OurResources.DeltaResources(price.Invert());
-      this._behaviours.ForEach((Action<BaseShopBehaviour>) (behaviour => behaviour.PurchaseCompleted(shopGood)));
+      this._behaviours.ForEach(behaviour => behaviour.PurchaseCompleted(shopGood));
       this.InternalPurchaseCompleted(shopGood);
       // Global subscribers are told last, after the shop-specific completion hook.
       ShopManager.ShopGoodPurchaseComplete(shopGood);
@@ -200,7 +200,7 @@ namespace Sh
       else
       {
         BuyableShopGoodWrapper buyableShopGoodWrapper = new BuyableShopGoodWrapper(shopGood, realPurchase);
-        MRGSWrapper.Buy((IBuyable) buyableShopGoodWrapper);
+        MRGSWrapper.Buy(buyableShopGoodWrapper);
       }
     }
 
@@ -245,7 +245,7 @@ namespace Sh
 
     public virtual IPurchaseStrategy CreateChestStrategy()
     {
-      return (IPurchaseStrategy) new ChestPurchaseStrategy(this.CreateSimpleStrategy());
+      return new ChestPurchaseStrategy(this.CreateSimpleStrategy());
     }
 
     public abstract IPurchaseStrategy CreateSimpleStrategy();
@@ -285,12 +285,12 @@ namespace Sh
     public bool ContainsAvailableShopGoodWithResource(ResourceType resourceType)
     {
       // Counts only goods that can be bought and pass the behaviours' visibility checks.
-      return Enumerable.Any<IShopGoodEntity>((IEnumerable<IShopGoodEntity>) this.GetShopGoods(), (Func<IShopGoodEntity, bool>) (shopGood =>
+      return Enumerable.Any<IShopGoodEntity>(this.GetShopGoods(), shopGood =>
       {
         if (shopGood.CanBuy() && this.IsShopGoodVisibleByCustomLogic(shopGood))
           return shopGood.ContainsResources(resourceType);
         return false;
-      }));
+      });
     }
   }
 }

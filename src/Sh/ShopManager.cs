@@ -172,7 +172,7 @@ namespace Sh
     {
       // Festival shops are created on demand per id and then kept for the session.
       if (!this._festivalShops.ContainsKey(id))
-        this._festivalShops[id] = (IFestivalShop) new FestivalShop(id);
+        this._festivalShops[id] = new FestivalShop(id);
       return this._festivalShops[id];
     }
 
