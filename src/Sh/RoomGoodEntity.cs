@@ -89,7 +89,7 @@ namespace Sh
 
     public CheckerCase CreateCheckerForBuildRoom()
     {
-      return CheckerCaseFactory.CreateForBuildRoom((IShopGoodEntity) this, this.GetRoom(), this.ShopGoodExtension);
+      return CheckerCaseFactory.CreateForBuildRoom(this, this.GetRoom(), this.ShopGoodExtension);
     }
 
     public CheckerCase CreateCheckerForRoomAvailable()

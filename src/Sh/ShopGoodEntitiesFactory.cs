@@ -95,7 +95,7 @@ namespace Sh
       // handle that.
       if (data.Type != ShopGoodView.Types.Type.GEMSTONE_VIEW)
         return null;
-      return (IShopGoodGroup) new GemstoneChestsGoodGroupEntity(data.GetExtension<GemstoneGoodView>(GemstoneGoodView.Ext), allShopGoods, shop);
+      return new GemstoneChestsGoodGroupEntity(data.GetExtension<GemstoneGoodView>(GemstoneGoodView.Ext), allShopGoods, shop);
     }
 
     private delegate IShopGoodEntity BuildShopGoodEntityFromDataDelegate(ShopGood data, IShop shop);

@@ -12,7 +12,7 @@ namespace Sh
   {
     protected override IPurchaseAction CreatePurchaseAction()
     {
-      return (IPurchaseAction) new SoulModifierGoodEntity.PurchaseAction(this);
+      return new SoulModifierGoodEntity.PurchaseAction(this);
     }
 
     protected override SoulModifierGood GetExtension(ShopGood shopGood)
