@@ -53,7 +53,6 @@ namespace Sh.Rooms
         /// start checks and the piece removal both read this list, not storage itself.
         /// </summary>
         private readonly List<StoredCraftPiece> _availableCraftPieces = new List<StoredCraftPiece>();
-        private bool _subscribedToStorage;
 
 
         public virtual void Load(RoomEntry roomEntry)
@@ -139,12 +138,9 @@ namespace Sh.Rooms
         {
             UpdateCraftRules();
             // Subscribes and refills the piece snapshot here because Awake may have run while
-            // Game.Instance was still null, in which case it never subscribed.
-            if (!_subscribedToStorage)
-            {
-                Game.Instance.Location.Storage.OnItemsChanged.Add(OnItemStorageChanged);
-                _subscribedToStorage = true;
-            }
+            // Game.Instance was still null, in which case it never subscribed. The event adds a
+            // listener only once, so a room that did subscribe in Awake is not called twice.
+            Game.Instance.Location.Storage.OnItemsChanged.Add(OnItemStorageChanged);
             OnItemStorageChanged();
         }
 
@@ -189,7 +185,6 @@ namespace Sh.Rooms
                 // Subscribes only while a game instance exists. OnDestroy removes the handler
                 // again so a destroyed room is not called back.
                 Game.Instance.Location.Storage.OnItemsChanged.Add(OnItemStorageChanged);
-                _subscribedToStorage = true;
             }
             BaseRoom = gameObject.GetComponent<RoomBase>();
         }
