@@ -105,11 +105,11 @@ namespace Sh.UnityUI.Screens
             // subscription is removed there only when Game.Instance still exists.
             Main.Instance.TravelMap.PvP.PvpInfoUpdated += RefreshPvpInfo;
             Main.Instance.TravelMap.TravelMapUpdated += Refresh;
-            _viewController = Game.Instance.Location.BattleMapViews;
-            Game.Instance.Location.SeasonEventsManager.OnEventEnd += SeasonEventEnd;
 
             if (Game.Instance != null)
             {
+                _viewController = Game.Instance.Location.BattleMapViews;
+                Game.Instance.Location.SeasonEventsManager.OnEventEnd += SeasonEventEnd;
                 _pveActivityProgressManagers = CreatePveActivityProgressManagers();
                 if (Game.Instance.CameraNavigator != null)
                 {
